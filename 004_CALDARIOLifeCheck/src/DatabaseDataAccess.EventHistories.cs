@@ -1,0 +1,8 @@
+using CALDARIO.DataAccess;
+
+namespace CALDARIO.LifeCheck
+{
+    public partial class DatabaseDataAccess : SeldaTro
+    {
+    }
+}

@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Data;
+
+
+namespace CALDARIO.LifeCheck
+{
+    /// <summary>
+    /// A list of specification names keyed by ID, where Add ignores duplicate IDs.
+    /// </summary>
+    public class SpecificationNamesList : List<SpecificationNames>
+    {
+        public SpecificationNamesList()
+            : base()
+        {
+            // Populate returns a new list, so this instance gains nothing from the call apart from
+            // the database query.
+            Populate();
+        }
+
+        public new int Add(SpecificationNames SpecificationNames)
+        {            
+            if (Find(SpecificationNames.ID) == null)
+            {
+                base.Add(SpecificationNames);
+            }
+            return 0;
+        }
+
+        public SpecificationNames Find(int thisID)
+        {
+            foreach (SpecificationNames SpecificationNames in this)
+            {
+                if (SpecificationNames.ID == thisID)
+                {
+                    return SpecificationNames;
+                }
+            }
+            return null;
+        }
+
+        public SpecificationNames Find(string name)
+        {
+            foreach (SpecificationNames SpecificationNames in this)
+            {
+                if (SpecificationNames.Name == name)
+                {
+                    return SpecificationNames;
+                }
+            }
+            return null;
+        }
+
+        private static SpecificationNamesList Populate()
+        {            
+            return new LifeCheckDataAccess().EnumerateSpecificationNames();
+        }       
+
+        public static SpecificationNamesList FromTable(DataTable table)
+        {
+            // FromTable builds through the constructor, so each call also runs that query.
+            SpecificationNamesList sl = new SpecificationNamesList();
+            foreach (DataRow r in table.Rows)
+            {
+                sl.Add(new SpecificationNames(r));
+            }
+            return sl;
+        }
+    }
+}
