@@ -1,0 +1,200 @@
+// Stand-in for the control suite's Infragistics.Win namespace: appearances, value lists and the shared enums.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win
+{
+	public enum DefaultableBoolean { Default, True, False }
+	public enum DropDownStyle { Default, DropDown, DropDownList }
+	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed, Raised, RaisedSoft, Inset, InsetSoft, Rounded1, Rounded4, WindowsVista }
+	public enum GradientStyle { Default, None, Vertical, Horizontal, ForwardDiagonal, BackwardDiagonal, Elliptical, VerticalBump, HorizontalBump, HorizontalBottomTop }
+	public enum GradientAlignment { Default, Element, Client, Container, Form }
+	public enum HAlign { Default, Left, Center, Right }
+	public enum VAlign { Default, Top, Middle, Bottom }
+	public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+	public enum ToolTipImage { Default, None, Error, Info, Warning, Custom }
+	public enum HeaderStyle { Default, Standard, WindowsXPCommand, WindowsXPCommandButton, XPThemed }
+	public enum UIElementButtonStyle { Default, Button, Button3D, Flat, FlatBorderless, Borderless, Popup, PopupSoftBorderless, HeaderButtonUIElement, Office2007RibbonButton, VistaButton }
+	public enum Alpha { Default, Opaque, Transparent, UseAlphaLevel }
+	public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
+	public enum AutoSuggestFilterMode { Default, StartsWith, Contains }
+	public enum EmbeddableElementDisplayStyle { Default, Standard, Office2013 }
+	public enum ScaleImage { Default, Never, Always, OnlyWhenNeeded }
+	public enum ValueListSortStyle { None, Ascending, Descending }
+
+	public class Margins { public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } }
+
+	/// <summary>Font settings kept by an appearance.</summary>
+	public class FontData
+	{
+		public DefaultableBoolean Bold { get; set; }
+		public DefaultableBoolean Italic { get; set; }
+		public DefaultableBoolean Underline { get; set; }
+		public DefaultableBoolean Strikeout { get; set; }
+		public string BoldAsString { get => Bold.ToString(); set => Bold = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value); }
+		public string ItalicAsString { get => Italic.ToString(); set => Italic = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value); }
+		public string UnderlineAsString { get => Underline.ToString(); set => Underline = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value); }
+		public string StrikeoutAsString { get => Strikeout.ToString(); set => Strikeout = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value); }
+		public float SizeInPoints { get; set; }
+		public string Name { get; set; }
+
+		internal Font Apply(Font font)
+		{
+			if (font == null) return null;
+			FontStyle style = font.Style;
+			if (Bold == DefaultableBoolean.True) style |= FontStyle.Bold;
+			if (Italic == DefaultableBoolean.True) style |= FontStyle.Italic;
+			if (Underline == DefaultableBoolean.True) style |= FontStyle.Underline;
+			if (Strikeout == DefaultableBoolean.True) style |= FontStyle.Strikeout;
+			float size = SizeInPoints > 0 ? SizeInPoints : font.SizeInPoints;
+			if (style == font.Style && size == font.SizeInPoints && string.IsNullOrEmpty(Name)) return font;
+			return new Font(string.IsNullOrEmpty(Name) ? font.FontFamily.Name : Name, size, style);
+		}
+	}
+
+	/// <summary>Colours, font and image of an element; controls apply what they can show.</summary>
+	public class Appearance
+	{
+		public Appearance() { }
+		public Appearance(string key) { Key = key; }
+		public string Key { get; set; }
+		public Color BackColor { get; set; }
+		public Color BackColor2 { get; set; }
+		public Color ForeColor { get; set; }
+		public Color BorderColor { get; set; }
+		public Color BorderColor2 { get; set; }
+		public short AlphaLevel { get; set; }
+		public Alpha BorderAlpha { get; set; }
+		public GradientStyle BackGradientStyle { get; set; }
+		public GradientAlignment BackGradientAlignment { get; set; }
+		public object Image { get; set; }
+		public HAlign ImageHAlign { get; set; }
+		public VAlign ImageVAlign { get; set; }
+		public HAlign TextHAlign { get; set; }
+		public VAlign TextVAlign { get; set; }
+		public string TextHAlignAsString { get => TextHAlign.ToString(); set => TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value); }
+		public string TextVAlignAsString { get => TextVAlign.ToString(); set => TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value); }
+		public TextTrimming TextTrimming { get; set; }
+		public string ToolTipText { get; set; }
+		public FontData FontData { get; } = new FontData();
+
+		/// <summary>Puts the colours and font that are set onto a WinForms control.</summary>
+		internal void ApplyTo(Control control)
+		{
+			if (control == null) return;
+			if (!BackColor.IsEmpty) control.BackColor = BackColor;
+			if (!ForeColor.IsEmpty) control.ForeColor = ForeColor;
+			Font font = FontData.Apply(control.Font);
+			if (font != control.Font) control.Font = font;
+		}
+
+		internal void ApplyTo(DataGridViewCellStyle style, Font baseFont)
+		{
+			if (!BackColor.IsEmpty) style.BackColor = BackColor;
+			if (!ForeColor.IsEmpty) style.ForeColor = ForeColor;
+			Font font = FontData.Apply(baseFont);
+			if (font != baseFont) style.Font = font;
+		}
+
+		internal static Image ImageOf(object image)
+		{
+			return image as Image;
+		}
+	}
+
+	/// <summary>One entry of a value list: the value kept and the text shown.</summary>
+	public class ValueListItem
+	{
+		public ValueListItem() { }
+		public ValueListItem(object dataValue) { DataValue = dataValue; }
+		public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; DisplayText = displayText; }
+		public object DataValue { get; set; }
+		private string _displayText;
+		public string DisplayText { get => _displayText ?? DataValue?.ToString() ?? string.Empty; set => _displayText = value; }
+		public object ListObject { get; set; }
+		public object Tag { get; set; }
+		public CheckState CheckState { get; set; }
+		internal ValueListItemsCollection Owner;
+		public int ListIndex => Owner?.IndexOf(this) ?? -1;
+		public Appearance Appearance { get; set; } = new Appearance();
+		public override string ToString() { return DisplayText; }
+	}
+
+	/// <summary>The items of a value list or combo editor; tells its owner when it changes.</summary>
+	public class ValueListItemsCollection : IEnumerable<ValueListItem>
+	{
+		private readonly List<ValueListItem> _items = new List<ValueListItem>();
+		internal event EventHandler Changed;
+		private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+		public int Count => _items.Count;
+		public ValueListItem this[int index] => _items[index];
+		public int Add(ValueListItem item) { item.Owner = this; _items.Add(item); OnChanged(); return _items.Count - 1; }
+		public ValueListItem Add(object dataValue) { ValueListItem item = new ValueListItem(dataValue); Add(item); return item; }
+		public ValueListItem Add(object dataValue, string displayText) { ValueListItem item = new ValueListItem(dataValue, displayText); Add(item); return item; }
+		public void AddRange(ValueListItem[] items) { foreach (ValueListItem item in items) item.Owner = this; _items.AddRange(items); OnChanged(); }
+		public void Remove(ValueListItem item) { _items.Remove(item); OnChanged(); }
+		public void RemoveAt(int index) { _items.RemoveAt(index); OnChanged(); }
+		public void Clear() { _items.Clear(); OnChanged(); }
+		public int IndexOf(ValueListItem item) { return _items.IndexOf(item); }
+		public bool Contains(ValueListItem item) { return _items.Contains(item); }
+		internal void SetAll(IEnumerable<ValueListItem> items) { _items.Clear(); foreach (ValueListItem item in items) { item.Owner = this; _items.Add(item); } OnChanged(); }
+		internal void SortBy(ValueListSortStyle style)
+		{
+			if (style == ValueListSortStyle.None) return;
+			_items.Sort((a, b) => string.Compare(a.DisplayText, b.DisplayText, StringComparison.CurrentCultureIgnoreCase) * (style == ValueListSortStyle.Descending ? -1 : 1));
+		}
+		public IEnumerator<ValueListItem> GetEnumerator() { return _items.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return _items.GetEnumerator(); }
+
+		internal static IEnumerable<ValueListItem> FromList(object dataSource, string dataMember, string displayMember, string valueMember)
+		{
+			if (dataSource == null) yield break;
+			IList list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+			if (list == null) yield break;
+			PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(list);
+			PropertyDescriptor display = string.IsNullOrEmpty(displayMember) ? null : props.Find(displayMember, true);
+			PropertyDescriptor value = string.IsNullOrEmpty(valueMember) ? null : props.Find(valueMember, true);
+			foreach (object row in list)
+			{
+				object dataValue = value != null ? value.GetValue(row) : row;
+				string text = display != null ? Convert.ToString(display.GetValue(row)) : Convert.ToString(row);
+				yield return new ValueListItem(dataValue, text) { ListObject = row is System.Data.DataRowView view ? view : row };
+			}
+		}
+	}
+
+	/// <summary>A time zone as the time zone editor offers it.</summary>
+	public class TimeZoneInfo
+	{
+		internal TimeZoneInfo(System.TimeZoneInfo zone) { Zone = zone; }
+		internal System.TimeZoneInfo Zone { get; }
+		public string StandardName => Zone.StandardName;
+		public string DisplayName => Zone.DisplayName;
+		public override string ToString() { return Zone.DisplayName; }
+	}
+
+	/// <summary>A list of values with their display texts (used by grid columns and combo editors).</summary>
+	public class ValueList
+	{
+		public ValueList() { }
+		public ValueList(int contextID) { Id = contextID; }
+		internal int Id;
+		public ValueListItemsCollection ValueListItems { get; } = new ValueListItemsCollection();
+		public ValueListSortStyle SortStyle { get; set; }
+		public string Key { get; set; }
+		public int ItemCount => ValueListItems.Count;
+		public int SelectedItemIndex { get; set; } = -1;
+		public ValueListItem SelectedItem => SelectedItemIndex >= 0 && SelectedItemIndex < ValueListItems.Count ? ValueListItems[SelectedItemIndex] : null;
+		public ValueListItem FindByDataValue(object dataValue)
+		{
+			foreach (ValueListItem item in ValueListItems)
+				if (Equals(item.DataValue, dataValue)) return item;
+			return null;
+		}
+		public string GetText(int index) { return index >= 0 && index < ValueListItems.Count ? ValueListItems[index].DisplayText : null; }
+	}
+}

@@ -1,0 +1,107 @@
+// Stand-in for the control suite's Infragistics.Win.Misc namespace: buttons, labels, group boxes and panels.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+	public enum GroupBoxViewStyle { Default, Office2007, Office2003, XP, VisualStudio2005 }
+
+	public class UltraButton : Button
+	{
+		private Appearance _appearance = new Appearance();
+		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); ApplyAppearance(); } }
+		public UIElementButtonStyle ButtonStyle { get; set; }
+		public Size ImageSize { get; set; }
+		public DefaultableBoolean UseOsThemes { get; set; }
+		public new object Image { get => base.Image; set => base.Image = Appearance.ImageOf(value); }
+
+		private void ApplyAppearance()
+		{
+			_appearance.ApplyTo(this);
+			if (_appearance.Image is Image image) base.Image = image;
+		}
+	}
+
+	public class UltraLabel : Label
+	{
+		private Appearance _appearance = new Appearance();
+		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		public Size ImageSize { get; set; }
+		public Color BackColorInternal { get => BackColor; set => BackColor = value; }
+		public UIElementBorderStyle BorderStyleOuter { get; set; }
+		public UIElementBorderStyle BorderStyleInner { get; set; }
+		public bool WrapText { get; set; } = true;
+	}
+
+	public class UltraGroupBox : GroupBox
+	{
+		private Appearance _appearance = new Appearance();
+		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		public Appearance HeaderAppearance { get; set; } = new Appearance();
+		public Appearance ContentAreaAppearance { get; set; } = new Appearance();
+		public GroupBoxViewStyle ViewStyle { get; set; }
+	}
+
+	/// <summary>A panel whose children go into its ClientArea.</summary>
+	public class UltraPanel : Panel
+	{
+		public UltraPanel()
+		{
+			ClientArea = new Panel { Dock = DockStyle.Fill };
+			Controls.Add(ClientArea);
+		}
+		public Panel ClientArea { get; }
+		private Appearance _appearance = new Appearance();
+		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		public Color BackColorInternal { get => BackColor; set => BackColor = value; }
+		public new UIElementBorderStyle BorderStyle { get; set; }
+	}
+
+	public class UltraExpandableGroupBoxPanel : Panel
+	{
+	}
+
+	/// <summary>A group box that folds its panel away when collapsed.</summary>
+	public class UltraExpandableGroupBox : GroupBox
+	{
+		private bool _expanded = true;
+		private UltraExpandableGroupBoxPanel _panel;
+		public UltraExpandableGroupBoxPanel Panel
+		{
+			get
+			{
+				foreach (Control c in Controls)
+					if (c is UltraExpandableGroupBoxPanel p) return p;
+				if (_panel == null) { _panel = new UltraExpandableGroupBoxPanel { Dock = DockStyle.Fill }; Controls.Add(_panel); }
+				return _panel;
+			}
+		}
+		public Size ExpandedSize { get; set; }
+		public event CancelEventHandler ExpandedStateChanging;
+		public event EventHandler ExpandedStateChanged;
+		public bool Expanded
+		{
+			get => _expanded;
+			set
+			{
+				if (value == _expanded) return;
+				CancelEventArgs e = new CancelEventArgs();
+				ExpandedStateChanging?.Invoke(this, e);
+				if (e.Cancel) return;
+				_expanded = value;
+				if (!value) { if (!ExpandedSize.IsEmpty || Height > 0) ExpandedSize = Size; Height = Font.Height + 6; }
+				else if (!ExpandedSize.IsEmpty) Size = ExpandedSize;
+				Panel.Visible = value;
+				ExpandedStateChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+	}
+
+	public class UltraGridBagLayoutManager : Component
+	{
+		public UltraGridBagLayoutManager() { }
+		public UltraGridBagLayoutManager(IContainer container) { container?.Add(this); }
+	}
+}

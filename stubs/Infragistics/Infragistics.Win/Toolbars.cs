@@ -1,0 +1,319 @@
+// Stand-in for the control suite's Infragistics.Win.UltraWinToolbars namespace: a toolbars manager whose ribbon is
+// shown as a menu strip (one menu per ribbon tab, its groups' tools as items) and raises ToolClick.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+	public enum DockedPosition { Top, Bottom, Left, Right }
+	public enum RibbonToolSize { Default, ImageOnly, Normal, Large }
+	public enum ToolDisplayStyle { Default, DefaultForToolType, ImageOnlyOnToolbars, TextOnlyInMenus, TextOnlyAlways, ImageAndText }
+	public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, Office2010, Office2013 }
+
+	public class AppearancesSmall { public Appearance Appearance { get; set; } = new Appearance(); }
+	public class AppearancesLarge { public Appearance Appearance { get; set; } = new Appearance(); }
+
+	/// <summary>Properties shared by every instance of a tool with the same key.</summary>
+	public class SharedProps
+	{
+		public string Caption { get; set; }
+		public string ToolTipText { get; set; }
+		public string ToolTipTitle { get; set; }
+		public string DescriptionOnMenu { get; set; }
+		public bool Visible { get; set; } = true;
+		public bool Enabled { get; set; } = true;
+		public object Tag { get; set; }
+		public Shortcut Shortcut { get; set; }
+		public ToolDisplayStyle DisplayStyle { get; set; }
+		public AppearancesSmall AppearancesSmall { get; } = new AppearancesSmall();
+		public AppearancesLarge AppearancesLarge { get; } = new AppearancesLarge();
+	}
+
+	public class InstanceProps
+	{
+		public AppearancesSmall AppearancesSmall { get; } = new AppearancesSmall();
+		public RibbonToolSize MinimumSizeOnRibbon { get; set; }
+		public RibbonToolSize PreferredSizeOnRibbon { get; set; }
+		public bool IsFirstInGroup { get; set; }
+	}
+
+	public abstract class ToolBase
+	{
+		internal ToolsCollection Owner;
+		protected ToolBase(string key) { Key = key; }
+		public string Key { get; }
+		public SharedProps SharedPropsInternal { get; } = new SharedProps();
+		public InstanceProps InstanceProps { get; private set; } = new InstanceProps();
+		public void ResetInstanceProps() { InstanceProps = new InstanceProps(); }
+		public object Tag { get; set; }
+		internal UltraToolbarsManager Manager => Owner?.Manager;
+
+		/// <summary>The shared properties: those of the manager's root tool with this key, else this tool's own.</summary>
+		public SharedProps SharedProps
+		{
+			get
+			{
+				ToolBase root = Manager?.Tools.Find(Key);
+				return root != null && root != this ? root.SharedPropsInternal : SharedPropsInternal;
+			}
+		}
+		internal abstract ToolBase CreateInstance();
+	}
+
+	public class ButtonTool : ToolBase
+	{
+		public ButtonTool(string key) : base(key) { }
+		internal override ToolBase CreateInstance() { return new ButtonTool(Key); }
+	}
+
+	public class LabelTool : ToolBase
+	{
+		public LabelTool(string key) : base(key) { }
+		internal override ToolBase CreateInstance() { return new LabelTool(Key); }
+	}
+
+	public class OptionSet
+	{
+		public OptionSet(string key) { Key = key; }
+		public string Key { get; }
+		public bool AllowAllUp { get; set; } = true;
+	}
+
+	public class OptionSetsCollection : List<OptionSet> { }
+
+	public class ToolsCollection : IEnumerable<ToolBase>
+	{
+		private readonly List<ToolBase> _tools = new List<ToolBase>();
+		private readonly Func<UltraToolbarsManager> _manager;
+		internal ToolsCollection(Func<UltraToolbarsManager> manager) { _manager = manager; }
+		internal UltraToolbarsManager Manager => _manager();
+		public int Count => _tools.Count;
+		public ToolBase this[int index] => _tools[index];
+		public ToolBase this[string key] => Find(key) ?? throw new ArgumentException("Key not found: " + key);
+		internal ToolBase Find(string key) { return _tools.FirstOrDefault(t => t.Key == key); }
+		public bool Exists(string key) { return Find(key) != null; }
+		public int IndexOf(string key) { return _tools.FindIndex(t => t.Key == key); }
+		public int IndexOf(ToolBase tool) { return _tools.IndexOf(tool); }
+		public void Add(ToolBase tool) { tool.Owner = this; _tools.Add(tool); }
+		public void AddRange(ToolBase[] tools) { foreach (ToolBase tool in tools) Add(tool); }
+		public void Insert(int index, ToolBase tool) { tool.Owner = this; _tools.Insert(index, tool); }
+
+		/// <summary>Adds an instance of the manager's root tool with this key.</summary>
+		public ToolBase AddTool(string key)
+		{
+			ToolBase root = Manager?.Tools.Find(key) ?? throw new ArgumentException("No tool with key: " + key);
+			ToolBase tool = root.CreateInstance();
+			Add(tool);
+			return tool;
+		}
+		public void Remove(ToolBase tool) { _tools.Remove(tool); }
+		public void RemoveAt(int index) { _tools.RemoveAt(index); }
+		public void Clear() { _tools.Clear(); }
+		public IEnumerator<ToolBase> GetEnumerator() { return _tools.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return _tools.GetEnumerator(); }
+	}
+
+	public class RibbonGroupSettings { public DefaultableBoolean CanCollapse { get; set; } }
+
+	public class RibbonGroup
+	{
+		internal RibbonTab Tab;
+		public RibbonGroup(string key) { Key = key; Tools = new ToolsCollection(() => Tab?.Ribbon?.Manager); }
+		public string Key { get; }
+		public string Caption { get; set; }
+		public bool Visible { get; set; } = true;
+		public ToolsCollection Tools { get; }
+		public RibbonGroupSettings Settings { get; } = new RibbonGroupSettings();
+	}
+
+	public class RibbonGroupCollection : IEnumerable<RibbonGroup>
+	{
+		private readonly List<RibbonGroup> _groups = new List<RibbonGroup>();
+		private readonly RibbonTab _tab;
+		internal RibbonGroupCollection(RibbonTab tab) { _tab = tab; }
+		public int Count => _groups.Count;
+		public RibbonGroup this[int index] => _groups[index];
+		public RibbonGroup this[string key] => _groups.FirstOrDefault(g => g.Key == key) ?? throw new ArgumentException("Key not found: " + key);
+		public bool Exists(string key) { return _groups.Any(g => g.Key == key); }
+		public RibbonGroup Add(string key) { RibbonGroup group = new RibbonGroup(key); AddRange(new[] { group }); return group; }
+		public void AddRange(RibbonGroup[] groups) { foreach (RibbonGroup group in groups) { group.Tab = _tab; _groups.Add(group); } }
+		public IEnumerator<RibbonGroup> GetEnumerator() { return _groups.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return _groups.GetEnumerator(); }
+	}
+
+	public class RibbonTab
+	{
+		internal Ribbon Ribbon;
+		private string _caption;
+		public RibbonTab(string key) { Key = key; Groups = new RibbonGroupCollection(this); }
+		public string Key { get; }
+		public string Caption { get => _caption; set { _caption = value; Ribbon?.Manager?.Render(); } }
+		public bool Visible { get; set; } = true;
+		public RibbonGroupCollection Groups { get; }
+	}
+
+	public class RibbonTabCollection : IEnumerable<RibbonTab>
+	{
+		private readonly List<RibbonTab> _tabs = new List<RibbonTab>();
+		private readonly Ribbon _ribbon;
+		internal RibbonTabCollection(Ribbon ribbon) { _ribbon = ribbon; }
+		public int Count => _tabs.Count;
+		public RibbonTab this[int index] => _tabs[index];
+		public RibbonTab this[string key] => _tabs.FirstOrDefault(t => t.Key == key) ?? throw new ArgumentException("Key not found: " + key);
+		public bool Exists(string key) { return _tabs.Any(t => t.Key == key); }
+		public RibbonTab Add(string key) { RibbonTab tab = new RibbonTab(key); AddRange(new[] { tab }); return tab; }
+		public void AddRange(RibbonTab[] tabs) { foreach (RibbonTab tab in tabs) { tab.Ribbon = _ribbon; _tabs.Add(tab); } _ribbon.Manager?.Render(); }
+		public void Clear() { _tabs.Clear(); _ribbon.Manager?.Render(); }
+		public IEnumerator<RibbonTab> GetEnumerator() { return _tabs.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return _tabs.GetEnumerator(); }
+	}
+
+	public class ApplicationMenuAreaSettings { public Appearance Appearance { get; set; } = new Appearance(); }
+
+	public class ApplicationMenuArea
+	{
+		internal ApplicationMenuArea(Func<UltraToolbarsManager> manager) { Tools = new ToolsCollection(manager); }
+		public ToolsCollection Tools { get; }
+		public ToolsCollection NonInheritedTools => Tools;
+		public ApplicationMenuAreaSettings Settings { get; } = new ApplicationMenuAreaSettings();
+	}
+
+	public class ApplicationMenu
+	{
+		internal ApplicationMenu(Func<UltraToolbarsManager> manager) { ToolAreaLeft = new ApplicationMenuArea(manager); ToolAreaRight = new ApplicationMenuArea(manager); }
+		public ApplicationMenuArea ToolAreaLeft { get; }
+		public ApplicationMenuArea ToolAreaRight { get; }
+	}
+
+	public class Ribbon
+	{
+		private bool _visible;
+		internal Ribbon(UltraToolbarsManager manager) { Manager = manager; Tabs = new RibbonTabCollection(this); ApplicationMenu = new ApplicationMenu(() => Manager); }
+		internal UltraToolbarsManager Manager { get; }
+		public RibbonTabCollection Tabs { get; }
+		public RibbonTabCollection NonInheritedRibbonTabs => Tabs;
+		public ApplicationMenu ApplicationMenu { get; }
+		public object ApplicationMenuButtonImage { get; set; }
+		public bool Visible { get => _visible; set { _visible = value; Manager.Render(); } }
+	}
+
+	public class MenuSettings { public Appearance PressedAppearance { get; set; } = new Appearance(); }
+	public class ToolbarSettings { public DefaultableBoolean AllowHiding { get; set; } }
+
+	public class ToolClickEventArgs : EventArgs
+	{
+		public ToolClickEventArgs(ToolBase tool, object listToolItem) { Tool = tool; ListToolItem = listToolItem; }
+		public ToolBase Tool { get; }
+		public object ListToolItem { get; }
+	}
+	public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
+
+	/// <summary>Holds the tools and the ribbon; shows the ribbon as a menu strip in its container.</summary>
+	public class UltraToolbarsManager : Component, ISupportInitialize
+	{
+		private int _initializing;
+		private MenuStrip _strip;
+		private List<string> _restorePoint;
+
+		public UltraToolbarsManager() { Tools = new ToolsCollection(() => this); Ribbon = new Ribbon(this); }
+		public UltraToolbarsManager(IContainer container) : this() { container?.Add(this); }
+
+		public ToolsCollection Tools { get; }
+		public Ribbon Ribbon { get; }
+		public OptionSetsCollection OptionSets { get; } = new OptionSetsCollection();
+		public MenuSettings MenuSettings { get; } = new MenuSettings();
+		public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
+		public ContainerControl DockWithinContainer { get; set; }
+		public Type DockWithinContainerBaseType { get; set; }
+		public int DesignerFlags { get; set; }
+		public bool Office2007UICompatibility { get; set; }
+		public int ShowFullMenusDelay { get; set; }
+		public ToolbarStyle Style { get; set; }
+		public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
+		public event ToolClickEventHandler ToolClick;
+
+		public void BeginInit() { _initializing++; }
+		public void EndInit() { if (_initializing > 0) _initializing--; Render(); }
+
+		/// <summary>Remembers which ribbon tabs there are, so Restore can bring the ribbon back to them.</summary>
+		public void CreateRestorePoint() { _restorePoint = Ribbon.Tabs.Select(t => t.Key).ToList(); }
+		public void Restore() { if (_restorePoint != null) Render(); }
+
+		internal UltraToolbarsDockArea TopArea;
+
+		/// <summary>Builds the menu strip: the application menu, then one menu per visible ribbon tab.</summary>
+		internal void Render()
+		{
+			if (_initializing > 0 || DockWithinContainer == null) return;
+			if (_strip == null)
+			{
+				_strip = new MenuStrip { Dock = DockStyle.Fill };
+				if (TopArea != null) { TopArea.Controls.Add(_strip); TopArea.Height = _strip.PreferredSize.Height; }
+				else { _strip.Dock = DockStyle.Top; DockWithinContainer.Controls.Add(_strip); }
+			}
+			_strip.Items.Clear();
+			_strip.Visible = Ribbon.Visible;
+			if (Ribbon.ApplicationMenu.ToolAreaLeft.Tools.Count + Ribbon.ApplicationMenu.ToolAreaRight.Tools.Count > 0)
+			{
+				ToolStripMenuItem app = new ToolStripMenuItem(DockWithinContainer.Text.Length > 0 ? "\u2261" : "Menu");
+				app.DropDownItems.Add(new ToolStripMenuItem());
+				app.DropDownOpening += (s, e) => Fill(app, new[] { Ribbon.ApplicationMenu.ToolAreaLeft.Tools, Ribbon.ApplicationMenu.ToolAreaRight.Tools });
+				_strip.Items.Add(app);
+			}
+			foreach (RibbonTab tab in Ribbon.Tabs.Where(t => t.Visible))
+			{
+				ToolStripMenuItem item = new ToolStripMenuItem(tab.Caption ?? tab.Key);
+				item.DropDownItems.Add(new ToolStripMenuItem());
+				RibbonTab current = tab;
+				item.DropDownOpening += (s, e) => Fill(item, current.Groups.Where(g => g.Visible).Select(g => g.Tools));
+				_strip.Items.Add(item);
+			}
+		}
+
+		private void Fill(ToolStripMenuItem menu, IEnumerable<ToolsCollection> sections)
+		{
+			menu.DropDownItems.Clear();
+			foreach (ToolsCollection tools in sections)
+			{
+				if (menu.DropDownItems.Count > 0) menu.DropDownItems.Add(new ToolStripSeparator());
+				foreach (ToolBase tool in tools.Where(t => t.SharedProps.Visible))
+				{
+					SharedProps props = tool.SharedProps;
+					ToolStripMenuItem item = new ToolStripMenuItem((props.Caption ?? tool.Key).Replace("&&", "&")) { ToolTipText = props.ToolTipText, Enabled = props.Enabled && !(tool is LabelTool) };
+					if (props.AppearancesSmall.Appearance.Image is Image image) item.Image = image;
+					Appearance instance = tool.InstanceProps.AppearancesSmall.Appearance;
+					if (!instance.BackColor.IsEmpty) item.BackColor = instance.BackColor;
+					if (!instance.ForeColor.IsEmpty) item.ForeColor = instance.ForeColor;
+					ToolBase clicked = tool;
+					item.Click += (s, e) => OnToolClick(clicked);
+					menu.DropDownItems.Add(item);
+				}
+			}
+		}
+
+		internal void OnToolClick(ToolBase tool) { ToolClick?.Invoke(this, new ToolClickEventArgs(tool, null)); }
+	}
+
+	/// <summary>The strip along one edge of the container where the manager's bars are shown.</summary>
+	public class UltraToolbarsDockArea : Panel
+	{
+		private UltraToolbarsManager _manager;
+		private DockedPosition _position;
+		public DockedPosition DockedPosition
+		{
+			get => _position;
+			set { _position = value; Dock = value == DockedPosition.Top ? DockStyle.Top : value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left ? DockStyle.Left : DockStyle.Right; }
+		}
+		public int InitialResizeAreaExtent { get; set; }
+		public UltraToolbarsManager ToolbarsManager
+		{
+			get => _manager;
+			set { _manager = value; if (value != null && _position == DockedPosition.Top) value.TopArea = this; }
+		}
+	}
+}

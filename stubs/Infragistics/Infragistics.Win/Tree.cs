@@ -1,0 +1,455 @@
+// Stand-in for the control suite's Infragistics.Win.UltraWinTree namespace: a tree of keyed nodes with optional
+// columns of cells, shown through a TreeView.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinTree
+{
+	public enum AllowCellEdit { Default, Disabled, ReadOnly, Full, CheckBox }
+	public enum AutoFitColumns { Default, None, ResizeAllColumns, ExtendLastColumn }
+	public enum ButtonDisplayStyle { Default, Always, Never, OnMouseEnter }
+	public enum CellClickAction { Default, ActivateCell, EditCell, EditAndSelectText, SelectNodeOnly }
+	public enum ColumnAutoSizeMode { Default, None, VisibleNodes, AllNodes, Fill }
+	public enum NodeStyle { Default, Standard, CheckBox, CheckBoxTriState, OptionButton }
+	public enum Nullable { Automatic, Nothing, Null, EmptyString, Disallow }
+	public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
+	public enum SelectType { Default, None, Single, SingleAutoDrag, Extended, ExtendedAutoDrag }
+	public enum SelectionBehavior { Default, Select, SelectOnMouseDown, OnFirstClick, OnMouseUpWithCtrlShift, ExplorerStyle, ExplorerBarInternal, FullRowSelect, Multiple, Row, RowSelect, SingleCell }
+	public enum ShowExpansionIndicator { Default, Always, Never, CheckOnDisplay, CheckOnExpand }
+	public enum SortType { Default, None, Ascending, Descending }
+	public enum UltraTreeDisplayStyle { Default, Standard, WindowsVista }
+	public enum ViewStyle { Default, Standard, OutlookExpress, Grid, FreeForm, Enhanced }
+	public enum NodePosition { First, Last, Next, Previous }
+	public enum ExpandAllType { Always, OnlyNodesWithChildren }
+
+	public class Override
+	{
+		public SelectType SelectionType { get; set; }
+		public ShowExpansionIndicator ShowExpansionIndicator { get; set; }
+		public NodeStyle NodeStyle { get; set; }
+		public SortType Sort { get; set; }
+		public Appearance NodeAppearance { get; set; } = new Appearance();
+		public Appearance SelectedNodeAppearance { get; set; } = new Appearance();
+		public Appearance ActiveNodeAppearance { get; set; } = new Appearance();
+		public Appearance HotTrackingNodeAppearance { get; set; } = new Appearance();
+		public CellClickAction CellClickAction { get; set; }
+		public DefaultableBoolean HotTracking { get; set; }
+		public int ItemHeight { get; set; }
+		public UltraTreeColumnSet ColumnSet { get; set; }
+		public SelectionBehavior SelectionBehavior { get; set; }
+		public int ColumnSetIndex { get; set; } = -1;
+		public int NodeSpacingBefore { get; set; }
+	}
+
+	public class ColumnLayoutInfo
+	{
+		public Size PreferredCellSize { get; set; }
+		public Size PreferredLabelSize { get; set; }
+		public int SpanX { get; set; }
+		public int SpanY { get; set; }
+		internal UltraTreeNodeColumn Column;
+		public int OriginXResolved => Column?.ColumnSet == null ? 0 : Column.ColumnSet.Columns.Where(c => c.Visible).TakeWhile(c => c != Column).Sum(c => Math.Max(c.LayoutInfo.SpanX, 1));
+	}
+
+	public class UltraTreeNodeColumn
+	{
+		public UltraTreeNodeColumn() { LayoutInfo = new ColumnLayoutInfo { Column = this }; }
+		public UltraTreeNodeColumn(string key) : this() { Key = key; }
+		public string Key { get; set; }
+		public string Text { get; set; }
+		public Type DataType { get; set; } = typeof(string);
+		public bool Visible { get; set; } = true;
+		public AllowCellEdit AllowCellEdit { get; set; }
+		public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+		public SortType SortType { get; set; }
+		public Appearance CellAppearance { get; set; } = new Appearance();
+		public Appearance HeaderAppearance { get; set; } = new Appearance();
+		public ColumnLayoutInfo LayoutInfo { get; }
+		public object Tag { get; set; }
+		public string Format { get; set; }
+		public string NullText { get; set; }
+		public Nullable Nullable { get; set; }
+		public UltraTreeColumnSet ColumnSet { get; internal set; }
+		public int Index => ColumnSet == null ? -1 : ColumnSet.Columns.IndexOf(this);
+	}
+
+	public class ColumnsCollection : IEnumerable<UltraTreeNodeColumn>
+	{
+		private readonly List<UltraTreeNodeColumn> _columns = new List<UltraTreeNodeColumn>();
+		private readonly UltraTreeColumnSet _set;
+		internal ColumnsCollection(UltraTreeColumnSet set) { _set = set; }
+		public int Count => _columns.Count;
+		public UltraTreeNodeColumn this[int index] => _columns[index];
+		public UltraTreeNodeColumn this[string key] => _columns.FirstOrDefault(c => c.Key == key) ?? throw new ArgumentException("Key not found: " + key);
+		public bool Exists(string key) { return _columns.Any(c => c.Key == key); }
+		public bool Contains(UltraTreeNodeColumn column) { return _columns.Contains(column); }
+		public int IndexOf(UltraTreeNodeColumn column) { return _columns.IndexOf(column); }
+		public int IndexOf(string key) { return _columns.FindIndex(c => c.Key == key); }
+		public UltraTreeNodeColumn Add(string key) { UltraTreeNodeColumn column = new UltraTreeNodeColumn(key); Add(column); return column; }
+		public void Add(UltraTreeNodeColumn column) { column.ColumnSet = _set; _columns.Add(column); }
+		public void AddRange(UltraTreeNodeColumn[] columns) { foreach (UltraTreeNodeColumn column in columns) Add(column); }
+		public void Remove(UltraTreeNodeColumn column) { _columns.Remove(column); }
+		public void Clear() { _columns.Clear(); }
+		public IEnumerator<UltraTreeNodeColumn> GetEnumerator() { return _columns.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
+	}
+
+	public class UltraTreeColumnSet
+	{
+		public UltraTreeColumnSet() { Columns = new ColumnsCollection(this); }
+		public UltraTreeColumnSet(string key) : this() { Key = key; }
+		public string Key { get; set; }
+		public ColumnsCollection Columns { get; }
+		public AllowCellEdit AllowCellEdit { get; set; }
+		public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
+		public Appearance NodeTextColumnAppearance { get; set; } = new Appearance();
+		public DefaultableBoolean AllowSorting { get; set; }
+		public List<UltraTreeNodeColumn> SortedColumns { get; } = new List<UltraTreeNodeColumn>();
+	}
+
+	public class ColumnSettings
+	{
+		public UltraTreeColumnSet RootColumnSet { get; set; }
+		public AutoFitColumns AutoFitColumns { get; set; }
+		public List<UltraTreeColumnSet> ColumnSets { get; } = new List<UltraTreeColumnSet>();
+		public AllowCellEdit AllowCellEdit { get; set; }
+		public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
+		public DefaultableBoolean AllowSorting { get; set; }
+		public DefaultableBoolean ShowSortIndicators { get; set; }
+	}
+
+	public class UltraTreeNodeCell
+	{
+		private object _value;
+		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; }
+		public UltraTreeNode Node { get; }
+		public string Key { get; }
+		public UltraTreeNodeColumn Column => Node.Columns().FirstOrDefault(c => c.Key == Key);
+		public object Value { get => _value; set { _value = value; Node.ShowText(); Node.Tree()?.OnCellValueChanged(this); } }
+		public string Text
+		{
+			get
+			{
+				UltraTreeNodeColumn column = Column;
+				if (_value == null || _value is DBNull) return column?.NullText ?? string.Empty;
+				return !string.IsNullOrEmpty(column?.Format) && _value is IFormattable f ? f.ToString(column.Format, null) : Convert.ToString(_value);
+			}
+		}
+		public Appearance Appearance { get; set; } = new Appearance();
+		public object Tag { get; set; }
+	}
+
+	public class CellsCollection : IEnumerable<UltraTreeNodeCell>
+	{
+		private readonly UltraTreeNode _node;
+		private readonly Dictionary<string, UltraTreeNodeCell> _cells = new Dictionary<string, UltraTreeNodeCell>();
+		internal CellsCollection(UltraTreeNode node) { _node = node; }
+		public UltraTreeNodeCell this[string key]
+		{
+			get
+			{
+				if (!_cells.TryGetValue(key, out UltraTreeNodeCell cell)) _cells[key] = cell = new UltraTreeNodeCell(_node, key);
+				return cell;
+			}
+		}
+		public UltraTreeNodeCell this[UltraTreeNodeColumn column] => this[column.Key];
+		public UltraTreeNodeCell this[int index] => this[_node.Columns()[index].Key];
+		public int Count => _node.Columns().Count;
+		internal IEnumerable<UltraTreeNodeCell> Set => _cells.Values;
+		public IEnumerator<UltraTreeNodeCell> GetEnumerator() { return _node.Columns().Select(c => this[c.Key]).GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+	}
+
+	/// <summary>A tree node with a key, cells by column key and a tri-state check.</summary>
+	public class UltraTreeNode : TreeNode
+	{
+		private string _text;
+		public UltraTreeNode() { Nodes = new TreeNodesCollection(base.Nodes, this); Cells = new CellsCollection(this); }
+		public UltraTreeNode(string key) : this() { Key = key; }
+		public UltraTreeNode(string key, string text) : this(key) { Text = text; }
+
+		public string Key { get => Name; set => Name = value; }
+		public new string Text { get => _text ?? string.Empty; set { _text = value; ShowText(); } }
+		public new TreeNodesCollection Nodes { get; }
+		public new UltraTreeNode Parent => base.Parent as UltraTreeNode;
+		public CellsCollection Cells { get; }
+		public Override Override { get; } = new Override();
+		public bool HasNodes => base.Nodes.Count > 0;
+		public UltraTree Control => TreeView as UltraTree;
+		public bool Visible { get; set; } = true;
+		public bool Enabled { get; set; } = true;
+
+		public CheckState CheckedState
+		{
+			get => Checked ? CheckState.Checked : CheckState.Unchecked;
+			set => Checked = value == CheckState.Checked;
+		}
+
+		public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
+
+		public bool Selected
+		{
+			get => Tree()?.SelectedNodes.Contains(this) ?? false;
+			set { UltraTree tree = Tree(); if (tree == null) return; if (value) tree.SelectedNodes.Add(this); else tree.SelectedNodes.Remove(this); }
+		}
+
+		public void BringIntoView() { EnsureVisible(); }
+		public new UltraTreeNode NextVisibleNode => base.NextVisibleNode as UltraTreeNode;
+		public new UltraTreeNode PrevVisibleNode => base.PrevVisibleNode as UltraTreeNode;
+		public void CollapseAll() { Collapse(false); }
+		public void ExpandAll(ExpandAllType type) { ExpandAll(); }
+
+		public UltraTreeNode GetSibling(NodePosition position)
+		{
+			switch (position)
+			{
+				case NodePosition.Next: return NextNode as UltraTreeNode;
+				case NodePosition.Previous: return PrevNode as UltraTreeNode;
+				case NodePosition.First: return (base.Parent != null ? base.Parent.FirstNode : TreeView?.Nodes.Cast<TreeNode>().FirstOrDefault()) as UltraTreeNode;
+				default: return (base.Parent != null ? base.Parent.LastNode : TreeView?.Nodes.Cast<TreeNode>().LastOrDefault()) as UltraTreeNode;
+			}
+		}
+
+		internal UltraTree Tree() { return TreeView as UltraTree; }
+		internal ColumnsCollection Columns()
+		{
+			return ((Parent == null ? Tree()?.Nodes.ColumnSetResolved : Parent.Nodes.ColumnSetResolved) ?? Override.ColumnSet ?? Empty).Columns;
+		}
+		private static readonly UltraTreeColumnSet Empty = new UltraTreeColumnSet();
+
+		/// <summary>Shows the node's text, or in a tree with columns the texts of its visible cells.</summary>
+		internal void ShowText()
+		{
+			string shown = _text;
+			if (string.IsNullOrEmpty(shown))
+				shown = string.Join("  |  ", Columns().Where(c => c.Visible).Select(c => Cells[c.Key].Text).Where(t => t.Length > 0));
+			if (base.Text != shown) base.Text = shown;
+		}
+	}
+
+	/// <summary>The child nodes of a tree or node, by index or key.</summary>
+	public class TreeNodesCollection : IEnumerable<UltraTreeNode>
+	{
+		private readonly TreeNodeCollection _nodes;
+		internal TreeNodesCollection(TreeNodeCollection nodes, UltraTreeNode parent) { _nodes = nodes; ParentNode = parent; }
+		public UltraTreeNode ParentNode { get; }
+		/// <summary>The column set the nodes of this collection show.</summary>
+		public UltraTreeColumnSet ColumnSetResolved
+		{
+			get
+			{
+				UltraTree tree = _tree ?? ParentNode?.Tree();
+				if (tree == null) return null;
+				for (UltraTreeNode node = ParentNode; node != null; node = node.Parent)
+				{
+					UltraTreeColumnSet set = tree.ColumnSetOf(node.Override);
+					if (set != null) return set;
+				}
+				return tree.ColumnSetOf(tree.Override) ?? tree.ColumnSettings.RootColumnSet;
+			}
+		}
+		internal UltraTree _tree;
+		public int Count => _nodes.Count;
+		public UltraTreeNode this[int index] => (UltraTreeNode)_nodes[index];
+		public UltraTreeNode this[string key] => _nodes.Cast<UltraTreeNode>().FirstOrDefault(n => n.Key == key);
+		public UltraTreeNode Add() { return Add(new UltraTreeNode()); }
+		public UltraTreeNode Add(string key) { return Add(new UltraTreeNode(key)); }
+		public UltraTreeNode Add(string key, string text) { return Add(new UltraTreeNode(key, text)); }
+		public UltraTreeNode Add(UltraTreeNode node) { _nodes.Add(node); node.ShowText(); return node; }
+		public void AddRange(UltraTreeNode[] nodes) { foreach (UltraTreeNode node in nodes) Add(node); }
+		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
+		public void Remove(UltraTreeNode node) { _nodes.Remove(node); }
+		public void RemoveAt(int index) { _nodes.RemoveAt(index); }
+		public void Clear() { _nodes.Clear(); }
+		public bool Contains(UltraTreeNode node) { return _nodes.Contains(node); }
+		public bool Exists(string key) { return this[key] != null; }
+		public int IndexOf(UltraTreeNode node) { return _nodes.IndexOf(node); }
+		public IEnumerator<UltraTreeNode> GetEnumerator() { return _nodes.Cast<UltraTreeNode>().GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+	}
+
+	public class SelectedNodesCollection : IEnumerable<UltraTreeNode>
+	{
+		private readonly List<UltraTreeNode> _nodes = new List<UltraTreeNode>();
+		private readonly UltraTree _tree;
+		internal SelectedNodesCollection(UltraTree tree) { _tree = tree; }
+		public int Count => _nodes.Count;
+		public UltraTreeNode this[int index] => _nodes[index];
+		public bool Contains(UltraTreeNode node) { return _nodes.Contains(node); }
+		public void Add(UltraTreeNode node) { if (!_nodes.Contains(node)) { _nodes.Add(node); _tree.ShowSelection(); } }
+		public void AddRange(UltraTreeNode[] nodes) { foreach (UltraTreeNode node in nodes) Add(node); }
+		public void Remove(UltraTreeNode node) { if (_nodes.Remove(node)) _tree.ShowSelection(); }
+		public void Clear() { if (_nodes.Count == 0) return; _nodes.Clear(); _tree.ShowSelection(); }
+		internal void Set(IEnumerable<UltraTreeNode> nodes) { _nodes.Clear(); _nodes.AddRange(nodes); }
+		public IEnumerator<UltraTreeNode> GetEnumerator() { return _nodes.ToList().GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+	}
+
+	public class SelectEventArgs : EventArgs
+	{
+		public SelectEventArgs(SelectedNodesCollection newSelections) { NewSelections = newSelections; }
+		public SelectedNodesCollection NewSelections { get; }
+	}
+	public class NodeEventArgs : EventArgs
+	{
+		public NodeEventArgs(UltraTreeNode node) { TreeNode = node; }
+		public UltraTreeNode TreeNode { get; }
+	}
+	public class BeforeCheckEventArgs : CancelEventArgs
+	{
+		public BeforeCheckEventArgs(UltraTreeNode node, CheckState newValue) { TreeNode = node; NewValue = newValue; }
+		public UltraTreeNode TreeNode { get; }
+		public CheckState NewValue { get; }
+	}
+	public class CellValueChangedEventArgs : EventArgs
+	{
+		public CellValueChangedEventArgs(UltraTreeNodeCell cell, object currentValue) { Cell = cell; CurrentValue = currentValue; }
+		public UltraTreeNodeCell Cell { get; }
+		public object CurrentValue { get; }
+	}
+
+	/// <summary>The part of a node's row that selects the node when clicked.</summary>
+	public class NodeSelectableAreaUIElement : UIElement
+	{
+		internal NodeSelectableAreaUIElement(UltraTreeNode node, UIElement parent) : base(node, parent) { Node = node; }
+		public UltraTreeNode Node { get; }
+	}
+
+	/// <summary>The whole tree; finds the node under a point and remembers the last element the mouse entered.</summary>
+	internal class TreeUIElement : UIElement
+	{
+		private readonly UltraTree _tree;
+		public TreeUIElement(UltraTree tree) : base(tree) { _tree = tree; }
+		public override UIElement ElementFromPoint(Point point)
+		{
+			UltraTreeNode node = _tree.GetNodeFromPoint(point);
+			return node == null ? (UIElement)this : new NodeSelectableAreaUIElement(node, this);
+		}
+	}
+	public class AfterSortChangeEventArgs : EventArgs
+	{
+		public AfterSortChangeEventArgs(UltraTreeNodeColumn column) { Column = column; }
+		public UltraTreeNodeColumn Column { get; }
+	}
+	public delegate void AfterNodeSelectEventHandler(object sender, SelectEventArgs e);
+	public delegate void AfterNodeChangedEventHandler(object sender, NodeEventArgs e);
+	public delegate void BeforeCheckEventHandler(object sender, BeforeCheckEventArgs e);
+	public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+	public delegate void AfterSortChangeEventHandler(object sender, AfterSortChangeEventArgs e);
+
+	/// <summary>A tree of UltraTreeNodes with multi-selection.</summary>
+	public class UltraTree : TreeView
+	{
+		private bool _selecting;
+		public UltraTree()
+		{
+			Nodes = new TreeNodesCollection(base.Nodes, null) { _tree = this };
+			SelectedNodes = new SelectedNodesCollection(this);
+			HideSelection = false;
+		}
+
+		public new TreeNodesCollection Nodes { get; }
+		public SelectedNodesCollection SelectedNodes { get; }
+		public Override Override { get; set; } = new Override();
+		public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
+		public ViewStyle ViewStyle { get; set; }
+		public UltraTreeDisplayStyle DisplayStyle { get; set; }
+		public ScrollBounds ScrollBounds { get; set; }
+		public Color NodeConnectorColor { get => LineColor; set => LineColor = value; }
+		public Color ImageTransparentColor { get; set; }
+		public Appearance Appearance { get; set; } = new Appearance();
+		public UltraTreeNode ActiveNode { get => SelectedNode as UltraTreeNode; set => SelectedNode = value; }
+
+		public new event AfterNodeSelectEventHandler AfterSelect;
+		public new event AfterNodeChangedEventHandler AfterCheck;
+		public new event BeforeCheckEventHandler BeforeCheck;
+		public event CellValueChangedEventHandler CellValueChanged;
+		public event AfterSortChangeEventHandler AfterSortChange;
+
+		public UltraTreeNode GetNodeByKey(string key)
+		{
+			return base.Nodes.Find(key, true).OfType<UltraTreeNode>().FirstOrDefault();
+		}
+
+		internal void OnCellValueChanged(UltraTreeNodeCell cell) { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(cell, cell.Value)); }
+
+		public SelectionBehavior SelectionBehavior { get; set; }
+
+		/// <summary>The column set an override names, by itself or by its index in the column sets.</summary>
+		internal UltraTreeColumnSet ColumnSetOf(Override settings)
+		{
+			if (settings.ColumnSet != null) return settings.ColumnSet;
+			int index = settings.ColumnSetIndex;
+			return index >= 0 && index < ColumnSettings.ColumnSets.Count ? ColumnSettings.ColumnSets[index] : null;
+		}
+
+		public UltraTreeNode GetNodeFromPoint(Point point) { return GetNodeAt(point) as UltraTreeNode; }
+		public UltraTreeNode GetNodeFromPoint(int x, int y) { return GetNodeAt(x, y) as UltraTreeNode; }
+
+		private TreeUIElement _element;
+		public UIElement UIElement => _element ?? (_element = new TreeUIElement(this));
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			UIElement main = UIElement;
+			main.LastElementEntered = main.ElementFromPoint(e.Location);
+		}
+
+		/// <summary>Marks the selected nodes and raises AfterSelect.</summary>
+		internal void ShowSelection()
+		{
+			if (_selecting) return;
+			_selecting = true;
+			foreach (UltraTreeNode node in AllNodes(base.Nodes))
+			{
+				bool selected = SelectedNodes.Contains(node);
+				node.BackColor = selected && node != SelectedNode ? SystemColors.Highlight : Color.Empty;
+				node.ForeColor = selected && node != SelectedNode ? SystemColors.HighlightText : Color.Empty;
+			}
+			if (SelectedNodes.Count > 0 && !SelectedNodes.Contains(SelectedNode as UltraTreeNode)) SelectedNode = SelectedNodes[SelectedNodes.Count - 1];
+			_selecting = false;
+			AfterSelect?.Invoke(this, new SelectEventArgs(SelectedNodes));
+		}
+
+		private static IEnumerable<UltraTreeNode> AllNodes(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				if (node is UltraTreeNode ultra) yield return ultra;
+				foreach (UltraTreeNode child in AllNodes(node.Nodes)) yield return child;
+			}
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (_selecting) return;
+			UltraTreeNode node = e.Node as UltraTreeNode;
+			bool extend = (ModifierKeys & Keys.Control) != 0 && (Override.SelectionType == SelectType.Extended || Override.SelectionType == SelectType.ExtendedAutoDrag);
+			if (!extend) SelectedNodes.Set(Enumerable.Empty<UltraTreeNode>());
+			if (node != null && !SelectedNodes.Contains(node)) SelectedNodes.Set(SelectedNodes.Concat(new[] { node }).ToList());
+			ShowSelection();
+		}
+
+		protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
+		{
+			base.OnBeforeCheck(e);
+			if (BeforeCheck == null || !(e.Node is UltraTreeNode node)) return;
+			BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, node.Checked ? CheckState.Unchecked : CheckState.Checked);
+			BeforeCheck(this, args);
+			e.Cancel = args.Cancel;
+		}
+
+		protected override void OnAfterCheck(TreeViewEventArgs e)
+		{
+			base.OnAfterCheck(e);
+			if (e.Node is UltraTreeNode node) AfterCheck?.Invoke(this, new NodeEventArgs(node));
+		}
+	}
+}
