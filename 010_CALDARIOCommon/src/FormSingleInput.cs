@@ -6,9 +6,9 @@ using System.Windows.Forms;
 namespace CALDARIO.Common
 {
     /// <summary>
-    /// A dialog asking for one line of text. OK is refused while the text is one of the names
-    /// already in use (other than the value it started with) or the validation callback rejects
-    /// it; the reason is shown under the text box.
+    /// A dialog asking for a text. OK is refused while the text is blank (unless AllowBlank), is
+    /// one of the names already in use (other than the value it started with), or the validation
+    /// callback rejects it; the reason is shown under the text box.
     /// </summary>
     public class FormSingleInput : ShadedForm
     {
@@ -19,7 +19,7 @@ namespace CALDARIO.Common
         private readonly Label _errorLabel;
         private string _initialValue;
 
-        public FormSingleInput(string title, string prompt, string value, List<string> existingValues = null)
+        public FormSingleInput(string title, string prompt, string value = "", List<string> existingValues = null)
         {
             _existingValues = existingValues ?? new List<string>();
             _initialValue = value ?? "";
@@ -45,6 +45,32 @@ namespace CALDARIO.Common
 
         public ValidateInputDelegate ValidateInputCallback { get; set; }
 
+        public bool AllowBlank { get; set; }
+
+        /// <summary>
+        /// Makes the text box several lines high, for a longer text.
+        /// </summary>
+        public bool Multiline
+        {
+            get { return _textBox.Multiline; }
+            set
+            {
+                if (value == _textBox.Multiline)
+                    return;
+                int extra = value ? 60 : -60;
+                _textBox.Multiline = value;
+                _textBox.ScrollBars = value ? ScrollBars.Vertical : ScrollBars.None;
+                _textBox.Height += extra;
+                foreach (Control control in Controls)
+                {
+                    if (control.Top > _textBox.Top)
+                        control.Top += extra;
+                }
+                ClientSize = new Size(ClientSize.Width, ClientSize.Height + extra);
+                _textBox.AcceptsReturn = value;
+            }
+        }
+
         /// <summary>
         /// The text entered; setting it before the dialog shows sets the starting value.
         /// </summary>
@@ -58,7 +84,12 @@ namespace CALDARIO.Common
         {
             string error = "";
             bool valid = true;
-            if (InputValue != _initialValue && _existingValues.Exists(v => string.Equals(v, InputValue, StringComparison.OrdinalIgnoreCase)))
+            if (InputValue == "" && !AllowBlank)
+            {
+                error = "Please enter a value.";
+                valid = false;
+            }
+            else if (InputValue != _initialValue && _existingValues.Exists(v => string.Equals(v, InputValue, StringComparison.OrdinalIgnoreCase)))
             {
                 error = "'" + InputValue + "' already exists.";
                 valid = false;

@@ -136,7 +136,7 @@ namespace CALDARIO.Common
         /// <summary>
         /// Fixed-point text without group separators, so float.Parse reads it back.
         /// </summary>
-        public static string FormatDouble(double value, int decimalPlaces)
+        public static string FormatDouble(double value, decimal decimalPlaces)
         {
             return value.ToString(GetDoubleFormatString(decimalPlaces));
         }
@@ -144,9 +144,9 @@ namespace CALDARIO.Common
         /// <summary>
         /// A numeric format with the given number of decimal places: 0 gives "0", 2 gives "0.00".
         /// </summary>
-        public static string GetDoubleFormatString(int decimalPlaces)
+        public static string GetDoubleFormatString(decimal decimalPlaces)
         {
-            return decimalPlaces <= 0 ? "0" : "0." + new string('0', decimalPlaces);
+            return decimalPlaces <= 0 ? "0" : "0." + new string('0', (int)decimalPlaces);
         }
 
         public static bool isNumeric(string text, NumberStyles style)
