@@ -125,6 +125,7 @@ namespace WizardBase
             Controls.Add(step);
             if (CurrentStepIndex < 0)
                 ShowStep(0);
+            UpdateButtons();
             PerformLayout();
         }
 
