@@ -1,6 +1,6 @@
 using Renci.SshNet;
 
-namespace CALDARIO.LifeCheck {
+namespace CALDARIO.LifeCheck.DataAccess {
     /// <summary>
     /// Abstract with a protected constructor, so it can only be used through a subclass.
     /// </summary>

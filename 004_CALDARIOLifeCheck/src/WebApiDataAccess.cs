@@ -11,7 +11,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-    public class WebApiDataAccess : DataAccess
+    public class WebApiDataAccess : DataAccess.DataAccess
     {
         private static HttpClient httpClient;
         private static readonly string APIVersion = "574";

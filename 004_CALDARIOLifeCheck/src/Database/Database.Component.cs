@@ -7,7 +7,7 @@ using System.Text;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : DataAccess.SeldaTro
+    public partial class DatabaseDataAccess : CALDARIO.DataAccess.SeldaTro
     {
         // Component Setters
 
@@ -409,7 +409,7 @@ namespace CALDARIO.LifeCheck.Database
             }
             SqlParameter[] parameters =
             {
-                DataAccess.SeldaTro.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
+                CALDARIO.DataAccess.SeldaTro.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
                 new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId },
             };
 
@@ -429,7 +429,7 @@ namespace CALDARIO.LifeCheck.Database
                             " WHERE ilocation_id		= @locationid;";
             SqlParameter[] parameters =
             {
-                DataAccess.SeldaTro.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
+                CALDARIO.DataAccess.SeldaTro.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
                 new SqlParameter("@locationid", SqlDbType.Int) { Value = (object)locationId },
             };
 

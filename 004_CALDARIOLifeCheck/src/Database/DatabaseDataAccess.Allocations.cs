@@ -134,7 +134,7 @@ namespace CALDARIO.LifeCheck.Database
             try
             {
                 // The connection is closed in finally even when the procedure throws.
-                var sproc = new DataAccess.DbStoredProcedure(conn, _transaction);
+                var sproc = new CALDARIO.DataAccess.DbStoredProcedure(conn, _transaction);
 
                 sproc.ExecSProc("usp_allocationeventsession_delete", allocationEventSession.Id);
             }
