@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Infragistics.Documents.Excel;
 using CALDARIO.Common;
-using CALDARIO.Event;
 
 namespace CALDARIO.LifeCheck
 {

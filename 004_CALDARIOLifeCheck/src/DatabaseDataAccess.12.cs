@@ -30,7 +30,6 @@ namespace CALDARIO.LifeCheck
 
 		private static readonly string PersonnelSelect = "SELECT * FROM [ipersonnel] ";
 
-		public delegate bool TrackProgress(ProgressDetails progressDetails);
 
 		public DatabaseDataAccess()
 		{

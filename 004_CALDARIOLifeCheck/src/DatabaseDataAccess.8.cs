@@ -1,6 +1,5 @@
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinTree;
-using LifeCheckDAL;
 using Newtonsoft.Json;
 using Renci.SshNet;
 using System;

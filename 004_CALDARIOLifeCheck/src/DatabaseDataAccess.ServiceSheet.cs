@@ -9,11 +9,6 @@ namespace CALDARIO.LifeCheck
 {
 	public partial class DatabaseDataAccess
 	{
-		private static string EscapeSqlText(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		public ServiceSheetCompletedList ServiceSheetEnumerateCompleted(int partId, int componentId, string checkName)
 		{
 			_sql = "SELECT SSC.* FROM iservicesheetcompleted SSC " +

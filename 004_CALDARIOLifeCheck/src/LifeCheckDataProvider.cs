@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.IO;
 using CALDARIO.DataAccess;
+using CALDARIO.LifeCheck.Interfaces;
 using CALDARIO.LifeCheck.Database;
 using CALDARIO.LifeCheck.Web;
 using CALDARIO.LifeCheck.Models;

@@ -1,5 +1,4 @@
 using CALDARIO.Common;
-using CALDARIO.BO;
 
 namespace CALDARIO.LifeCheck {
 	/// <summary>

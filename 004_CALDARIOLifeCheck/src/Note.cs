@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Xml.Linq;
 using CALDARIO.Common;
-using TTLDAL;
 using Newtonsoft.Json;
 
 namespace CALDARIO.LifeCheck

@@ -6,7 +6,6 @@ using System.Linq;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck;
 using System.Windows.Forms;
-using static CALDARIO.LifeCheck.Installation;
 
 namespace CALDARIO.LifeCheck
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using CALDARIO.DataAccess;
-using CALDARIO.LifeCheck.BusinessObjects;
-using CALDARIO.LifeCheck.Infragistics.Forms;
 
 namespace CALDARIO.LifeCheck.Database
 {

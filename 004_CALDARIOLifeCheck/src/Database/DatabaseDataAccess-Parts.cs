@@ -6,8 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CALDARIO.DataAccess;
-using CALDARIO.LifeCheck.DataTransferObjects;
-using CALDARIO.LifeCheck.Records;
+//TMP using CALDARIO.LifeCheck.DataTransferObjects;
+//TMP using CALDARIO.LifeCheck.Records;
 
 namespace CALDARIO.LifeCheck.Database
 {

@@ -4,10 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using CALDARIO.AllocationImport;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck.Interfaces;
-using CALDARIO.LifeCheck.PartsCatalog;
 
 namespace CALDARIO.LifeCheck.Database
 {

@@ -14,8 +14,6 @@ using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Text;
 using CALDARIO.LifeCheck.Interfaces;
-using CALDARIO.LifeCheck.Resources.Languages;
-using CALDARIO.LifeCheck.Utils;
 using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck.Database

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using CALDARIO.DataAccess;
-using CALDARIO.LifeCheck.Import;
 using CALDARIO.LifeCheck.Interfaces;
 
 namespace CALDARIO.LifeCheck.Database

@@ -5,9 +5,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using CALDARIO.DataAccess;
-using CALDARIO.LifeCheck.Component;
+using static CALDARIO.LifeCheck.Component;
 using CALDARIO.LifeCheck.Interfaces;
-using CALDARIO.LifeCheck.Part;
+using static CALDARIO.LifeCheck.Part;
 
 namespace CALDARIO.LifeCheck.Database
 {

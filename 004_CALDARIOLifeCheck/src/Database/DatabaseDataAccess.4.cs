@@ -228,7 +228,7 @@ namespace CALDARIO.LifeCheck.Database
 
         #region Event Names
 
-        public CALDARIO.LifeCheck.Database.EventNames EnumerateEventNames()
+        public CALDARIO.LifeCheck.EventNames EnumerateEventNames()
         {
             // Rows come back sorted by name, so callers receive the list alphabetically.
             string query = "SELECT [ieventname_id], [ieventname_name], [icustomer_id] " +
@@ -302,7 +302,7 @@ namespace CALDARIO.LifeCheck.Database
 
         #region Factor Names
 
-        public CALDARIO.LifeCheck.Database.FactorNames EnumerateFactorNames()
+        public CALDARIO.LifeCheck.FactorNames EnumerateFactorNames()
         {
             // A null filter enumerates every factor name.
             DataTable dataTable = base.TableItemEnumerate("ifactornames", null);
@@ -448,7 +448,7 @@ namespace CALDARIO.LifeCheck.Database
             return 0;
         }
 
-        public CALDARIO.LifeCheck.Database.FactorName FactorNamesGetDetails(int id)
+        public CALDARIO.LifeCheck.FactorName FactorNamesGetDetails(int id)
         {
             // Select one from database
             FactorName factorName = null;
@@ -470,7 +470,7 @@ namespace CALDARIO.LifeCheck.Database
 
         #region Factor Values
 
-        public CALDARIO.LifeCheck.Database.FactorValueList EnumerateFactorValues(int circuitId)
+        public CALDARIO.LifeCheck.FactorValueList EnumerateFactorValues(int circuitId)
         {
             // Enumerate from database
 
@@ -615,7 +615,7 @@ namespace CALDARIO.LifeCheck.Database
             return 0;
         }
 
-        public CALDARIO.LifeCheck.Database.FactorValue FactorValuesGetDetails(int id)
+        public CALDARIO.LifeCheck.FactorValue FactorValuesGetDetails(int id)
         {
             // Select one from database
             FactorValue factorValue = null;
@@ -637,7 +637,7 @@ namespace CALDARIO.LifeCheck.Database
 
         #region Notes
 
-        public CALDARIO.LifeCheck.Database.NoteList NoteEnumerate(Note.OWNER owner, int ownerId, int categoryId)
+        public CALDARIO.LifeCheck.NoteList NoteEnumerate(Note.OWNER owner, int ownerId, int categoryId)
         {
             // The LEFT JOIN keeps notes that have no matching department. Their idepartment
             // columns come back NULL.
@@ -850,7 +850,7 @@ namespace CALDARIO.LifeCheck.Database
             return 0;
         }
 
-        public CALDARIO.LifeCheck.Database.NoteCategorys EnumerateNoteCategorys()
+        public CALDARIO.LifeCheck.NoteCategorys EnumerateNoteCategorys()
         {
             string query = "SELECT [notecategory_id], [customer_id], [notecategory_name] FROM [dbo].[notecategory];";
 
@@ -937,7 +937,7 @@ namespace CALDARIO.LifeCheck.Database
 
         #region Notifications
 
-        public CALDARIO.LifeCheck.Database.Notifications EnumerateNotifications()
+        public CALDARIO.LifeCheck.Notifications EnumerateNotifications()
         {
             string query = "SELECT [notification_id], [customer_id], [notification_type], [notification_action], [notification_subjectline], [notification_template], [notification_ishtml] " +
                 "FROM [dbo].[notification];";

@@ -2,9 +2,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CALDARIO.DataAccess;
-using CALDARIO.LifeCheck.DataTransferObjects;
+//TMP using CALDARIO.LifeCheck.DataTransferObjects;
 using CALDARIO.LifeCheck.Interfaces;
-using CALDARIO.LifeCheck.Records;
+//TMP using CALDARIO.LifeCheck.Records;
 
 namespace CALDARIO.LifeCheck.Database
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using CALDARIO.DataAccess;
-using CALDARIO.Company;
 using CALDARIO.LifeCheck.Interfaces;
 using CALDARIO.Common;
 

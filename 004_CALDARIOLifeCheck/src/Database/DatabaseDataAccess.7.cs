@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using CALDARIO.Common;
 using CALDARIO.DataAccess;
+using CALDARIO.LifeCheck.Interfaces;
 
 namespace CALDARIO.LifeCheck.Database
 {

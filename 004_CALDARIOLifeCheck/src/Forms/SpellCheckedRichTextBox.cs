@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinSpellChecker;
 using CALDARIO.LifeCheck.Code;
-using CALDARIO.LifeCheck.Controls;
 
 namespace CALDARIO.LifeCheck.Forms
 {

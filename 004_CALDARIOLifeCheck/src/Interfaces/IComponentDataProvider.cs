@@ -34,7 +34,7 @@ namespace CALDARIO.LifeCheck.Interfaces
         /// <summary>
         /// Find the component in the component history where it was first used.
         /// </summary>
-        (DateTime seasonStart, string seasonDescription) ComponentGetFirstUsed(Component component);
+        (DateTime firstUsed, string location) ComponentGetFirstUsed(Component component);
 
         /// <summary>
         /// Get all check values for a given part type for live locations.
@@ -250,7 +250,7 @@ namespace CALDARIO.LifeCheck.Interfaces
         /// Enumerate components that have been uiil'ed or
         /// need removing from the uiil list.
         /// </summary>
-        (ComponentList uiilled, ComponentList restore) EnumerateComponentsUIIL();
+        (ComponentList aToCreateOrUpdate, ComponentList aToArchive) EnumerateComponentsUIIL();
 
         /// <summary>
         /// Set UIIL description.

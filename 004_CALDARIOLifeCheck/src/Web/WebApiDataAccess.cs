@@ -1594,7 +1594,7 @@ namespace CALDARIO.LifeCheck.Web
             return dataTable;
         }
 
-        public (DateTime FirstUsed, string FittedToLocation) ComponentGetFirstUsed(Component component)
+        public (DateTime firstUsed, string location) ComponentGetFirstUsed(Component component)
         {
             string request = $"Component/GetFirstUsed?id={component.Id}";
             var firstUsed = ExecuteRequest<FirstUsed>(HttpMethod.Get, request);
