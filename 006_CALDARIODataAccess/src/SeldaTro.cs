@@ -14,7 +14,7 @@ namespace CALDARIO.DataAccess
 	/// <summary>
 	/// Abstract class that provides core functionality for data access.
 	/// </summary>
-	public abstract class SeldaTro
+	public abstract partial class SeldaTro
 	{
 		protected CALDARIODataConnection _dbConnection = CALDARIODataConnection.Instance;
 		protected string _lastError = "";
@@ -785,7 +785,7 @@ namespace CALDARIO.DataAccess
 		/// <param name="sql">The SQL command to be executed.</param>
 		/// <param name="parameters">An optional list of parameters to support parameterised queries.</param>
 		/// <returns>The object return contains the results of the command.</returns>
-		public object ExecuteScalar(string sql, IEnumerable<SqlParameter> parameters)
+		public object ExecuteScalar(string sql, IEnumerable<SqlParameter> parameters = null)
 		{
 			var conn = CreateOpenConnection();
 
@@ -833,7 +833,7 @@ namespace CALDARIO.DataAccess
 		/// <para> To avoid SQL injection attacks, always use parameters, such as in the example.</para>
 		/// </example>
 		/// <returns><c>true</c> if no error occurred, <c>false</c> otherwise</returns>
-		public bool ExecuteNonQuery(string sql, IEnumerable<SqlParameter> parameters)
+		public bool ExecuteNonQuery(string sql, IEnumerable<SqlParameter> parameters = null)
 		{
 			var success = false;
 			var conn = CreateOpenConnection();
@@ -974,7 +974,7 @@ namespace CALDARIO.DataAccess
 		/// </summary>
 		/// <param name="tableName">Name of the table.</param>
 		/// <returns>The table details.</returns>
-		protected DataTable TableItemEnumerate(string tableName, string ordering)
+		protected DataTable TableItemEnumerate(string tableName, string ordering = "")
 		{
 			var results = new DataTable();
 			var conn = CreateOpenConnection();
@@ -1182,7 +1182,7 @@ namespace CALDARIO.DataAccess
 		/// <param name="sql"></param>
 		/// <param name="parameters"></param>
 		/// <returns></returns>
-		protected DataTable PopulateTable(string sql, IEnumerable<SqlParameter> parameters, bool throwErrors = false, int commandTimeoutSeconds = 30)
+		protected DataTable PopulateTable(string sql, IEnumerable<SqlParameter> parameters = null, bool throwErrors = false, int commandTimeoutSeconds = 30)
 		{
 			var results = new DataTable();
 			var conn = CreateOpenConnection();
