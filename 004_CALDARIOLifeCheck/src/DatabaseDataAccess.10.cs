@@ -12,7 +12,7 @@ using CALDARIO.Common.Logging;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : CALDARIO.DataAccess.SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         #region SUPPLIER related stuff
 

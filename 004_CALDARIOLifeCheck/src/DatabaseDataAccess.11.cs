@@ -10,7 +10,7 @@ using CALDARIO.Common;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : CALDARIO.DataAccess.SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         /// <summary>
         /// returns a list of team users for a team filtered by active or inactive or both

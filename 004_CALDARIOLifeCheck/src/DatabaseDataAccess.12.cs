@@ -7,7 +7,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-	public partial class DatabaseDataAccess : SeldaTro
+	public partial class DatabaseDataAccess : Database.DatabaseDataAccess
 	{
 		private readonly string[] _masterStoredProcedures =
 		{

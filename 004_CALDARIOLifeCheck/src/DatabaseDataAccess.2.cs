@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : CALDARIO.DataAccess.SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         //--------- chassishistory table---------------------------------------------
         public void ChassisHistoryDelete(ChassisHistory item)

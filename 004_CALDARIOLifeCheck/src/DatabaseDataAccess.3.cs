@@ -14,7 +14,7 @@ namespace CALDARIO.LifeCheck
     /// <summary>
     /// Summary description for DatabaseDataAccess.
     /// </summary>
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         #region Chassis Type
 

@@ -8,7 +8,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-	public partial class DatabaseDataAccess : SeldaTro
+	public partial class DatabaseDataAccess : Database.DatabaseDataAccess
 	{
 		#region Public Methods
 

@@ -7,7 +7,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         /// <summary>
         /// Updates one factor value through a stored procedure and then records the modification

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         public int FaultStatusAdd (FaultStatus item)
         {

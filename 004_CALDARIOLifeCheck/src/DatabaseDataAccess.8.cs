@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
 
         #region TABLE maintenance

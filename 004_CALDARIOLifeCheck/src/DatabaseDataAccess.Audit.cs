@@ -8,7 +8,7 @@ using System.Data;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         /// <summary>
         /// Returns the audits on or after sinceDate, optionally limited to one user and to groups

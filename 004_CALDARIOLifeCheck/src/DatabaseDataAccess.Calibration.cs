@@ -7,7 +7,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         /// <summary>
         /// A partId of 0 lists every calibration. Otherwise only the calibrations linked to that

@@ -6,7 +6,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         /// <summary>
         /// sinceDate and beforeDate are inclusive bounds. A chassisId of 0 returns the rows that

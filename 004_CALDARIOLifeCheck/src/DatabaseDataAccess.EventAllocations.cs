@@ -8,7 +8,7 @@ using CALDARIO.DataAccess;
 // evenallocationcomponent
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         /// <summary>
         /// Inserts one chassis row for a calendar event and returns its new id, or 0 when the

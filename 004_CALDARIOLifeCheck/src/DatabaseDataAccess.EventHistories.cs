@@ -2,7 +2,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
     }
 }

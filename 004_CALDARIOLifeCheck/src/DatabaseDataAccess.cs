@@ -12,7 +12,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
         public delegate void TrackProgress(ProgressDetails progressDetails);
         public event TrackProgress ShowProgress;

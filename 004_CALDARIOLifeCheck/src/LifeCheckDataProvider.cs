@@ -36,8 +36,8 @@ namespace CALDARIO.LifeCheck
         /// Both providers are built together with the facade, whichever mode is active, so
         /// switching modes needs no new instance. Each facade holds its own pair.
         /// </summary>
-        private readonly DatabaseDataAccess _db = new();
-        private readonly WebApiDataAccess _web = new();
+        private readonly Database.DatabaseDataAccess _db = new();
+        private readonly Web.WebApiDataAccess _web = new();
 
         #region Departments
 
