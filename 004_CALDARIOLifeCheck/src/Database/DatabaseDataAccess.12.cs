@@ -340,11 +340,11 @@ namespace CALDARIO.LifeCheck.Database
                 // with AND.
                 if (where == "")
                 {
-                    where = " WHERE " + PARTREQUEST_STATUS + " = " + ((int)PartRequest.STATUS.outstanding).ToString();
+                    where = " WHERE " + PARTREQUEST_STATUS + " = " + ((int)PartRequest.STATUS.Outstanding).ToString();
                 }
                 else
                 {
-                    where = where + " AND " + PARTREQUEST_STATUS + " = " + ((int)PartRequest.STATUS.outstanding).ToString();
+                    where = where + " AND " + PARTREQUEST_STATUS + " = " + ((int)PartRequest.STATUS.Outstanding).ToString();
                 }
             }
 
