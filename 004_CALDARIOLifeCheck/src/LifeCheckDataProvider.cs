@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.IO;
 using CALDARIO.DataAccess;
+using CALDARIO.LifeCheck.Interfaces;
 using CALDARIO.LifeCheck.Database;
 using CALDARIO.LifeCheck.Web;
 using CALDARIO.LifeCheck.Models;
@@ -35,8 +36,8 @@ namespace CALDARIO.LifeCheck
         /// Both providers are built together with the facade, whichever mode is active, so
         /// switching modes needs no new instance. Each facade holds its own pair.
         /// </summary>
-        private readonly DatabaseDataAccess _db = new();
-        private readonly WebApiDataAccess _web = new();
+        private readonly Database.DatabaseDataAccess _db = new();
+        private readonly Web.WebApiDataAccess _web = new();
 
         #region Departments
 
