@@ -1,0 +1,356 @@
+// Stand-in for SQL Server: rewrites one T-SQL statement or expression (parsed by ScriptDom) into SQLite's dialect.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn
+{
+	/// <summary>
+	/// Renders a fragment token by token ([names] to "names", N'x' to 'x', @Var to @var) and rewrites the nodes
+	/// where the dialects differ: + to t_add, TOP to LIMIT, CAST/CONVERT, date functions, schema names, table hints.
+	/// </summary>
+	public sealed class Translator
+	{
+		readonly Session _session;
+		readonly Dictionary<int, List<TSqlFragment>> _special = new Dictionary<int, List<TSqlFragment>>();
+		readonly HashSet<TSqlFragment> _active = new HashSet<TSqlFragment>();
+		IList<TSqlParserToken> _tokens;
+		public HashSet<string> SystemViews = new HashSet<string>();
+
+		// Functions registered in SQLite under t_<name>.
+		static readonly HashSet<string> Registered = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+		{
+			"getdate", "getutcdate", "sysdatetime", "sysutcdatetime", "len", "datalength", "left", "right", "charindex", "substring",
+			"dateadd", "datediff", "datepart", "datename", "year", "month", "day", "newid", "isnumeric", "isdate", "str", "replicate",
+			"space", "stuff", "reverse", "object_id", "object_name", "object_schema_name", "db_id", "db_name", "quotename",
+			"serverproperty", "scope_identity", "ident_current", "col_length", "round", "ceiling", "floor", "power", "sqrt", "square",
+			"error_message", "error_number", "error_severity", "error_state", "error_line", "error_procedure", "user_name", "suser_sname",
+			"suser_name", "host_name", "app_name", "eomonath", "eomonth", "format", "ltrim", "rtrim", "trim", "concat", "patindex",
+			"sign", "log", "exp", "pi", "rand", "ascii", "char", "nchar", "unicode", "lower", "upper", "sysdatetimeoffset", "datefromparts",
+			"has_perms_by_name", "is_member", "is_srvrolemember", "schema_name", "schema_id", "type_name", "columnproperty", "objectproperty",
+			"databasepropertyex", "current_timestamp", "getansinull", "choose", "string_agg", "count_big", "isjson", "abs"
+		};
+
+		public Translator(Session session)
+		{
+			_session = session;
+		}
+
+		public string Translate(TSqlFragment f)
+		{
+			_tokens = f.ScriptTokenStream;
+			_special.Clear();
+			f.Accept(new Collector(this));
+			return RenderRange(f.FirstTokenIndex, f.LastTokenIndex).Trim().TrimEnd(';');
+		}
+
+		/// <summary>Translates a fragment of an already prepared tree (the same token stream).</summary>
+		public string Sub(TSqlFragment f)
+		{
+			if (f == null) return "";
+			if (_tokens != f.ScriptTokenStream) return Translate(f);
+			return RenderRange(f.FirstTokenIndex, f.LastTokenIndex).Trim();
+		}
+
+		sealed class Collector : TSqlFragmentVisitor
+		{
+			readonly Translator _t;
+			public Collector(Translator t) { _t = t; }
+			public override void Visit(TSqlFragment node)
+			{
+				if (node.FirstTokenIndex < 0 || !IsSpecial(node)) return;
+				List<TSqlFragment> list;
+				if (!_t._special.TryGetValue(node.FirstTokenIndex, out list)) _t._special[node.FirstTokenIndex] = list = new List<TSqlFragment>();
+				list.Add(node);
+			}
+		}
+
+		static bool IsSpecial(TSqlFragment n)
+		{
+			switch (n)
+			{
+				case SchemaObjectName _:
+				case FunctionCall _:
+				case CastCall _:
+				case ConvertCall _:
+				case TryCastCall _:
+				case TryConvertCall _:
+				case ParameterlessCall _:
+				case IIfCall _:
+				case GlobalVariableExpression _:
+				case SelectScalarExpression _:
+				case NamedTableReference _:
+				case VariableTableReference _:
+				case LeftFunctionCall _:
+				case RightFunctionCall _:
+				case InsertSpecification _:
+					return true;
+				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add;
+				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
+				case QuerySpecification q: return q.TopRowFilter != null || q.OffsetClause != null;
+				case StringLiteral s: return true;
+			}
+			return false;
+		}
+
+		string RenderRange(int from, int to)
+		{
+			var sb = new StringBuilder();
+			int i = from;
+			while (i <= to)
+			{
+				TSqlFragment best = null;
+				List<TSqlFragment> list;
+				if (_special.TryGetValue(i, out list))
+				{
+					foreach (var n in list)
+						if (!_active.Contains(n) && n.LastTokenIndex <= to && (best == null || n.LastTokenIndex > best.LastTokenIndex)) best = n;
+				}
+				if (best != null)
+				{
+					_active.Add(best);
+					sb.Append(' ').Append(Special(best)).Append(' ');
+					_active.Remove(best);
+					i = best.LastTokenIndex + 1;
+					continue;
+				}
+				var tok = _tokens[i];
+				if (tok.TokenType == TSqlTokenType.Collate)
+				{
+					// drop COLLATE <name>: SQLite knows none of SQL Server's collations
+					i++;
+					while (i <= to && (_tokens[i].TokenType == TSqlTokenType.WhiteSpace)) i++;
+					i++;
+					continue;
+				}
+				sb.Append(Token(tok));
+				i++;
+			}
+			return sb.ToString();
+		}
+
+		static string Token(TSqlParserToken tok)
+		{
+			string t = tok.Text;
+			switch (tok.TokenType)
+			{
+				case TSqlTokenType.QuotedIdentifier:
+					if (t.StartsWith("[")) return Quote(t.Substring(1, t.Length - 2).Replace("]]", "]"));
+					return t;
+				case TSqlTokenType.Identifier:
+					if (t.StartsWith("#")) return Quote(t);
+					return t;
+				case TSqlTokenType.UnicodeStringLiteral:
+					return t.Substring(1);
+				case TSqlTokenType.Variable:
+					return t.ToLowerInvariant();
+				case TSqlTokenType.HexLiteral:
+				case TSqlTokenType.Integer when t.StartsWith("0x", StringComparison.OrdinalIgnoreCase):
+					return "X'" + t.Substring(2) + (t.Length % 2 == 1 ? "0" : "") + "'";
+				case TSqlTokenType.Money:
+					return t.TrimStart('$');
+				case TSqlTokenType.Semicolon:
+					return ";";
+			}
+			return t;
+		}
+
+		public static string Quote(string name)
+		{
+			return "\"" + name.Replace("\"", "\"\"") + "\"";
+		}
+
+		/// <summary>The SQLite name of a table, view or procedure: the last part; sys.* and INFORMATION_SCHEMA.* map to views.</summary>
+		public string ObjectName(SchemaObjectName n)
+		{
+			string schema = n.SchemaIdentifier?.Value;
+			string name = n.BaseIdentifier.Value;
+			if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("information_schema", StringComparison.OrdinalIgnoreCase)))
+			{
+				string view = schema.ToLowerInvariant() + "_" + name.ToLowerInvariant();
+				SystemViews.Add(view);
+				return Quote(view);
+			}
+			if (schema == null && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
+			{
+				string view = "sys_" + name.Substring(3).ToLowerInvariant();
+				SystemViews.Add(view);
+				return Quote(view);
+			}
+			return Quote(name);
+		}
+
+		string Special(TSqlFragment n)
+		{
+			switch (n)
+			{
+				case SchemaObjectName s: return ObjectName(s);
+				case StringLiteral s:
+					return "'" + s.Value.Replace("'", "''") + "'";
+				case ColumnReferenceExpression c:
+					{
+						var ids = c.MultiPartIdentifier.Identifiers;
+						return Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
+					}
+				case BinaryExpression b:
+					return "t_add(" + Sub(b.FirstExpression) + ", " + Sub(b.SecondExpression) + ")";
+				case GlobalVariableExpression g:
+					return Literal(_session.GlobalVariable(g.Name));
+				case ParameterlessCall p:
+					switch (p.ParameterlessCallType)
+					{
+						case ParameterlessCallType.CurrentTimestamp: return "t_getdate()";
+						default: return "'dbo'";
+					}
+				case IIfCall iif:
+					return "(CASE WHEN " + Sub(iif.Predicate) + " THEN " + Sub(iif.ThenExpression) + " ELSE " + Sub(iif.ElseExpression) + " END)";
+				case CastCall cast:
+					return "t_convert('" + TypeText(cast.DataType) + "', " + Sub(cast.Parameter) + ", NULL)";
+				case TryCastCall cast:
+					return "t_tryconvert('" + TypeText(cast.DataType) + "', " + Sub(cast.Parameter) + ", NULL)";
+				case ConvertCall conv:
+					return "t_convert('" + TypeText(conv.DataType) + "', " + Sub(conv.Parameter) + ", " + (conv.Style == null ? "NULL" : Sub(conv.Style)) + ")";
+				case TryConvertCall conv:
+					return "t_tryconvert('" + TypeText(conv.DataType) + "', " + Sub(conv.Parameter) + ", " + (conv.Style == null ? "NULL" : Sub(conv.Style)) + ")";
+				case LeftFunctionCall lf:
+					return "t_left(" + string.Join(", ", lf.Parameters.Select(Sub)) + ")";
+				case RightFunctionCall rf:
+					return "t_right(" + string.Join(", ", rf.Parameters.Select(Sub)) + ")";
+				case FunctionCall fc: return Function(fc);
+				case SelectScalarExpression se:
+					{
+						string expr = Sub(se.Expression);
+						if (se.ColumnName == null) return expr;
+						string alias = se.ColumnName.Value ?? se.ColumnName.Identifier?.Value;
+						return expr + " AS " + Quote(alias);
+					}
+				case NamedTableReference t:
+					return ObjectName(t.SchemaObject) + (t.Alias != null ? " AS " + Quote(t.Alias.Value) : "");
+				case VariableTableReference v:
+					return Quote(v.Variable.Name.ToLowerInvariant()) + (v.Alias != null ? " AS " + Quote(v.Alias.Value) : "");
+				case QuerySpecification q: return Query(q);
+				case InsertSpecification ins: return Insert(ins);
+			}
+			return RenderRange(n.FirstTokenIndex, n.LastTokenIndex);
+		}
+
+		string Insert(InsertSpecification ins)
+		{
+			if (ins.OutputClause == null) return RenderRange(ins.FirstTokenIndex, ins.LastTokenIndex);
+			// OUTPUT INSERTED.x becomes RETURNING x
+			string text = RenderRange(ins.FirstTokenIndex, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex);
+			var cols = ins.OutputClause.SelectColumns.Select(c =>
+			{
+				var se = c as SelectScalarExpression;
+				var cr = se?.Expression as ColumnReferenceExpression;
+				if (cr != null)
+				{
+					string col = cr.ColumnType == ColumnType.Wildcard ? "*" : Quote(cr.MultiPartIdentifier.Identifiers.Last().Value);
+					return se.ColumnName != null ? col + " AS " + Quote(se.ColumnName.Value) : col;
+				}
+				if (c is SelectStarExpression) return "*";
+				return Sub(c);
+			});
+			return text + " RETURNING " + string.Join(", ", cols);
+		}
+
+		string Query(QuerySpecification q)
+		{
+			var sb = new StringBuilder();
+			int start = q.FirstTokenIndex;
+			if (q.TopRowFilter != null)
+			{
+				sb.Append(RenderRange(start, q.TopRowFilter.FirstTokenIndex - 1));
+				start = q.TopRowFilter.LastTokenIndex + 1;
+			}
+			int end = q.OffsetClause != null ? q.OffsetClause.FirstTokenIndex - 1 : q.LastTokenIndex;
+			sb.Append(RenderRange(start, end));
+			if (q.TopRowFilter != null)
+			{
+				sb.Append(" LIMIT ").Append(q.TopRowFilter.Percent ? "-1" : "(" + Sub(q.TopRowFilter.Expression) + ")");
+				if (q.OffsetClause != null) sb.Append(" OFFSET (").Append(Sub(q.OffsetClause.OffsetExpression)).Append(")");
+			}
+			else if (q.OffsetClause != null)
+			{
+				sb.Append(" LIMIT ").Append(q.OffsetClause.FetchExpression == null ? "-1" : "(" + Sub(q.OffsetClause.FetchExpression) + ")");
+				sb.Append(" OFFSET (").Append(Sub(q.OffsetClause.OffsetExpression)).Append(")");
+			}
+			return sb.ToString();
+		}
+
+		string Function(FunctionCall fc)
+		{
+			string name = fc.FunctionName.Value.ToLowerInvariant();
+			var args = fc.Parameters;
+			if (fc.CallTarget != null && !(fc.CallTarget is MultiPartIdentifierCallTarget)) return RenderRange(fc.FirstTokenIndex, fc.LastTokenIndex);
+			switch (name)
+			{
+				case "isnull":
+					return "ifnull(" + string.Join(", ", args.Select(Sub)) + ")";
+				case "dateadd": case "datediff": case "datepart": case "datename": case "datediff_big":
+					{
+						string part = args[0] is ColumnReferenceExpression cr ? cr.MultiPartIdentifier.Identifiers.Last().Value : Sub(args[0]).Trim('\'');
+						return "t_" + name.Replace("_big", "") + "('" + part.ToLowerInvariant() + "'" + string.Concat(args.Skip(1).Select(a => ", " + Sub(a))) + ")";
+					}
+				case "object_id":
+					{
+						string obj = "t_objname(" + Sub(args[0]) + ")";
+						string temp = "(SELECT -1 FROM temp.sqlite_master WHERE type = 'table' AND name = " + obj + ")";
+						return "coalesce((SELECT object_id FROM main.__objects WHERE name = " + obj + (args.Count > 1 ? " AND type = trim(" + Sub(args[1]) + ")" : "") + "), " + temp + ")";
+					}
+				case "object_name":
+					return "(SELECT name FROM main.__objects WHERE object_id = " + Sub(args[0]) + ")";
+				case "ident_current":
+					return "(SELECT seq FROM main.sqlite_sequence WHERE name = t_objname(" + Sub(args[0]) + "))";
+				case "string_agg":
+					return "group_concat(" + string.Join(", ", args.Select(Sub)) + ")";
+				case "count_big": name = "count"; break;
+				case "newsequentialid": name = "newid"; break;
+			}
+			if (name == "count" || name == "sum" || name == "avg" || name == "min" || name == "max" || name == "coalesce" || name == "nullif"
+				|| name == "replace" || name == "abs" || name == "lower" || name == "upper" || name == "ltrim" || name == "rtrim" || name == "trim")
+			{
+				if (name == "count" && fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression star && star.ColumnType == ColumnType.Wildcard)
+					return "count(*)";
+				return name + "(" + (fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", args.Select(Sub)) + ")" + (fc.OverClause != null ? " " + Sub(fc.OverClause) : "");
+			}
+			if (Registered.Contains(name) || _session.HasFunction(name))
+				return (Registered.Contains(name) ? "t_" : "u_") + name + "(" + string.Join(", ", args.Select(Sub)) + ")";
+			return RenderRange(fc.FirstTokenIndex, fc.LastTokenIndex);
+		}
+
+		public static string TypeText(DataTypeReference t)
+		{
+			var sb = new StringBuilder();
+			for (int i = t.FirstTokenIndex; i <= t.LastTokenIndex; i++)
+			{
+				var tok = t.ScriptTokenStream[i];
+				if (tok.TokenType == TSqlTokenType.WhiteSpace) continue;
+				sb.Append(tok.Text);
+			}
+			string s = sb.ToString().Replace("[", "").Replace("]", "");
+			if (s.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) s = s.Substring(4);
+			return s;
+		}
+
+		public static SqlType Type(DataTypeReference t)
+		{
+			return SqlType.Parse(TypeText(t));
+		}
+
+		public static string Literal(object v)
+		{
+			switch (v)
+			{
+				case null: return "NULL";
+				case long l: return l.ToString(CultureInfo.InvariantCulture);
+				case double d: return d.ToString("R", CultureInfo.InvariantCulture);
+				case byte[] b: return "X'" + BitConverter.ToString(b).Replace("-", "") + "'";
+				default: return "'" + Convert.ToString(v, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
+			}
+		}
+	}
+}
