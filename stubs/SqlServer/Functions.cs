@@ -152,6 +152,16 @@ namespace SqlServerStandIn
 		public static void Register(SqliteConnection c, Session session)
 		{
 			c.CreateFunction("t_add", (object a, object b) => Add(a, b), true);
+			c.CreateFunction("t_div", (object a, object b) =>
+			{
+				a = N(a); b = N(b);
+				if (a == null || b == null) return null;
+				if (b is string bs) b = SqlType.Float.Coerce(bs);
+				if (a is string sa) a = SqlType.Float.Coerce(sa);
+				if (Convert.ToDouble(b) == 0) throw new TsqlException(8134, "Divide by zero error encountered.");
+				if (a is long la && b is long lb) return la / lb;
+				return (object)(Convert.ToDouble(a) / Convert.ToDouble(b));
+			}, true);
 			c.CreateFunction("t_convert", (string t, object v, object s) => ConvertTo(t, v, N(s), false), true);
 			c.CreateFunction("t_tryconvert", (string t, object v, object s) => ConvertTo(t, v, N(s), true), true);
 			F(c, "getdate", a => Now());

@@ -127,6 +127,7 @@ namespace SqlServerStandIn
 		{
 			var cmd = _conn.CreateCommand();
 			cmd.CommandText = sql;
+			if (Trace) Console.Error.WriteLine("sqlite> " + sql);
 			cmd.CommandTimeout = 60;
 			if (f != null)
 			{
@@ -164,7 +165,7 @@ namespace SqlServerStandIn
 		}
 
 		/// <summary>Runs a statement that may return rows; sends its result set (if any) and its DONE token.</summary>
-		void RunAndSend(string sql, Frame f, ushort curCmd, IList<string> names, IList<SqlType> hints, bool send = true)
+		void RunAndSend(string sql, Frame f, ushort curCmd, IList<string> names, Func<int, SqlType> hints, bool send = true)
 		{
 			var rows = new List<object[]>();
 			var columns = new List<ColumnInfo>();
@@ -186,7 +187,7 @@ namespace SqlServerStandIn
 				for (int i = 0; i < n; i++)
 				{
 					SqlType t = SqlType.Parse(decl[i]);
-					if (t == null && hints != null && i < hints.Count) t = hints[i];
+					if (t == null && hints != null) t = hints(i);
 					if (t == null) t = SqlType.Infer(rows.Select(row => row[i]));
 					string name = names != null && i < names.Count && names[i] != null ? names[i] : r.GetName(i);
 					columns.Add(new ColumnInfo { Name = name, Type = t });
@@ -239,15 +240,18 @@ namespace SqlServerStandIn
 			{
 				string m = s.Message;
 				int i = m.IndexOf("'", StringComparison.Ordinal);
-				if (m.Contains("no such table:"))
-					return new TsqlException(208, "Invalid object name '" + m.Substring(m.IndexOf("no such table:", StringComparison.Ordinal) + 14).Trim() + "'.");
-				if (m.Contains("no such column:"))
-					return new TsqlException(207, "Invalid column name '" + m.Substring(m.IndexOf("no such column:", StringComparison.Ordinal) + 15).Trim() + "'.");
+				var missing = System.Text.RegularExpressions.Regex.Match(m, "no such (table|column): ([^']*)");
+				if (missing.Success && missing.Groups[1].Value == "table")
+					return new TsqlException(208, "Invalid object name '" + missing.Groups[2].Value.Trim() + "'.");
+				if (missing.Success)
+					return new TsqlException(207, "Invalid column name '" + missing.Groups[2].Value.Trim() + "'.");
 				if (m.Contains("UNIQUE constraint failed"))
 					return new TsqlException(2627, "Violation of UNIQUE KEY constraint. Cannot insert duplicate key (" + m + ").", 14);
 				if (m.Contains("already exists"))
 					return new TsqlException(2714, "There is already an object in the database (" + m + ").");
-				return new TsqlException(50000, m);
+				if (m.Contains("Divide by zero")) return new TsqlException(8134, "Divide by zero error encountered.");
+				var inner = System.Text.RegularExpressions.Regex.Match(m, "^SQLite Error \\d+: '(.*)'\\.?$", System.Text.RegularExpressions.RegexOptions.Singleline);
+				return new TsqlException(50000, inner.Success ? inner.Groups[1].Value : m);
 			}
 			if (e is TargetInvocationWrapper w) return ToTsql(w.InnerException);
 			return new TsqlException(50000, e.GetType().Name + ": " + e.Message);
@@ -411,6 +415,7 @@ namespace SqlServerStandIn
 		}
 
 		Frame _currentFrame;
+		static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1";
 
 		public object CurrentScopeIdentity { get { return _currentFrame?.ScopeIdentity; } }
 

@@ -318,20 +318,19 @@ namespace SqlServerStandIn
 			string sql = t.Translate(sel);
 			Refresh(t);
 			List<string> names = null;
-			List<SqlType> hints = null;
+			Func<int, SqlType> hints = null;
 			if (q != null && !q.SelectElements.Any(e => e is SelectStarExpression))
 			{
 				names = new List<string>();
-				hints = new List<SqlType>();
 				foreach (var e in q.SelectElements)
 				{
 					var se = e as SelectScalarExpression;
-					if (se == null) { names.Add(null); hints.Add(null); continue; }
+					if (se == null) { names.Add(null); continue; }
 					if (se.ColumnName != null) names.Add(se.ColumnName.Value ?? se.ColumnName.Identifier?.Value);
 					else if (se.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null) names.Add(cr.MultiPartIdentifier.Identifiers.Last().Value);
 					else names.Add("");
-					hints.Add(Hint(se.Expression, q, f));
 				}
+				hints = i => i < q.SelectElements.Count && q.SelectElements[i] is SelectScalarExpression se ? Hint(se.Expression, q, f) : null;
 			}
 			RunAndSend(sql, f, 0xC1, names, hints);
 		}
@@ -339,6 +338,7 @@ namespace SqlServerStandIn
 		void AssignFromSelect(SelectStatement sel, QuerySpecification q, Frame f)
 		{
 			var t = new Translator(this);
+			t.Translate(sel);
 			var sb = new StringBuilder("SELECT ");
 			sb.Append(string.Join(", ", q.SelectElements.Select(e => t.Sub(((SelectSetVariable)e).Expression))));
 			if (q.FromClause != null) sb.Append(' ').Append(t.Sub(q.FromClause));
@@ -410,7 +410,8 @@ namespace SqlServerStandIn
 			try
 			{
 				var t = new Translator(this);
-				string sql = "SELECT " + t.Translate(e) + " " + t.Sub(q.FromClause) + " LIMIT 0";
+				t.Translate(q);
+				string sql = "SELECT " + t.Sub(e) + " " + t.Sub(q.FromClause) + " LIMIT 0";
 				Refresh(t);
 				using (var cmd = Command(sql, f))
 				using (var r = cmd.ExecuteReader())

@@ -88,7 +88,7 @@ namespace SqlServerStandIn
 				case RightFunctionCall _:
 				case InsertSpecification _:
 					return true;
-				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add;
+				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add || b.BinaryExpressionType == BinaryExpressionType.Divide;
 				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
 				case QuerySpecification q: return q.TopRowFilter != null || q.OffsetClause != null;
 				case StringLiteral s: return true;
@@ -196,7 +196,7 @@ namespace SqlServerStandIn
 						return Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
 					}
 				case BinaryExpression b:
-					return "t_add(" + Sub(b.FirstExpression) + ", " + Sub(b.SecondExpression) + ")";
+					return (b.BinaryExpressionType == BinaryExpressionType.Add ? "t_add(" : "t_div(") + Sub(b.FirstExpression) + ", " + Sub(b.SecondExpression) + ")";
 				case GlobalVariableExpression g:
 					return Literal(_session.GlobalVariable(g.Name));
 				case ParameterlessCall p:
@@ -314,7 +314,7 @@ namespace SqlServerStandIn
 				|| name == "replace" || name == "abs" || name == "lower" || name == "upper" || name == "ltrim" || name == "rtrim" || name == "trim")
 			{
 				if (name == "count" && fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression star && star.ColumnType == ColumnType.Wildcard)
-					return "count(*)";
+					return "count(*)" + (fc.OverClause != null ? " " + Sub(fc.OverClause) : "");
 				return name + "(" + (fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", args.Select(Sub)) + ")" + (fc.OverClause != null ? " " + Sub(fc.OverClause) : "");
 			}
 			if (Registered.Contains(name) || _session.HasFunction(name))

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using CALDARIO.DataAccess;
 using SqlServerStandIn;
 using Xunit;
 
@@ -69,6 +70,109 @@ namespace SqlServer.Tests
 						Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])r[5]);
 						Assert.False(r.Read());
 					}
+				}
+			}
+		}
+
+		[Fact]
+		public void RunsStoredProcedureWithOutputParameterAndReturnValueThroughDbStoredProcedure()
+		{
+			using (var conn = Open())
+			{
+				Exec(conn, "CREATE TABLE location (location_id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50) NOT NULL, capacity int NULL)");
+				Exec(conn, "CREATE PROCEDURE [dbo].[usp_location_add] @name nvarchar(50), @capacity int = 10, @newId int OUTPUT\r\nAS\r\nBEGIN\r\n" +
+					"\tSET NOCOUNT ON;\r\n\tIF EXISTS (SELECT 1 FROM location WHERE name = @name) RETURN 1;\r\n" +
+					"\tINSERT INTO location (name, capacity) VALUES (@name, @capacity);\r\n\tSET @newId = SCOPE_IDENTITY();\r\n\tRETURN 0;\r\nEND");
+
+				var proc = new DbStoredProcedure(conn, null);
+				Assert.Equal(0, proc.ExecSProc("usp_location_add", "Workshop", 4));
+				Assert.Equal(1, (int)proc.Param("@newId"));
+				Assert.Equal(0, proc.ExecSProc("usp_location_add", "Store", 7));
+				Assert.Equal(2, (int)proc.Param("@newId"));
+				Assert.Equal(1, proc.ExecSProc("usp_location_add", "Store", 9));
+
+				using (var cmd = new SqlCommand("usp_location_add", conn) { CommandType = CommandType.StoredProcedure })
+				{
+					cmd.Parameters.AddWithValue("@name", "Garage");
+					var newId = cmd.Parameters.Add("@newId", SqlDbType.Int);
+					newId.Direction = ParameterDirection.Output;
+					var ret = cmd.Parameters.Add("@ret", SqlDbType.Int);
+					ret.Direction = ParameterDirection.ReturnValue;
+					cmd.ExecuteNonQuery();
+					Assert.Equal(3, (int)newId.Value);
+					Assert.Equal(0, (int)ret.Value);
+				}
+				using (var cmd = new SqlCommand("SELECT capacity FROM location WHERE location_id = @id", conn))
+				{
+					cmd.Parameters.AddWithValue("@id", 3);
+					Assert.Equal(10, (int)cmd.ExecuteScalar());
+				}
+			}
+		}
+
+		[Fact]
+		public void RolledBackTransactionLeavesNoRowsAndCommittedOneKeepsThem()
+		{
+			using (var conn = Open())
+			{
+				Exec(conn, "CREATE TABLE note (note_id int IDENTITY(1,1) PRIMARY KEY, text nvarchar(max) NULL)");
+				using (var tx = conn.BeginTransaction())
+				{
+					using (var cmd = new SqlCommand("INSERT INTO note (text) VALUES (@t)", conn, tx))
+					{
+						cmd.Parameters.AddWithValue("@t", "lost");
+						Assert.Equal(1, cmd.ExecuteNonQuery());
+					}
+					tx.Rollback();
+				}
+				using (var tx = conn.BeginTransaction())
+				{
+					using (var cmd = new SqlCommand("INSERT INTO note (text) VALUES (@t)", conn, tx))
+					{
+						cmd.Parameters.AddWithValue("@t", new string('k', 5000));
+						cmd.ExecuteNonQuery();
+					}
+					tx.Commit();
+				}
+				using (var cmd = new SqlCommand("SELECT COUNT(*) FROM note; SELECT text FROM note", conn))
+				using (var r = cmd.ExecuteReader())
+				{
+					Assert.True(r.Read());
+					Assert.Equal(1, r.GetInt32(0));
+					Assert.True(r.NextResult());
+					Assert.True(r.Read());
+					Assert.Equal(5000, r.GetString(0).Length);
+				}
+			}
+		}
+
+		[Fact]
+		public void ExecuteScriptRunsBatchesSplitOnGoAndDropDatabaseRemovesIt()
+		{
+			string script = Path.Combine(_folder, "CreateTables.sql");
+			File.WriteAllText(script, "IF OBJECT_ID(N'[dbo].[version]', N'U') IS NULL\r\nCREATE TABLE [dbo].[version] ([major] [int] NOT NULL, [minor] [int] NOT NULL)\r\nGO\r\n" +
+				"CREATE PROCEDURE [dbo].[usp_version_get] AS\r\nBEGIN\r\n\tSELECT major, minor FROM [version]\r\nEND\r\nGO\r\n" +
+				"INSERT INTO [dbo].[version] ([major], [minor]) VALUES (5, 74)\r\nGO\r\n");
+			using (var master = Open("master"))
+			{
+				Exec(master, "CREATE DATABASE [Scripted]");
+				using (var conn = Open("Scripted"))
+				{
+					SeldaTro.ExecuteScript(script, conn);
+					using (var cmd = new SqlCommand("usp_version_get", conn) { CommandType = CommandType.StoredProcedure })
+					using (var r = cmd.ExecuteReader())
+					{
+						Assert.True(r.Read());
+						Assert.Equal(5, r.GetInt32(0));
+						Assert.Equal(74, r.GetInt32(1));
+					}
+				}
+				using (var cmd = new SqlCommand("SELECT name FROM sys.databases WHERE name = @n", master))
+				{
+					cmd.Parameters.AddWithValue("@n", "Scripted");
+					Assert.Equal("Scripted", cmd.ExecuteScalar());
+					SeldaTro.DropDatabase(master, "Scripted");
+					Assert.Null(cmd.ExecuteScalar());
 				}
 			}
 		}
