@@ -256,6 +256,13 @@ namespace SqlServerStandIn
 				if (a[0] is string ds && ds.Length >= 10 && ds[4] == '-') return SqlType.ToDateTime(ds).ToString(f, CultureInfo.InvariantCulture);
 				return D(a[0]).ToString(f, CultureInfo.InvariantCulture);
 			});
+			F(c, "parsename", a =>
+			{
+				if (a[0] == null) return null;
+				var parts = S(a[0]).Split('.');
+				long n = L(a[1]);
+				return n >= 1 && n <= parts.Length ? parts[parts.Length - n].Trim('[', ']') : null;
+			});
 			F(c, "objname", a => { string s = S(a[0]); return s?.Split('.').Last().Trim('[', ']', '"'); });
 			F(c, "object_schema_name", a => "dbo");
 			F(c, "schema_name", a => "dbo");

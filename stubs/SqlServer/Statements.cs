@@ -301,6 +301,10 @@ namespace SqlServerStandIn
 			if (sel.Into != null)
 			{
 				var t0 = new Translator(this);
+				int intoStart = sel.Into.FirstTokenIndex - 1;
+				while (intoStart > 0 && sel.ScriptTokenStream[intoStart].TokenType != TSqlTokenType.Into) intoStart--;
+				t0.SkipFrom = intoStart;
+				t0.SkipTo = sel.Into.LastTokenIndex;
 				string select = t0.Translate(sel.QueryExpression);
 				string into = sel.Into.BaseIdentifier.Value;
 				Refresh(t0);

@@ -19,6 +19,8 @@ namespace SqlServerStandIn
 		readonly HashSet<TSqlFragment> _active = new HashSet<TSqlFragment>();
 		IList<TSqlParserToken> _tokens;
 		public HashSet<string> SystemViews = new HashSet<string>();
+		readonly HashSet<TSqlFragment> _compoundMembers = new HashSet<TSqlFragment>();
+		public int SkipFrom = -1, SkipTo = -1;   // a token range left out (SELECT ... INTO name)
 
 		// Functions registered in SQLite under t_<name>.
 		static readonly HashSet<string> Registered = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -30,7 +32,7 @@ namespace SqlServerStandIn
 			"error_message", "error_number", "error_severity", "error_state", "error_line", "error_procedure", "user_name", "suser_sname",
 			"suser_name", "host_name", "app_name", "eomonath", "eomonth", "format", "ltrim", "rtrim", "trim", "concat", "patindex",
 			"sign", "log", "exp", "pi", "rand", "ascii", "char", "nchar", "unicode", "lower", "upper", "sysdatetimeoffset", "datefromparts",
-			"has_perms_by_name", "is_member", "is_srvrolemember", "schema_name", "schema_id", "type_name", "columnproperty", "objectproperty",
+			"has_perms_by_name", "parsename", "is_member", "is_srvrolemember", "schema_name", "schema_id", "type_name", "columnproperty", "objectproperty",
 			"databasepropertyex", "current_timestamp", "getansinull", "choose", "string_agg", "count_big", "isjson", "abs"
 		};
 
@@ -43,6 +45,7 @@ namespace SqlServerStandIn
 		{
 			_tokens = f.ScriptTokenStream;
 			_special.Clear();
+			_compoundMembers.Clear();
 			f.Accept(new Collector(this));
 			return RenderRange(f.FirstTokenIndex, f.LastTokenIndex).Trim().TrimEnd(';');
 		}
@@ -61,6 +64,11 @@ namespace SqlServerStandIn
 			public Collector(Translator t) { _t = t; }
 			public override void Visit(TSqlFragment node)
 			{
+				if (node is BinaryQueryExpression bq)
+				{
+					_t._compoundMembers.Add(bq.FirstQueryExpression);
+					_t._compoundMembers.Add(bq.SecondQueryExpression);
+				}
 				if (node.FirstTokenIndex < 0 || !IsSpecial(node)) return;
 				List<TSqlFragment> list;
 				if (!_t._special.TryGetValue(node.FirstTokenIndex, out list)) _t._special[node.FirstTokenIndex] = list = new List<TSqlFragment>();
@@ -87,7 +95,10 @@ namespace SqlServerStandIn
 				case LeftFunctionCall _:
 				case RightFunctionCall _:
 				case InsertSpecification _:
+				case SelectSetVariable _:
 					return true;
+				case UpdateSpecification u: return u.FromClause != null || u.SetClauses.OfType<AssignmentSetClause>().Any(a => a.Column != null && a.Column.MultiPartIdentifier.Count > 1);
+				case DeleteSpecification d: return d.FromClause != null;
 				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add || b.BinaryExpressionType == BinaryExpressionType.Divide;
 				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
 				case QuerySpecification q: return q.TopRowFilter != null || q.OffsetClause != null;
@@ -102,6 +113,7 @@ namespace SqlServerStandIn
 			int i = from;
 			while (i <= to)
 			{
+				if (i >= SkipFrom && i <= SkipTo) { i++; continue; }
 				TSqlFragment best = null;
 				List<TSqlFragment> list;
 				if (_special.TryGetValue(i, out list))
@@ -231,7 +243,10 @@ namespace SqlServerStandIn
 					return ObjectName(t.SchemaObject) + (t.Alias != null ? " AS " + Quote(t.Alias.Value) : "");
 				case VariableTableReference v:
 					return Quote(v.Variable.Name.ToLowerInvariant()) + (v.Alias != null ? " AS " + Quote(v.Alias.Value) : "");
-				case QuerySpecification q: return Query(q);
+				case QuerySpecification q: return _compoundMembers.Contains(q) && (q.TopRowFilter != null || q.OffsetClause != null) ? "SELECT * FROM (" + Query(q) + ")" : Query(q);
+				case SelectSetVariable sv: return Sub(sv.Expression);
+				case UpdateSpecification u: return Update(u);
+				case DeleteSpecification d: return Delete(d);
 				case InsertSpecification ins: return Insert(ins);
 			}
 			return RenderRange(n.FirstTokenIndex, n.LastTokenIndex);
@@ -255,6 +270,59 @@ namespace SqlServerStandIn
 				return Sub(c);
 			});
 			return text + " RETURNING " + string.Join(", ", cols);
+		}
+
+		/// <summary>The table an UPDATE or DELETE names, and how its FROM clause refers to it (alias or name).</summary>
+		string[] Target(TableReference target, FromClause from)
+		{
+			var named = target as NamedTableReference;
+			string name = named != null ? named.SchemaObject.BaseIdentifier.Value : null;
+			if (from != null && name != null)
+			{
+				var refs = new List<NamedTableReference>();
+				Collect(from.TableReferences, refs);
+				var byAlias = refs.FirstOrDefault(r => r.Alias != null && r.Alias.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+				if (byAlias != null) return new[] { byAlias.SchemaObject.BaseIdentifier.Value, byAlias.Alias.Value };
+				var byName = refs.FirstOrDefault(r => r.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+				if (byName != null) return new[] { name, byName.Alias != null ? byName.Alias.Value : name };
+			}
+			return new[] { name, null };
+		}
+
+		static void Collect(IEnumerable<TableReference> refs, List<NamedTableReference> into)
+		{
+			foreach (var r in refs)
+			{
+				if (r is NamedTableReference n) into.Add(n);
+				else if (r is QualifiedJoin q) Collect(new[] { q.FirstTableReference, q.SecondTableReference }, into);
+				else if (r is UnqualifiedJoin u) Collect(new[] { u.FirstTableReference, u.SecondTableReference }, into);
+				else if (r is JoinParenthesisTableReference p) Collect(new[] { p.Join }, into);
+			}
+		}
+
+		string RowFilter(string reference, FromClause from, WhereClause where)
+		{
+			if (from == null) return where != null ? " " + Sub(where) : "";
+			return " WHERE rowid IN (SELECT " + Quote(reference) + ".rowid " + Sub(from) + (where != null ? " " + Sub(where) : "") + ")";
+		}
+
+		string Update(UpdateSpecification u)
+		{
+			var target = Target(u.Target, u.FromClause);
+			var sets = u.SetClauses.Select(c =>
+			{
+				if (c is AssignmentSetClause a && a.Column != null)
+					return Quote(a.Column.MultiPartIdentifier.Identifiers.Last().Value) + " = " + Sub(a.NewValue);
+				return Sub(c);
+			});
+			string table = target[0] != null ? Quote(target[0]) : Sub(u.Target);
+			return "UPDATE " + table + " SET " + string.Join(", ", sets) + RowFilter(target[1] ?? target[0], u.FromClause, u.WhereClause);
+		}
+
+		string Delete(DeleteSpecification d)
+		{
+			var target = Target(d.Target, d.FromClause);
+			return "DELETE FROM " + Quote(target[0]) + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause);
 		}
 
 		string Query(QuerySpecification q)
