@@ -95,7 +95,7 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount == 0)
 			{
-				Exec("BEGIN", null);
+				Exec("BEGIN IMMEDIATE", null);
 				_tranId = Interlocked.Next();
 				_out.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
 			}
