@@ -142,11 +142,24 @@ namespace SqlServerStandIn
 			}
 		}
 
+		readonly Dictionary<string, FunctionStatementBody> _functions = new Dictionary<string, FunctionStatementBody>();
+
+		public FunctionStatementBody ParsedFunction(string text, Session session)
+		{
+			lock (_functions)
+			{
+				FunctionStatementBody body;
+				if (!_functions.TryGetValue(text, out body))
+					_functions[text] = body = (FunctionStatementBody)session.Parse(text).Batches[0].Statements[0];
+				return body;
+			}
+		}
+
 		// ---- sys.* and INFORMATION_SCHEMA.* as temporary views or tables of the session's connection ----
 
 		static readonly Dictionary<string, string> Views = new Dictionary<string, string>
 		{
-			{ "sys_objects", "SELECT name, object_id, NULL AS principal_id, 1 AS schema_id, 0 AS parent_object_id, type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' WHEN 'V' THEN 'VIEW' ELSE 'OTHER' END AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects" },
+			{ "sys_objects", "SELECT name, object_id, NULL AS principal_id, 1 AS schema_id, 0 AS parent_object_id, type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' WHEN 'V' THEN 'VIEW' WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' ELSE 'OTHER' END AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects" },
 			{ "sys_tables", "SELECT name, object_id, 1 AS schema_id, type, 'USER_TABLE' AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects WHERE type = 'U'" },
 			{ "sys_views", "SELECT name, object_id, 1 AS schema_id, type, 'VIEW' AS type_desc, create_date FROM main.__objects WHERE type = 'V'" },
 			{ "sys_procedures", "SELECT name, object_id, 1 AS schema_id, type, 'SQL_STORED_PROCEDURE' AS type_desc, create_date, create_date AS modify_date FROM main.__objects WHERE type = 'P'" },

@@ -20,11 +20,12 @@ namespace SqlServerStandIn
 	{
 		public readonly Dictionary<string, Variable> Vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
 		public bool InProc;
+		public bool IsFunction;
 		public long? ScopeIdentity;
 		public string ProcName = "";
 	}
 
-	sealed class ReturnSignal : Exception { public int Value; public ReturnSignal(int v) { Value = v; } }
+	sealed class ReturnSignal : Exception { public int Value; public object Result; public ReturnSignal(int v) { Value = v; } }
 	sealed class BreakSignal : Exception { }
 	sealed class ContinueSignal : Exception { }
 
@@ -402,16 +403,24 @@ namespace SqlServerStandIn
 				case "@@VERSION": return "Microsoft SQL Server 2016 (SP1) - 13.0.4001.0 (X64) (SqlServerStandIn over SQLite)";
 				case "@@SERVERNAME": return Environment.MachineName;
 				case "@@SPID": return 51L;
-				case "@@FETCH_STATUS": return -1L;
+				case "@@FETCH_STATUS": return _fetchStatus;
 				case "@@LANGUAGE": return "us_english";
 				case "@@DBTS": return 0L;
 			}
 			return null;
 		}
 
+		long _fetchStatus = -1;
+		readonly HashSet<string> _registeredFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+		/// <summary>Whether a user function of that name exists; it is registered in SQLite as u_name on first use.</summary>
 		public bool HasFunction(string name)
 		{
-			return false;
+			if (_registeredFunctions.Contains(name)) return true;
+			if (Scalar("SELECT 1 FROM __objects WHERE name = @n AND type = 'FN'", FrameWith("@n", name)) == null) return false;
+			_conn.CreateFunction("u_" + name.ToLowerInvariant(), (object[] args) => CallFunction(name, args), false);
+			_registeredFunctions.Add(name);
+			return true;
 		}
 
 		Frame _currentFrame;

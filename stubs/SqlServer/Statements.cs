@@ -54,6 +54,8 @@ namespace SqlServerStandIn
 					return;
 				case BreakStatement _: throw new BreakSignal();
 				case ContinueStatement _: throw new ContinueSignal();
+				case ReturnStatement r when f.IsFunction:
+					throw new ReturnSignal(0) { Result = Evaluate(r.Expression, f) };
 				case ReturnStatement r:
 					throw new ReturnSignal(r.Expression == null ? 0 : Convert.ToInt32(SqlType.Int.Coerce(Evaluate(r.Expression, f)) ?? 0L));
 				case DeclareVariableStatement d:
@@ -222,11 +224,97 @@ namespace SqlServerStandIn
 					}
 					return;
 				case SelectStatement sel: Select(sel, f); return;
+				case DeclareCursorStatement dc: _cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select }; return;
+				case OpenCursorStatement oc:
+					{
+						var c = GetCursor(oc.Cursor);
+						var t = new Translator(this);
+						string sql = t.Translate(c.Select);
+						Refresh(t);
+						c.Rows = Query(sql, f);
+						c.Position = 0;
+						return;
+					}
+				case FetchCursorStatement fc:
+					{
+						var c = GetCursor(fc.Cursor);
+						if (c.Rows == null) throw new TsqlException(16917, "Cursor is not open.");
+						if (c.Position >= c.Rows.Count) { _fetchStatus = -1; return; }
+						var row = c.Rows[c.Position++];
+						for (int i = 0; i < fc.IntoVariables.Count && i < row.Length; i++)
+						{
+							var v = Var(f, fc.IntoVariables[i].Name);
+							v.Value = v.Type.Coerce(row[i]);
+						}
+						_fetchStatus = 0;
+						return;
+					}
+				case CloseCursorStatement cc: GetCursor(cc.Cursor).Rows = null; return;
+				case DeallocateCursorStatement dac: _cursors.Remove(dac.Cursor.Name.Value); return;
+				case CreateFunctionStatement cf: SaveFunction(cf.Name, st, false, f); return;
+				case AlterFunctionStatement af: SaveFunction(af.Name, st, true, f); return;
+				case CreateOrAlterFunctionStatement caf: SaveFunction(caf.Name, st, true, f); return;
 				case InsertStatement ins: Dml(ins, f, 0xC3, (ins.InsertSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value); return;
 				case UpdateStatement up: Dml(up, f, 0xC5, null); return;
 				case DeleteStatement del: Dml(del, f, 0xC4, null); return;
 			}
 			throw new TsqlException(50000, "The stand-in does not support the statement " + st.GetType().Name + ".");
+		}
+
+		sealed class Cursor
+		{
+			public SelectStatement Select;
+			public List<object[]> Rows;
+			public int Position;
+		}
+
+		readonly Dictionary<string, Cursor> _cursors = new Dictionary<string, Cursor>(StringComparer.OrdinalIgnoreCase);
+
+		Cursor GetCursor(CursorId id)
+		{
+			Cursor c;
+			if (!_cursors.TryGetValue(id.Name.Value, out c)) throw new TsqlException(16916, "A cursor with the name '" + id.Name.Value + "' does not exist.");
+			return c;
+		}
+
+		void SaveFunction(SchemaObjectName n, TSqlStatement st, bool replace, Frame f)
+		{
+			if (!(((FunctionStatementBody)st).ReturnType is ScalarFunctionReturnType))
+				throw new TsqlException(50000, "The stand-in keeps scalar functions only.");
+			string name = n.BaseIdentifier.Value;
+			if (ObjectId(name) != null)
+			{
+				if (!replace) throw new TsqlException(2714, "There is already an object named '" + name + "' in the database.");
+				RemoveObject(name);
+			}
+			AddObject(name, "FN", Text(st));
+			_registeredFunctions.Remove(name);
+		}
+
+		/// <summary>Runs a scalar user function for SQLite (called back from inside a statement).</summary>
+		object CallFunction(string name, object[] args)
+		{
+			var text = Scalar("SELECT definition FROM __objects WHERE name = @n AND type = 'FN'", FrameWith("@n", name)) as string;
+			var body = _server.ParsedFunction(text, this);
+			var frame = new Frame { InProc = true, IsFunction = true, ProcName = name };
+			for (int i = 0; i < body.Parameters.Count; i++)
+			{
+				var p = body.Parameters[i];
+				var v = new Variable { Type = Translator.Type(p.DataType) };
+				frame.Vars[p.VariableName.Value] = v;
+				v.Value = v.Type.Coerce(i < args.Length ? (args[i] is DBNull ? null : args[i]) : null);
+			}
+			var saved = _currentFrame;
+			try
+			{
+				RunStatements(body.StatementList.Statements, frame);
+			}
+			catch (ReturnSignal r)
+			{
+				return Translator.Type(((ScalarFunctionReturnType)body.ReturnType).DataType).Coerce(r.Result);
+			}
+			finally { _currentFrame = saved; }
+			return null;
 		}
 
 		readonly HashSet<string> Savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
