@@ -228,12 +228,22 @@ namespace Infragistics.Documents.Excel
 		}
 	}
 
-	public class WorksheetColumnCollection
+	public class WorksheetColumnCollection : IEnumerable<WorksheetColumn>
 	{
 		readonly Worksheet _sheet;
 		internal WorksheetColumnCollection(Worksheet sheet) { _sheet = sheet; }
 
 		public WorksheetColumn this[int index] => new WorksheetColumn(_sheet, index);
+
+		// Every column from the first to the last one holding anything.
+		public IEnumerator<WorksheetColumn> GetEnumerator()
+		{
+			var last = _sheet.Sheet.LastColumnUsed(XLCellsUsedOptions.All);
+			int count = last == null ? 0 : last.ColumnNumber();
+			for (int i = 0; i < count; i++)
+				yield return this[i];
+		}
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
 
 	public class WorksheetColumn
