@@ -76,7 +76,8 @@ namespace Infragistics.Documents.Excel
 
 		public int Count => _book.Book.Worksheets.Count;
 		public Worksheet this[int index] => _book.Wrap(_book.Book.Worksheet(index + 1));
-		public Worksheet this[string name] => _book.Wrap(_book.Book.Worksheet(name));
+		// A name that no sheet has gives null.
+		public Worksheet this[string name] { get { IXLWorksheet sheet; return _book.Book.TryGetWorksheet(name, out sheet) ? _book.Wrap(sheet) : null; } }
 
 		public Worksheet Add(string name) { return _book.Wrap(_book.Book.Worksheets.Add(name)); }
 		public void Remove(Worksheet worksheet) { worksheet.Sheet.Delete(); }
@@ -117,11 +118,11 @@ namespace Infragistics.Documents.Excel
 
 		public WorksheetRow this[int index] => new WorksheetRow(_sheet, index);
 
-		// Every row from the first to the last one holding anything.
+		// Every row from the first to the last one holding anything or sized.
 		public IEnumerator<WorksheetRow> GetEnumerator()
 		{
 			var last = _sheet.Sheet.LastRowUsed(XLCellsUsedOptions.All);
-			int count = last == null ? 0 : last.RowNumber();
+			int count = Math.Max(last == null ? 0 : last.RowNumber(), _sheet.Sheet.Rows().Select(r => r.RowNumber()).DefaultIfEmpty().Max());
 			for (int i = 0; i < count; i++)
 				yield return this[i];
 		}
@@ -235,11 +236,11 @@ namespace Infragistics.Documents.Excel
 
 		public WorksheetColumn this[int index] => new WorksheetColumn(_sheet, index);
 
-		// Every column from the first to the last one holding anything.
+		// Every column from the first to the last one holding anything or sized.
 		public IEnumerator<WorksheetColumn> GetEnumerator()
 		{
 			var last = _sheet.Sheet.LastColumnUsed(XLCellsUsedOptions.All);
-			int count = last == null ? 0 : last.ColumnNumber();
+			int count = Math.Max(last == null ? 0 : last.ColumnNumber(), _sheet.Sheet.Columns().Select(c => c.ColumnNumber()).DefaultIfEmpty().Max());
 			for (int i = 0; i < count; i++)
 				yield return this[i];
 		}
@@ -409,7 +410,7 @@ namespace Infragistics.Documents.Excel
 		public ShapePositioningMode PositioningMode { get; set; }
 	}
 
-	// The sheet's pictures; positions within the corner cells are kept as fractions (0..100) of the cell.
+	// The sheet's pictures, each placed by its corner cells.
 	public class WorksheetShapeCollection : IEnumerable<WorksheetShape>
 	{
 		readonly Worksheet _sheet;
