@@ -1,0 +1,1 @@
+<%@ Application Codebehind="WebApiApplication.cs" Inherits="LifeCheckMobileWebApi.WebApiApplication" Language="C#" %>
