@@ -34,7 +34,7 @@ namespace LifeCheckMobileWebApi
                     return;
                 }
 
-                LogFile.Initialise(Path.Combine(logFolder, "LifeCheckDAL.log"), truncateAtStartup: true);
+                LogFile.Initialise(Path.Combine(logFolder, "LifeCheckDAL.log"), append: false);
             }
             catch (Exception)
             {

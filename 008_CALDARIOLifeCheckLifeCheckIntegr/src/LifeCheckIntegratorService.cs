@@ -63,8 +63,8 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
 			// set the cwd to the same folder as the module
 			Process process = Process.GetCurrentProcess();
 			// Services do not start in their executable's folder, so relative paths are resolved
-			// from here. For example, "C:\Svc\LCI.exe" gives "C:\Svc".
-			Directory.SetCurrentDirectory(process.MainModule.FileName.Substring(0, process.MainModule.FileName.LastIndexOf("\\")));
+			// from here. The program's own folder, not the main module's: under mono-service that is mono.
+			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 			
 			// load configuration 
 			try

@@ -1,5 +1,4 @@
 using LifeCheckMobileWebApi.Code;
-using LifeCheckMobileWebApi.Models;
 using System;
 using System.Linq;
 using System.Net;
@@ -15,7 +14,6 @@ using System.Security.Principal;
 using System.Net.Http.Headers;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
-using SeldaTro;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -108,7 +106,7 @@ namespace LifeCheckMobileWebApi.Controllers
             Log("Access Token Valid", "AuthenticateInstallation");
 
             var instanceId = GetHeaderValue(Request, "instance-id");
-            new DatabaseDataAccess().GetSetting(LifeCheckSettings.LifeCheckSetting.MobileAccessInstanceId, out var expectedInstanceId);
+            new DatabaseDataAccess().GetSetting(LifeCheckSettings.LifeCheckSetting.MobileAccessKey, out var expectedInstanceId);
 
             if (string.IsNullOrWhiteSpace(instanceId) || string.IsNullOrWhiteSpace(expectedInstanceId) ||
                 !string.Equals(instanceId, expectedInstanceId, StringComparison.Ordinal))

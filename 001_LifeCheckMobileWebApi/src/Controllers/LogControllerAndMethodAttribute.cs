@@ -6,7 +6,6 @@ using System.Web.Http.Controllers;
 using System.Web.Http.Filters;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using CALDARIO.Data;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck;
 
@@ -36,7 +35,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 string instanceId = BaseController.GetHeaderValue(request, "instance-id");
 
                 //Get the database connection currently configured in Web.Config
-                DatabaseConnection currentConnection = new LifeCheckDataProvider().DatabaseConnection;
+                CALDARIODataConnection currentConnection = new LifeCheckDataProvider().DatabaseConnection;
 
                 controller.Log("IP: " + GetClientIpAddress(request) +
                                 "  Database: " + currentConnection.DatabaseName +

@@ -87,7 +87,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
             // Reset the database in case of change of Web.config settings.
             ResetDbConnection();
-            new DatabaseDataAccess().GetSetting(LifeCheckSettings.LifeCheckSetting.MobileAccessInstanceId, out var accessCode);
+            new DatabaseDataAccess().GetSetting(LifeCheckSettings.LifeCheckSetting.MobileAccessKey, out var accessCode);
             if (accessCode != code)
             {
                 return Content(HttpStatusCode.BadRequest, $"Verification code '{code}' does not match");

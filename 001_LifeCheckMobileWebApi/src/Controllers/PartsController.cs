@@ -6,7 +6,6 @@ using System.Net;
 using System.Web.Http;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
-using SeldaTro;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
