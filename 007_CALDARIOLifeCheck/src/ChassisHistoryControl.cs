@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CALDARIO.Common;
-using CALDARIO.LifeCheckDAL;
 using Infragistics.Win.UltraWinGrid;
 
 namespace CALDARIO.LifeCheck

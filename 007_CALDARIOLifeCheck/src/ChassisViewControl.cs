@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 
 using CALDARIO.Common;
-using CALDARIO.LifeCheckDataAccess;
 
 using CALDARIO.LifeCheck.Properties;
 

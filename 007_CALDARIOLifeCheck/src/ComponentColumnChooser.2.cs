@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CALDARIO.LifeCheckBCL;
 using UltraToggleEditorBase = Infragistics.Win.UltraWinEditors.UltraToggleEditorBase;
 using UltraWinTree = Infragistics.Win.UltraWinTree;
 

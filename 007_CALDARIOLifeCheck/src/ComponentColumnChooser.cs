@@ -254,8 +254,6 @@ namespace CALDARIO.LifeCheck
         private UltraCheckEditor cbWeightedPercentLeft;
         private UltraCheckEditor cbParentPath;
 
-        private static int MAX_CHECKS;
-
         /// <summary>
         /// Returns the list passed to the constructor.
         /// </summary>

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using System.Drawing.Imaging;
 using CALDARIO.Common;
-using CALDARIO.Queue;
 using Infragistics.Win;
 
 namespace CALDARIO.LifeCheck

@@ -8,7 +8,7 @@ namespace CALDARIO.LifeCheck
     public partial class FormAddWheelLifingSession : CALDARIO.Common.ShadedForm
     {
         private ChassisHistory _session = null;
-        private LifeCheckDAL.Component _wheelset = null;
+        private Component _wheelset = null;
         private double _distanceRecorded = 0;
 
         private decimal _decimalPlaces = 0;
@@ -38,7 +38,7 @@ namespace CALDARIO.LifeCheck
             }
         }
 
-        public FormAddWheelLifingSession(ChassisHistory session, LifeCheckDAL.Component wheelset, float alreadyRecorded)
+        public FormAddWheelLifingSession(ChassisHistory session, Component wheelset, float alreadyRecorded)
         {
             InitializeComponent();
 

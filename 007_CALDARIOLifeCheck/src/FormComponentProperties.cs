@@ -26,7 +26,7 @@ namespace CALDARIO.LifeCheck {
     /// <summary>
     /// Summary description for FormComponentProperties.
     /// </summary>
-    public partial class FormComponentProperties : CALDARIO.Common.FormSizedShaded {
+    public partial class FormComponentProperties : FormSizedShaded {
         public enum Tabs {
             General,
             Checks,

@@ -1,5 +1,4 @@
 using Infragistics.Win;
-using LifeCheckDAL;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

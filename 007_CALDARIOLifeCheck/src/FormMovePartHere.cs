@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 
 using CALDARIOCommon;
-using SeldaTro;
 using CALDARIO.Common;
 
 namespace CALDARIO.LifeCheck

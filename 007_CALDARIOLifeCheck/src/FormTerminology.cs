@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using SeldaTro;
 
 namespace CALDARIO.LifeCheck {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using CALDARIO.LifeCheck.Properties;
-using CALDARIO.LifeCheck.Report_Configurations;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck.Forms;
 using CALDARIO.LifeCheck.Forms.Admin;

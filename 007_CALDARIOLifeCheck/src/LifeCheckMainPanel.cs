@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using LifeCheckDto;
-using SeldaTro;
 
 
 namespace CALDARIO.LifeCheck

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using CALDARIO.LifeCheckDAL;
 using System.Collections;
 using Infragistics.Win.UltraWinTree;
 

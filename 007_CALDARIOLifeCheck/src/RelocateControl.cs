@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.Common.Communication;
-using CALDARIO.LifeCheckDAL;
 
 namespace CALDARIO.LifeCheck
 {

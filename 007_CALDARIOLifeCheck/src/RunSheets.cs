@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using LifeCheckDAL.Finder;
 using CALDARIO.LifeCheck;
 using CALDARIOCommon;
 

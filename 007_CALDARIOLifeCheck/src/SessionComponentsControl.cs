@@ -7,9 +7,7 @@ using GenCode128;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using LifeCheckDAL;
 using CALDARIO.LifeCheck.Properties;
-using LifeCheckDto;
 
 namespace CALDARIO.LifeCheck
 {

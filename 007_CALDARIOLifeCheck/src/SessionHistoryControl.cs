@@ -6,9 +6,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using CALDARIO.LifeCheckDAL;
-using CALDARIO.LifeCheck.DTO;
-using CALDARIO.LifeCheck.Events;
 using CALDARIO.Common;
 
 namespace CALDARIO.LifeCheck 

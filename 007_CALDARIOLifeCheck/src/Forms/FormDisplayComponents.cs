@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LifeCheckDAL;
 using CALDARIOCommon;
-using SeldaTro;
 using CALDARIO.LifeCheck;
-using CALDARIO.LifeCheck.BaseClasses;
-using CALDARIO.LifeCheck.Dialogs;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.FormattedLinkLabel;
-using CALDARIO.LifeCheckDAL;
 
 namespace CALDARIO.LifeCheck.Forms
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using CALDARIO;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck.Forms;
-using CALDARIO.Storage;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 

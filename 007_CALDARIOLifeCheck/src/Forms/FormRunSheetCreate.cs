@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using CALDARIO.Common;
-using CALDARIO.LifeCheck.PubSub;
 using CALDARIO.Common.Processes;
 using CALDARIO.Utilities;
 

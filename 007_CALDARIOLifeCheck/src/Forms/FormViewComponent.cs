@@ -148,7 +148,7 @@ namespace CALDARIO.LifeCheck.Forms
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.tvComponents.AutoScrollHorizontal = Infragistics.Win.DefaultableBoolean.True;
 			this.tvComponents.DataOnly = false;
-			this.tvComponents.DisplayMode = CALDARIO.LifeCheck.Forms.ComponentTree.DISPLAYMODE.component;
+			this.tvComponents.DisplayMode = ComponentTree.DISPLAYMODE.component;
 			this.tvComponents.DisplayStyle = Infragistics.Win.UltraWinTree.UltraTreeDisplayStyle.WindowsVista;
 			this.tvComponents.HideSelection = false;
 			this.tvComponents.ImageTransparentColor = System.Drawing.Color.Transparent;

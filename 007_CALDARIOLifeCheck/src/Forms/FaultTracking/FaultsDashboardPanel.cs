@@ -9,7 +9,6 @@ using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using CALDARIO.Common;
-using CALDARIO.LifeCheckDAL;
 
 namespace CALDARIO.LifeCheck.Forms.FaultTracking {
     public class FaultsDashboardPanel : LifeCheckMainPanel {

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using LifeCheck.Business;
-using LifeCheck.Core.ScreeningSetup;
 using CALDARIO.LifeCheck.Dto;
-using CALDARIO.LifeCheckDAL;
 using CALDARIOUtilities;
 
 namespace CALDARIO.LifeCheck.Forms.MainPanels

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using CALDARIO.LifeCheck.Properties;
 using CALDARIOCommon;
-using SeldaTro;
 
 namespace CALDARIO.LifeCheck.Forms.MainPanels
 {
