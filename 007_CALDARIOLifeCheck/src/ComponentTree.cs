@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinProgressBar;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinTree;
+
+namespace CALDARIO.LifeCheck
+{
+    /// <summary>
+    /// The component tree of the main panels: fills a BasicComponentTree with the components of a
+    /// location, of a part or of a given list, each with its children below it, and tells its
+    /// owner when the selection, the columns or a component change.
+    /// </summary>
+    public class ComponentTree : BasicComponentTree
+    {
+        public delegate bool TimedRefresh();
+        public delegate bool TreeColumnsChanged(ColumnLayoutList columns);
+        public delegate bool BeforeComponentAdded(Component component);
+
+        public event TimedRefresh OnTimedRefresh;
+        public event TreeColumnsChanged OnTreeColumnsChanged;
+        public event BeforeComponentAdded OnBeforeComponentAdded;
+        public event EventHandler<EventArgs> RaiseSelectionChangedEvent;
+        public event EventHandler<EventArgs> RaiseComponentChangedEvent;
+        public event EventHandler<DeleteComponentEventArgs> RaiseComponentDeletedEvent;
+
+        public bool ShowEmptyAssemblies { get; set; }
+        public UltraStatusBar StatusBar { get; set; }
+        public string SettingsKey { get; set; }
+        public Location TargetChassis { get; set; }
+
+        /// <summary>
+        /// Only components whose part number, description or life code contain this text are shown.
+        /// </summary>
+        public string FilterText { get; set; } = "";
+
+        private ComponentTree _sisterTree;
+        private FormMovePartHere _movePartHereForm;
+        private readonly Timer _refreshTimer = new Timer { Interval = 5 * 60 * 1000 };
+
+        public ComponentTree()
+        {
+            AfterSelect += (s, e) => RaiseSelectionChangedEvent?.Invoke(this, EventArgs.Empty);
+            _refreshTimer.Tick += (s, e) =>
+            {
+                if (Visible && OnTimedRefresh != null)
+                    OnTimedRefresh();
+            };
+            _refreshTimer.Start();
+        }
+
+        /// <summary>
+        /// Shows the components at a location (a chassis shows the sub-sections given, or all).
+        /// </summary>
+        public void RefreshTree(Location location, List<SubSection> subSections)
+        {
+            ComponentList components = location == null ? new ComponentList()
+                : location.IsChassis ? ComponentList.PopulateForChassis(location, subSections)
+                : ComponentList.GetAll(null, -1, location, 0, false, false, DisplayColumnNames);
+            BuildTree(components, null, true);
+        }
+
+        /// <summary>
+        /// Shows every component of a part, optionally limited to a location, a team and a holding
+        /// area.
+        /// </summary>
+        public void RefreshTree(Part part, Location location, int teamId, bool excludeNonTeam, int holdingAreaLocationId = -1)
+        {
+            ComponentList components = part == null ? new ComponentList()
+                : ComponentList.GetAll(part, -1, location, teamId, excludeNonTeam, false, DisplayColumnNames, holdingAreaLocationId);
+            BuildTree(components, null, false);
+        }
+
+        /// <summary>
+        /// Shows the components given; with includeChildren each shows its fitted children below
+        /// it.
+        /// </summary>
+        public void RefreshTree(ComponentList components, bool includeChildren, UltraProgressBar progress = null)
+        {
+            BuildTree(components ?? new ComponentList(), progress, includeChildren);
+        }
+
+        private void BuildTree(ComponentList components, UltraProgressBar progress, bool includeChildren)
+        {
+            SaveExpandedNodes();
+            BeginUpdate();
+            try
+            {
+                Nodes.Clear();
+                ResetColumnSorting();
+                if (progress != null)
+                {
+                    progress.Minimum = 0;
+                    progress.Maximum = Math.Max(components.Count, 1);
+                    progress.Value = 0;
+                }
+
+                HashSet<int> ids = new HashSet<int>(components.Select(c => c.Id));
+                foreach (Component component in components)
+                {
+                    // A component whose parent is also in the list is added below that parent.
+                    if (!includeChildren || component.ParentId == 0 || !ids.Contains(component.ParentId))
+                        AddComponentNode(Nodes, component, components, includeChildren);
+                    if (progress != null)
+                        progress.Value = Math.Min(progress.Value + 1, progress.Maximum);
+                }
+                SetSorting();
+            }
+            finally
+            {
+                EndUpdate();
+            }
+            RestoreExpandedNodes();
+            if (StatusBar != null && StatusBar.Panels.Count > 0)
+                StatusBar.Panels[0].Text = components.Count + " components";
+        }
+
+        private UltraTreeNode AddComponentNode(TreeNodesCollection nodes, Component component, ComponentList all, bool includeChildren)
+        {
+            if (!PassesFilter(component))
+                return null;
+            if (OnBeforeComponentAdded != null && !OnBeforeComponentAdded(component))
+                return null;
+
+            ComponentList children = includeChildren ? all.GetChildren(component.Id) : new ComponentList();
+            if (component.Part.IsAssembly && children.Count == 0 && !ShowEmptyAssemblies && includeChildren && DisplayMode == DISPLAYMODE.showlife)
+                return null;
+
+            UltraTreeNode node = nodes.Add(component.Id.ToString() + ">" + nodes.Count);
+            node.Tag = component;
+            UpdateComponentNode(node, component);
+            foreach (Component child in children)
+                AddComponentNode(node.Nodes, child, all, includeChildren);
+            return node;
+        }
+
+        private void UpdateComponentNode(UltraTreeNode node, Component component)
+        {
+            SetNodeValue(node, Constants.PartNumberColumn, component.PartNumber, component);
+            SetNodeValue(node, Constants.DescriptionColumn, component.Part.Description, null);
+            UpdateStandardNodeValues(node, component);
+            SetIcon(node, component);
+            SetLifeColourCoding(node, component);
+            ColorCodeComponentStatus(node, component);
+        }
+
+        private bool PassesFilter(Component component)
+        {
+            if (string.IsNullOrEmpty(FilterText))
+                return true;
+            string filter = FilterText.ToUpperInvariant();
+            return (component.PartNumber ?? "").ToUpperInvariant().Contains(filter)
+                || (component.Part.Description ?? "").ToUpperInvariant().Contains(filter)
+                || (component.LifeCode ?? "").ToUpperInvariant().Contains(filter);
+        }
+
+        /// <summary>
+        /// Re-reads the component of a node (or the one given) and redraws the node and its
+        /// children.
+        /// </summary>
+        public void RefreshComponentNode(UltraTreeNode node, Component component)
+        {
+            Component current = Component.Find((component ?? (Component)node.Tag).Id);
+            if (current == null)
+            {
+                node.Remove();
+                RaiseComponentDeletedEvent?.Invoke(this, new DeleteComponentEventArgs(component ?? (Component)node.Tag));
+                return;
+            }
+            node.Tag = current;
+            UpdateComponentNode(node, current);
+            node.Nodes.Clear();
+            ComponentList children = ComponentList.GetAllChildren(current, null, null);
+            foreach (Component child in children.Where(c => c.ParentId == current.Id))
+                AddComponentNode(node.Nodes, child, children, true);
+            RaiseComponentChangedEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Shows the columns given and tells the owner, which keeps the layout.
+        /// </summary>
+        public void UpdateColumns(ColumnLayoutList columns)
+        {
+            DisplayColumns = columns;
+            ResetColumnsToDisplay();
+            OnTreeColumnsChanged?.Invoke(columns);
+        }
+
+        public void AddComponentsToNode(UltraTreeNode parentNode, ComponentList components, UltraProgressBar progress)
+        {
+            foreach (Component component in components)
+                AddComponentNode(parentNode.Nodes, component, components, false);
+            parentNode.Expanded = true;
+            RaiseComponentChangedEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void AddComponents(Location location, ComponentList components, UltraProgressBar progress)
+        {
+            foreach (Component component in components)
+                AddComponentNode(Nodes, component, components, false);
+            RaiseComponentChangedEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The other tree of a two-tree panel; moves made in one refresh the other.
+        /// </summary>
+        public void SetSisterTree(ComponentTree sisterTree)
+        {
+            _sisterTree = sisterTree;
+        }
+
+        public void CloseMovePartHereForm()
+        {
+            if (_movePartHereForm != null)
+            {
+                _movePartHereForm.Close();
+                _movePartHereForm = null;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _refreshTimer.Dispose();
+                CloseMovePartHereForm();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
