@@ -1,0 +1,154 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using CALDARIO.Common;
+using CALDARIO.LifeCheck.Forms;
+using CALDARIO.LifeCheck.Properties;
+
+namespace CALDARIO.LifeCheck
+{
+    /// <summary>
+    /// The Build Container panel: a chassis shown against its build template, with the components
+    /// fitted, the slots still empty and the extras that the template does not name.
+    /// </summary>
+    public class ChassisBuilderControl : LifeCheckMainPanel
+    {
+        private ComboBox comboChassis;
+        private ComboBox comboTemplate;
+        private ChassisTemplateTree tvBuild;
+        private Button bnColumns;
+        private Button bnImport;
+        private Button bnExtras;
+        private Button bnRunSheet;
+        private ComponentList _extraComponents = new ComponentList();
+        private bool _loading;
+
+        private Location SelectedChassis => comboChassis.SelectedItem as Location;
+        private BuildTemplate SelectedTemplate => comboTemplate.SelectedItem as BuildTemplate;
+
+        public ChassisBuilderControl()
+        {
+            InitializeComponent();
+        }
+
+        public override void OnPanelOpening()
+        {
+            base.OnPanelOpening();
+            RefreshPanel();
+        }
+
+        public override void RefreshPanel()
+        {
+            _loading = true;
+            comboChassis.Items.Clear();
+            foreach (Location chassis in LocationList.GetChassis(Settings.Default.ChassisStartDate, Settings.Default.ChassisBeforeDate.StringToDate()))
+                comboChassis.Items.Add(chassis);
+            comboTemplate.Items.Clear();
+            foreach (BuildTemplate template in BuildTemplates.GetAll(BuildTemplate.TemplateType.Chassis))
+                comboTemplate.Items.Add(template);
+            comboTemplate.SelectedIndex = comboTemplate.FindStringExact(Settings.Default.LastSelectedChassisTemplate);
+            int index = comboChassis.FindStringExact(Settings.Default.LastSelectedChassis);
+            _loading = false;
+            comboChassis.SelectedIndex = index == -1 && comboChassis.Items.Count > 0 ? 0 : index;
+        }
+
+        private void comboChassis_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_loading || SelectedChassis == null)
+                return;
+            Settings.Default.LastSelectedChassis = SelectedChassis.Name;
+            BuildTemplate assigned = BuildTemplate.GetAssignedToChassis(SelectedChassis.Name);
+            if (assigned != null)
+            {
+                _loading = true;
+                comboTemplate.SelectedIndex = comboTemplate.FindStringExact(assigned.FullName);
+                _loading = false;
+            }
+            DisplayBuild();
+        }
+
+        private void comboTemplate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_loading)
+                return;
+            if (SelectedTemplate != null)
+                Settings.Default.LastSelectedChassisTemplate = SelectedTemplate.FullName;
+            DisplayBuild();
+        }
+
+        private void DisplayBuild()
+        {
+            bool ready = SelectedChassis != null && SelectedTemplate != null;
+            bnImport.Enabled = bnRunSheet.Enabled = ready;
+            tvBuild.Nodes.Clear();
+            _extraComponents = new ComponentList();
+            if (ready)
+            {
+                using (new WaitCursor())
+                {
+                    _extraComponents = tvBuild.DisplayChassisTemplate(SelectedChassis, SelectedTemplate, SelectedTemplate.GetBuildTemplateParts(),
+                        BuildTemplateComponents.GetAll(SelectedTemplate, SelectedChassis));
+                }
+            }
+            bnExtras.Enabled = _extraComponents.Count > 0;
+            bnExtras.Text = "Extras (" + _extraComponents.Count + ")";
+        }
+
+        private void bnImport_Click(object sender, EventArgs e)
+        {
+            new FormImportChassisBuild(tvBuild, SelectedChassis).ShowDialog(this);
+            DisplayBuild();
+        }
+
+        private void bnExtras_Click(object sender, EventArgs e)
+        {
+            new FormDisplayComponents(_extraComponents).ShowDialog(this);
+        }
+
+        private void bnRunSheet_Click(object sender, EventArgs e)
+        {
+            new FormRunSheetCreate(SelectedChassis).ShowDialog(this);
+        }
+
+        private void InitializeComponent()
+        {
+            this.comboChassis = new ComboBox();
+            this.comboTemplate = new ComboBox();
+            this.tvBuild = new ChassisTemplateTree();
+            this.bnColumns = new Button();
+            this.bnImport = new Button();
+            this.bnExtras = new Button();
+            this.bnRunSheet = new Button();
+            this.SuspendLayout();
+            this.comboChassis.DisplayMember = "Name";
+            this.comboChassis.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboChassis.Location = new Point(8, 8);
+            this.comboChassis.Size = new Size(220, 21);
+            this.comboChassis.SelectedIndexChanged += new EventHandler(this.comboChassis_SelectedIndexChanged);
+            this.comboTemplate.DisplayMember = "FullName";
+            this.comboTemplate.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboTemplate.Location = new Point(236, 8);
+            this.comboTemplate.Size = new Size(260, 21);
+            this.comboTemplate.SelectedIndexChanged += new EventHandler(this.comboTemplate_SelectedIndexChanged);
+            Button[] buttons = { this.bnColumns, this.bnImport, this.bnExtras, this.bnRunSheet };
+            string[] texts = { "Columns...", "Import Build...", "Extras", "Run Sheet..." };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].Location = new Point(504 + i * 100, 6);
+                buttons[i].Size = new Size(96, 25);
+                buttons[i].Text = texts[i];
+            }
+            this.bnColumns.Click += (s, e) => tvBuild.ChooseColumnsToDisplay();
+            this.bnImport.Click += new EventHandler(this.bnImport_Click);
+            this.bnExtras.Click += new EventHandler(this.bnExtras_Click);
+            this.bnRunSheet.Click += new EventHandler(this.bnRunSheet_Click);
+            this.tvBuild.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.tvBuild.Location = new Point(8, 36);
+            this.tvBuild.Size = new Size(984, 556);
+            this.Controls.AddRange(new Control[] { this.comboChassis, this.comboTemplate, this.bnColumns, this.bnImport, this.bnExtras, this.bnRunSheet, this.tvBuild });
+            this.Dock = DockStyle.Fill;
+            this.Size = new Size(1000, 600);
+            this.ResumeLayout(false);
+        }
+    }
+}
