@@ -178,7 +178,7 @@ namespace Infragistics.Win.UltraWinChart
 		public ScatterChartAppearance ScatterChart { get; } = new ScatterChartAppearance();
 		public SeriesCollection Series { get; } = new SeriesCollection();
 		public string EmptyChartText { get; set; }
-		public bool RenderPdfFriendlyGraphics { get; set; }
+
 		public event ChartDataInvalidEventHandler InvalidDataReceived;
 
 		public object DataSource { get => _dataSource; set { _dataSource = value; Invalidate(); } }
@@ -272,6 +272,16 @@ namespace Infragistics.Win.UltraWinChart
 					foreach (PointF p in points) { g.DrawLine(pen, p.X - 3, p.Y - 3, p.X + 3, p.Y + 3); g.DrawLine(pen, p.X - 3, p.Y + 3, p.X + 3, p.Y - 3); }
 					if (Legend.Visible && Series[s].Label != null) g.DrawString(Series[s].Label, Font, pen.Brush, area.Right - 100, area.Top + 4 + s * Font.Height);
 				}
+			}
+		}
+
+		/// <summary>Draws the chart, at the given size, onto a report page's graphics.</summary>
+		public void RenderPdfFriendlyGraphics(Infragistics.Documents.Reports.Graphics.Graphics graphics, int width, int height)
+		{
+			using (Bitmap bitmap = new Bitmap(Math.Max(width, 1), Math.Max(height, 1)))
+			{
+				using (Graphics g = Graphics.FromImage(bitmap)) Draw(g, new Rectangle(Point.Empty, bitmap.Size));
+				graphics.DrawImage(bitmap, 0, 0, width, height);
 			}
 		}
 

@@ -113,6 +113,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public string GroupByRowDescriptionMask { get; set; }
 		public int GroupByRowSpacingBefore { get; set; }
 		public DefaultableBoolean WrapHeaderText { get; set; }
+		public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
+		public RowLayoutSizing AllowRowLayoutLabelSizing { get; set; }
 	}
 
 	public class ColumnHeader
@@ -132,12 +134,15 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class RowLayoutColumnInfo { public UltraGridGroup ParentGroup { get; set; } }
 
-	/// <summary>A group of columns under a shared caption in a band's row layout.</summary>
+	/// <summary>A group of columns under a shared caption in a band's row layout; groups nest through their layout info.</summary>
 	public class UltraGridGroup
 	{
 		internal UltraGridGroup(string key, string caption) { Key = key; Header.Caption = caption; }
 		public string Key { get; }
 		public ColumnHeader Header { get; } = new ColumnHeader();
+		public object Tag { get; set; }
+		public RowLayoutColumnInfo RowLayoutGroupInfo { get; } = new RowLayoutColumnInfo();
+		public List<UltraGridColumn> Columns { get; } = new List<UltraGridColumn>();
 	}
 
 	public class GroupsCollection : List<UltraGridGroup>

@@ -110,11 +110,25 @@ namespace Infragistics.Win.UltraWinProgressBar
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
+	public class UltraStatusBarPanel
+	{
+		internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleLeft };
+		public string Text { get => Label.Text; set => Label.Text = value; }
+	}
+
+	public class PanelsCollection : List<UltraStatusBarPanel> { }
+
+	/// <summary>A status strip; its text shows in its first panel.</summary>
 	public class UltraStatusBar : StatusStrip
 	{
-		private readonly ToolStripStatusLabel _label = new ToolStripStatusLabel();
-		public UltraStatusBar() { Items.Add(_label); }
-		public override string Text { get => _label.Text; set => _label.Text = value; }
+		public UltraStatusBar()
+		{
+			UltraStatusBarPanel first = new UltraStatusBarPanel();
+			Panels.Add(first);
+			Items.Add(first.Label);
+		}
+		public PanelsCollection Panels { get; } = new PanelsCollection();
+		public override string Text { get => Panels[0].Text; set => Panels[0].Text = value; }
 	}
 }
 

@@ -78,12 +78,139 @@ namespace Infragistics.Win.UltraWinSchedule
 
 	public class AppointmentsCollection : List<Appointment> { }
 
+	public class Day
+	{
+		internal Day(DateTime date) { Date = date.Date; }
+		public DateTime Date { get; }
+	}
+
+	/// <summary>Which properties of the bound items make an appointment's fields.</summary>
+	public class AppointmentsDataBinding
+	{
+		private object _dataSource;
+		internal UltraCalendarInfo Owner;
+		public string SubjectMember { get; set; }
+		public string DescriptionMember { get; set; }
+		public string StartDateTimeMember { get; set; }
+		public string EndDateTimeMember { get; set; }
+		public string AllDayEventMember { get; set; }
+		public string DataKeyMember { get; set; }
+		public object DataSource { get => _dataSource; set { _dataSource = value; Owner.Bind(); } }
+
+		internal IEnumerable<Appointment> Read()
+		{
+			if (!(ListBindingHelper.GetList(_dataSource) is System.Collections.IList list)) yield break;
+			PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(list);
+			object Get(object item, string member) { PropertyDescriptor p = member == null ? null : props.Find(member, true); return p?.GetValue(item); }
+			foreach (object item in list)
+			{
+				Appointment appointment = new Appointment(Convert.ToDateTime(Get(item, StartDateTimeMember) ?? DateTime.Today), Convert.ToDateTime(Get(item, EndDateTimeMember) ?? DateTime.Today))
+				{
+					Subject = Convert.ToString(Get(item, SubjectMember)),
+					Description = Convert.ToString(Get(item, DescriptionMember)),
+					AllDayEvent = Get(item, AllDayEventMember) is bool allDay && allDay,
+					BindingListObject = item
+				};
+				yield return appointment;
+			}
+		}
+	}
+
 	public class UltraCalendarInfo : Component
 	{
+		public UltraCalendarInfo() { DataBindingsForAppointments = new AppointmentsDataBinding { Owner = this }; }
 		public AppointmentsCollection Appointments { get; } = new AppointmentsCollection();
+		public AppointmentsDataBinding DataBindingsForAppointments { get; }
+		public Day ActiveDay { get; set; }
+		public List<Appointment> SelectedAppointments { get; } = new List<Appointment>();
+		internal event EventHandler Changed;
+
+		internal void Bind()
+		{
+			Appointments.Clear();
+			SelectedAppointments.Clear();
+			Appointments.AddRange(DataBindingsForAppointments.Read());
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
 		public List<Appointment> GetAppointmentsInRange(DateTime start, DateTime end)
 		{
 			return Appointments.Where(a => a.StartDateTime < end && a.EndDateTime > start).ToList();
+		}
+	}
+}
+
+namespace Infragistics.Win.UltraWinSchedule
+{
+	/// <summary>A month of days, each showing the subjects of its appointments; a click makes the day active and selects its first appointment.</summary>
+	public class UltraMonthViewSingle : Control
+	{
+		private UltraCalendarInfo _info;
+		private DateTime _month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+
+		public UltraMonthViewSingle() { DoubleBuffered = true; BackColor = Color.White; }
+		public UltraCalendarLook CalendarLook { get; set; }
+		public UltraCalendarInfo CalendarInfo
+		{
+			get => _info;
+			set
+			{
+				if (_info != null) _info.Changed -= OnInfoChanged;
+				_info = value;
+				if (_info != null) _info.Changed += OnInfoChanged;
+				Invalidate();
+			}
+		}
+		private void OnInfoChanged(object sender, EventArgs e) { Invalidate(); }
+
+		private DateTime FirstShown => _month.AddDays(-(int)_month.DayOfWeek);
+		private SizeF CellSize => new SizeF(ClientSize.Width / 7f, (ClientSize.Height - Font.Height - 4) / 6f);
+
+		private DateTime? DayAt(Point point)
+		{
+			int top = Font.Height + 4;
+			if (point.Y < top) return null;
+			SizeF cell = CellSize;
+			int column = (int)(point.X / cell.Width), row = (int)((point.Y - top) / cell.Height);
+			return column < 0 || column > 6 || row < 0 || row > 5 ? (DateTime?)null : FirstShown.AddDays(row * 7 + column);
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			DateTime? day = DayAt(e.Location);
+			if (_info == null || day == null) return;
+			_info.ActiveDay = new Day(day.Value);
+			_info.SelectedAppointments.Clear();
+			Appointment first = _info.GetAppointmentsInRange(day.Value, day.Value.AddDays(1)).FirstOrDefault();
+			if (first != null) _info.SelectedAppointments.Add(first);
+			Invalidate();
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Graphics g = e.Graphics;
+			g.DrawString(_month.ToString("MMMM yyyy"), Font, Brushes.Black, 2, 2);
+			SizeF cell = CellSize;
+			int top = Font.Height + 4;
+			for (int i = 0; i < 42; i++)
+			{
+				DateTime day = FirstShown.AddDays(i);
+				RectangleF rect = new RectangleF(i % 7 * cell.Width, top + i / 7 * cell.Height, cell.Width, cell.Height);
+				if (_info?.ActiveDay != null && _info.ActiveDay.Date == day) g.FillRectangle(Brushes.LightSteelBlue, rect);
+				g.DrawRectangle(Pens.LightGray, rect.X, rect.Y, rect.Width, rect.Height);
+				g.DrawString(day.Day.ToString(), Font, day.Month == _month.Month ? Brushes.Black : Brushes.Gray, rect.X + 2, rect.Y + 2);
+				if (_info == null) continue;
+				float y = rect.Y + Font.Height + 2;
+				foreach (Appointment appointment in _info.GetAppointmentsInRange(day, day.AddDays(1)))
+				{
+					if (y + Font.Height > rect.Bottom) break;
+					Brush brush = _info.SelectedAppointments.Contains(appointment) ? Brushes.DarkBlue : Brushes.SteelBlue;
+					g.DrawString(appointment.Subject, Font, brush, new RectangleF(rect.X + 2, y, rect.Width - 4, Font.Height));
+					y += Font.Height;
+				}
+			}
 		}
 	}
 }

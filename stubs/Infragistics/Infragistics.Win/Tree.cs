@@ -94,6 +94,7 @@ namespace Infragistics.Win.UltraWinTree
 		public void Add(UltraTreeNodeColumn column) { column.ColumnSet = _set; _columns.Add(column); }
 		public void AddRange(UltraTreeNodeColumn[] columns) { foreach (UltraTreeNodeColumn column in columns) Add(column); }
 		public void Remove(UltraTreeNodeColumn column) { _columns.Remove(column); }
+		public void RemoveAt(int index) { _columns.RemoveAt(index); }
 		public void Clear() { _columns.Clear(); }
 		public IEnumerator<UltraTreeNodeColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
