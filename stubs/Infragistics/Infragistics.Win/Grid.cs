@@ -636,7 +636,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGridLayout DisplayLayout { get; }
 		public new RowsCollection Rows { get; }
-		public new Selected Selected { get; }
+		public Selected Selected { get; }
 
 		public event InitializeLayoutEventHandler InitializeLayout;
 		public event InitializeRowEventHandler InitializeRow;

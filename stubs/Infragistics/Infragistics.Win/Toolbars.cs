@@ -260,16 +260,17 @@ namespace Infragistics.Win.UltraWinToolbars
 			_strip.Visible = Ribbon.Visible;
 			if (Ribbon.ApplicationMenu.ToolAreaLeft.Tools.Count + Ribbon.ApplicationMenu.ToolAreaRight.Tools.Count > 0)
 			{
-				ToolStripMenuItem app = new ToolStripMenuItem(DockWithinContainer.Text.Length > 0 ? "\u2261" : "Menu");
-				app.DropDownItems.Add(new ToolStripMenuItem());
-				app.DropDownOpening += (s, e) => Fill(app, new[] { Ribbon.ApplicationMenu.ToolAreaLeft.Tools, Ribbon.ApplicationMenu.ToolAreaRight.Tools });
+				ToolStripMenuItem app = new ToolStripMenuItem("Menu");
+				ToolsCollection[] areas = { Ribbon.ApplicationMenu.ToolAreaLeft.Tools, Ribbon.ApplicationMenu.ToolAreaRight.Tools };
+				Fill(app, areas);
+				app.DropDownOpening += (s, e) => Fill(app, areas);
 				_strip.Items.Add(app);
 			}
 			foreach (RibbonTab tab in Ribbon.Tabs.Where(t => t.Visible))
 			{
 				ToolStripMenuItem item = new ToolStripMenuItem(tab.Caption ?? tab.Key);
-				item.DropDownItems.Add(new ToolStripMenuItem());
 				RibbonTab current = tab;
+				Fill(item, current.Groups.Where(g => g.Visible).Select(g => g.Tools));
 				item.DropDownOpening += (s, e) => Fill(item, current.Groups.Where(g => g.Visible).Select(g => g.Tools));
 				_strip.Items.Add(item);
 			}
