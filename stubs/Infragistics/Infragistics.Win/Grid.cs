@@ -221,7 +221,17 @@ namespace Infragistics.Win.UltraWinGrid
 		public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
 		public bool IsBound => Property != null;
 
-		internal void Changed() { Band?.Layout?.Grid?.RefreshView(); }
+		/// <summary>Shows a changed caption, width, position or visibility: on the shown column when there is one.</summary>
+		internal void Changed()
+		{
+			UltraGrid grid = Band?.Layout?.Grid;
+			if (grid == null) return;
+			if (ViewColumn == null || ViewColumn.DataGridView != grid) { grid.RefreshView(); return; }
+			ViewColumn.HeaderText = Header.Caption;
+			ViewColumn.Visible = !_hidden;
+			if (_width > 0 && ViewColumn.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) ViewColumn.Width = _width;
+			grid.ShowColumnOrder();
+		}
 
 		/// <summary>The text a cell of this column shows for a value.</summary>
 		internal string TextOf(object value)
@@ -746,7 +756,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public void DataBind()
 		{
 			if (_list is IBindingList old) old.ListChanged -= OnListChanged;
-			_list = _dataSource == null ? null : ListBindingHelper.GetList(_dataSource, _dataMember) as IList;
+			// A data set without a data member shows its first table.
+			object source = _dataSource is DataSet set && string.IsNullOrEmpty(_dataMember) && set.Tables.Count > 0 ? set.Tables[0] : _dataSource;
+			_list = source == null ? null : ListBindingHelper.GetList(source, source == _dataSource ? _dataMember : null) as IList;
 			if (_list is IBindingList bindingList) bindingList.ListChanged += OnListChanged;
 			UltraGridBand band = DisplayLayout.Bands[0];
 			foreach (UltraGridColumn column in band.Columns) column.Property = null;
@@ -844,10 +856,19 @@ namespace Infragistics.Win.UltraWinGrid
 				KeyValuePair<string, bool> sort = band.SortedColumns.FirstOrDefault();
 				if (sort.Key != null && band.Columns.Exists(sort.Key) && band.Columns[sort.Key].ViewColumn != null)
 					base.Sort(band.Columns[sort.Key].ViewColumn, sort.Value ? ListSortDirection.Descending : ListSortDirection.Ascending);
+				ClearSelection();
 				foreach (UltraGridRow row in selected) row.Selected = true;
 				if (active != null && active.ViewRow?.DataGridView == this) ActiveRow = active;
+				else if (IsHandleCreated) CurrentCell = null;
 			}
 			finally { _showing = false; }
+		}
+
+		internal void ShowColumnOrder()
+		{
+			if (_updating > 0) return;
+			List<UltraGridColumn> ordered = DisplayLayout.Bands[0].Columns.Where(c => c.ViewColumn?.DataGridView == this).OrderBy(c => c.Header.VisiblePosition).ToList();
+			for (int i = 0; i < ordered.Count; i++) ordered[i].ViewColumn.DisplayIndex = i;
 		}
 
 		internal void ShowRow(UltraGridRow row)
@@ -872,6 +893,25 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		private UltraGridRow RowOf(int index) { return index >= 0 && index < base.Rows.Count ? base.Rows[index].Tag as UltraGridRow : null; }
+
+		/// <summary>Like the grid it stands in for, nothing is selected or active until the user or the code picks a row.</summary>
+		protected override void OnHandleCreated(EventArgs e) { KeepSelection(() => base.OnHandleCreated(e)); }
+		protected override void OnEnter(EventArgs e) { KeepSelection(() => base.OnEnter(e)); }
+		protected override void OnVisibleChanged(EventArgs e) { KeepSelection(() => base.OnVisibleChanged(e)); }
+		protected override void OnBindingContextChanged(EventArgs e) { KeepSelection(() => base.OnBindingContextChanged(e)); }
+
+		private void KeepSelection(Action action)
+		{
+			bool old = _showing;
+			_showing = true;
+			List<UltraGridRow> selected = Rows.Where(r => r.Selected).ToList();
+			UltraGridRow active = CurrentRow?.Tag as UltraGridRow;
+			action();
+			if ((CurrentRow?.Tag as UltraGridRow) != active && IsHandleCreated) CurrentCell = null;
+			ClearSelection();
+			foreach (UltraGridRow row in selected) row.Selected = true;
+			_showing = old;
+		}
 
 		public UltraGridRow ActiveRow
 		{
