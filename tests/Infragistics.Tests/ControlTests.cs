@@ -80,19 +80,21 @@ namespace Infragistics.Tests
 		public void Tree_ShowsItsNodesAndRaisesAfterSelectWithTheSelection()
 		{
 			var tree = new UltraTree();
-			UltraTreeNode chassis = tree.Nodes.Add("c1", "Chassis 1");
-			chassis.Nodes.Add("g1", "Gearbox");
-			chassis.Nodes.Add(new UltraTreeNode("e1", "Engine"));
+			// As the forms build trees: a node added then given its text, and nodes made with only a key.
+			UltraTreeNode chassis = tree.Nodes.Add();
+			chassis.Text = "Chassis 1";
+			chassis.Nodes.Add(new UltraTreeNode("g1") { Text = "Gearbox" });
+			chassis.Nodes.Add(new UltraTreeNode("Engine"));
 			var selected = new List<string>();
 			tree.AfterSelect += (s, e) => selected.AddRange(e.NewSelections.Select(n => n.Key));
 
-			tree.GetNodeByKey("e1").Selected = true;
+			tree.GetNodeByKey("Engine").Selected = true;
 
 			TreeView view = tree;
 			Assert.Equal("Chassis 1", view.Nodes[0].Text);
 			Assert.Equal(new[] { "Gearbox", "Engine" }, view.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 			Assert.Same(chassis, tree.GetNodeByKey("g1").Parent);
-			Assert.Equal(new[] { "e1" }, selected);
+			Assert.Equal(new[] { "Engine" }, selected);
 		}
 
 		[Fact]
@@ -118,7 +120,7 @@ namespace Infragistics.Tests
 		{
 			using (var form = new Form())
 			{
-				var manager = new UltraToolbarsManager();
+				var manager = new UltraToolbarsManager(null);
 				manager.BeginInit();
 				manager.DockWithinContainer = form;
 				var root = new ButtonTool("Circuits");

@@ -16,16 +16,16 @@ using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.UltraChart.Shared.Styles
 {
-	public enum AxisLabelLayoutBehaviors { None, Auto, UseCollection }
-	public enum AxisTickStyle { Percentage, DataInterval, Smart }
-	public enum ChartType { ColumnChart, BarChart, AreaChart, LineChart, PieChart, ScatterChart }
-	public enum ColorModels { LinearRange, CustomLinear, CustomRandom, CustomSkin, PureRandom, Grayscale, Office2007Style }
-	public enum LegendLocation { Left, Right, Top, Bottom }
-	public enum LineDrawStyle { Solid, Dash, Dot, DashDot, DashDotDot }
-	public enum PaintElementType { None, SolidFill, Gradient, Hatch, Texture, Image, CustomBrush }
-	public enum TextOrientation { Horizontal, VerticalLeftFacing, VerticalRightFacing, Custom }
-	public enum SymbolIcon { None, Random, Character, Circle, Diamond, Square, Triangle, UpsideDownTriangle, X, Plus, Star }
-	public enum SymbolIconSize { Auto, Small, Medium, Large }
+	public enum AxisLabelLayoutBehaviors { Auto }
+	public enum AxisTickStyle { Smart }
+	public enum ChartType { BarChart, ScatterChart }
+	public enum ColorModels { CustomLinear, CustomSkin }
+	public enum LegendLocation { Left, Bottom }
+	public enum LineDrawStyle { Solid, DashDot }
+	public enum PaintElementType { None }
+	public enum TextOrientation { Horizontal, VerticalLeftFacing }
+	public enum SymbolIcon { X }
+	public enum SymbolIconSize { Small }
 }
 
 namespace Infragistics.UltraChart.Shared.Events
@@ -34,7 +34,6 @@ namespace Infragistics.UltraChart.Shared.Events
 	{
 		public ChartDataInvalidEventArgs(string text) { Text = text; }
 		public string Text { get; set; }
-		public string LargeText { get; set; }
 		public ChartTextAppearance LabelStyle { get; } = new ChartTextAppearance();
 	}
 
@@ -60,7 +59,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	public class EffectsCollection { public List<GradientEffect> Effects { get; } = new List<GradientEffect>(); }
 
 	public class Margin { public double Value { get; set; } }
-	public class AxisMargins { public Margin Near { get; } = new Margin(); public Margin Far { get; } = new Margin(); }
+	public class AxisMargins { public Margin Far { get; } = new Margin(); }
 
 	public class LabelLayout { public AxisLabelLayoutBehaviors Behavior { get; set; } }
 

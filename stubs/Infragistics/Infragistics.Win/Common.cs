@@ -10,20 +10,20 @@ namespace Infragistics.Win
 {
 	public enum DefaultableBoolean { Default, True, False }
 	public enum DropDownStyle { Default, DropDown, DropDownList }
-	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed, Raised, RaisedSoft, Inset, InsetSoft, Rounded1, Rounded4, WindowsVista }
-	public enum GradientStyle { Default, None, Vertical, Horizontal, ForwardDiagonal, BackwardDiagonal, Elliptical, VerticalBump, HorizontalBump, HorizontalBottomTop }
-	public enum GradientAlignment { Default, Element, Client, Container, Form }
+	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Raised, RaisedSoft, Rounded1, Rounded4 }
+	public enum GradientStyle { Default, Vertical, Horizontal, ForwardDiagonal, Elliptical, VerticalBump, HorizontalBottomTop }
+	public enum GradientAlignment { Default, Element }
 	public enum HAlign { Default, Left, Center, Right }
 	public enum VAlign { Default, Top, Middle, Bottom }
-	public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-	public enum ToolTipImage { Default, None, Error, Info, Warning, Custom }
-	public enum HeaderStyle { Default, Standard, WindowsXPCommand, WindowsXPCommandButton, XPThemed }
-	public enum UIElementButtonStyle { Default, Button, Button3D, Flat, FlatBorderless, Borderless, Popup, PopupSoftBorderless, HeaderButtonUIElement, Office2007RibbonButton, VistaButton }
-	public enum Alpha { Default, Opaque, Transparent, UseAlphaLevel }
+	public enum TextTrimming { Default, Word, EllipsisCharacter }
+	public enum ToolTipImage { Default }
+	public enum HeaderStyle { Default, WindowsXPCommand, WindowsXPCommandButton, XPThemed }
+	public enum UIElementButtonStyle { Default, Button3D, Flat, FlatBorderless, Borderless, Popup, PopupSoftBorderless, HeaderButtonUIElement, Office2007RibbonButton, VistaButton }
+	public enum Alpha { Default, Transparent, UseAlphaLevel }
 	public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
-	public enum AutoSuggestFilterMode { Default, StartsWith, Contains }
-	public enum EmbeddableElementDisplayStyle { Default, Standard, Office2013 }
-	public enum ScaleImage { Default, Never, Always, OnlyWhenNeeded }
+	public enum AutoSuggestFilterMode { Default, Contains }
+	public enum EmbeddableElementDisplayStyle { Default, Office2013 }
+	public enum ScaleImage { Default, Never, OnlyWhenNeeded }
 	public enum ValueListSortStyle { None, Ascending, Descending }
 
 	public class Margins { public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } }
@@ -79,7 +79,6 @@ namespace Infragistics.Win
 		public string TextHAlignAsString { get => TextHAlign.ToString(); set => TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value); }
 		public string TextVAlignAsString { get => TextVAlign.ToString(); set => TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value); }
 		public TextTrimming TextTrimming { get; set; }
-		public string ToolTipText { get; set; }
 		public FontData FontData { get; } = new FontData();
 
 		/// <summary>Puts the colours and font that are set onto a WinForms control.</summary>
@@ -116,7 +115,6 @@ namespace Infragistics.Win
 		private string _displayText;
 		public string DisplayText { get => _displayText ?? DataValue?.ToString() ?? string.Empty; set => _displayText = value; }
 		public object ListObject { get; set; }
-		public object Tag { get; set; }
 		public CheckState CheckState { get; set; }
 		internal ValueListItemsCollection Owner;
 		public int ListIndex => Owner?.IndexOf(this) ?? -1;
@@ -136,11 +134,8 @@ namespace Infragistics.Win
 		public ValueListItem Add(object dataValue) { ValueListItem item = new ValueListItem(dataValue); Add(item); return item; }
 		public ValueListItem Add(object dataValue, string displayText) { ValueListItem item = new ValueListItem(dataValue, displayText); Add(item); return item; }
 		public void AddRange(ValueListItem[] items) { foreach (ValueListItem item in items) item.Owner = this; _items.AddRange(items); OnChanged(); }
-		public void Remove(ValueListItem item) { _items.Remove(item); OnChanged(); }
-		public void RemoveAt(int index) { _items.RemoveAt(index); OnChanged(); }
 		public void Clear() { _items.Clear(); OnChanged(); }
 		public int IndexOf(ValueListItem item) { return _items.IndexOf(item); }
-		public bool Contains(ValueListItem item) { return _items.Contains(item); }
 		internal void SetAll(IEnumerable<ValueListItem> items) { _items.Clear(); foreach (ValueListItem item in items) { item.Owner = this; _items.Add(item); } OnChanged(); }
 		internal void SortBy(ValueListSortStyle style)
 		{
@@ -184,7 +179,6 @@ namespace Infragistics.Win
 		public ValueList(int contextID) { Id = contextID; }
 		internal int Id;
 		public ValueListItemsCollection ValueListItems { get; } = new ValueListItemsCollection();
-		public ValueListSortStyle SortStyle { get; set; }
 		public string Key { get; set; }
 		public int ItemCount => ValueListItems.Count;
 		public int SelectedItemIndex { get; set; } = -1;

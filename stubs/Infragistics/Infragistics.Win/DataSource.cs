@@ -36,8 +36,6 @@ namespace Infragistics.Win.UltraWinDataSource
 		public UltraDataColumn Add(string key, Type dataType) { UltraDataColumn column = new UltraDataColumn(key) { DataType = dataType }; Add(column); return column; }
 		public void Add(UltraDataColumn column) { column.Band = _band; _columns.Add(column); }
 		public void AddRange(object[] columns) { foreach (UltraDataColumn column in columns.OfType<UltraDataColumn>()) Add(column); }
-		public void Remove(UltraDataColumn column) { _columns.Remove(column); }
-		public void Clear() { _columns.Clear(); }
 		public IEnumerator<UltraDataColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
 	}
@@ -56,13 +54,10 @@ namespace Infragistics.Win.UltraWinDataSource
 		private readonly List<UltraDataBand> _bands = new List<UltraDataBand>();
 		private readonly UltraDataBand _parent;
 		internal UltraDataBandsCollection(UltraDataBand parent) { _parent = parent; }
-		public int Count => _bands.Count;
 		public UltraDataBand this[int index] => _bands[index];
-		public UltraDataBand this[string key] => _bands.First(b => b.Key == key);
 		public UltraDataBand Add(string key) { UltraDataBand band = new UltraDataBand(key); Add(band); return band; }
 		public void Add(UltraDataBand band) { band.ParentBand = _parent; _bands.Add(band); }
 		public void AddRange(object[] bands) { foreach (UltraDataBand band in bands.OfType<UltraDataBand>()) Add(band); }
-		public int IndexOf(UltraDataBand band) { return _bands.IndexOf(band); }
 		public IEnumerator<UltraDataBand> GetEnumerator() { return _bands.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _bands.GetEnumerator(); }
 	}
@@ -76,7 +71,6 @@ namespace Infragistics.Win.UltraWinDataSource
 		internal UltraDataRow(UltraDataRowsCollection owner) { Owner = owner; }
 		public UltraDataBand Band => Owner.Band;
 		public UltraDataRow ParentRow => Owner.ParentRow;
-		public int Index => Owner.IndexOf(this);
 		public object Tag { get; set; }
 
 		public object GetCellValue(UltraDataColumn column)
@@ -100,7 +94,6 @@ namespace Infragistics.Win.UltraWinDataSource
 			return rows;
 		}
 		public UltraDataRowsCollection GetChildRows(int bandIndex) { return GetChildRows(Band.ChildBands[bandIndex]); }
-		public UltraDataRowsCollection GetChildRows(string bandKey) { return GetChildRows(Band.ChildBands[bandKey]); }
 	}
 
 	/// <summary>The rows of one band; a bindable list whose item properties are the band's columns.</summary>
@@ -132,7 +125,6 @@ namespace Infragistics.Win.UltraWinDataSource
 		public void Remove(UltraDataRow row) { int index = _rows.IndexOf(row); if (index >= 0) RemoveAt(index); }
 		public void RemoveAt(int index) { _rows.RemoveAt(index); ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemDeleted, index)); }
 		public void Clear() { _rows.Clear(); ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.Reset, -1)); }
-		public int IndexOf(UltraDataRow row) { return _rows.IndexOf(row); }
 		internal void OnRowChanged(UltraDataRow row)
 		{
 			int index = _rows.IndexOf(row);

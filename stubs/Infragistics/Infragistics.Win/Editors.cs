@@ -8,8 +8,8 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public enum NumericType { Integer, Double, Decimal }
-	public enum DropDownListAlignment { Default, Left, Right, Center }
+	public enum NumericType { Integer, Decimal }
+	public enum DropDownListAlignment { Default, Left }
 
 	internal static class Mask
 	{
@@ -23,8 +23,6 @@ namespace Infragistics.Win.UltraWinEditors
 
 	public class UltraTextEditor : TextBox
 	{
-		public Appearance Appearance { get; set; } = new Appearance();
-		public object Value { get => Text; set => Text = Convert.ToString(value); }
 		public ScrollBars Scrollbars { get => ScrollBars; set => ScrollBars = value; }
 		public bool AlwaysInEditMode { get; set; }
 		public object SpellChecker { get; set; }
@@ -112,7 +110,6 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
-		public new object SelectedValue { get => Value; set => Value = value; }
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
@@ -168,7 +165,6 @@ namespace Infragistics.Win.UltraWinEditors
 		public string NullText { get; set; }
 		public string FormatString { get => CustomFormat; set { CustomFormat = value; Format = DateTimePickerFormat.Custom; } }
 		public bool ReadOnly { get => !Enabled; set => Enabled = !value; }
-		public Appearance Appearance { get; set; } = new Appearance();
 		protected override void OnValueChanged(EventArgs e) { _isNull = false; base.OnValueChanged(e); }
 	}
 
@@ -178,10 +174,8 @@ namespace Infragistics.Win.UltraWinEditors
 		public NumericType NumericType { get => DecimalPlaces > 0 ? NumericType.Decimal : NumericType.Integer; set { if (value != NumericType.Integer && DecimalPlaces == 0) DecimalPlaces = 2; } }
 		public new object Value { get => base.Value; set => base.Value = value == null || value is DBNull ? 0 : Convert.ToDecimal(value); }
 		public object MaxValue { get => Maximum; set => Maximum = Convert.ToDecimal(value); }
-		public object MinValue { get => Minimum; set => Minimum = Convert.ToDecimal(value); }
 		public string MaskInput { get => _mask; set { _mask = value; DecimalPlaces = Mask.DecimalPlaces(value); } }
 		private string _mask;
-		public Appearance Appearance { get; set; } = new Appearance();
 	}
 
 	public class UltraCurrencyEditor : NumericUpDown
@@ -195,7 +189,6 @@ namespace Infragistics.Win.UltraWinEditors
 		public string FormatString { get; set; }
 		public char PromptChar { get; set; }
 		public bool AlwaysInEditMode { get; set; }
-		public Appearance Appearance { get; set; } = new Appearance();
 	}
 
 	/// <summary>Shows the chosen colour; a click opens the colour dialog.</summary>

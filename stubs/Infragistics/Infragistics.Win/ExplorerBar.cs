@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
-	public enum GroupStyle { Default, ControlContainer, Property, LargeImages, SmallImages }
+	public enum GroupStyle { Default, ControlContainer, Property }
 
 	public class UltraExplorerBarContainerControl : Panel { }
 
@@ -20,8 +20,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 		public DefaultableBoolean CanCollapse { get; set; }
 	}
 
-	public class UltraExplorerBarGroupHeader { public Appearance Appearance { get; set; } = new Appearance(); }
-
 	public class UltraExplorerBarGroup
 	{
 		private string _text;
@@ -29,14 +27,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
 		internal UltraExplorerBar Owner;
 		internal readonly Button HeaderButton = new Button { FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft };
 		public UltraExplorerBarGroup() { HeaderButton.Click += (s, e) => { if (Settings.CanCollapse != DefaultableBoolean.False) Expanded = !Expanded; }; }
-		public UltraExplorerBarGroup(string key) : this() { Key = key; }
 		public string Key { get; set; }
 		public string Text { get => _text ?? Key; set { _text = value; HeaderButton.Text = value; } }
 		public UltraExplorerBarContainerControl Container { get; set; }
 		public GroupSettings Settings { get; } = new GroupSettings();
-		public UltraExplorerBarGroupHeader Header { get; } = new UltraExplorerBarGroupHeader();
-		public object Tag { get; set; }
-		public int Index => Owner?.Groups.IndexOf(this) ?? -1;
 		public bool Expanded { get => _expanded; set { _expanded = value; Owner?.PerformLayout(); } }
 		public bool Visible { get => _visible; set { _visible = value; Owner?.PerformLayout(); } }
 	}
@@ -46,12 +40,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 		private readonly List<UltraExplorerBarGroup> _groups = new List<UltraExplorerBarGroup>();
 		private readonly UltraExplorerBar _owner;
 		internal GroupsCollection(UltraExplorerBar owner) { _owner = owner; }
-		public int Count => _groups.Count;
-		public UltraExplorerBarGroup this[int index] => _groups[index];
 		public UltraExplorerBarGroup this[string key] => _groups.FirstOrDefault(g => g.Key == key) ?? _groups.FirstOrDefault(g => g.Text == key) ?? throw new ArgumentException("Key not found: " + key);
-		public bool Exists(string key) { return _groups.Any(g => g.Key == key || g.Text == key); }
-		public int IndexOf(UltraExplorerBarGroup group) { return _groups.IndexOf(group); }
-		public UltraExplorerBarGroup Add(string key, string text) { UltraExplorerBarGroup group = new UltraExplorerBarGroup(key) { Text = text }; AddRange(new[] { group }); return group; }
 		public void AddRange(UltraExplorerBarGroup[] groups)
 		{
 			foreach (UltraExplorerBarGroup group in groups)
@@ -77,7 +66,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
 		public int GroupSpacing { get; set; }
 		public Margins Margins { get; } = new Margins();
 		public DefaultableBoolean UseOsThemes { get; set; }
-		public Appearance Appearance { get; set; } = new Appearance();
 
 		protected override void OnLayout(LayoutEventArgs levent)
 		{

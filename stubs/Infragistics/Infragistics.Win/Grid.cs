@@ -16,42 +16,42 @@ using Infragistics.Win.Layout;
 namespace Infragistics.Win.UltraWinGrid
 {
 	public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
-	public enum AllowAddNew { Default, No, Yes, TemplateOnTop, TemplateOnBottom, FixedAddRowOnTop, FixedAddRowOnBottom }
-	public enum AllowColMoving { Default, NotAllowed, WithinBand, WithinGroup }
-	public enum AllowColSizing { Default, None, Free, Synchronized }
-	public enum AllowColSwapping { Default, NotAllowed, WithinBand, WithinGroup }
-	public enum AllowGroupMoving { Default, NotAllowed, WithinBand }
-	public enum AllowMultiCellOperation { Default, None, Copy, Cut, Paste, Delete, All }
-	public enum AllowRowSummaries { Default, False, True, BasedOnDataType, SingleSummary }
+	public enum AllowAddNew { Default, No, Yes }
+	public enum AllowColMoving { Default, NotAllowed, WithinBand }
+	public enum AllowColSizing { Default, None, Free }
+	public enum AllowColSwapping { Default, NotAllowed }
+	public enum AllowGroupMoving { Default, NotAllowed }
+	public enum AllowMultiCellOperation { Default, Copy }
+	public enum AllowRowSummaries { Default, False, True, BasedOnDataType }
 	public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
-	public enum CellClickAction { Default, Edit, RowSelect, CellSelect, EditAndSelectText }
-	public enum ColumnChooserStyle { Default, ChooserDialog, AllColumnsWithCheckBoxes, AllColumnsAndChildBandsWithCheckBoxes }
-	public enum ColumnStyle { Default, Edit, CheckBox, DropDown, DropDownList, Image, Button, Date }
-	public enum FilterOperandStyle { Default, None, Edit, Combo, DropDownList }
-	public enum FilterOperatorLocation { Default, WithOperand, AboveOperand, Hidden }
-	public enum FixedHeaderIndicator { Default, None, Button }
-	public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, ExternalSortSingle, ExternalSortMulti }
-	public enum HeaderPlacement { Default, RepeatOnBreak, FixedOnTop, OncePerRowIsland, OncePerGroupedRowIsland }
-	public enum LoadStyle { PreloadRows, LoadOnDemand }
+	public enum CellClickAction { Default, Edit, RowSelect, EditAndSelectText }
+	public enum ColumnChooserStyle { Default, ChooserDialog, AllColumnsAndChildBandsWithCheckBoxes }
+	public enum ColumnStyle { Default, DropDownList, Image }
+	public enum FilterOperandStyle { Default, None }
+	public enum FilterOperatorLocation { Default, WithOperand }
+	public enum FixedHeaderIndicator { Default, None }
+	public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, ExternalSortSingle }
+	public enum HeaderPlacement { Default, FixedOnTop }
+	public enum LoadStyle { LoadOnDemand }
 	public enum MultipleBandSupport { Default, ShowOnlyCurrentBand, DisplayColumnsFromAllBands }
-	public enum PerformAutoSizeType { None, VisibleRows, AllRowsInBand }
-	public enum AutoResizeColumnWidthOptions { All, IncludeCells, IncludeHeader }
+	public enum PerformAutoSizeType { None, VisibleRows }
+	public enum AutoResizeColumnWidthOptions { All, IncludeHeader }
 	public enum UltraGridAction { EnterEditMode, ExitEditMode, Copy }
-	public enum SiblingRow { First, Last, Next, Previous }
-	public enum SummaryType { Sum, Average, Minimum, Maximum, Count }
-	public enum RowConnectorStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised }
-	public enum RowLayoutSizing { Default, None, Horizontal, Vertical, Both }
-	public enum RowLayoutStyle { None, ColumnLayout, GroupLayout }
-	public enum RowSelectorHeaderStyle { Default, None, ExtendFirstColumn, SeparateElement, ColumnChooserButton }
-	public enum RowSizing { Default, Fixed, Free, Sychronized, AutoFixed, AutoFree }
+	public enum SiblingRow { First, Last, Next }
+	public enum SummaryType { Average }
+	public enum RowConnectorStyle { Default, None, Dashed }
+	public enum RowLayoutSizing { Default, None }
+	public enum RowLayoutStyle { GroupLayout }
+	public enum RowSelectorHeaderStyle { Default, ColumnChooserButton }
+	public enum RowSizing { Default, Free, AutoFixed, AutoFree }
 	public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
-	public enum ScrollStyle { Deferred, Immediate }
-	public enum SelectType { Default, None, Single, Extended, SingleAutoDrag, ExtendedAutoDrag }
-	public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
-	public enum SortIndicator { None, Ascending, Descending, Disabled }
-	[Flags] public enum SummaryDisplayAreas { Default = 0, None = 1, Top = 2, Bottom = 4 }
-	public enum ViewStyle { SingleBand, MultiBand }
-	public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
+	public enum ScrollStyle { Immediate }
+	public enum SelectType { Default, None, Single, Extended, ExtendedAutoDrag }
+	public enum ShowExpansionIndicator { Default, Never }
+	public enum SortIndicator { Ascending, Descending }
+	[Flags] public enum SummaryDisplayAreas { Default = 0, None = 1 }
+	public enum ViewStyle { SingleBand }
+	public enum ViewStyleBand { OutlookGroupBy }
 
 	public class GroupByBox
 	{
@@ -80,8 +80,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public UIElementBorderStyle BorderStyleRow { get; set; }
 		public CellClickAction CellClickAction { get; set; }
 		public int CellPadding { get; set; }
-		public FilterOperandStyle FilterOperandStyle { get; set; }
-		public FilterOperatorLocation FilterOperatorLocation { get; set; }
 		public HeaderClickAction HeaderClickAction { get; set; }
 		public HeaderStyle HeaderStyle { get; set; }
 		public HeaderPlacement HeaderPlacement { get; set; }
@@ -101,8 +99,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public Appearance GroupByRowAppearance { get; set; } = new Appearance();
 		public Appearance HeaderAppearance { get; set; } = new Appearance();
 		public Appearance RowAppearance { get; set; } = new Appearance();
-		public Appearance RowAlternateAppearance { get; set; } = new Appearance();
-		public Appearance RowSelectorAppearance { get; set; } = new Appearance();
 		public Appearance SelectedRowAppearance { get; set; } = new Appearance();
 		public Appearance TemplateAddRowAppearance { get; set; } = new Appearance();
 		public Appearance FixedCellAppearance { get; set; } = new Appearance();
@@ -219,7 +215,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public string MaskInput { get; set; }
 		public string NullText { get; set; }
 		public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
-		public bool IsBound => Property != null;
 
 		/// <summary>Shows a changed caption, width, position or visibility: on the shown column when there is one.</summary>
 		internal void Changed()
@@ -256,25 +251,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridColumn this[int index] => _columns[index];
 		public UltraGridColumn this[string key] => _columns.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) ?? throw new ArgumentException("Key not found: " + key);
 		public bool Exists(string key) { return _columns.Any(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }
-		public bool Contains(string key) { return Exists(key); }
-		public bool Contains(UltraGridColumn column) { return _columns.Contains(column); }
 		public int IndexOf(UltraGridColumn column) { return _columns.IndexOf(column); }
-		public int IndexOf(string key) { return _columns.FindIndex(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }
-		public UltraGridColumn Add(string key) { return Add(key, key); }
-		public UltraGridColumn Add(string key, string caption)
-		{
-			UltraGridColumn column = new UltraGridColumn(key);
-			column.Header.Caption = caption;
-			column.Header.VisiblePosition = _columns.Count;
-			Insert(column);
-			_band.Layout?.Grid?.RefreshView();
-			return column;
-		}
 		public void AddRange(object[] columns) { foreach (UltraGridColumn column in columns.OfType<UltraGridColumn>()) Insert(column); }
 		internal void Insert(UltraGridColumn column) { column.Band = _band; _columns.Add(column); }
-		public void Remove(UltraGridColumn column) { _columns.Remove(column); _band.Layout?.Grid?.RefreshView(); }
-		public void RemoveAt(int index) { _columns.RemoveAt(index); _band.Layout?.Grid?.RefreshView(); }
-		public void Clear() { _columns.Clear(); _band.Layout?.Grid?.RefreshView(); }
 		public IEnumerator<UltraGridColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
 	}
@@ -293,7 +272,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public int Index => Layout == null ? 0 : Layout.Bands.IndexOf(this);
 		public ColumnsCollection Columns { get; }
 		public UltraGridOverride Override { get; } = new UltraGridOverride();
-		public bool Hidden { get; set; }
 		public bool ColHeadersVisible { get; set; } = true;
 	}
 
@@ -311,7 +289,6 @@ namespace Infragistics.Win.UltraWinGrid
 				return _bands[index];
 			}
 		}
-		public UltraGridBand this[string key] => _bands.First(b => b.Key == key);
 		public void Add(UltraGridBand band) { band.Layout = _layout; _bands.Add(band); }
 		public int IndexOf(UltraGridBand band) { return _bands.IndexOf(band); }
 		public IEnumerator<UltraGridBand> GetEnumerator() { return _bands.GetEnumerator(); }
@@ -432,7 +409,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public Appearance Appearance { get; set; } = new Appearance();
 		public Activation Activation { get; set; }
 		public bool IgnoreRowColActivation { get; set; }
-		public object Tag { get; set; }
 		public string ToolTipText { get => Row.ViewRow?.Cells[Column.ViewColumn?.Index ?? 0].ToolTipText; set { if (Row.ViewRow != null && Column.ViewColumn != null) Row.ViewRow.Cells[Column.ViewColumn.Index].ToolTipText = value; } }
 		public ValueList ValueList { get; set; }
 		public object ValueListResolved => ValueList ?? Column.ValueList;
@@ -465,7 +441,6 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		public UltraGridCell this[int index] => this[_row.Band.Columns[index]];
 		public UltraGridCell this[string key] => this[_row.Band.Columns[key]];
-		public bool Exists(string key) { return _row.Band.Columns.Exists(key); }
 		public IEnumerator<UltraGridCell> GetEnumerator() { return _row.Band.Columns.Select(c => this[c]).GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -486,8 +461,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public CellsCollection Cells { get; }
 		public Appearance Appearance { get; set; } = new Appearance();
 		public bool IsDataRow => true;
-		public bool IsGroupByRow => false;
-		public object Tag { get; set; }
 		public bool Hidden { get => _hidden; set { _hidden = value; if (ViewRow != null && ViewRow.DataGridView != null) { if (!value || !ViewRow.Selected) ViewRow.Visible = !value; } } }
 		public bool Selected
 		{
@@ -509,9 +482,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		public object GetCellValue(UltraGridColumn column) { return Cells[column].Value; }
 		public object GetCellValue(string key) { return Cells[key].Value; }
-		public string GetCellText(UltraGridColumn column) { return Cells[column].Text; }
 		public void Activate() { Grid.ActiveRow = this; }
-		public void Refresh() { Grid?.ShowRow(this); }
 	}
 
 	public class RowsCollection : IEnumerable<UltraGridRow>
@@ -521,7 +492,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public void ExpandAll(bool recursive) { }
 		public int Count => Items.Count;
 		public UltraGridRow this[int index] => Items[index];
-		public int IndexOf(UltraGridRow row) { return Items.IndexOf(row); }
 		public IEnumerator<UltraGridRow> GetEnumerator() { return Items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
 	}
@@ -533,7 +503,6 @@ namespace Infragistics.Win.UltraWinGrid
 		private List<UltraGridRow> List => _grid.Rows.Where(r => r.Selected).ToList();
 		public int Count => List.Count;
 		public UltraGridRow this[int index] => List[index];
-		public void Add(UltraGridRow row) { row.Selected = true; }
 		public void Clear() { _grid.ClearSelection(); }
 		public IEnumerator<UltraGridRow> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -544,8 +513,6 @@ namespace Infragistics.Win.UltraWinGrid
 		private readonly UltraGrid _grid;
 		internal SelectedCellsCollection(UltraGrid grid) { _grid = grid; }
 		private List<UltraGridCell> List => _grid.SelectedCells.Cast<DataGridViewCell>().Select(c => _grid.CellOf(c.RowIndex, c.ColumnIndex)).Where(c => c != null).ToList();
-		public int Count => List.Count;
-		public UltraGridCell this[int index] => List[index];
 		public void Clear() { foreach (DataGridViewCell cell in _grid.SelectedCells) cell.Selected = false; }
 		public IEnumerator<UltraGridCell> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -747,7 +714,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public new object DataSource { get => _dataSource; set { _dataSource = value; DataBind(); } }
 		public new string DataMember { get => _dataMember; set { _dataMember = value; if (_dataSource != null) DataBind(); } }
-		public void SetDataBinding(object dataSource, string dataMember) { _dataMember = dataMember; DataSource = dataSource; }
 
 		public void BeginUpdate() { _updating++; }
 		public void EndUpdate() { if (_updating > 0 && --_updating == 0) RefreshView(); }

@@ -11,12 +11,12 @@ using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinListView
 {
-	public enum UltraListViewStyle { Details, List, Icons, Tiles, Thumbnails }
-	public enum AutoFitColumns { Default, None, ResizeAllColumns, ResizeAllColumnsToFit }
-	public enum CheckBoxStyle { Default, None, CheckBox, RadioButton }
-	[Flags] public enum ColumnAutoSizeMode { Default = 0, None = 1, Header = 2, VisibleItems = 4, AllItems = 8, AllItemsAndHeader = 10, AfterItemCollectionChange = 16, ResizeAllVisibleColumns = 32 }
-	public enum SelectionType { Default, None, Single, Extended }
-	public enum Sorting { None, Ascending, Descending }
+	public enum UltraListViewStyle { Details, List }
+	public enum AutoFitColumns { Default, ResizeAllColumns, ResizeAllColumnsToFit }
+	public enum CheckBoxStyle { Default, CheckBox }
+	[Flags] public enum ColumnAutoSizeMode { Default = 0, Header = 2, AllItems = 8, AllItemsAndHeader = 10, AfterItemCollectionChange = 16, ResizeAllVisibleColumns = 32 }
+	public enum SelectionType { Default, Single, Extended }
+	public enum Sorting { Ascending, Descending }
 
 	public abstract class UltraListViewColumnBase
 	{
@@ -33,7 +33,6 @@ namespace Infragistics.Win.UltraWinListView
 		public Appearance HeaderAppearance { get; set; } = new Appearance();
 		public Appearance ItemAppearance { get; set; } = new Appearance();
 		public Appearance SubItemAppearance { get; set; } = new Appearance();
-		public object Tag { get; set; }
 		internal string TextOf(object value)
 		{
 			if (value == null) return string.Empty;
@@ -59,12 +58,9 @@ namespace Infragistics.Win.UltraWinListView
 		public int Count => _columns.Count;
 		public UltraListViewSubItemColumn this[int index] => _columns[index];
 		public UltraListViewSubItemColumn this[string key] => _columns.FirstOrDefault(c => c.Key == key);
-		public bool Exists(string key) { return this[key] != null; }
 		public int IndexOf(UltraListViewSubItemColumn column) { return _columns.IndexOf(column); }
-		public UltraListViewSubItemColumn Add(string key) { UltraListViewSubItemColumn column = new UltraListViewSubItemColumn(key); Add(column); return column; }
 		public void Add(UltraListViewSubItemColumn column) { column.Owner = _owner; _columns.Add(column); _owner.Rebuild(); }
 		public void AddRange(UltraListViewSubItemColumn[] columns) { foreach (UltraListViewSubItemColumn column in columns) { column.Owner = _owner; _columns.Add(column); } _owner.Rebuild(); }
-		public void Remove(UltraListViewSubItemColumn column) { _columns.Remove(column); _owner.Rebuild(); }
 		public void Clear() { _columns.Clear(); _owner.Rebuild(); }
 		public IEnumerator<UltraListViewSubItemColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
@@ -79,7 +75,6 @@ namespace Infragistics.Win.UltraWinListView
 		public object Value { get => _value; set { _value = value; Item?.Show(); } }
 		public string Text => Convert.ToString(_value);
 		public Appearance Appearance { get; set; } = new Appearance();
-		public UltraListViewSubItemColumn Column { get; internal set; }
 	}
 
 	/// <summary>The sub-items of an item, by position or by column key.</summary>
@@ -106,7 +101,6 @@ namespace Infragistics.Win.UltraWinListView
 				return this[index];
 			}
 		}
-		public UltraListViewSubItem this[UltraListViewSubItemColumn column] => this[_item.Owner.SubItemColumns.IndexOf(column)];
 		internal void Set(IEnumerable<UltraListViewSubItem> items) { _items.Clear(); foreach (UltraListViewSubItem s in items) { s.Item = _item; _items.Add(s); } }
 		public IEnumerator<UltraListViewSubItem> GetEnumerator() { return _items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _items.GetEnumerator(); }
@@ -135,11 +129,7 @@ namespace Infragistics.Win.UltraWinListView
 		public UltraListViewSubItemsCollection SubItems { get; }
 		public Appearance Appearance { get; set; } = new Appearance();
 		public int Index => Owner?.Items.IndexOf(this) ?? -1;
-		public bool Visible { get; set; } = true;
-		public UltraListView Control => Owner;
 		public CheckState CheckState { get => _checkState; set { _checkState = value; ViewItem.Checked = value == CheckState.Checked; } }
-		public bool IsSelected => ViewItem.Selected;
-		public bool Selected { get => ViewItem.Selected; set => ViewItem.Selected = value; }
 		private UltraListViewGroup _group;
 		public UltraListViewGroup Group { get => _group; set { _group = value; ViewItem.Group = value?.ViewGroup; } }
 		public void BringIntoView() { if (ViewItem.ListView != null) ViewItem.EnsureVisible(); }
@@ -165,10 +155,7 @@ namespace Infragistics.Win.UltraWinListView
 		internal UltraListViewItemsCollection(UltraListView owner) { _owner = owner; }
 		public int Count => _items.Count;
 		public UltraListViewItem this[int index] => _items[index];
-		public UltraListViewItem this[string key] => _items.FirstOrDefault(i => i.Key == key);
-		public bool Exists(string key) { return this[key] != null; }
 		public int IndexOf(UltraListViewItem item) { return _items.IndexOf(item); }
-		public bool Contains(UltraListViewItem item) { return _items.Contains(item); }
 		public UltraListViewItem Add(string key) { return Add(key, null); }
 		public UltraListViewItem Add(string key, object value) { UltraListViewItem item = new UltraListViewItem(value) { Key = key }; Add(item); return item; }
 		public UltraListViewItem Add(UltraListViewItem item)
@@ -179,9 +166,7 @@ namespace Infragistics.Win.UltraWinListView
 			_owner.ShowItem(item);
 			return item;
 		}
-		public void AddRange(UltraListViewItem[] items) { foreach (UltraListViewItem item in items) Add(item); }
 		public void Remove(UltraListViewItem item) { if (_items.Remove(item)) _owner.RemoveItem(item); }
-		public void RemoveAt(int index) { Remove(_items[index]); }
 		public void Clear() { _items.Clear(); _owner.ClearItems(); }
 		public IEnumerator<UltraListViewItem> GetEnumerator() { return _items.ToList().GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -195,9 +180,7 @@ namespace Infragistics.Win.UltraWinListView
 		public int Count => List.Count;
 		public UltraListViewItem this[int index] => List[index];
 		public object[] All => List.Cast<object>().ToArray();
-		public bool Contains(UltraListViewItem item) { return item.ViewItem.Selected; }
 		public void Add(UltraListViewItem item) { item.ViewItem.Selected = true; _owner.OnSelectionChanged(); }
-		public void AddRange(UltraListViewItem[] items) { foreach (UltraListViewItem item in items) item.ViewItem.Selected = true; _owner.OnSelectionChanged(); }
 		public void Clear() { foreach (UltraListViewItem item in _owner.Items) item.ViewItem.Selected = false; _owner.OnSelectionChanged(); }
 		public IEnumerator<UltraListViewItem> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -208,8 +191,6 @@ namespace Infragistics.Win.UltraWinListView
 		private readonly UltraListView _owner;
 		internal UltraListViewCheckedItemsCollection(UltraListView owner) { _owner = owner; }
 		private List<UltraListViewItem> List => _owner.Items.Where(i => i.CheckState == CheckState.Checked).ToList();
-		public int Count => List.Count;
-		public UltraListViewItem this[int index] => List[index];
 		public IEnumerator<UltraListViewItem> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -221,7 +202,6 @@ namespace Infragistics.Win.UltraWinListView
 		internal readonly ListViewGroup ViewGroup;
 		internal UltraListViewGroup(string key) { Key = key; ViewGroup = new ListViewGroup(key, key); }
 		public string Key { get; }
-		public string Text { get => ViewGroup.Header; set => ViewGroup.Header = value; }
 		public int Index => Owner?.Groups.IndexOf(this) ?? -1;
 	}
 
@@ -231,7 +211,6 @@ namespace Infragistics.Win.UltraWinListView
 		private readonly UltraListView _owner;
 		internal UltraListViewGroupsCollection(UltraListView owner) { _owner = owner; }
 		public int Count => _groups.Count;
-		public UltraListViewGroup this[int index] => _groups[index];
 		public int IndexOf(UltraListViewGroup group) { return _groups.IndexOf(group); }
 		public UltraListViewGroup Add(string key)
 		{
@@ -297,8 +276,6 @@ namespace Infragistics.Win.UltraWinListView
 		public ViewSettings.UltraListViewDetailsViewSettings ViewSettingsDetails { get; }
 		public ViewSettings.UltraListViewListViewSettings ViewSettingsList { get; } = new ViewSettings.UltraListViewListViewSettings();
 		public IUIElementCreationFilter CreationFilter { get; set; }
-		public Appearance Appearance { get; set; } = new Appearance();
-		public new HeaderStyle HeaderStyle { get; set; }
 		public new UltraListViewGroupsCollection Groups { get; }
 		public Margins GroupHeaderMargins { get; } = new Margins();
 		internal void ShowGroup(UltraListViewGroup group) { base.Groups.Add(group.ViewGroup); }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-	public enum GroupBoxViewStyle { Default, Office2007, Office2003, XP, VisualStudio2005 }
+	public enum GroupBoxViewStyle { Default, Office2007 }
 
 	public class UltraButton : Button
 	{
@@ -15,7 +15,6 @@ namespace Infragistics.Win.Misc
 		public UIElementButtonStyle ButtonStyle { get; set; }
 		public Size ImageSize { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
-		public new object Image { get => base.Image; set => base.Image = Appearance.ImageOf(value); }
 
 		private void ApplyAppearance()
 		{
@@ -101,7 +100,6 @@ namespace Infragistics.Win.Misc
 
 	public class UltraGridBagLayoutManager : Component
 	{
-		public UltraGridBagLayoutManager() { }
 		public UltraGridBagLayoutManager(IContainer container) { container?.Add(this); }
 	}
 }

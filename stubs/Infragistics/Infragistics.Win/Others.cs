@@ -12,7 +12,6 @@ namespace Infragistics.Win.UltraWinToolTip
 {
 	public class UltraToolTipInfo
 	{
-		public UltraToolTipInfo() { }
 		public UltraToolTipInfo(string toolTipText, ToolTipImage toolTipImage, string toolTipTitle, DefaultableBoolean enabled)
 		{
 			ToolTipText = toolTipText; ToolTipImage = toolTipImage; ToolTipTitle = toolTipTitle; Enabled = enabled;
@@ -27,19 +26,11 @@ namespace Infragistics.Win.UltraWinToolTip
 	public class UltraToolTipManager : Component
 	{
 		private readonly ToolTip _toolTip = new ToolTip();
-		private readonly Dictionary<Control, UltraToolTipInfo> _infos = new Dictionary<Control, UltraToolTipInfo>();
-		public UltraToolTipManager() { }
-		public UltraToolTipManager(IContainer container) : this() { container?.Add(this); }
+		public UltraToolTipManager(IContainer container) { container?.Add(this); }
 		public Control ContainingControl { get; set; }
 		public void SetUltraToolTip(Control control, UltraToolTipInfo info)
 		{
-			_infos[control] = info;
 			_toolTip.SetToolTip(control, info == null || info.Enabled == DefaultableBoolean.False ? null : info.ToolTipText);
-		}
-		public UltraToolTipInfo GetUltraToolTip(Control control)
-		{
-			if (!_infos.TryGetValue(control, out UltraToolTipInfo info)) _infos[control] = info = new UltraToolTipInfo();
-			return info;
 		}
 		protected override void Dispose(bool disposing) { if (disposing) _toolTip.Dispose(); base.Dispose(disposing); }
 	}
@@ -134,7 +125,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
 namespace Infragistics.Win.UltraWinSpellChecker
 {
-	public enum SpellCheckingMode { Manual, OnDemand, AsYouType, SuggestionsWithMainDictionary }
+	public enum SpellCheckingMode { Manual, OnDemand, SuggestionsWithMainDictionary }
 
 	/// <summary>A misspelt word in a control's text and the words offered instead.</summary>
 	public class Error
@@ -177,8 +168,8 @@ namespace Infragistics.Win.UltraWinSpellChecker
 
 namespace Infragistics.Win.UltraActivityIndicator
 {
-	public enum ActivityIndicatorViewStyle { Default, Marquee, Continuous }
-	public enum MarqueeAnimationStyle { Default, Solid, Continuous, Blocks }
+	public enum ActivityIndicatorViewStyle { Default, Marquee }
+	public enum MarqueeAnimationStyle { Default, Solid }
 
 	public class UltraActivityIndicator : ProgressBar
 	{
@@ -194,8 +185,8 @@ namespace Infragistics.Win.UltraActivityIndicator
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-	public enum EditAsType { UseSpecifiedMask, String, Integer, Double, Date }
-	public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
+	public enum EditAsType { String }
+	public enum MaskMode { IncludePromptChars }
 
 	public class UltraMaskedEdit : MaskedTextBox
 	{
@@ -215,8 +206,7 @@ namespace Infragistics.Win.UltraWinCalcManager
 {
 	public class UltraCalcManager : Component
 	{
-		public UltraCalcManager() { }
-		public UltraCalcManager(IContainer container) : this() { container?.Add(this); }
+		public UltraCalcManager(IContainer container) { container?.Add(this); }
 		public Control ContainingControl { get; set; }
 	}
 }
@@ -225,16 +215,15 @@ namespace Infragistics.Win.Printing
 {
 	public class UltraPrintPreviewDialog : PrintPreviewDialog
 	{
-		public UltraPrintPreviewDialog() { }
-		public UltraPrintPreviewDialog(IContainer container) : this() { container?.Add(this); }
+		public UltraPrintPreviewDialog(IContainer container) { container?.Add(this); }
 	}
 }
 
 namespace Infragistics.Win.UltraWinDock
 {
-	public enum ChildPaneStyle { Default, HorizontalSplit, VerticalSplit, TabGroup, SlidingGroup }
-	public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
-	public enum WindowStyle { Standard, VisualStudio2005, VisualStudio2008, Office2007 }
+	public enum ChildPaneStyle { Default, TabGroup }
+	public enum DockedLocation { DockedRight }
+	public enum WindowStyle { VisualStudio2008 }
 
 	public class PaneSettings { public DefaultableBoolean AllowClose { get; set; } }
 
@@ -266,8 +255,7 @@ namespace Infragistics.Win.UltraWinDock
 	{
 		// Set by callers (through reflection) that would silence a threading warning this stand-in never shows.
 		private bool STAThreadWarningSuspended;
-		public UltraDockManager() { }
-		public UltraDockManager(IContainer container) : this() { container?.Add(this); }
+		public UltraDockManager(IContainer container) { container?.Add(this); }
 		public List<DockAreaPane> DockAreas { get; } = new List<DockAreaPane>();
 		public ContainerControl HostControl { get; set; }
 		public WindowStyle WindowStyle { get; set; }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinSchedule
 {
-	public enum DateButtonType { Today, Custom, None }
 
 	/// <summary>A date picker whose Value may be null (shown as its null label).</summary>
 	public class UltraCalendarCombo : DateTimePicker
@@ -69,7 +68,6 @@ namespace Infragistics.Win.UltraWinSchedule
 		public string Description { get; set; }
 		public bool AllDayEvent { get; set; }
 		public object BindingListObject { get; set; }
-		public object Tag { get; set; }
 		private Appearance _appearance;
 		public Appearance Appearance { get => _appearance ?? (_appearance = new Appearance()); set => _appearance = value; }
 		public bool HasAppearance => _appearance != null;
@@ -217,9 +215,5 @@ namespace Infragistics.Win.UltraWinSchedule
 
 namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
 {
-	public class DateButton
-	{
-		public DateButtonType Type { get; set; }
-		public string Caption { get; set; }
-	}
+	public class DateButton { }
 }

@@ -10,14 +10,8 @@ namespace Infragistics.Shared
 		public object Tag { get; set; }
 	}
 
-	/// <summary>Keeps replacement strings for an assembly's resource strings by name.</summary>
-	public class ResourceCustomizer
-	{
-		private readonly Dictionary<string, string> _strings = new Dictionary<string, string>();
-		public void SetCustomizedString(string name, string value) { if (value == null) _strings.Remove(name); else _strings[name] = value; }
-		public string GetCustomizedString(string name) { return _strings.TryGetValue(name, out string value) ? value : null; }
-		public void ResetAllCustomizedStrings() { _strings.Clear(); }
-	}
+	/// <summary>Replacement strings for an assembly's resources; the callers here only create one.</summary>
+	public class ResourceCustomizer { }
 }
 
 namespace Infragistics.Win
@@ -29,7 +23,7 @@ namespace Infragistics.Win
 	public class UIElement
 	{
 		private readonly object _context;
-		public UIElement() { }
+		protected UIElement() { }
 		protected UIElement(object context) { _context = context; }
 		protected UIElement(object context, UIElement parent) { _context = context; Parent = parent; }
 		public UIElement Parent { get; }
@@ -84,5 +78,5 @@ namespace Infragistics.Win.UltraWinListView
 
 namespace Infragistics.Win.Layout
 {
-	public enum GridBagLayoutAllowMoving { None, AllowAll, AllowOriginChange, AllowSpanChange }
+	public enum GridBagLayoutAllowMoving { AllowAll }
 }

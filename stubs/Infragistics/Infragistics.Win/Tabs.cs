@@ -8,8 +8,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabs
 {
-	public enum TabStyle { Default, Standard, Flat, Office2007Ribbon, VisualStudio2008, Excel }
-	public enum TabOrientation { Default, TopLeft, TopRight, BottomLeft, BottomRight, LeftTop, LeftBottom, RightTop, RightBottom }
+	public enum TabStyle { Default }
 }
 
 namespace Infragistics.Win.UltraWinTabControl
@@ -30,22 +29,16 @@ namespace Infragistics.Win.UltraWinTabControl
 		private UltraTabPageControl _page;
 		internal UltraTabControl Owner;
 		public UltraTab() { }
-		public UltraTab(string key) { Key = key; }
-		public UltraTab(string key, string text) { Key = key; _text = text; }
 		public string Key { get; set; }
 		public string Text { get => _text; set { _text = value; if (_page != null) _page.Text = value; } }
-		public object Tag { get; set; }
-		public int Index => Owner?.Tabs.IndexOf(this) ?? -1;
 		public Appearance Appearance { get; set; } = new Appearance();
 		public int FixedWidth { get; set; }
-		public bool Enabled { get; set; } = true;
 		public UltraTabPageControl TabPage
 		{
 			get => _page;
 			set { _page = value; if (value != null) { value.Tab = this; if (_text != null) value.Text = _text; } Owner?.ShowTabs(); }
 		}
 		public bool Visible { get => _visible; set { _visible = value; Owner?.ShowTabs(); } }
-		public bool Selected { get => Owner?.SelectedTab == this; set { if (value && Owner != null) Owner.SelectedTab = this; } }
 	}
 
 	public class UltraTabsCollection : IEnumerable<UltraTab>
@@ -53,15 +46,8 @@ namespace Infragistics.Win.UltraWinTabControl
 		private readonly List<UltraTab> _tabs = new List<UltraTab>();
 		private readonly UltraTabControl _owner;
 		internal UltraTabsCollection(UltraTabControl owner) { _owner = owner; }
-		public int Count => _tabs.Count;
-		public UltraTab this[int index] => _tabs[index];
 		public UltraTab this[string key] => _tabs.FirstOrDefault(t => t.Key == key) ?? throw new ArgumentException("Key not found: " + key);
-		public bool Exists(string key) { return _tabs.Any(t => t.Key == key); }
-		public int IndexOf(UltraTab tab) { return _tabs.IndexOf(tab); }
-		public UltraTab Add(string key, string text) { UltraTab tab = new UltraTab(key, text); AddRange(new[] { tab }); return tab; }
 		public void AddRange(UltraTab[] tabs) { foreach (UltraTab tab in tabs) { tab.Owner = _owner; _tabs.Add(tab); } _owner.ShowTabs(); }
-		public void Remove(UltraTab tab) { _tabs.Remove(tab); _owner.ShowTabs(); }
-		public void Clear() { _tabs.Clear(); _owner.ShowTabs(); }
 		public IEnumerator<UltraTab> GetEnumerator() { return _tabs.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _tabs.GetEnumerator(); }
 	}
@@ -84,7 +70,6 @@ namespace Infragistics.Win.UltraWinTabControl
 		public UltraTabSharedControlsPage SharedControlsPage { get; set; }
 		public Appearance Appearance { get; set; } = new Appearance();
 		public System.Drawing.Size TabPadding { get; set; }
-		public UltraWinTabs.TabStyle Style { get; set; }
 		public event SelectedTabChangedEventHandler SelectedTabChanged;
 
 		protected override Control.ControlCollection CreateControlsInstance() { return new PageCollection(this); }

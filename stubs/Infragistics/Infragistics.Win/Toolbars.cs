@@ -11,9 +11,9 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinToolbars
 {
 	public enum DockedPosition { Top, Bottom, Left, Right }
-	public enum RibbonToolSize { Default, ImageOnly, Normal, Large }
-	public enum ToolDisplayStyle { Default, DefaultForToolType, ImageOnlyOnToolbars, TextOnlyInMenus, TextOnlyAlways, ImageAndText }
-	public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, Office2010, Office2013 }
+	public enum RibbonToolSize { Default, Normal }
+	public enum ToolDisplayStyle { Default, ImageAndText }
+	public enum ToolbarStyle { Default, Office2010 }
 
 	public class AppearancesSmall { public Appearance Appearance { get; set; } = new Appearance(); }
 	public class AppearancesLarge { public Appearance Appearance { get; set; } = new Appearance(); }
@@ -38,7 +38,6 @@ namespace Infragistics.Win.UltraWinToolbars
 	{
 		public AppearancesSmall AppearancesSmall { get; } = new AppearancesSmall();
 		public RibbonToolSize MinimumSizeOnRibbon { get; set; }
-		public RibbonToolSize PreferredSizeOnRibbon { get; set; }
 		public bool IsFirstInGroup { get; set; }
 	}
 
@@ -50,7 +49,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		public SharedProps SharedPropsInternal { get; } = new SharedProps();
 		public InstanceProps InstanceProps { get; private set; } = new InstanceProps();
 		public void ResetInstanceProps() { InstanceProps = new InstanceProps(); }
-		public object Tag { get; set; }
 		internal UltraToolbarsManager Manager => Owner?.Manager;
 
 		/// <summary>The shared properties: those of the manager's root tool with this key, else this tool's own.</summary>
@@ -98,10 +96,8 @@ namespace Infragistics.Win.UltraWinToolbars
 		internal ToolBase Find(string key) { return _tools.FirstOrDefault(t => t.Key == key); }
 		public bool Exists(string key) { return Find(key) != null; }
 		public int IndexOf(string key) { return _tools.FindIndex(t => t.Key == key); }
-		public int IndexOf(ToolBase tool) { return _tools.IndexOf(tool); }
 		public void Add(ToolBase tool) { tool.Owner = this; _tools.Add(tool); }
 		public void AddRange(ToolBase[] tools) { foreach (ToolBase tool in tools) Add(tool); }
-		public void Insert(int index, ToolBase tool) { tool.Owner = this; _tools.Insert(index, tool); }
 
 		/// <summary>Adds an instance of the manager's root tool with this key.</summary>
 		public ToolBase AddTool(string key)
@@ -112,8 +108,6 @@ namespace Infragistics.Win.UltraWinToolbars
 			return tool;
 		}
 		public void Remove(ToolBase tool) { _tools.Remove(tool); }
-		public void RemoveAt(int index) { _tools.RemoveAt(index); }
-		public void Clear() { _tools.Clear(); }
 		public IEnumerator<ToolBase> GetEnumerator() { return _tools.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _tools.GetEnumerator(); }
 	}
@@ -136,8 +130,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		private readonly List<RibbonGroup> _groups = new List<RibbonGroup>();
 		private readonly RibbonTab _tab;
 		internal RibbonGroupCollection(RibbonTab tab) { _tab = tab; }
-		public int Count => _groups.Count;
-		public RibbonGroup this[int index] => _groups[index];
 		public RibbonGroup this[string key] => _groups.FirstOrDefault(g => g.Key == key) ?? throw new ArgumentException("Key not found: " + key);
 		public bool Exists(string key) { return _groups.Any(g => g.Key == key); }
 		public RibbonGroup Add(string key) { RibbonGroup group = new RibbonGroup(key); AddRange(new[] { group }); return group; }
@@ -162,10 +154,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		private readonly List<RibbonTab> _tabs = new List<RibbonTab>();
 		private readonly Ribbon _ribbon;
 		internal RibbonTabCollection(Ribbon ribbon) { _ribbon = ribbon; }
-		public int Count => _tabs.Count;
-		public RibbonTab this[int index] => _tabs[index];
 		public RibbonTab this[string key] => _tabs.FirstOrDefault(t => t.Key == key) ?? throw new ArgumentException("Key not found: " + key);
-		public bool Exists(string key) { return _tabs.Any(t => t.Key == key); }
 		public RibbonTab Add(string key) { RibbonTab tab = new RibbonTab(key); AddRange(new[] { tab }); return tab; }
 		public void AddRange(RibbonTab[] tabs) { foreach (RibbonTab tab in tabs) { tab.Ribbon = _ribbon; _tabs.Add(tab); } _ribbon.Manager?.Render(); }
 		public void Clear() { _tabs.Clear(); _ribbon.Manager?.Render(); }
@@ -220,8 +209,12 @@ namespace Infragistics.Win.UltraWinToolbars
 		private MenuStrip _strip;
 		private List<string> _restorePoint;
 
-		public UltraToolbarsManager() { Tools = new ToolsCollection(() => this); Ribbon = new Ribbon(this); }
-		public UltraToolbarsManager(IContainer container) : this() { container?.Add(this); }
+		public UltraToolbarsManager(IContainer container)
+		{
+			Tools = new ToolsCollection(() => this);
+			Ribbon = new Ribbon(this);
+			container?.Add(this);
+		}
 
 		public ToolsCollection Tools { get; }
 		public Ribbon Ribbon { get; }

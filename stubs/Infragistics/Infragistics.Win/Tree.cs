@@ -10,22 +10,22 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public enum AllowCellEdit { Default, Disabled, ReadOnly, Full, CheckBox }
-	public enum AutoFitColumns { Default, None, ResizeAllColumns, ExtendLastColumn }
-	public enum ButtonDisplayStyle { Default, Always, Never, OnMouseEnter }
-	public enum CellClickAction { Default, ActivateCell, EditCell, EditAndSelectText, SelectNodeOnly }
-	public enum ColumnAutoSizeMode { Default, None, VisibleNodes, AllNodes, Fill }
-	public enum NodeStyle { Default, Standard, CheckBox, CheckBoxTriState, OptionButton }
-	public enum Nullable { Automatic, Nothing, Null, EmptyString, Disallow }
+	public enum AllowCellEdit { Default, Full, CheckBox }
+	public enum AutoFitColumns { Default, None, ResizeAllColumns }
+	public enum ButtonDisplayStyle { Default, Always, Never }
+	public enum CellClickAction { Default, EditCell, EditAndSelectText }
+	public enum ColumnAutoSizeMode { Default, AllNodes, Fill }
+	public enum NodeStyle { Default, CheckBox }
+	public enum Nullable { Automatic }
 	public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
-	public enum SelectType { Default, None, Single, SingleAutoDrag, Extended, ExtendedAutoDrag }
+	public enum SelectType { Default, None, Single, Extended, ExtendedAutoDrag }
 	public enum SelectionBehavior { Default, Select, SelectOnMouseDown, OnFirstClick, OnMouseUpWithCtrlShift, ExplorerStyle, ExplorerBarInternal, FullRowSelect, Multiple, Row, RowSelect, SingleCell }
 	public enum ShowExpansionIndicator { Default, Always, Never, CheckOnDisplay, CheckOnExpand }
 	public enum SortType { Default, None, Ascending, Descending }
 	public enum UltraTreeDisplayStyle { Default, Standard, WindowsVista }
-	public enum ViewStyle { Default, Standard, OutlookExpress, Grid, FreeForm, Enhanced }
-	public enum NodePosition { First, Last, Next, Previous }
-	public enum ExpandAllType { Always, OnlyNodesWithChildren }
+	public enum ViewStyle { Default, Standard, OutlookExpress, Grid, Enhanced }
+	public enum NodePosition { First, Next, Previous }
+	public enum ExpandAllType { Always }
 
 	public class Override
 	{
@@ -35,13 +35,9 @@ namespace Infragistics.Win.UltraWinTree
 		public SortType Sort { get; set; }
 		public Appearance NodeAppearance { get; set; } = new Appearance();
 		public Appearance SelectedNodeAppearance { get; set; } = new Appearance();
-		public Appearance ActiveNodeAppearance { get; set; } = new Appearance();
-		public Appearance HotTrackingNodeAppearance { get; set; } = new Appearance();
 		public CellClickAction CellClickAction { get; set; }
 		public DefaultableBoolean HotTracking { get; set; }
-		public int ItemHeight { get; set; }
 		public UltraTreeColumnSet ColumnSet { get; set; }
-		public SelectionBehavior SelectionBehavior { get; set; }
 		public int ColumnSetIndex { get; set; } = -1;
 		public int NodeSpacingBefore { get; set; }
 	}
@@ -59,7 +55,6 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeNodeColumn
 	{
 		public UltraTreeNodeColumn() { LayoutInfo = new ColumnLayoutInfo { Column = this }; }
-		public UltraTreeNodeColumn(string key) : this() { Key = key; }
 		public string Key { get; set; }
 		public string Text { get; set; }
 		public Type DataType { get; set; } = typeof(string);
@@ -68,7 +63,6 @@ namespace Infragistics.Win.UltraWinTree
 		public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
 		public SortType SortType { get; set; }
 		public Appearance CellAppearance { get; set; } = new Appearance();
-		public Appearance HeaderAppearance { get; set; } = new Appearance();
 		public ColumnLayoutInfo LayoutInfo { get; }
 		public object Tag { get; set; }
 		public string Format { get; set; }
@@ -90,10 +84,7 @@ namespace Infragistics.Win.UltraWinTree
 		public bool Contains(UltraTreeNodeColumn column) { return _columns.Contains(column); }
 		public int IndexOf(UltraTreeNodeColumn column) { return _columns.IndexOf(column); }
 		public int IndexOf(string key) { return _columns.FindIndex(c => c.Key == key); }
-		public UltraTreeNodeColumn Add(string key) { UltraTreeNodeColumn column = new UltraTreeNodeColumn(key); Add(column); return column; }
 		public void Add(UltraTreeNodeColumn column) { column.ColumnSet = _set; _columns.Add(column); }
-		public void AddRange(UltraTreeNodeColumn[] columns) { foreach (UltraTreeNodeColumn column in columns) Add(column); }
-		public void Remove(UltraTreeNodeColumn column) { _columns.Remove(column); }
 		public void RemoveAt(int index) { _columns.RemoveAt(index); }
 		public void Clear() { _columns.Clear(); }
 		public IEnumerator<UltraTreeNodeColumn> GetEnumerator() { return _columns.GetEnumerator(); }
@@ -103,12 +94,9 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeColumnSet
 	{
 		public UltraTreeColumnSet() { Columns = new ColumnsCollection(this); }
-		public UltraTreeColumnSet(string key) : this() { Key = key; }
 		public string Key { get; set; }
 		public ColumnsCollection Columns { get; }
-		public AllowCellEdit AllowCellEdit { get; set; }
 		public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
-		public Appearance NodeTextColumnAppearance { get; set; } = new Appearance();
 		public DefaultableBoolean AllowSorting { get; set; }
 		public List<UltraTreeNodeColumn> SortedColumns { get; } = new List<UltraTreeNodeColumn>();
 	}
@@ -118,8 +106,6 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeColumnSet RootColumnSet { get; set; }
 		public AutoFitColumns AutoFitColumns { get; set; }
 		public List<UltraTreeColumnSet> ColumnSets { get; } = new List<UltraTreeColumnSet>();
-		public AllowCellEdit AllowCellEdit { get; set; }
-		public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
 		public DefaultableBoolean AllowSorting { get; set; }
 		public DefaultableBoolean ShowSortIndicators { get; set; }
 	}
@@ -158,7 +144,6 @@ namespace Infragistics.Win.UltraWinTree
 				return cell;
 			}
 		}
-		public UltraTreeNodeCell this[UltraTreeNodeColumn column] => this[column.Key];
 		public UltraTreeNodeCell this[int index] => this[_node.Columns()[index].Key];
 		public int Count => _node.Columns().Count;
 		internal IEnumerable<UltraTreeNodeCell> Set => _cells.Values;
@@ -172,7 +157,6 @@ namespace Infragistics.Win.UltraWinTree
 		private string _text;
 		public UltraTreeNode() { Nodes = new TreeNodesCollection(base.Nodes, this); Cells = new CellsCollection(this); }
 		public UltraTreeNode(string key) : this() { Key = key; }
-		public UltraTreeNode(string key, string text) : this(key) { Text = text; }
 
 		public string Key { get => Name; set => Name = value; }
 		public new string Text { get => _text ?? string.Empty; set { _text = value; ShowText(); } }
@@ -181,9 +165,6 @@ namespace Infragistics.Win.UltraWinTree
 		public CellsCollection Cells { get; }
 		public Override Override { get; } = new Override();
 		public bool HasNodes => base.Nodes.Count > 0;
-		public UltraTree Control => TreeView as UltraTree;
-		public bool Visible { get; set; } = true;
-		public bool Enabled { get; set; } = true;
 
 		public CheckState CheckedState
 		{
@@ -201,7 +182,6 @@ namespace Infragistics.Win.UltraWinTree
 
 		public void BringIntoView() { EnsureVisible(); }
 		public new UltraTreeNode NextVisibleNode => base.NextVisibleNode as UltraTreeNode;
-		public new UltraTreeNode PrevVisibleNode => base.PrevVisibleNode as UltraTreeNode;
 		public void CollapseAll() { Collapse(false); }
 		public void ExpandAll(ExpandAllType type) { ExpandAll(); }
 
@@ -229,6 +209,7 @@ namespace Infragistics.Win.UltraWinTree
 			string shown = _text;
 			if (string.IsNullOrEmpty(shown))
 				shown = string.Join("  |  ", Columns().Where(c => c.Visible).Select(c => Cells[c.Key].Text).Where(t => t.Length > 0));
+			if (string.IsNullOrEmpty(shown)) shown = Key;
 			if (base.Text != shown) base.Text = shown;
 		}
 	}
@@ -257,19 +238,12 @@ namespace Infragistics.Win.UltraWinTree
 		internal UltraTree _tree;
 		public int Count => _nodes.Count;
 		public UltraTreeNode this[int index] => (UltraTreeNode)_nodes[index];
-		public UltraTreeNode this[string key] => _nodes.Cast<UltraTreeNode>().FirstOrDefault(n => n.Key == key);
 		public UltraTreeNode Add() { return Add(new UltraTreeNode()); }
 		public UltraTreeNode Add(string key) { return Add(new UltraTreeNode(key)); }
-		public UltraTreeNode Add(string key, string text) { return Add(new UltraTreeNode(key, text)); }
 		public UltraTreeNode Add(UltraTreeNode node) { _nodes.Add(node); node.ShowText(); return node; }
-		public void AddRange(UltraTreeNode[] nodes) { foreach (UltraTreeNode node in nodes) Add(node); }
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
 		public void Remove(UltraTreeNode node) { _nodes.Remove(node); }
-		public void RemoveAt(int index) { _nodes.RemoveAt(index); }
 		public void Clear() { _nodes.Clear(); }
-		public bool Contains(UltraTreeNode node) { return _nodes.Contains(node); }
-		public bool Exists(string key) { return this[key] != null; }
-		public int IndexOf(UltraTreeNode node) { return _nodes.IndexOf(node); }
 		public IEnumerator<UltraTreeNode> GetEnumerator() { return _nodes.Cast<UltraTreeNode>().GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -363,7 +337,6 @@ namespace Infragistics.Win.UltraWinTree
 		public ScrollBounds ScrollBounds { get; set; }
 		public Color NodeConnectorColor { get => LineColor; set => LineColor = value; }
 		public Color ImageTransparentColor { get; set; }
-		public Appearance Appearance { get; set; } = new Appearance();
 		public UltraTreeNode ActiveNode { get => SelectedNode as UltraTreeNode; set => SelectedNode = value; }
 
 		public new event AfterNodeSelectEventHandler AfterSelect;
@@ -390,7 +363,6 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		public UltraTreeNode GetNodeFromPoint(Point point) { return GetNodeAt(point) as UltraTreeNode; }
-		public UltraTreeNode GetNodeFromPoint(int x, int y) { return GetNodeAt(x, y) as UltraTreeNode; }
 
 		private TreeUIElement _element;
 		public UIElement UIElement => _element ?? (_element = new TreeUIElement(this));
