@@ -157,8 +157,10 @@ namespace Infragistics.Win.UltraWinChart
 	/// Holds the chart's settings and data; draws a bar chart of its data source (a label and a number
 	/// per item) or a scatter chart of its XY series.
 	/// </summary>
-	public class UltraChart : Control
+	public class UltraChart : Control, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private object _dataSource;
 		private static readonly Color[] Palette = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.DarkOrange, Color.MediumPurple, Color.Goldenrod };
 

@@ -182,8 +182,10 @@ namespace Infragistics.Win.UltraWinDataSource
 	}
 
 	/// <summary>An in-memory data source for grids: one root band of columns and its rows.</summary>
-	public class UltraDataSource : Component, IListSource
+	public class UltraDataSource : Component, IListSource, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraDataSource() { Band = new UltraDataBand("Band 0"); Rows = new UltraDataRowsCollection(Band, null); }
 		public UltraDataSource(IContainer container) : this() { container?.Add(this); }
 		public UltraDataBand Band { get; }

@@ -21,15 +21,17 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	public class UltraTextEditor : TextBox
+	public class UltraTextEditor : TextBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public ScrollBars Scrollbars { get => ScrollBars; set => ScrollBars = value; }
 		public bool AlwaysInEditMode { get; set; }
 		public object SpellChecker { get; set; }
 	}
 
 	/// <summary>A drop-down list of value list items, filled by hand or from a data source.</summary>
-	public class UltraComboEditor : ComboBox
+	public class UltraComboEditor : ComboBox, ISupportInitialize
 	{
 		private object _dataSource;
 		private string _dataMember, _displayMember, _valueMember;
@@ -120,8 +122,10 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	public class UltraToggleEditorBase : CheckBox
+	public class UltraToggleEditorBase : CheckBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private Appearance _appearance = new Appearance();
 		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
 		public Appearance CheckedAppearance { get; set; } = new Appearance();
@@ -146,8 +150,10 @@ namespace Infragistics.Win.UltraWinEditors
 	}
 
 	/// <summary>A date picker whose Value may be null (shown unchecked).</summary>
-	public class UltraDateTimeEditor : DateTimePicker
+	public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private bool _isNull;
 		public UltraDateTimeEditor() { ShowCheckBox = false; }
 		public new object Value
@@ -192,8 +198,10 @@ namespace Infragistics.Win.UltraWinEditors
 	}
 
 	/// <summary>Shows the chosen colour; a click opens the colour dialog.</summary>
-	public class UltraColorPicker : Label
+	public class UltraColorPicker : Label, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private Color _color;
 		public event EventHandler ColorChanged;
 		public UltraColorPicker() { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
@@ -227,8 +235,10 @@ namespace Infragistics.Win.UltraWinEditors
 	}
 
 	/// <summary>A set of radio buttons built from its items; Value is the checked item's data value.</summary>
-	public class UltraOptionSet : Panel
+	public class UltraOptionSet : Panel, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private int _checkedIndex = -1;
 		private bool _building;
 		public UltraOptionSet()
@@ -284,8 +294,10 @@ namespace Infragistics.Win.UltraWinEditors
 	}
 
 	/// <summary>Picks a time zone from those the machine knows; Text selects the zone of that display name.</summary>
-	public class UltraTimeZoneEditor : ComboBox
+	public class UltraTimeZoneEditor : ComboBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraTimeZoneEditor()
 		{
 			foreach (System.TimeZoneInfo zone in System.TimeZoneInfo.GetSystemTimeZones()) base.Items.Add(new TimeZoneInfo(zone));

@@ -1,6 +1,7 @@
 // Stand-in for the control suite's Infragistics.Win.UltraWinExplorerBar namespace: a column of groups, each with a
 // header that folds its container control away.
 using System;
+using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -57,8 +58,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
 	}
 
 	/// <summary>Lays out its groups top to bottom: a header button, then the container when expanded.</summary>
-	public class UltraExplorerBar : Panel
+	public class UltraExplorerBar : Panel, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraExplorerBar() { Groups = new GroupsCollection(this); AutoScroll = true; }
 		public GroupsCollection Groups { get; }
 		public GroupSettings GroupSettings { get; } = new GroupSettings();

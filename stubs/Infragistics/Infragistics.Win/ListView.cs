@@ -92,15 +92,6 @@ namespace Infragistics.Win.UltraWinListView
 				return _items[index];
 			}
 		}
-		public UltraListViewSubItem this[string key]
-		{
-			get
-			{
-				int index = _item.Owner?.SubItemColumns.IndexOf(_item.Owner.SubItemColumns[key]) ?? -1;
-				if (index < 0) throw new ArgumentException("Key not found: " + key);
-				return this[index];
-			}
-		}
 		internal void Set(IEnumerable<UltraListViewSubItem> items) { _items.Clear(); foreach (UltraListViewSubItem s in items) { s.Item = _item; _items.Add(s); } }
 		public IEnumerator<UltraListViewSubItem> GetEnumerator() { return _items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _items.GetEnumerator(); }
@@ -248,8 +239,10 @@ namespace Infragistics.Win.UltraWinListView
 	public delegate void ItemDoubleClickEventHandler(object sender, ItemDoubleClickEventArgs e);
 
 	/// <summary>Shows its items in a ListView: the main column and the visible sub-item columns.</summary>
-	public class UltraListView : ListView
+	public class UltraListView : ListView, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private UltraListViewStyle _view;
 		private int _updating;
 		private bool _selecting;

@@ -34,8 +34,10 @@ namespace Infragistics.Win.Misc
 		public bool WrapText { get; set; } = true;
 	}
 
-	public class UltraGroupBox : GroupBox
+	public class UltraGroupBox : GroupBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private Appearance _appearance = new Appearance();
 		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
 		public Appearance HeaderAppearance { get; set; } = new Appearance();
@@ -44,8 +46,10 @@ namespace Infragistics.Win.Misc
 	}
 
 	/// <summary>A panel whose children go into its ClientArea.</summary>
-	public class UltraPanel : Panel
+	public class UltraPanel : Panel, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraPanel()
 		{
 			ClientArea = new Panel { Dock = DockStyle.Fill };
@@ -63,8 +67,10 @@ namespace Infragistics.Win.Misc
 	}
 
 	/// <summary>A group box that folds its panel away when collapsed.</summary>
-	public class UltraExpandableGroupBox : GroupBox
+	public class UltraExpandableGroupBox : GroupBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private bool _expanded = true;
 		private UltraExpandableGroupBoxPanel _panel;
 		public UltraExpandableGroupBoxPanel Panel
@@ -98,8 +104,10 @@ namespace Infragistics.Win.Misc
 		}
 	}
 
-	public class UltraGridBagLayoutManager : Component
+	public class UltraGridBagLayoutManager : Component, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraGridBagLayoutManager(IContainer container) { container?.Add(this); }
 	}
 }

@@ -110,8 +110,10 @@ namespace Infragistics.Win.UltraWinStatusBar
 	public class PanelsCollection : List<UltraStatusBarPanel> { }
 
 	/// <summary>A status strip; its text shows in its first panel.</summary>
-	public class UltraStatusBar : StatusStrip
+	public class UltraStatusBar : StatusStrip, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraStatusBar()
 		{
 			UltraStatusBarPanel first = new UltraStatusBarPanel();
@@ -146,8 +148,10 @@ namespace Infragistics.Win.UltraWinSpellChecker
 	/// Spell checking without a main dictionary: no word is marked as misspelt. Words added to the user
 	/// dictionary are written to its file; words ignored are kept for the session.
 	/// </summary>
-	public class UltraSpellChecker : Component
+	public class UltraSpellChecker : Component, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private readonly Dictionary<Control, SpellCheckerSettings> _settings = new Dictionary<Control, SpellCheckerSettings>();
 		private readonly HashSet<string> _ignored = new HashSet<string>(StringComparer.CurrentCultureIgnoreCase);
 		public UltraSpellChecker() { }
@@ -204,8 +208,10 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
 namespace Infragistics.Win.UltraWinCalcManager
 {
-	public class UltraCalcManager : Component
+	public class UltraCalcManager : Component, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public UltraCalcManager(IContainer container) { container?.Add(this); }
 		public Control ContainingControl { get; set; }
 	}
@@ -251,8 +257,10 @@ namespace Infragistics.Win.UltraWinDock
 	}
 
 	/// <summary>Keeps the docking layout; the designer's docking areas and windows show the panes.</summary>
-	public class UltraDockManager : Component
+	public class UltraDockManager : Component, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		// Set by callers (through reflection) that would silence a threading warning this stand-in never shows.
 		private bool STAThreadWarningSuspended;
 		public UltraDockManager(IContainer container) { container?.Add(this); }

@@ -11,8 +11,10 @@ namespace Infragistics.Win.UltraWinSchedule
 {
 
 	/// <summary>A date picker whose Value may be null (shown as its null label).</summary>
-	public class UltraCalendarCombo : DateTimePicker
+	public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private bool _isNull;
 		private string _format;
 		public List<CalendarCombo.DateButton> DateButtons { get; } = new List<CalendarCombo.DateButton>();

@@ -1,6 +1,7 @@
 // Stand-in for the control suite's Infragistics.Win.UltraWinTabControl and Infragistics.Win.UltraWinTabs namespaces:
 // a tab control whose tabs each show a page control.
 using System;
+using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,8 +62,10 @@ namespace Infragistics.Win.UltraWinTabControl
 	public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
 
 	/// <summary>A TabControl whose pages are the visible tabs' page controls, in tab order.</summary>
-	public class UltraTabControl : TabControl
+	public class UltraTabControl : TabControl, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private UltraTab _selected;
 		private bool _showing;
 		public UltraTabControl() { Tabs = new UltraTabsCollection(this); }

@@ -318,8 +318,10 @@ namespace Infragistics.Win.UltraWinTree
 	public delegate void AfterSortChangeEventHandler(object sender, AfterSortChangeEventArgs e);
 
 	/// <summary>A tree of UltraTreeNodes with multi-selection.</summary>
-	public class UltraTree : TreeView
+	public class UltraTree : TreeView, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private bool _selecting;
 		public UltraTree()
 		{
