@@ -760,6 +760,24 @@ namespace Infragistics.Win.UltraWinGrid
 				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, true));
 				ShowRow(row);
 			}
+			else if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex == Rows.Count && _list != null && e.NewIndex < _list.Count)
+			{
+				// A row added at the end is shown on its own, so filling a list row by row stays cheap.
+				UltraGridRow row = new UltraGridRow(this, DisplayLayout.Bands[0], _list[e.NewIndex], e.NewIndex);
+				Rows.Items.Add(row);
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, false));
+				if (_updating > 0 || _showing || base.Columns.Count == 0) { RefreshView(); return; }
+				row.ViewRow = base.Rows[base.Rows.Add()];
+				row.ViewRow.Tag = row;
+				ShowRow(row);
+			}
+			else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
+			{
+				UltraGridRow row = Rows[e.NewIndex];
+				Rows.Items.RemoveAt(e.NewIndex);
+				for (int i = e.NewIndex; i < Rows.Count; i++) Rows[i].Index = i;
+				if (row.ViewRow?.DataGridView == this) base.Rows.Remove(row.ViewRow);
+			}
 			else if (e.ListChangedType != ListChangedType.ItemChanged) LoadRows();
 		}
 

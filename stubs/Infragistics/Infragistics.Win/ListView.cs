@@ -171,8 +171,8 @@ namespace Infragistics.Win.UltraWinListView
 		public int Count => List.Count;
 		public UltraListViewItem this[int index] => List[index];
 		public object[] All => List.Cast<object>().ToArray();
-		public void Add(UltraListViewItem item) { item.ViewItem.Selected = true; _owner.OnSelectionChanged(); }
-		public void Clear() { foreach (UltraListViewItem item in _owner.Items) item.ViewItem.Selected = false; _owner.OnSelectionChanged(); }
+		public void Add(UltraListViewItem item) { _owner.Select(() => item.ViewItem.Selected = true); }
+		public void Clear() { _owner.Select(() => { foreach (UltraListViewItem item in _owner.Items) item.ViewItem.Selected = false; }); }
 		public IEnumerator<UltraListViewItem> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -307,7 +307,16 @@ namespace Infragistics.Win.UltraWinListView
 		internal void RemoveItem(UltraListViewItem item) { base.Items.Remove(item.ViewItem); }
 		internal void ClearItems() { base.Items.Clear(); }
 
-		internal void OnSelectionChanged()
+		/// <summary>Changes the selection and raises ItemSelectionChanged once for the change.</summary>
+		internal void Select(Action change)
+		{
+			_selecting = true;
+			try { change(); }
+			finally { _selecting = false; }
+			OnSelectionChanged();
+		}
+
+		private void OnSelectionChanged()
 		{
 			if (_selecting) return;
 			ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));

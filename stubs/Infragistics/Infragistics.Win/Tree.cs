@@ -240,7 +240,14 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNode this[int index] => (UltraTreeNode)_nodes[index];
 		public UltraTreeNode Add() { return Add(new UltraTreeNode()); }
 		public UltraTreeNode Add(string key) { return Add(new UltraTreeNode(key)); }
-		public UltraTreeNode Add(UltraTreeNode node) { _nodes.Add(node); node.ShowText(); return node; }
+		public UltraTreeNode Add(UltraTreeNode node)
+		{
+			_nodes.Add(node);
+			node.ShowText();
+			UltraTree tree = node.Tree();
+			if (tree != null && !tree.CheckBoxes && tree.Override.NodeStyle == NodeStyle.CheckBox) tree.CheckBoxes = true;
+			return node;
+		}
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
 		public void Remove(UltraTreeNode node) { _nodes.Remove(node); }
 		public void Clear() { _nodes.Clear(); }
