@@ -358,7 +358,9 @@ CREATE TABLE [dbo].[icomponent] (
 	[ipurchaseorder_id] int NULL,
 	[lock_department_id] int NULL,
 	[owner_department_id] int NULL,
-	[team_id] int NULL
+	[parent_component_id] int NULL,
+	[team_id] int NULL,
+	[parent_part_id] int NULL
 );
 GO
 
@@ -1075,6 +1077,22 @@ GO
 CREATE TABLE [dbo].[icostcentre] (
 	[icostcentre_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icostcentre_name] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE [dbo].[iassembly] (
+	[iassembly_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[iassembly_to_id] int NULL,
+	[icomponent_id] int NULL,
+	[ipart_id] int NULL
+);
+GO
+
+CREATE TABLE [dbo].[ifactor] (
+	[ifactor_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[ifactor_maximum] float NULL,
+	[ifactor_minimum] float NULL,
+	[ifactor_name] nvarchar(255) NULL
 );
 GO
 
