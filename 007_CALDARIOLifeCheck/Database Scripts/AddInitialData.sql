@@ -1,0 +1,49 @@
+-- LifeCheck initial data (schema version 5.74). Run after CreateTables.sql and CreateIndexes.sql.
+-- The schema version that LifeCheckDataAccess.MajorVersion / MinorVersion (5, 74) are compared with.
+INSERT INTO [iversion] ([iversion_major], [iversion_minor]) VALUES (5, 74);
+INSERT INTO [version] ([major], [minor]) VALUES (5, 74);
+GO
+-- Settings: 92 RaceDatabaseCurrent (this is the factory database), 271 MobileAccessKey (the
+-- instance id that mobile devices send in their 'instance-id' header). Every other setting
+-- takes the default that the code gives it until it is set.
+INSERT INTO [isettings] ([isettings_key], [isettings_value]) VALUES (92, N'N');
+INSERT INTO [isettings] ([isettings_key], [isettings_value]) VALUES (271, N'LIFECHECK-LOCAL');
+GO
+INSERT INTO [idepartment] ([customer_id], [idepartment_name], [idepartment_level], [idepartment_isdetached], [idepartment_isloggedin], [idepartment_password])
+	VALUES (0, N'Administration', 0, 0, 0, N'');
+GO
+-- The first user: login 'admin', password 'LifeCheck1'. user_password is
+-- Utility.EncryptSha256WithSalt('LifeCheck1', user_salt), the form User.CheckPassword compares.
+INSERT INTO [user] ([customer_id], [department_id], [user_name], [user_email], [user_login], [user_password], [user_salt],
+	[user_password_lastupdated], [user_lastpasswords], [user_accesslevel], [user_rights], [user_ownercolor], [user_loggedin], [user_login_count])
+	SELECT 0, [idepartment_id], N'Administrator', N'', N'admin',
+		N'6ec151c0d393afdc9f32708b38bb51d81cf5f51aeb15ce56cda0cfde837a885f', N'TGlmZUNoZWNrSW5pdGlhbA==',
+		GETDATE(), N'', 0, 0, N'', 0, 0
+	FROM [idepartment] WHERE [idepartment_name] = N'Administration';
+GO
+-- Component statuses: 'Active' is status 1, the one components return to.
+INSERT INTO [icomponentstatus] ([icomponentstatus_name], [icomponentstatus_color], [icomponentstatus_options], [icomponentstatus_chassisaction], [icomponentstatus_strikeout])
+	VALUES (N'Active', N'#FFFFFF', 0, 0, 0);
+INSERT INTO [icomponentstatus] ([icomponentstatus_name], [icomponentstatus_color], [icomponentstatus_options], [icomponentstatus_chassisaction], [icomponentstatus_strikeout])
+	VALUES (N'Under Inspection', N'#FFFF00', 0, 0, 0);
+INSERT INTO [icomponentstatus] ([icomponentstatus_name], [icomponentstatus_color], [icomponentstatus_options], [icomponentstatus_chassisaction], [icomponentstatus_strikeout])
+	VALUES (N'Quarantined', N'#FF0000', 0, 0, 1);
+GO
+INSERT INTO [ipartclass] ([ipartclass_name], [ipartclass_category], [ipartclass_iscomponent]) VALUES (N'Component', N'', 1);
+INSERT INTO [ipartclass] ([ipartclass_name], [ipartclass_category], [ipartclass_iscomponent]) VALUES (N'Assembly', N'', 1);
+INSERT INTO [ipartclass] ([ipartclass_name], [ipartclass_category], [ipartclass_iscomponent]) VALUES (N'Consumable', N'', 0);
+GO
+INSERT INTO [notecategory] ([customer_id], [notecategory_name]) VALUES (0, N'General');
+INSERT INTO [chassistype] ([customer_id], [chassistype_name]) VALUES (0, N'Race Car');
+GO
+INSERT INTO [faultstatus] ([customer_id], [faultstatus_name], [faultstatus_sequence]) VALUES (0, N'Open', 1);
+INSERT INTO [faultstatus] ([customer_id], [faultstatus_name], [faultstatus_sequence]) VALUES (0, N'In Progress', 2);
+INSERT INTO [faultstatus] ([customer_id], [faultstatus_name], [faultstatus_sequence]) VALUES (0, N'Resolved', 3);
+INSERT INTO [faultpriority] ([customer_id], [faultpriority_name], [faultpriority_sequence], [faultpriority_color]) VALUES (0, N'Low', 1, N'#008000');
+INSERT INTO [faultpriority] ([customer_id], [faultpriority_name], [faultpriority_sequence], [faultpriority_color]) VALUES (0, N'Medium', 2, N'#FFA500');
+INSERT INTO [faultpriority] ([customer_id], [faultpriority_name], [faultpriority_sequence], [faultpriority_color]) VALUES (0, N'High', 3, N'#FF0000');
+GO
+INSERT INTO [securityquestion] ([question]) VALUES (N'What was the name of your first school?');
+INSERT INTO [securityquestion] ([question]) VALUES (N'In which town were you born?');
+INSERT INTO [securityquestion] ([question]) VALUES (N'What was the make of your first car?');
+GO
