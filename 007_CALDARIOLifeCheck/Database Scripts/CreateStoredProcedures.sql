@@ -219,8 +219,8 @@ BEGIN
 	DELETE FROM [icomponenthistory] WHERE [ichassishistory_id] = @chassisHistoryID AND [icomponent_id] = @component_id;
 	DELETE FROM [iservicesheetcompleted] WHERE [icomponent_id] = @component_id
 		AND [icomponenthistory_id] NOT IN (SELECT [icomponenthistory_id] FROM [icomponenthistory] WHERE [icomponent_id] = @component_id);
-	IF NOT EXISTS (SELECT * FROM [icomponenthistory] WHERE [ichassishistory_id] = @chassisHistoryID)
-		AND NOT EXISTS (SELECT * FROM [wheelhistory] WHERE [ichassishistory_id] = @chassisHistoryID)
+	IF NOT EXISTS (SELECT 1 FROM [icomponenthistory] WHERE [ichassishistory_id] = @chassisHistoryID)
+		AND NOT EXISTS (SELECT 1 FROM [wheelhistory] WHERE [ichassishistory_id] = @chassisHistoryID)
 		DELETE FROM [ichassishistory] WHERE [ichassishistory_id] = @chassisHistoryID;
 	EXEC [dbo].[usp_check_recalculate] @checkTypeID, @checkname, @component_id;
 	RETURN 0;
@@ -979,7 +979,7 @@ CREATE PROCEDURE [dbo].[usp_securityanswer_set]
 AS
 BEGIN
 	SET NOCOUNT ON;
-	IF EXISTS (SELECT * FROM [securityanswer] WHERE [teamuser_id] = @teamuser_id AND [securityquestion_id] = @securityquestion_id)
+	IF EXISTS (SELECT 1 FROM [securityanswer] WHERE [teamuser_id] = @teamuser_id AND [securityquestion_id] = @securityquestion_id)
 		UPDATE [securityanswer] SET [answer] = @answer, [team_id] = @team_id
 			WHERE [teamuser_id] = @teamuser_id AND [securityquestion_id] = @securityquestion_id;
 	ELSE
@@ -1021,7 +1021,7 @@ CREATE PROCEDURE [dbo].[usp_settings_setsetting]
 AS
 BEGIN
 	SET NOCOUNT ON;
-	IF EXISTS (SELECT * FROM [isettings] WHERE [isettings_key] = @key)
+	IF EXISTS (SELECT 1 FROM [isettings] WHERE [isettings_key] = @key)
 		UPDATE [isettings] SET [isettings_value] = @value WHERE [isettings_key] = @key;
 	ELSE
 		INSERT INTO [isettings] ([isettings_key], [isettings_value]) VALUES (@key, @value);

@@ -781,7 +781,9 @@ GO
 CREATE TABLE [dbo].[isettings] (
 	[isettings_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[isettings_key] int NULL,
-	[isettings_value] nvarchar(max) NULL
+	[isettings_value] nvarchar(max) NULL,
+	[key] AS ([isettings_key]),
+	[value] AS ([isettings_value])
 );
 GO
 
