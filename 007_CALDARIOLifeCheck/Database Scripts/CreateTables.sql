@@ -43,12 +43,12 @@ CREATE TABLE [dbo].[fault] (
 	[fault_chassis_attr4] nvarchar(255) NULL,
 	[fault_chassis_attr5] nvarchar(255) NULL,
 	[fault_chassis_attr6] nvarchar(255) NULL,
-	[fault_closed] bit NOT NULL DEFAULT 0,
+	[fault_closed] bit NULL DEFAULT 0,
 	[fault_closedon] datetime NULL,
 	[fault_created] datetime NULL,
 	[fault_created_date] datetime NULL,
 	[fault_creator_id] int NULL,
-	[fault_deleted] bit NOT NULL DEFAULT 0,
+	[fault_deleted] bit NULL DEFAULT 0,
 	[fault_description] nvarchar(max) NULL,
 	[fault_number] nvarchar(255) NULL,
 	[fault_owner_id] int NULL,
@@ -150,7 +150,7 @@ GO
 CREATE TABLE [dbo].[iallocationstatus] (
 	[iallocationstatus_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[iallocationstatus_color] nvarchar(255) NULL,
-	[iallocationstatus_default] bit NOT NULL DEFAULT 0,
+	[iallocationstatus_default] bit NULL DEFAULT 0,
 	[iallocationstatus_identifier] nvarchar(255) NULL,
 	[iallocationstatus_name] nvarchar(255) NULL,
 	[ichecknames_id] int NULL
@@ -200,7 +200,7 @@ CREATE TABLE [dbo].[ichassisdetails] (
 	[ichassisdetails_serial] nvarchar(255) NULL,
 	[ichassisdetails_supplier] nvarchar(255) NULL,
 	[ichassisdetails_supply_date] datetime NULL,
-	[ichassisdetails_teamcomponents] bit NOT NULL DEFAULT 0,
+	[ichassisdetails_teamcomponents] bit NULL DEFAULT 0,
 	[ichassistemplate_id] int NULL,
 	[idriver_id] int NULL,
 	[iraceformula_id] int NULL,
@@ -211,7 +211,7 @@ GO
 CREATE TABLE [dbo].[ichassishistory] (
 	[ichassishistory_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ichassishistory_comments] nvarchar(max) NULL,
-	[ichassishistory_created] bit NOT NULL DEFAULT 0,
+	[ichassishistory_created] bit NULL DEFAULT 0,
 	[ichassishistory_cycles] int NULL,
 	[ichassishistory_date] datetime NULL,
 	[ichassishistory_description] nvarchar(max) NULL,
@@ -223,7 +223,7 @@ CREATE TABLE [dbo].[ichassishistory] (
 	[ichassishistory_sessionname] nvarchar(255) NULL,
 	[ichassishistory_starts] int NULL,
 	[ichassishistory_subsession] int NULL,
-	[ichassishistory_updated] bit NOT NULL DEFAULT 0,
+	[ichassishistory_updated] bit NULL DEFAULT 0,
 	[ilocation_id] int NULL,
 	[odometer_reading] int NULL,
 	[user_id] int NULL,
@@ -236,7 +236,7 @@ CREATE TABLE [dbo].[ichassistemplate] (
 	[ichassistemplate_category] nvarchar(255) NULL,
 	[ichassistemplate_name] nvarchar(255) NULL,
 	[ichassistemplate_options] int NULL,
-	[ichassistemplate_retired] bit NOT NULL DEFAULT 0,
+	[ichassistemplate_retired] bit NULL DEFAULT 0,
 	[ichassistemplate_type] int NULL,
 	[iraceformula_id] int NULL
 );
@@ -257,7 +257,7 @@ CREATE TABLE [dbo].[ichassistemplatepart] (
 	[ichassistemplatepart_buildsheet_field] nvarchar(255) NULL,
 	[ichassistemplatepart_comment] nvarchar(max) NULL,
 	[ichassistemplatepart_count] int NULL,
-	[ichassistemplatepart_optional] bit NOT NULL DEFAULT 0,
+	[ichassistemplatepart_optional] bit NULL DEFAULT 0,
 	[ichassistemplatepart_parent_id] int NULL,
 	[ipart_id] int NULL,
 	[ipartclass_id] int NULL
@@ -286,7 +286,7 @@ CREATE TABLE [dbo].[icheckvalues] (
 	[icheckvalues_duration_race_new] int NULL,
 	[icheckvalues_duration_run] int NULL,
 	[icheckvalues_duration_test_new] int NULL,
-	[icheckvalues_indeterminate] bit NOT NULL DEFAULT 0,
+	[icheckvalues_indeterminate] bit NULL DEFAULT 0,
 	[icheckvalues_life_new] float NULL,
 	[icheckvalues_test_new] float NULL,
 	[icomponent_id] int NULL
@@ -311,15 +311,15 @@ CREATE TABLE [dbo].[icomponent] (
 	[icomponent_comment_flag] int NULL,
 	[icomponent_cost] float NULL,
 	[icomponent_count] int NULL,
-	[icomponent_created] bit NOT NULL DEFAULT 0,
+	[icomponent_created] bit NULL DEFAULT 0,
 	[icomponent_current_direction] int NULL,
 	[icomponent_cycles_run] int NULL,
 	[icomponent_date_added] datetime NULL,
-	[icomponent_deleted] bit NOT NULL DEFAULT 0,
+	[icomponent_deleted] bit NULL DEFAULT 0,
 	[icomponent_deletedby] nvarchar(255) NULL,
 	[icomponent_delivery_date] datetime NULL,
 	[icomponent_detached_department_id] int NULL,
-	[icomponent_direction_locked] bit NOT NULL DEFAULT 0,
+	[icomponent_direction_locked] bit NULL DEFAULT 0,
 	[icomponent_distance_run] float NULL,
 	[icomponent_duration2_run] int NULL,
 	[icomponent_duration_race_new] int NULL,
@@ -327,7 +327,7 @@ CREATE TABLE [dbo].[icomponent] (
 	[icomponent_duration_test_new] int NULL,
 	[icomponent_expires] datetime NULL,
 	[icomponent_fitted_id] int NULL,
-	[icomponent_inuse] bit NOT NULL DEFAULT 0,
+	[icomponent_inuse] bit NULL DEFAULT 0,
 	[icomponent_issue_number] nvarchar(255) NULL,
 	[icomponent_lastupdated] datetime NULL,
 	[icomponent_lastupissue] datetime NULL,
@@ -338,8 +338,8 @@ CREATE TABLE [dbo].[icomponent] (
 	[icomponent_life_weighted] float NULL,
 	[icomponent_life_weighted_limit] float NULL,
 	[icomponent_lifecode] nvarchar(255) NULL,
-	[icomponent_lifecode_temporary] bit NOT NULL DEFAULT 0,
-	[icomponent_note_to_acknowledge] bit NOT NULL DEFAULT 0,
+	[icomponent_lifecode_temporary] bit NULL DEFAULT 0,
+	[icomponent_note_to_acknowledge] bit NULL DEFAULT 0,
 	[icomponent_notes] nvarchar(max) NULL,
 	[icomponent_onorder] int NULL,
 	[icomponent_parent_id] int NULL,
@@ -350,7 +350,7 @@ CREATE TABLE [dbo].[icomponent] (
 	[icomponent_td17_start] datetime NULL,
 	[icomponent_td17_uniqueuid] nvarchar(255) NULL,
 	[icomponent_uiilnotes] nvarchar(max) NULL,
-	[icomponent_updated] bit NOT NULL DEFAULT 0,
+	[icomponent_updated] bit NULL DEFAULT 0,
 	[icomponent_weight] float NULL,
 	[ifactor_id] int NULL,
 	[ilocation_id] int NULL,
@@ -367,7 +367,7 @@ GO
 CREATE TABLE [dbo].[icomponentextension] (
 	[icomponentextension_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icomponentextension_datatype] int NULL,
-	[icomponentextension_mandatory] bit NOT NULL DEFAULT 0,
+	[icomponentextension_mandatory] bit NULL DEFAULT 0,
 	[icomponentextension_name] nvarchar(255) NULL
 );
 GO
@@ -385,10 +385,10 @@ CREATE TABLE [dbo].[icomponenthistory] (
 	[ichassishistory_id] int NULL,
 	[icomponent_id] int NULL,
 	[icomponenthistory_comment] nvarchar(max) NULL,
-	[icomponenthistory_created] bit NOT NULL DEFAULT 0,
+	[icomponenthistory_created] bit NULL DEFAULT 0,
 	[icomponenthistory_factor_value] float NULL,
 	[icomponenthistory_parentcomponent_id] int NULL,
-	[icomponenthistory_updated] bit NOT NULL DEFAULT 0,
+	[icomponenthistory_updated] bit NULL DEFAULT 0,
 	[ifactor_id] int NULL
 );
 GO
@@ -403,7 +403,7 @@ CREATE TABLE [dbo].[icomponentstatus] (
 	[icomponentstatus_name] nvarchar(255) NULL,
 	[icomponentstatus_options] int NULL,
 	[icomponentstatus_out_id] int NULL,
-	[icomponentstatus_strikeout] bit NOT NULL DEFAULT 0,
+	[icomponentstatus_strikeout] bit NULL DEFAULT 0,
 	[user_id] int NULL
 );
 GO
@@ -418,12 +418,14 @@ GO
 CREATE TABLE [dbo].[idepartment] (
 	[idepartment_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[customer_id] int NULL,
-	[idepartment_isdetached] bit NOT NULL DEFAULT 0,
-	[idepartment_isloggedin] bit NOT NULL DEFAULT 0,
+	[idepartment_isdetached] bit NULL DEFAULT 0,
+	[idepartment_isloggedin] bit NULL DEFAULT 0,
 	[idepartment_level] int NULL,
 	[idepartment_name] nvarchar(255) NULL,
 	[idepartment_password] nvarchar(255) NULL,
-	[team_id] int NULL
+	[team_id] int NULL,
+	[ownercolor] nvarchar(255) NULL,
+	[rights] int NULL
 );
 GO
 
@@ -450,7 +452,7 @@ GO
 CREATE TABLE [dbo].[idriver] (
 	[idriver_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[idriver_name] nvarchar(255) NULL,
-	[idriver_retired] bit NOT NULL DEFAULT 0
+	[idriver_retired] bit NULL DEFAULT 0
 );
 GO
 
@@ -490,8 +492,8 @@ CREATE TABLE [dbo].[ievents] (
 	[ievent_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ichassishistory_id] int NULL,
 	[icircuit_id] int NULL,
-	[ievent_allday] bit NOT NULL DEFAULT 0,
-	[ievent_allocation] bit NOT NULL DEFAULT 0,
+	[ievent_allday] bit NULL DEFAULT 0,
+	[ievent_allocation] bit NULL DEFAULT 0,
 	[ievent_category] int NULL,
 	[ievent_description] nvarchar(max) NULL,
 	[ievent_distance] float NULL,
@@ -520,15 +522,15 @@ CREATE TABLE [dbo].[ilocation] (
 	[icomponentstatus_in_id] int NULL,
 	[icomponentstatus_out_id] int NULL,
 	[idepartment_id] int NULL,
-	[ilocation_deleted] bit NOT NULL DEFAULT 0,
+	[ilocation_deleted] bit NULL DEFAULT 0,
 	[ilocation_detached_department_id] int NULL,
 	[ilocation_guid] uniqueidentifier NULL,
-	[ilocation_ischassis] bit NOT NULL DEFAULT 0,
-	[ilocation_locked] bit NOT NULL DEFAULT 0,
+	[ilocation_ischassis] bit NULL DEFAULT 0,
+	[ilocation_locked] bit NULL DEFAULT 0,
 	[ilocation_name] nvarchar(255) NULL,
 	[ilocation_options] int NULL,
 	[ilocation_parent_id] int NULL,
-	[ilocation_retired] bit NOT NULL DEFAULT 0,
+	[ilocation_retired] bit NULL DEFAULT 0,
 	[iservicesheet_in_id] int NULL,
 	[iservicesheet_out_id] int NULL,
 	[team_id] int NULL,
@@ -557,7 +559,7 @@ CREATE TABLE [dbo].[iopticalfibrecore] (
 	[iopticalfibrecore_fail_distance] int NULL,
 	[iopticalfibrecore_fail_exdistance] int NULL,
 	[iopticalfibrecore_fail_user] nvarchar(255) NULL,
-	[iopticalfibrecore_failed] bit NOT NULL DEFAULT 0,
+	[iopticalfibrecore_failed] bit NULL DEFAULT 0,
 	[iopticalfibrecore_notes] nvarchar(max) NULL
 );
 GO
@@ -570,7 +572,7 @@ CREATE TABLE [dbo].[ipart] (
 	[ipart_catalogname] nvarchar(255) NULL,
 	[ipart_catalogpage] int NULL,
 	[ipart_cost] float NULL,
-	[ipart_created] bit NOT NULL DEFAULT 0,
+	[ipart_created] bit NULL DEFAULT 0,
 	[ipart_default_duration_race] int NULL,
 	[ipart_default_duration_test] int NULL,
 	[ipart_default_life_race] float NULL,
@@ -578,15 +580,15 @@ CREATE TABLE [dbo].[ipart] (
 	[ipart_default_life_weighted_limit] float NULL,
 	[ipart_default_service_race] float NULL,
 	[ipart_default_service_test] float NULL,
-	[ipart_deleted] bit NOT NULL DEFAULT 0,
+	[ipart_deleted] bit NULL DEFAULT 0,
 	[ipart_deletedby] nvarchar(255) NULL,
 	[ipart_description] nvarchar(max) NULL,
-	[ipart_directional] bit NOT NULL DEFAULT 0,
+	[ipart_directional] bit NULL DEFAULT 0,
 	[ipart_documents] nvarchar(max) NULL,
-	[ipart_expires] bit NOT NULL DEFAULT 0,
+	[ipart_expires] bit NULL DEFAULT 0,
 	[ipart_icon] nvarchar(255) NULL,
 	[ipart_image] nvarchar(255) NULL,
-	[ipart_islifed] bit NOT NULL DEFAULT 0,
+	[ipart_islifed] bit NULL DEFAULT 0,
 	[ipart_lastlifecode] nvarchar(255) NULL,
 	[ipart_leaddays] int NULL,
 	[ipart_lineitem] nvarchar(255) NULL,
@@ -597,11 +599,11 @@ CREATE TABLE [dbo].[ipart] (
 	[ipart_number] nvarchar(255) NULL,
 	[ipart_parentpart_id] int NULL,
 	[ipart_quantityoncar] int NULL,
-	[ipart_retired] bit NOT NULL DEFAULT 0,
-	[ipart_singleuse] bit NOT NULL DEFAULT 0,
+	[ipart_retired] bit NULL DEFAULT 0,
+	[ipart_singleuse] bit NULL DEFAULT 0,
 	[ipart_type] int NULL,
-	[ipart_uiil] bit NOT NULL DEFAULT 0,
-	[ipart_updated] bit NOT NULL DEFAULT 0,
+	[ipart_uiil] bit NULL DEFAULT 0,
+	[ipart_updated] bit NULL DEFAULT 0,
 	[ipartclass_id] int NULL,
 	[isubsection_id] int NULL,
 	[isupplier_id] int NULL,
@@ -613,7 +615,7 @@ GO
 CREATE TABLE [dbo].[ipartclass] (
 	[ipartclass_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ipartclass_category] nvarchar(255) NULL,
-	[ipartclass_iscomponent] bit NOT NULL DEFAULT 0,
+	[ipartclass_iscomponent] bit NULL DEFAULT 0,
 	[ipartclass_name] nvarchar(255) NULL
 );
 GO
@@ -638,7 +640,7 @@ CREATE TABLE [dbo].[ipersonnel] (
 	[idepartment_id] int NULL,
 	[ipersonnel_initials] nvarchar(255) NULL,
 	[ipersonnel_name] nvarchar(255) NULL,
-	[person_disabled] bit NOT NULL DEFAULT 0,
+	[person_disabled] bit NULL DEFAULT 0,
 	[person_email] nvarchar(255) NULL,
 	[person_mobile] nvarchar(255) NULL,
 	[person_notes] nvarchar(max) NULL,
@@ -654,7 +656,7 @@ CREATE TABLE [dbo].[ipoline] (
 	[ievent_id] int NULL,
 	[ipart_id] int NULL,
 	[ipoline_amount_paid] real NULL,
-	[ipoline_completed] bit NOT NULL DEFAULT 0,
+	[ipoline_completed] bit NULL DEFAULT 0,
 	[ipoline_contract_date] datetime NULL,
 	[ipoline_costcentre] nvarchar(255) NULL,
 	[ipoline_count] int NULL,
@@ -662,10 +664,10 @@ CREATE TABLE [dbo].[ipoline] (
 	[ipoline_expected_date] datetime NULL,
 	[ipoline_invoice_number] nvarchar(255) NULL,
 	[ipoline_issue_number] nvarchar(255) NULL,
-	[ipoline_paid] bit NOT NULL DEFAULT 0,
+	[ipoline_paid] bit NULL DEFAULT 0,
 	[ipoline_received_count] int NULL,
 	[ipoline_request_number] nvarchar(255) NULL,
-	[ipoline_sent_to_accounts] bit NOT NULL DEFAULT 0,
+	[ipoline_sent_to_accounts] bit NULL DEFAULT 0,
 	[ipoline_unitcost] real NULL,
 	[ipurchaseorder_id] int NULL,
 	[team_id] int NULL
@@ -684,13 +686,13 @@ CREATE TABLE [dbo].[ipurchaseorder] (
 	[ipurchaseorder_invoice_number] nvarchar(255) NULL,
 	[ipurchaseorder_notes] nvarchar(max) NULL,
 	[ipurchaseorder_number] nvarchar(255) NULL,
-	[ipurchaseorder_paid] bit NOT NULL DEFAULT 0,
-	[ipurchaseorder_printed] bit NOT NULL DEFAULT 0,
+	[ipurchaseorder_paid] bit NULL DEFAULT 0,
+	[ipurchaseorder_printed] bit NULL DEFAULT 0,
 	[ipurchaseorder_request_number] nvarchar(255) NULL,
 	[ipurchaseorder_requestedby] nvarchar(255) NULL,
 	[ipurchaseorder_requiredby] datetime NULL,
 	[ipurchaseorder_status] int NULL,
-	[ipurchaseorder_vat_payable] bit NOT NULL DEFAULT 0,
+	[ipurchaseorder_vat_payable] bit NULL DEFAULT 0,
 	[isupplier_id] int NULL
 );
 GO
@@ -726,7 +728,7 @@ CREATE TABLE [dbo].[iservicesheet] (
 	[iservicesheet_in_id] int NULL,
 	[iservicesheet_name] nvarchar(255) NULL,
 	[iservicesheet_out_id] int NULL,
-	[iservicesheet_retired] bit NOT NULL DEFAULT 0
+	[iservicesheet_retired] bit NULL DEFAULT 0
 );
 GO
 
@@ -830,7 +832,7 @@ GO
 CREATE TABLE [dbo].[iuserpermission] (
 	[iuserpermission_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[iuserpermission_control_id] int NULL,
-	[iuserpermission_enable] bit NOT NULL DEFAULT 0,
+	[iuserpermission_enable] bit NULL DEFAULT 0,
 	[iuserpermission_type] int NULL,
 	[user_id] int NULL
 );
@@ -896,7 +898,7 @@ CREATE TABLE [dbo].[notification] (
 	[customer_id] int NULL,
 	[notification_action] int NULL,
 	[notification_flags] int NULL,
-	[notification_ishtml] bit NOT NULL DEFAULT 0,
+	[notification_ishtml] bit NULL DEFAULT 0,
 	[notification_subjectline] nvarchar(255) NULL,
 	[notification_template] nvarchar(max) NULL,
 	[notification_type] int NULL
@@ -938,7 +940,7 @@ GO
 CREATE TABLE [dbo].[team] (
 	[team_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[customer_id] int NULL,
-	[enable_web] bit NOT NULL DEFAULT 0,
+	[enable_web] bit NULL DEFAULT 0,
 	[team_name] nvarchar(255) NULL
 );
 GO
@@ -1002,7 +1004,7 @@ CREATE TABLE [dbo].[user] (
 	[user_email] nvarchar(255) NULL,
 	[user_lastlogin] datetime NULL,
 	[user_lastpasswords] nvarchar(255) NULL,
-	[user_loggedin] bit NOT NULL DEFAULT 0,
+	[user_loggedin] bit NULL DEFAULT 0,
 	[user_login] nvarchar(255) NULL,
 	[user_login_count] int NULL,
 	[user_login_token] nvarchar(255) NULL,
@@ -1101,5 +1103,12 @@ GO
 CREATE TABLE [dbo].[iversion] (
 	[iversion_major] int NOT NULL,
 	[iversion_minor] int NOT NULL
+);
+GO
+
+CREATE TABLE [dbo].[isupplierpart] (
+	[isupplierpart_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[isupplier_id] int NULL,
+	[ipart_id] int NULL
 );
 GO
