@@ -80,7 +80,7 @@ GO
 
 CREATE TABLE [dbo].[faulthistory] (
 	[faulthistory_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[faulthistory_action] int NULL,
+	[faulthistory_action] int NULL DEFAULT 0,
 	[faulthistory_date] datetime NULL,
 	[faulthistory_description] nvarchar(max) NULL
 );
@@ -91,7 +91,7 @@ CREATE TABLE [dbo].[faultpriority] (
 	[customer_id] int NULL,
 	[faultpriority_color] nvarchar(255) NULL,
 	[faultpriority_name] nvarchar(255) NULL,
-	[faultpriority_sequence] int NULL
+	[faultpriority_sequence] int NULL DEFAULT 0
 );
 GO
 
@@ -99,14 +99,14 @@ CREATE TABLE [dbo].[faultstatus] (
 	[faultstatus_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[customer_id] int NULL,
 	[faultstatus_name] nvarchar(255) NULL,
-	[faultstatus_sequence] int NULL
+	[faultstatus_sequence] int NULL DEFAULT 0
 );
 GO
 
 CREATE TABLE [dbo].[group] (
 	[group_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[group_name] nvarchar(255) NULL,
-	[group_sequence] int NULL
+	[group_sequence] int NULL DEFAULT 0
 );
 GO
 
@@ -133,7 +133,7 @@ CREATE TABLE [dbo].[iallocationitem] (
 	[iallocationitem_option4] nvarchar(255) NULL,
 	[iallocationitem_option5] nvarchar(255) NULL,
 	[iallocationitem_parent_id] int NULL,
-	[iallocationitem_sequence] int NULL,
+	[iallocationitem_sequence] int NULL DEFAULT 0,
 	[ichassistemplate_id] int NULL,
 	[ichassistemplatepart_id] int NULL
 );
@@ -142,8 +142,8 @@ GO
 CREATE TABLE [dbo].[iallocationsession] (
 	[iallocationsession_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[iallocationsession_name] nvarchar(255) NULL,
-	[iallocationsession_sequence] int NULL,
-	[iallocationsession_type] int NULL
+	[iallocationsession_sequence] int NULL DEFAULT 0,
+	[iallocationsession_type] int NULL DEFAULT 0
 );
 GO
 
@@ -160,7 +160,7 @@ GO
 CREATE TABLE [dbo].[icalibration] (
 	[icalibration_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icalibration_name] nvarchar(255) NULL,
-	[icalibration_type] int NULL,
+	[icalibration_type] int NULL DEFAULT 0,
 	[icalibration_units] nvarchar(255) NULL
 );
 GO
@@ -168,8 +168,8 @@ GO
 CREATE TABLE [dbo].[icalibrationlimit] (
 	[icalibrationlimit_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icalibration_id] int NULL,
-	[icalibrationlimit_max] float NULL,
-	[icalibrationlimit_min] float NULL,
+	[icalibrationlimit_max] float NULL DEFAULT 0,
+	[icalibrationlimit_min] float NULL DEFAULT 0,
 	[icomponent_id] int NULL
 );
 GO
@@ -178,10 +178,10 @@ CREATE TABLE [dbo].[icalibrationvalue] (
 	[icalibrationvalue_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icalibration_id] int NULL,
 	[icalibrationvalue_date] datetime NULL,
-	[icalibrationvalue_distance] float NULL,
-	[icalibrationvalue_factored_distance] float NULL,
+	[icalibrationvalue_distance] float NULL DEFAULT 0,
+	[icalibrationvalue_factored_distance] float NULL DEFAULT 0,
 	[icalibrationvalue_note] nvarchar(255) NULL,
-	[icalibrationvalue_value] float NULL,
+	[icalibrationvalue_value] float NULL DEFAULT 0,
 	[icomponent_id] int NULL,
 	[idepartment_id] int NULL,
 	[ipart_id] int NULL
@@ -191,9 +191,9 @@ GO
 CREATE TABLE [dbo].[ichassisdetails] (
 	[ichassisdetails_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[chassistype_id] int NULL,
-	[ichassisdetails_distance] float NULL,
-	[ichassisdetails_duration1] int NULL,
-	[ichassisdetails_duration2] int NULL,
+	[ichassisdetails_distance] float NULL DEFAULT 0,
+	[ichassisdetails_duration1] int NULL DEFAULT 0,
+	[ichassisdetails_duration2] int NULL DEFAULT 0,
 	[ichassisdetails_make] nvarchar(255) NULL,
 	[ichassisdetails_model] nvarchar(255) NULL,
 	[ichassisdetails_name] nvarchar(255) NULL,
@@ -212,20 +212,20 @@ CREATE TABLE [dbo].[ichassishistory] (
 	[ichassishistory_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ichassishistory_comments] nvarchar(max) NULL,
 	[ichassishistory_created] bit NULL DEFAULT 0,
-	[ichassishistory_cycles] int NULL,
+	[ichassishistory_cycles] int NULL DEFAULT 0,
 	[ichassishistory_date] datetime NULL,
 	[ichassishistory_description] nvarchar(max) NULL,
-	[ichassishistory_distance] float NULL,
+	[ichassishistory_distance] float NULL DEFAULT 0,
 	[ichassishistory_drivername] nvarchar(255) NULL,
-	[ichassishistory_duration] int NULL,
-	[ichassishistory_duration2] int NULL,
-	[ichassishistory_position] int NULL,
+	[ichassishistory_duration] int NULL DEFAULT 0,
+	[ichassishistory_duration2] int NULL DEFAULT 0,
+	[ichassishistory_position] int NULL DEFAULT 0,
 	[ichassishistory_sessionname] nvarchar(255) NULL,
-	[ichassishistory_starts] int NULL,
-	[ichassishistory_subsession] int NULL,
+	[ichassishistory_starts] int NULL DEFAULT 0,
+	[ichassishistory_subsession] int NULL DEFAULT 0,
 	[ichassishistory_updated] bit NULL DEFAULT 0,
 	[ilocation_id] int NULL,
-	[odometer_reading] int NULL,
+	[odometer_reading] int NULL DEFAULT 0,
 	[user_id] int NULL,
 	[eventname] nvarchar(255) NULL
 );
@@ -235,9 +235,9 @@ CREATE TABLE [dbo].[ichassistemplate] (
 	[ichassistemplate_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ichassistemplate_category] nvarchar(255) NULL,
 	[ichassistemplate_name] nvarchar(255) NULL,
-	[ichassistemplate_options] int NULL,
+	[ichassistemplate_options] int NULL DEFAULT 0,
 	[ichassistemplate_retired] bit NULL DEFAULT 0,
-	[ichassistemplate_type] int NULL,
+	[ichassistemplate_type] int NULL DEFAULT 0,
 	[iraceformula_id] int NULL
 );
 GO
@@ -256,7 +256,7 @@ CREATE TABLE [dbo].[ichassistemplatepart] (
 	[ichassistemplate_id] int NULL,
 	[ichassistemplatepart_buildsheet_field] nvarchar(255) NULL,
 	[ichassistemplatepart_comment] nvarchar(max) NULL,
-	[ichassistemplatepart_count] int NULL,
+	[ichassistemplatepart_count] int NULL DEFAULT 0,
 	[ichassistemplatepart_optional] bit NULL DEFAULT 0,
 	[ichassistemplatepart_parent_id] int NULL,
 	[ipart_id] int NULL,
@@ -279,52 +279,52 @@ GO
 CREATE TABLE [dbo].[icheckvalues] (
 	[icheckvalues_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ichecktype_id] int NULL,
-	[icheckvalues_calendar_interval] int NULL,
+	[icheckvalues_calendar_interval] int NULL DEFAULT 0,
 	[icheckvalues_calendar_last] datetime NULL,
-	[icheckvalues_calendar_units] int NULL,
-	[icheckvalues_distance_run] float NULL,
-	[icheckvalues_duration_race_new] int NULL,
-	[icheckvalues_duration_run] int NULL,
-	[icheckvalues_duration_test_new] int NULL,
+	[icheckvalues_calendar_units] int NULL DEFAULT 0,
+	[icheckvalues_distance_run] float NULL DEFAULT 0,
+	[icheckvalues_duration_race_new] int NULL DEFAULT 0,
+	[icheckvalues_duration_run] int NULL DEFAULT 0,
+	[icheckvalues_duration_test_new] int NULL DEFAULT 0,
 	[icheckvalues_indeterminate] bit NULL DEFAULT 0,
-	[icheckvalues_life_new] float NULL,
-	[icheckvalues_test_new] float NULL,
+	[icheckvalues_life_new] float NULL DEFAULT 0,
+	[icheckvalues_test_new] float NULL DEFAULT 0,
 	[icomponent_id] int NULL
 );
 GO
 
 CREATE TABLE [dbo].[icircuit] (
 	[icircuit_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[icircuit_lap_distance] float NULL,
+	[icircuit_lap_distance] float NULL DEFAULT 0,
 	[icircuit_name] nvarchar(255) NULL,
-	[icircuit_order] int NULL
+	[icircuit_order] int NULL DEFAULT 0
 );
 GO
 
 CREATE TABLE [dbo].[icomponent] (
 	[icomponent_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[hide_department_id] int NULL,
-	[icomponent_accident] int NULL,
+	[icomponent_accident] int NULL DEFAULT 0,
 	[icomponent_allocated_id] int NULL,
 	[icomponent_barcode] nvarchar(255) NULL,
 	[icomponent_batch_number] nvarchar(255) NULL,
-	[icomponent_comment_flag] int NULL,
-	[icomponent_cost] float NULL,
-	[icomponent_count] int NULL,
+	[icomponent_comment_flag] int NULL DEFAULT 0,
+	[icomponent_cost] float NULL DEFAULT 0,
+	[icomponent_count] int NULL DEFAULT 0,
 	[icomponent_created] bit NULL DEFAULT 0,
-	[icomponent_current_direction] int NULL,
-	[icomponent_cycles_run] int NULL,
+	[icomponent_current_direction] int NULL DEFAULT 0,
+	[icomponent_cycles_run] int NULL DEFAULT 0,
 	[icomponent_date_added] datetime NULL,
 	[icomponent_deleted] bit NULL DEFAULT 0,
 	[icomponent_deletedby] nvarchar(255) NULL,
 	[icomponent_delivery_date] datetime NULL,
 	[icomponent_detached_department_id] int NULL,
 	[icomponent_direction_locked] bit NULL DEFAULT 0,
-	[icomponent_distance_run] float NULL,
-	[icomponent_duration2_run] int NULL,
-	[icomponent_duration_race_new] int NULL,
-	[icomponent_duration_run] int NULL,
-	[icomponent_duration_test_new] int NULL,
+	[icomponent_distance_run] float NULL DEFAULT 0,
+	[icomponent_duration2_run] int NULL DEFAULT 0,
+	[icomponent_duration_race_new] int NULL DEFAULT 0,
+	[icomponent_duration_run] int NULL DEFAULT 0,
+	[icomponent_duration_test_new] int NULL DEFAULT 0,
 	[icomponent_expires] datetime NULL,
 	[icomponent_fitted_id] int NULL,
 	[icomponent_inuse] bit NULL DEFAULT 0,
@@ -332,26 +332,26 @@ CREATE TABLE [dbo].[icomponent] (
 	[icomponent_lastupdated] datetime NULL,
 	[icomponent_lastupissue] datetime NULL,
 	[icomponent_lastused] datetime NULL,
-	[icomponent_life_cfwd] float NULL,
-	[icomponent_life_new] float NULL,
-	[icomponent_life_test_new] float NULL,
-	[icomponent_life_weighted] float NULL,
-	[icomponent_life_weighted_limit] float NULL,
+	[icomponent_life_cfwd] float NULL DEFAULT 0,
+	[icomponent_life_new] float NULL DEFAULT 0,
+	[icomponent_life_test_new] float NULL DEFAULT 0,
+	[icomponent_life_weighted] float NULL DEFAULT 0,
+	[icomponent_life_weighted_limit] float NULL DEFAULT 0,
 	[icomponent_lifecode] nvarchar(255) NULL,
 	[icomponent_lifecode_temporary] bit NULL DEFAULT 0,
 	[icomponent_note_to_acknowledge] bit NULL DEFAULT 0,
 	[icomponent_notes] nvarchar(max) NULL,
-	[icomponent_onorder] int NULL,
+	[icomponent_onorder] int NULL DEFAULT 0,
 	[icomponent_parent_id] int NULL,
 	[icomponent_specification] nvarchar(max) NULL,
-	[icomponent_startcount] int NULL,
-	[icomponent_status] int NULL,
+	[icomponent_startcount] int NULL DEFAULT 0,
+	[icomponent_status] int NULL DEFAULT 1,
 	[icomponent_td17_end] datetime NULL,
 	[icomponent_td17_start] datetime NULL,
 	[icomponent_td17_uniqueuid] nvarchar(255) NULL,
 	[icomponent_uiilnotes] nvarchar(max) NULL,
 	[icomponent_updated] bit NULL DEFAULT 0,
-	[icomponent_weight] float NULL,
+	[icomponent_weight] float NULL DEFAULT 0,
 	[ifactor_id] int NULL,
 	[ilocation_id] int NULL,
 	[ipart_id] int NULL,
@@ -366,7 +366,7 @@ GO
 
 CREATE TABLE [dbo].[icomponentextension] (
 	[icomponentextension_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[icomponentextension_datatype] int NULL,
+	[icomponentextension_datatype] int NULL DEFAULT 0,
 	[icomponentextension_mandatory] bit NULL DEFAULT 0,
 	[icomponentextension_name] nvarchar(255) NULL
 );
@@ -376,7 +376,7 @@ CREATE TABLE [dbo].[icomponentextensionvalue] (
 	[icomponentextensionvalue_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icomponent_id] int NULL,
 	[icomponentextension_id] int NULL,
-	[icomponentextensionvalue_value] float NULL
+	[icomponentextensionvalue_value] float NULL DEFAULT 0
 );
 GO
 
@@ -386,7 +386,7 @@ CREATE TABLE [dbo].[icomponenthistory] (
 	[icomponent_id] int NULL,
 	[icomponenthistory_comment] nvarchar(max) NULL,
 	[icomponenthistory_created] bit NULL DEFAULT 0,
-	[icomponenthistory_factor_value] float NULL,
+	[icomponenthistory_factor_value] float NULL DEFAULT 0,
 	[icomponenthistory_parentcomponent_id] int NULL,
 	[icomponenthistory_updated] bit NULL DEFAULT 0,
 	[ifactor_id] int NULL
@@ -397,11 +397,11 @@ CREATE TABLE [dbo].[icomponentstatus] (
 	[icomponentstatus_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[distributionlist_id] int NULL,
 	[emailtemplate_id] int NULL,
-	[icomponentstatus_chassisaction] int NULL,
+	[icomponentstatus_chassisaction] int NULL DEFAULT 0,
 	[icomponentstatus_color] nvarchar(255) NULL,
 	[icomponentstatus_in_id] int NULL,
 	[icomponentstatus_name] nvarchar(255) NULL,
-	[icomponentstatus_options] int NULL,
+	[icomponentstatus_options] int NULL DEFAULT 0,
 	[icomponentstatus_out_id] int NULL,
 	[icomponentstatus_strikeout] bit NULL DEFAULT 0,
 	[user_id] int NULL
@@ -411,7 +411,7 @@ GO
 CREATE TABLE [dbo].[icountry] (
 	[icountry_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icountry_name] nvarchar(255) NULL,
-	[icountry_vatrate] float NULL
+	[icountry_vatrate] float NULL DEFAULT 0
 );
 GO
 
@@ -420,7 +420,7 @@ CREATE TABLE [dbo].[idepartment] (
 	[customer_id] int NULL,
 	[idepartment_isdetached] bit NULL DEFAULT 0,
 	[idepartment_isloggedin] bit NULL DEFAULT 0,
-	[idepartment_level] int NULL,
+	[idepartment_level] int NULL DEFAULT 0,
 	[idepartment_name] nvarchar(255) NULL,
 	[idepartment_password] nvarchar(255) NULL,
 	[team_id] int NULL,
@@ -431,9 +431,9 @@ GO
 
 CREATE TABLE [dbo].[idetachedupdate] (
 	[idetachedupdate_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[idetachedupdate_action] int NULL,
-	[idetachedupdate_rowid] int NULL,
-	[idetachedupdate_table] int NULL
+	[idetachedupdate_action] int NULL DEFAULT 0,
+	[idetachedupdate_rowid] int NULL DEFAULT 0,
+	[idetachedupdate_table] int NULL DEFAULT 0
 );
 GO
 
@@ -444,7 +444,7 @@ CREATE TABLE [dbo].[idocument] (
 	[idocument_description] nvarchar(max) NULL,
 	[idocument_filename] nvarchar(255) NULL,
 	[idocument_parent_id] int NULL,
-	[idocument_type] int NULL,
+	[idocument_type] int NULL DEFAULT 0,
 	[user_id] int NULL
 );
 GO
@@ -462,14 +462,14 @@ CREATE TABLE [dbo].[ieventallocationchassis] (
 	[ichassistemplate_id] int NULL,
 	[idriver_id] int NULL,
 	[ievent_id] int NULL,
-	[ieventallocationchassis_distance] float NULL,
+	[ieventallocationchassis_distance] float NULL DEFAULT 0,
 	[ilocation_id] int NULL
 );
 GO
 
 CREATE TABLE [dbo].[ieventallocationcomponent] (
 	[ieventallocationcomponent_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[iallocation_status] int NULL,
+	[iallocation_status] int NULL DEFAULT 0,
 	[iallocationitem_id] int NULL,
 	[iallocationstatus_id] int NULL,
 	[icomponent_allocated_id] int NULL,
@@ -477,7 +477,7 @@ CREATE TABLE [dbo].[ieventallocationcomponent] (
 	[idriver_id] int NULL,
 	[ieventallocationchassis_id] int NULL,
 	[ieventallocationcomponent_notes] nvarchar(max) NULL,
-	[ieventallocationcomponent_option] int NULL
+	[ieventallocationcomponent_option] int NULL DEFAULT 0
 );
 GO
 
@@ -494,9 +494,9 @@ CREATE TABLE [dbo].[ievents] (
 	[icircuit_id] int NULL,
 	[ievent_allday] bit NULL DEFAULT 0,
 	[ievent_allocation] bit NULL DEFAULT 0,
-	[ievent_category] int NULL,
+	[ievent_category] int NULL DEFAULT 0,
 	[ievent_description] nvarchar(max) NULL,
-	[ievent_distance] float NULL,
+	[ievent_distance] float NULL DEFAULT 0,
 	[ievent_end_datetime] datetime NULL,
 	[ievent_end_timezone] nvarchar(255) NULL,
 	[ievent_start_datetime] datetime NULL,
@@ -524,11 +524,11 @@ CREATE TABLE [dbo].[ilocation] (
 	[idepartment_id] int NULL,
 	[ilocation_deleted] bit NULL DEFAULT 0,
 	[ilocation_detached_department_id] int NULL,
-	[ilocation_guid] uniqueidentifier NULL,
+	[ilocation_guid] uniqueidentifier NULL DEFAULT NEWID(),
 	[ilocation_ischassis] bit NULL DEFAULT 0,
 	[ilocation_locked] bit NULL DEFAULT 0,
 	[ilocation_name] nvarchar(255) NULL,
-	[ilocation_options] int NULL,
+	[ilocation_options] int NULL DEFAULT 0,
 	[ilocation_parent_id] int NULL,
 	[ilocation_retired] bit NULL DEFAULT 0,
 	[iservicesheet_in_id] int NULL,
@@ -544,7 +544,7 @@ CREATE TABLE [dbo].[inote] (
 	[inote_date] datetime NULL,
 	[inote_parent_id] int NULL,
 	[inote_text] nvarchar(max) NULL,
-	[inote_type] int NULL,
+	[inote_type] int NULL DEFAULT 0,
 	[notecategory_id] int NULL,
 	[user_id] int NULL
 );
@@ -553,11 +553,11 @@ GO
 CREATE TABLE [dbo].[iopticalfibrecore] (
 	[iopticalfibrecore_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icomponent_id] int NULL,
-	[iopticalfibrecore_corenumber] int NULL,
+	[iopticalfibrecore_corenumber] int NULL DEFAULT 0,
 	[iopticalfibrecore_eventname] nvarchar(255) NULL,
 	[iopticalfibrecore_fail_date] datetime NULL,
-	[iopticalfibrecore_fail_distance] int NULL,
-	[iopticalfibrecore_fail_exdistance] int NULL,
+	[iopticalfibrecore_fail_distance] int NULL DEFAULT 0,
+	[iopticalfibrecore_fail_exdistance] int NULL DEFAULT 0,
 	[iopticalfibrecore_fail_user] nvarchar(255) NULL,
 	[iopticalfibrecore_failed] bit NULL DEFAULT 0,
 	[iopticalfibrecore_notes] nvarchar(max) NULL
@@ -570,16 +570,16 @@ CREATE TABLE [dbo].[ipart] (
 	[ifactor_id] int NULL,
 	[imanufacturer_id] int NULL,
 	[ipart_catalogname] nvarchar(255) NULL,
-	[ipart_catalogpage] int NULL,
-	[ipart_cost] float NULL,
+	[ipart_catalogpage] int NULL DEFAULT 0,
+	[ipart_cost] float NULL DEFAULT 0,
 	[ipart_created] bit NULL DEFAULT 0,
-	[ipart_default_duration_race] int NULL,
-	[ipart_default_duration_test] int NULL,
-	[ipart_default_life_race] float NULL,
-	[ipart_default_life_test] float NULL,
-	[ipart_default_life_weighted_limit] float NULL,
-	[ipart_default_service_race] float NULL,
-	[ipart_default_service_test] float NULL,
+	[ipart_default_duration_race] int NULL DEFAULT 0,
+	[ipart_default_duration_test] int NULL DEFAULT 0,
+	[ipart_default_life_race] float NULL DEFAULT 0,
+	[ipart_default_life_test] float NULL DEFAULT 0,
+	[ipart_default_life_weighted_limit] float NULL DEFAULT 0,
+	[ipart_default_service_race] float NULL DEFAULT 0,
+	[ipart_default_service_test] float NULL DEFAULT 0,
 	[ipart_deleted] bit NULL DEFAULT 0,
 	[ipart_deletedby] nvarchar(255) NULL,
 	[ipart_description] nvarchar(max) NULL,
@@ -590,18 +590,18 @@ CREATE TABLE [dbo].[ipart] (
 	[ipart_image] nvarchar(255) NULL,
 	[ipart_islifed] bit NULL DEFAULT 0,
 	[ipart_lastlifecode] nvarchar(255) NULL,
-	[ipart_leaddays] int NULL,
+	[ipart_leaddays] int NULL DEFAULT 0,
 	[ipart_lineitem] nvarchar(255) NULL,
-	[ipart_lowstock1] int NULL,
-	[ipart_lowstock2] int NULL,
+	[ipart_lowstock1] int NULL DEFAULT 0,
+	[ipart_lowstock2] int NULL DEFAULT 0,
 	[ipart_manufacturer_number] nvarchar(255) NULL,
-	[ipart_minstock] int NULL,
+	[ipart_minstock] int NULL DEFAULT 0,
 	[ipart_number] nvarchar(255) NULL,
 	[ipart_parentpart_id] int NULL,
-	[ipart_quantityoncar] int NULL,
+	[ipart_quantityoncar] int NULL DEFAULT 0,
 	[ipart_retired] bit NULL DEFAULT 0,
 	[ipart_singleuse] bit NULL DEFAULT 0,
-	[ipart_type] int NULL,
+	[ipart_type] int NULL DEFAULT 0,
 	[ipart_uiil] bit NULL DEFAULT 0,
 	[ipart_updated] bit NULL DEFAULT 0,
 	[ipartclass_id] int NULL,
@@ -627,8 +627,8 @@ CREATE TABLE [dbo].[ipartrequest] (
 	[ipartrequest_date] datetime NULL,
 	[ipartrequest_description] nvarchar(max) NULL,
 	[ipartrequest_notes] nvarchar(max) NULL,
-	[ipartrequest_quantity] int NULL,
-	[ipartrequest_status] int NULL,
+	[ipartrequest_quantity] int NULL DEFAULT 0,
+	[ipartrequest_status] int NULL DEFAULT 0,
 	[ipurchaseorder_id] int NULL
 );
 GO
@@ -644,8 +644,8 @@ CREATE TABLE [dbo].[ipersonnel] (
 	[person_email] nvarchar(255) NULL,
 	[person_mobile] nvarchar(255) NULL,
 	[person_notes] nvarchar(max) NULL,
-	[person_notificationflags] int NULL,
-	[person_position] int NULL,
+	[person_notificationflags] int NULL DEFAULT 0,
+	[person_position] int NULL DEFAULT 0,
 	[person_telephone] nvarchar(255) NULL,
 	[person_title] nvarchar(255) NULL
 );
@@ -655,20 +655,20 @@ CREATE TABLE [dbo].[ipoline] (
 	[ipoline_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ievent_id] int NULL,
 	[ipart_id] int NULL,
-	[ipoline_amount_paid] real NULL,
+	[ipoline_amount_paid] real NULL DEFAULT 0,
 	[ipoline_completed] bit NULL DEFAULT 0,
 	[ipoline_contract_date] datetime NULL,
 	[ipoline_costcentre] nvarchar(255) NULL,
-	[ipoline_count] int NULL,
+	[ipoline_count] int NULL DEFAULT 0,
 	[ipoline_description] nvarchar(max) NULL,
 	[ipoline_expected_date] datetime NULL,
 	[ipoline_invoice_number] nvarchar(255) NULL,
 	[ipoline_issue_number] nvarchar(255) NULL,
 	[ipoline_paid] bit NULL DEFAULT 0,
-	[ipoline_received_count] int NULL,
+	[ipoline_received_count] int NULL DEFAULT 0,
 	[ipoline_request_number] nvarchar(255) NULL,
 	[ipoline_sent_to_accounts] bit NULL DEFAULT 0,
-	[ipoline_unitcost] real NULL,
+	[ipoline_unitcost] real NULL DEFAULT 0,
 	[ipurchaseorder_id] int NULL,
 	[team_id] int NULL
 );
@@ -677,7 +677,7 @@ GO
 CREATE TABLE [dbo].[ipurchaseorder] (
 	[ipurchaseorder_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[ievent_id] int NULL,
-	[ipurchaseorder_amount_paid] float NULL,
+	[ipurchaseorder_amount_paid] float NULL DEFAULT 0,
 	[ipurchaseorder_authorisedby] nvarchar(255) NULL,
 	[ipurchaseorder_costcentre] nvarchar(255) NULL,
 	[ipurchaseorder_created_date] datetime NULL,
@@ -691,7 +691,7 @@ CREATE TABLE [dbo].[ipurchaseorder] (
 	[ipurchaseorder_request_number] nvarchar(255) NULL,
 	[ipurchaseorder_requestedby] nvarchar(255) NULL,
 	[ipurchaseorder_requiredby] datetime NULL,
-	[ipurchaseorder_status] int NULL,
+	[ipurchaseorder_status] int NULL DEFAULT 0,
 	[ipurchaseorder_vat_payable] bit NULL DEFAULT 0,
 	[isupplier_id] int NULL
 );
@@ -768,21 +768,21 @@ CREATE TABLE [dbo].[iservicesheetquestion] (
 	[iservicesheetquestion_category] nvarchar(255) NULL,
 	[iservicesheetquestion_subcategory] nvarchar(255) NULL,
 	[iservicesheetquestion_text] nvarchar(max) NULL,
-	[iservicesheetquestion_type] int NULL
+	[iservicesheetquestion_type] int NULL DEFAULT 0
 );
 GO
 
 CREATE TABLE [dbo].[isession] (
 	[isession_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[isession_distance] float NULL,
+	[isession_distance] float NULL DEFAULT 0,
 	[isession_name] nvarchar(255) NULL,
-	[isession_order] int NULL
+	[isession_order] int NULL DEFAULT 0
 );
 GO
 
 CREATE TABLE [dbo].[isettings] (
 	[isettings_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[isettings_key] int NULL,
+	[isettings_key] int NULL DEFAULT 0,
 	[isettings_value] nvarchar(max) NULL,
 	[key] AS ([isettings_key]),
 	[value] AS ([isettings_value])
@@ -813,8 +813,8 @@ CREATE TABLE [dbo].[isupplier] (
 	[isupplier_contact_telephone] nvarchar(255) NULL,
 	[isupplier_name] nvarchar(255) NULL,
 	[isupplier_notes] nvarchar(max) NULL,
-	[isupplier_payment_days] int NULL,
-	[isupplier_payment_method] int NULL,
+	[isupplier_payment_days] int NULL DEFAULT 0,
+	[isupplier_payment_method] int NULL DEFAULT 0,
 	[isupplier_postcode] nvarchar(255) NULL,
 	[isupplier_region] nvarchar(255) NULL,
 	[isupplier_terms] nvarchar(255) NULL,
@@ -833,7 +833,7 @@ CREATE TABLE [dbo].[iuserpermission] (
 	[iuserpermission_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[iuserpermission_control_id] int NULL,
 	[iuserpermission_enable] bit NULL DEFAULT 0,
-	[iuserpermission_type] int NULL,
+	[iuserpermission_type] int NULL DEFAULT 0,
 	[user_id] int NULL
 );
 GO
@@ -896,12 +896,12 @@ GO
 CREATE TABLE [dbo].[notification] (
 	[notification_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[customer_id] int NULL,
-	[notification_action] int NULL,
-	[notification_flags] int NULL,
+	[notification_action] int NULL DEFAULT 0,
+	[notification_flags] int NULL DEFAULT 0,
 	[notification_ishtml] bit NULL DEFAULT 0,
 	[notification_subjectline] nvarchar(255) NULL,
 	[notification_template] nvarchar(max) NULL,
-	[notification_type] int NULL
+	[notification_type] int NULL DEFAULT 0
 );
 GO
 
@@ -1000,19 +1000,19 @@ CREATE TABLE [dbo].[user] (
 	[customer_id] int NULL,
 	[department_id] int NULL,
 	[team_id] int NULL,
-	[user_accesslevel] int NULL,
+	[user_accesslevel] int NULL DEFAULT 0,
 	[user_email] nvarchar(255) NULL,
 	[user_lastlogin] datetime NULL,
 	[user_lastpasswords] nvarchar(255) NULL,
 	[user_loggedin] bit NULL DEFAULT 0,
 	[user_login] nvarchar(255) NULL,
-	[user_login_count] int NULL,
+	[user_login_count] int NULL DEFAULT 0,
 	[user_login_token] nvarchar(255) NULL,
 	[user_name] nvarchar(255) NULL,
 	[user_ownercolor] nvarchar(255) NULL,
 	[user_password] nvarchar(255) NULL,
 	[user_password_lastupdated] datetime NULL,
-	[user_rights] int NULL,
+	[user_rights] int NULL DEFAULT 0,
 	[user_salt] nvarchar(255) NULL
 );
 GO
@@ -1058,7 +1058,7 @@ GO
 
 CREATE TABLE [dbo].[ispecificationvalues] (
 	[ispecificationvalues_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[ispecificationvalues_quantity] real NULL,
+	[ispecificationvalues_quantity] real NULL DEFAULT 0,
 	[ispecificationname_id] int NULL,
 	[ipart_id] int NULL
 );
@@ -1074,7 +1074,7 @@ CREATE TABLE [dbo].[ifactorvalues] (
 	[ifactorvalues_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icircuit_id] int NULL,
 	[ifactor_id] int NULL,
-	[ifactorvalues_value] float NULL
+	[ifactorvalues_value] float NULL DEFAULT 0
 );
 GO
 
@@ -1094,8 +1094,8 @@ GO
 
 CREATE TABLE [dbo].[ifactor] (
 	[ifactor_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-	[ifactor_maximum] float NULL,
-	[ifactor_minimum] float NULL,
+	[ifactor_maximum] float NULL DEFAULT 0,
+	[ifactor_minimum] float NULL DEFAULT 0,
 	[ifactor_name] nvarchar(255) NULL
 );
 GO
