@@ -733,8 +733,8 @@ BEGIN
 	SET NOCOUNT ON;
 	SELECT P.[ipart_id], P.[ipart_number], P.[ipart_description], P.[ipart_quantityoncar],
 		COUNT(C.[icomponent_id]) AS [COMPONENTCOUNT],
-		ISNULL(SUM(C.[icomponent_life_new] - C.[icomponent_distance_run]), 0) AS [TOTALRACELIFE],
-		ISNULL(SUM(C.[icomponent_life_test_new] - C.[icomponent_distance_run]), 0) AS [TOTALTESTLIFE]
+		ISNULL(SUM(CASE WHEN C.[icomponent_life_new] > 0 THEN C.[icomponent_life_new] - C.[icomponent_distance_run] ELSE 0 END), 0) AS [TOTALRACELIFE],
+		ISNULL(SUM(CASE WHEN C.[icomponent_life_test_new] > 0 THEN C.[icomponent_life_test_new] - C.[icomponent_distance_run] ELSE 0 END), 0) AS [TOTALTESTLIFE]
 		FROM [ipart] P
 		LEFT JOIN [icomponent] C ON C.[ipart_id] = P.[ipart_id] AND C.[icomponent_deleted] = 0 AND C.[ilocation_id] <> 0
 		WHERE P.[ipart_deleted] = 0 AND P.[ipart_islifed] = 1 AND (@partID = 0 OR P.[ipart_id] = @partID)
