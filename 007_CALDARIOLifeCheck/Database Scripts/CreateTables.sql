@@ -330,7 +330,7 @@ CREATE TABLE [dbo].[icomponent] (
 	[icomponent_inuse] bit NULL DEFAULT 0,
 	[icomponent_issue_number] nvarchar(255) NULL,
 	[icomponent_lastupdated] datetime NULL,
-	[icomponent_lastupissue] datetime NULL,
+	[icomponent_lastupissue] nvarchar(255) NULL,
 	[icomponent_lastused] datetime NULL,
 	[icomponent_life_cfwd] float NULL DEFAULT 0,
 	[icomponent_life_new] float NULL DEFAULT 0,
@@ -376,7 +376,7 @@ CREATE TABLE [dbo].[icomponentextensionvalue] (
 	[icomponentextensionvalue_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[icomponent_id] int NULL,
 	[icomponentextension_id] int NULL,
-	[icomponentextensionvalue_value] float NULL DEFAULT 0
+	[icomponentextensionvalue_value] nvarchar(max) NULL
 );
 GO
 
@@ -645,7 +645,7 @@ CREATE TABLE [dbo].[ipersonnel] (
 	[person_mobile] nvarchar(255) NULL,
 	[person_notes] nvarchar(max) NULL,
 	[person_notificationflags] int NULL DEFAULT 0,
-	[person_position] int NULL DEFAULT 0,
+	[person_position] nvarchar(255) NULL,
 	[person_telephone] nvarchar(255) NULL,
 	[person_title] nvarchar(255) NULL
 );
@@ -690,7 +690,7 @@ CREATE TABLE [dbo].[ipurchaseorder] (
 	[ipurchaseorder_printed] bit NULL DEFAULT 0,
 	[ipurchaseorder_request_number] nvarchar(255) NULL,
 	[ipurchaseorder_requestedby] nvarchar(255) NULL,
-	[ipurchaseorder_requiredby] datetime NULL,
+	[ipurchaseorder_requiredby] nvarchar(255) NULL,
 	[ipurchaseorder_status] int NULL DEFAULT 0,
 	[ipurchaseorder_vat_payable] bit NULL DEFAULT 0,
 	[isupplier_id] int NULL
