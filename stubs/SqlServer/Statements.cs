@@ -607,7 +607,7 @@ namespace SqlServerStandIn
 			if (c.IdentityOptions != null && inCreate)
 				return name + " integer PRIMARY KEY AUTOINCREMENT";
 			var sb = new StringBuilder(name).Append(' ').Append(type.ToSqliteDecl());
-			if (type.IsString) sb.Append(" COLLATE NOCASE");
+			if (type.IsString || type.Name == "uniqueidentifier") sb.Append(" COLLATE NOCASE");
 			var colPk = c.Constraints.OfType<UniqueConstraintDefinition>().FirstOrDefault();
 			if (colPk != null && inCreate) sb.Append(colPk.IsPrimaryKey && tablePk.Count == 0 ? " PRIMARY KEY" : " UNIQUE");
 			var def = c.DefaultConstraint?.Expression ?? c.Constraints.OfType<DefaultConstraintDefinition>().FirstOrDefault()?.Expression;

@@ -36,6 +36,13 @@ namespace SqlServerStandIn
 			"databasepropertyex", "current_timestamp", "getansinull", "choose", "string_agg", "count_big", "isjson", "abs"
 		};
 
+		// Words SQLite reserves that T-SQL lets stand as plain names.
+		static readonly HashSet<string> SqliteOnlyKeywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+		{
+			"limit", "offset", "glob", "regexp", "indexed", "notnull", "autoincrement", "attach", "detach", "vacuum", "pragma",
+			"abort", "conflict", "fail", "instead", "raise", "reindex", "temp", "temporary", "nothing", "others", "exclude", "groups"
+		};
+
 		public Translator(Session session)
 		{
 			_session = session;
@@ -98,7 +105,7 @@ namespace SqlServerStandIn
 				case SelectSetVariable _:
 					return true;
 				case UpdateSpecification u: return u.FromClause != null || u.SetClauses.OfType<AssignmentSetClause>().Any(a => a.Column != null && a.Column.MultiPartIdentifier.Count > 1);
-				case DeleteSpecification d: return d.FromClause != null;
+				case DeleteSpecification _: return true;
 				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add || b.BinaryExpressionType == BinaryExpressionType.Divide;
 				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
 				case QuerySpecification q: return q.TopRowFilter != null || q.OffsetClause != null;
@@ -153,7 +160,7 @@ namespace SqlServerStandIn
 					if (t.StartsWith("[")) return Quote(t.Substring(1, t.Length - 2).Replace("]]", "]"));
 					return t;
 				case TSqlTokenType.Identifier:
-					if (t.StartsWith("#")) return Quote(t);
+					if (t.StartsWith("#") || SqliteOnlyKeywords.Contains(t)) return Quote(t);
 					return t;
 				case TSqlTokenType.UnicodeStringLiteral:
 					return t.Substring(1);
@@ -254,10 +261,22 @@ namespace SqlServerStandIn
 
 		string Insert(InsertSpecification ins)
 		{
+			if (ins.InsertOption != InsertOption.Into)
+			{
+				// INSERT t ... becomes INSERT INTO t ...
+				int target = ins.Target.FirstTokenIndex;
+				return "INSERT INTO " + (ins.OutputClause == null ? RenderRange(target, ins.LastTokenIndex)
+					: RenderRange(target, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex) + Returning(ins.OutputClause));
+			}
 			if (ins.OutputClause == null) return RenderRange(ins.FirstTokenIndex, ins.LastTokenIndex);
 			// OUTPUT INSERTED.x becomes RETURNING x
 			string text = RenderRange(ins.FirstTokenIndex, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex);
-			var cols = ins.OutputClause.SelectColumns.Select(c =>
+			return text + Returning(ins.OutputClause);
+		}
+
+		string Returning(OutputClause output)
+		{
+			var cols = output.SelectColumns.Select(c =>
 			{
 				var se = c as SelectScalarExpression;
 				var cr = se?.Expression as ColumnReferenceExpression;
@@ -269,7 +288,7 @@ namespace SqlServerStandIn
 				if (c is SelectStarExpression) return "*";
 				return Sub(c);
 			});
-			return text + " RETURNING " + string.Join(", ", cols);
+			return " RETURNING " + string.Join(", ", cols);
 		}
 
 		/// <summary>The table an UPDATE or DELETE names, and how its FROM clause refers to it (alias or name).</summary>
@@ -322,7 +341,7 @@ namespace SqlServerStandIn
 		string Delete(DeleteSpecification d)
 		{
 			var target = Target(d.Target, d.FromClause);
-			return "DELETE FROM " + Quote(target[0]) + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause);
+			return "DELETE FROM " + (target[0] != null ? Quote(target[0]) : Sub(d.Target)) + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause);
 		}
 
 		string Query(QuerySpecification q)
