@@ -65,6 +65,7 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount > 0) RollbackTransaction();
 			_noCount = false;
+			_fmtOnly = false;
 			_prepared.Clear();
 			if (_conn != null)
 			{
@@ -198,6 +199,7 @@ namespace SqlServerStandIn
 			if (columns.Count > 0 && send)
 			{
 				_out.ColMetadata(columns);
+				if (_fmtOnly) rows.Clear();
 				foreach (var row in rows) _out.Row(columns, row);
 				_rowCount = rows.Count;
 				Done(f, TdsWriter.DoneCount, 0xC1, rows.Count);
@@ -214,8 +216,8 @@ namespace SqlServerStandIn
 			try
 			{
 				string t = r.GetDataTypeName(i);
-				// Upper-case names are SQLite's guesses from the value; declared types are kept in lower case.
-				if (string.IsNullOrEmpty(t) || t == t.ToUpperInvariant()) return null;
+				// These are also what SQLite guesses from a value when a column has no declared type.
+				if (string.IsNullOrEmpty(t) || t == "INTEGER" || t == "REAL" || t == "TEXT" || t == "BLOB") return null;
 				return t;
 			}
 			catch (Exception) { return null; }

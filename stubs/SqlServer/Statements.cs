@@ -114,6 +114,7 @@ namespace SqlServerStandIn
 				case UseStatement u: UseDatabase(u.DatabaseName.Value, false); return;
 				case PredicateSetStatement ps:
 					if ((ps.Options & SetOptions.NoCount) != 0) _noCount = ps.IsOn;
+					if ((ps.Options & SetOptions.FmtOnly) != 0) _fmtOnly = ps.IsOn;
 					return;
 				case SetCommandStatement _:
 				case SetIdentityInsertStatement _:
@@ -224,6 +225,10 @@ namespace SqlServerStandIn
 					}
 					return;
 				case SelectStatement sel: Select(sel, f); return;
+				case InsertBulkStatement ib:
+					_bulkTable = ib.To.BaseIdentifier.Value;
+					_bulkColumns = ib.ColumnDefinitions.Select(c => c.Column.ColumnIdentifier.Value).ToList();
+					return;
 				case DeclareCursorStatement dc: _cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select }; return;
 				case OpenCursorStatement oc:
 					{
@@ -315,6 +320,83 @@ namespace SqlServerStandIn
 			}
 			finally { _currentFrame = saved; }
 			return null;
+		}
+
+		bool _fmtOnly;
+		string _bulkTable;
+		List<string> _bulkColumns;
+
+		/// <summary>What SqlBulkCopy reads before an insert bulk: each column with its collation.</summary>
+		void TableCollations(string table, Frame f)
+		{
+			string name = table.Split('.').Last().Trim('[', ']');
+			var rows = Query("SELECT cid + 1, name, type FROM pragma_table_info(@n)", FrameWith("@n", name));
+			var columns = new List<ColumnInfo>
+			{
+				new ColumnInfo { Name = "colid", Type = SqlType.Int },
+				new ColumnInfo { Name = "name", Type = new SqlType("nvarchar", 128) },
+				new ColumnInfo { Name = "tds_collation_100", Type = new SqlType("varbinary", 5) },
+				new ColumnInfo { Name = "collation_name", Type = new SqlType("nvarchar", 128) },
+			};
+			_out.ColMetadata(columns);
+			foreach (var r in rows)
+			{
+				var t = SqlType.Parse(r[2] as string);
+				bool text = t != null && t.IsString;
+				_out.Row(columns, new[] { r[0], r[1], text ? (object)new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 } : null, text ? "SQL_Latin1_General_CP1_CI_AS" : null });
+			}
+			Done(f, TdsWriter.DoneCount, 0xC1, rows.Count);
+		}
+
+		/// <summary>The rows of an insert bulk (a BULK LOAD message: COLMETADATA, ROW tokens, DONE).</summary>
+		public void BulkLoad(byte[] m)
+		{
+			_errorCount = 0;
+			long count = 0;
+			try
+			{
+				if (_bulkTable == null) throw new TsqlException(4804, "No insert bulk statement came before the bulk data.");
+				var r = new TdsReader(m, 0);
+				if (r.Byte() != TdsWriter.TokenColMetadata) throw new TsqlException(4804, "The bulk data has no column description.");
+				int n = r.UShort();
+				var types = new SqlType[n];
+				var names = new string[n];
+				for (int i = 0; i < n; i++)
+				{
+					r.Int(); r.UShort();
+					types[i] = r.TypeInfo();
+					if (types[i].WireCode == 0x22 || types[i].WireCode == 0x23 || types[i].WireCode == 0x63)
+					{
+						int parts = r.Byte();
+						for (int p = 0; p < parts; p++) r.Chars(r.UShort());
+					}
+					names[i] = r.BVarChar();
+				}
+				var f = new Frame();
+				string sql = "INSERT INTO " + Translator.Quote(_bulkTable) + " (" + string.Join(", ", names.Select(Translator.Quote)) + ") VALUES ("
+					+ string.Join(", ", Enumerable.Range(0, n).Select(i => "@p" + i)) + ")";
+				bool ownTransaction = _tranCount == 0;
+				if (ownTransaction) Exec("BEGIN IMMEDIATE", null);
+				try
+				{
+					while (r.Position < m.Length && m[r.Position] == TdsWriter.TokenRow)
+					{
+						r.Byte();
+						for (int i = 0; i < n; i++) f.Vars["@p" + i] = new Variable { Type = types[i], Value = r.Value(types[i]) };
+						Exec(sql, f);
+						count++;
+					}
+					if (ownTransaction) Exec("COMMIT", null);
+				}
+				catch
+				{
+					if (ownTransaction) Exec("ROLLBACK", null);
+					throw;
+				}
+			}
+			catch (Exception e) { SendError(ToTsql(e)); }
+			finally { _bulkTable = null; }
+			_out.Done(TdsWriter.TokenDone, (ushort)(TdsWriter.DoneCount | (_errorCount > 0 ? TdsWriter.DoneError : 0)), 0, count);
 		}
 
 		readonly HashSet<string> Savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -485,7 +567,6 @@ namespace SqlServerStandIn
 							return null;
 					}
 					return null;
-				case ColumnReferenceExpression _: return ProbeColumn(e, q, f);
 				case ScalarSubquery sq:
 					var inner = sq.QueryExpression as QuerySpecification;
 					if (inner != null && inner.SelectElements.Count == 1 && inner.SelectElements[0] is SelectScalarExpression ise)
@@ -690,6 +771,11 @@ namespace SqlServerStandIn
 					var target = outputs.FirstOrDefault(x => x.Item2 == o.Item2);
 					if (target != null) target.Item3.Value = target.Item3.Type.Coerce(o.Item3.Value);
 				}
+				return;
+			}
+			if (lower == "sp_tablecollations_100" || lower == "sp_tablecollations_90")
+			{
+				TableCollations(Convert.ToString(args[0].Value), f);
 				return;
 			}
 			if (lower == "sp_rename" || lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;

@@ -10,7 +10,7 @@ namespace SqlServerStandIn
 {
 	public sealed class TdsSession
 	{
-		const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
+		const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketBulkLoad = 7, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
 
 		readonly TcpClient _client;
 		readonly Stream _stream;
@@ -43,6 +43,7 @@ namespace SqlServerStandIn
 						case PacketSqlBatch: Batch(message); break;
 						case PacketRpc: Rpc(message); break;
 						case PacketTransaction: Transaction(message); break;
+						case PacketBulkLoad: _session.BulkLoad(message); _out.Flush(PacketReply); break;
 						case PacketAttention:
 							_out.Done(TdsWriter.TokenDone, TdsWriter.DoneAttn, 0, 0);
 							_out.Flush(PacketReply);
