@@ -570,7 +570,7 @@ namespace SqlServerStandIn
 				case ScalarSubquery sq:
 					var inner = sq.QueryExpression as QuerySpecification;
 					if (inner != null && inner.SelectElements.Count == 1 && inner.SelectElements[0] is SelectScalarExpression ise)
-						return Hint(ise.Expression, inner, f);
+						return Hint(ise.Expression, inner, f) ?? ProbeColumn(ise.Expression, inner, f);
 					return null;
 			}
 			return null;
