@@ -103,10 +103,23 @@ namespace SqlServerStandIn
 			return i < 0 ? null : (object)(long)(i + 1);
 		}
 
+		readonly Dictionary<string, int> _generations = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+
+		/// <summary>Counts the drops of a database file, so that sessions still on a dropped file open the new one.</summary>
+		public int Generation(string path)
+		{
+			lock (_generations)
+			{
+				int g;
+				return _generations.TryGetValue(path, out g) ? g : 0;
+			}
+		}
+
 		public void Drop(string name)
 		{
 			SqliteConnection.ClearAllPools();
 			string path = PathFor(name);
+			lock (_generations) _generations[path] = Generation(path) + 1;
 			foreach (var p in new[] { path, path + "-wal", path + "-shm" })
 				if (File.Exists(p)) File.Delete(p);
 		}

@@ -36,6 +36,18 @@ namespace SqlServerStandIn
 		SqliteConnection _conn;
 		public string DatabaseName;
 		int _tranCount;
+		string _path;
+		int _generation;
+
+		/// <summary>Reopens the database file when it was dropped (and perhaps created anew) since this session opened it.</summary>
+		void CheckDropped()
+		{
+			if (_conn == null || _tranCount > 0 || _server.Generation(_path) == _generation) return;
+			_conn.Dispose();
+			_conn = _server.Open(_path, this);
+			_generation = _server.Generation(_path);
+			_registeredFunctions.Clear();
+		}
 		long _tranId;
 		long? _identity;
 		long _rowCount;
@@ -84,6 +96,9 @@ namespace SqlServerStandIn
 			var conn = _server.Open(path, this);
 			_conn?.Dispose();
 			_conn = conn;
+			_path = path;
+			_generation = _server.Generation(path);
+			_registeredFunctions.Clear();
 			string old = DatabaseName;
 			DatabaseName = _server.NameFor(path, name);
 			if (!fromLogin) _out.EnvChange(1, DatabaseName, old ?? "master");
@@ -272,6 +287,7 @@ namespace SqlServerStandIn
 			try
 			{
 				if (_conn == null) UseDatabase("master", true);
+				CheckDropped();
 				var script = Parse(text);
 				foreach (var batch in script.Batches)
 				{
@@ -296,6 +312,7 @@ namespace SqlServerStandIn
 			ushort status = 0;
 			try
 			{
+				CheckDropped();
 				switch (proc.ToLowerInvariant())
 				{
 					case "sp_executesql":

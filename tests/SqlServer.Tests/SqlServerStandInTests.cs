@@ -176,5 +176,36 @@ namespace SqlServer.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void BulkCopyKeepsIdentityValuesBetweenDatabases()
+		{
+			using (var source = Open("Factory"))
+			using (var target = Open("Local"))
+			{
+				const string table = "CREATE TABLE ipart (ipart_id int IDENTITY(1,1) PRIMARY KEY, ipart_name nvarchar(100) NULL, ipart_life float NULL, ipart_added datetime NULL)";
+				Exec(source, table);
+				Exec(target, table);
+				Exec(source, "INSERT INTO ipart (ipart_name, ipart_life, ipart_added) VALUES (N'wheel', 120.5, '2024-01-02 03:04:05'), (N'axle', NULL, NULL); DELETE FROM ipart WHERE ipart_name = N'wheel'; INSERT INTO ipart (ipart_name) VALUES (N'hub')");
+				using (var bulk = new SqlBulkCopy(target, SqlBulkCopyOptions.KeepIdentity, null))
+				using (var reader = new SqlCommand("SELECT * FROM [ipart]", source).ExecuteReader())
+				{
+					bulk.DestinationTableName = "[ipart]";
+					foreach (var column in new[] { "ipart_id", "ipart_name", "ipart_life", "ipart_added" })
+						bulk.ColumnMappings.Add("[" + column + "]", "[" + column + "]");
+					bulk.WriteToServer(reader);
+				}
+				using (var cmd = new SqlCommand("SELECT ipart_id, ipart_name FROM ipart ORDER BY ipart_id", target))
+				using (var r = cmd.ExecuteReader())
+				{
+					Assert.True(r.Read());
+					Assert.Equal(2, r.GetInt32(0));
+					Assert.Equal("axle", r.GetString(1));
+					Assert.True(r.Read());
+					Assert.Equal(3, r.GetInt32(0));
+					Assert.False(r.Read());
+				}
+			}
+		}
 	}
 }
