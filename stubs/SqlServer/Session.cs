@@ -282,6 +282,7 @@ namespace SqlServerStandIn
 		public void RunBatch(string text)
 		{
 			_errorCount = 0;
+			_tryDepth = 0;
 			var frame = new Frame();
 			ushort status = 0;
 			try
@@ -306,6 +307,7 @@ namespace SqlServerStandIn
 		public void RunRpc(string name, List<RpcParameter> args)
 		{
 			_errorCount = 0;
+			_tryDepth = 0;
 			string proc = name.Split('.').Last().Trim('[', ']');
 			int returnValue = 0;
 			var outputs = new List<Tuple<int, RpcParameter, Variable>>();

@@ -20,7 +20,7 @@ namespace SqlServerStandIn
 				{
 					Execute(st, f);
 				}
-				catch (RaisedError e)
+				catch (RaisedError e) when (_tryDepth == 0)
 				{
 					SendError(e.Error, f.ProcName);
 				}
@@ -83,21 +83,24 @@ namespace SqlServerStandIn
 					throw new TsqlException(Convert.ToInt32(Evaluate(th.ErrorNumber, f)), Convert.ToString(Evaluate(th.Message, f)), 16, (byte)Convert.ToInt32(Evaluate(th.State, f)));
 				case TryCatchStatement tc:
 					{
-						int errors = _errorCount;
+						_tryDepth++;
+						bool failed = false;
 						try
 						{
-							foreach (var s in tc.TryStatements.Statements)
-							{
-								Execute(s, f);
-								if (_errorCount > errors) throw new TsqlException(_lastError.Number, _lastError.Message);
-							}
+							foreach (var s in tc.TryStatements.Statements) Execute(s, f);
 						}
 						catch (Exception e) when (!(e is ReturnSignal) && !(e is BreakSignal) && !(e is ContinueSignal))
 						{
+							failed = true;
+							_tryDepth--;
 							var saved = _catchError;
 							_catchError = e is RaisedError r ? r.Error : ToTsql(e);
 							try { RunStatements(tc.CatchStatements.Statements, f); }
 							finally { _catchError = saved; }
+						}
+						finally
+						{
+							if (!failed) _tryDepth--;
 						}
 						return;
 					}
@@ -323,6 +326,7 @@ namespace SqlServerStandIn
 		}
 
 		bool _fmtOnly;
+		int _tryDepth;
 		string _bulkTable;
 		List<string> _bulkColumns;
 
