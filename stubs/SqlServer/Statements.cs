@@ -135,7 +135,14 @@ namespace SqlServerStandIn
 				case DenyStatement _:
 				case RevokeStatement _:
 				case CreateStatisticsStatement _:
-				case AlterTableAlterColumnStatement _:
+					return;
+				case AlterTableAlterColumnStatement ac:
+					if (ac.DataType != null)
+					{
+						var type = Translator.Type(ac.DataType);
+						EditColumn(ac.SchemaObjectName.BaseIdentifier.Value, ac.ColumnIdentifier.Value, def => type.ToSqliteDecl() + (type.IsString || type.Name == "uniqueidentifier" ? " COLLATE NOCASE" : "") +
+							System.Text.RegularExpressions.Regex.Match(def, " DEFAULT .*$").Value);
+					}
 					return;
 				case CreateDatabaseStatement cd:
 					if (_server.DatabaseId(cd.DatabaseName.Value) != null) throw new TsqlException(1801, "Database '" + cd.DatabaseName.Value + "' already exists. Choose a different database name.");
@@ -175,6 +182,11 @@ namespace SqlServerStandIn
 						string table = Translator.Quote(at.SchemaObjectName.BaseIdentifier.Value);
 						foreach (var c in at.Definition.ColumnDefinitions)
 							Exec("ALTER TABLE " + table + " ADD COLUMN " + ColumnSql(c, false, new List<string>()), f);
+						foreach (var d in at.Definition.TableConstraints.OfType<DefaultConstraintDefinition>().Where(d => d.Column != null))
+						{
+							string value = "DEFAULT (" + new Translator(this).Translate(d.Expression) + ")";
+							EditColumn(at.SchemaObjectName.BaseIdentifier.Value, d.Column.Value, def => System.Text.RegularExpressions.Regex.Replace(def, " DEFAULT .*$", "") + " " + value);
+						}
 						return;
 					}
 				case AlterTableDropTableElementStatement ad:
@@ -323,6 +335,54 @@ namespace SqlServerStandIn
 			}
 			finally { _currentFrame = saved; }
 			return null;
+		}
+
+		/// <summary>Changes one column's definition in the table's stored CREATE TABLE text (SQLite cannot alter a column).</summary>
+		void EditColumn(string table, string column, Func<string, string> edit)
+		{
+			if (_tranCount > 0) throw new TsqlException(50000, "The stand-in cannot alter a column inside a transaction.");
+			var sql = Scalar("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @n", FrameWith("@n", table)) as string;
+			if (sql == null) throw new TsqlException(4902, "Cannot find the object \"" + table + "\".");
+			int open = sql.IndexOf('(');
+			var parts = SplitTopLevel(sql.Substring(open + 1, sql.LastIndexOf(')') - open - 1));
+			string quoted = Translator.Quote(column);
+			int i = parts.FindIndex(p => p.TrimStart().StartsWith(quoted + " ", StringComparison.OrdinalIgnoreCase));
+			if (i < 0) throw new TsqlException(4924, "ALTER TABLE ALTER COLUMN failed because column '" + column + "' does not exist in table '" + table + "'.");
+			string def = parts[i].Trim().Substring(quoted.Length + 1);
+			if (def.StartsWith("integer PRIMARY KEY", StringComparison.OrdinalIgnoreCase)) return;
+			parts[i] = quoted + " " + edit(def);
+			string newSql = sql.Substring(0, open + 1) + string.Join(", ", parts.Select(p => p.Trim())) + ")";
+			long version = Convert.ToInt64(Scalar("PRAGMA schema_version", null));
+			Exec("PRAGMA writable_schema = ON", null);
+			try
+			{
+				var f = FrameWith("@n", table);
+				f.Vars["@s"] = new Variable { Value = newSql };
+				Exec("UPDATE sqlite_master SET sql = @s WHERE type = 'table' AND name = @n", f);
+				Exec("PRAGMA schema_version = " + (version + 1), null);
+			}
+			finally { Exec("PRAGMA writable_schema = OFF", null); }
+			var conn = _server.Open(_path, this);
+			_conn.Dispose();
+			_conn = conn;
+			_registeredFunctions.Clear();
+		}
+
+		static List<string> SplitTopLevel(string s)
+		{
+			var parts = new List<string>();
+			int depth = 0, start = 0;
+			bool quote = false;
+			for (int i = 0; i < s.Length; i++)
+			{
+				char c = s[i];
+				if (c == '\'' || c == '"') quote = !quote;
+				else if (!quote && c == '(') depth++;
+				else if (!quote && c == ')') depth--;
+				else if (!quote && depth == 0 && c == ',') { parts.Add(s.Substring(start, i - start)); start = i + 1; }
+			}
+			parts.Add(s.Substring(start));
+			return parts;
 		}
 
 		bool _fmtOnly;
@@ -782,7 +842,25 @@ namespace SqlServerStandIn
 				TableCollations(Convert.ToString(args[0].Value), f);
 				return;
 			}
-			if (lower == "sp_rename" || lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;
+			if (lower == "sp_rename")
+			{
+				string from = Convert.ToString(args[0].Value), to = Convert.ToString(args[1].Value);
+				string kind = args.Count > 2 ? Convert.ToString(args[2].Value) : "";
+				var names = from.Split('.').Select(x => x.Trim('[', ']')).ToArray();
+				if (kind.Equals("COLUMN", StringComparison.OrdinalIgnoreCase))
+					Exec("ALTER TABLE " + Translator.Quote(names[names.Length - 2]) + " RENAME COLUMN " + Translator.Quote(names[names.Length - 1]) + " TO " + Translator.Quote(to), f);
+				else
+				{
+					string old = names[names.Length - 1];
+					if (Scalar("SELECT type FROM __objects WHERE name = @n", FrameWith("@n", old)) as string == "U")
+						Exec("ALTER TABLE " + Translator.Quote(old) + " RENAME TO " + Translator.Quote(to), f);
+					var rf = FrameWith("@n", old);
+					rf.Vars["@t"] = new Variable { Value = to };
+					Exec("UPDATE __objects SET name = @t WHERE name = @n", rf);
+				}
+				return;
+			}
+			if (lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;
 			var results = new List<Tuple<int, RpcParameter, Variable>>();
 			int ret = CallProcedure(name, args, results);
 			foreach (var r in results)
