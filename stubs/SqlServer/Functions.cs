@@ -281,6 +281,7 @@ namespace SqlServerStandIn
 					case "machinename": case "servername": return Environment.MachineName;
 					case "collation": return "SQL_Latin1_General_CP1_CI_AS";
 					case "isintegratedsecurityonly": return 0L;
+					case "instancedefaultdatapath": case "instancedefaultlogpath": return session.DataFolder + System.IO.Path.DirectorySeparatorChar;
 				}
 				return null;
 			});

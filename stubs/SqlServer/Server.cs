@@ -47,6 +47,8 @@ namespace SqlServerStandIn
 			return 0;
 		}
 
+		public string DataFolder { get { return _folder; } }
+
 		public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
 
 		/// <summary>Starts listening on 127.0.0.1 (port 0 picks a free one) and serves each client on its own thread.</summary>

@@ -435,6 +435,8 @@ namespace SqlServerStandIn
 		readonly HashSet<string> _registeredFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>Whether a user function of that name exists; it is registered in SQLite as u_name on first use.</summary>
+		public string DataFolder { get { return _server.DataFolder; } }
+
 		public bool HasFunction(string name)
 		{
 			if (_registeredFunctions.Contains(name)) return true;
