@@ -113,7 +113,7 @@ namespace SqlServerStandIn
 			if (_tranCount == 0)
 			{
 				Exec("BEGIN IMMEDIATE", null);
-				_tranId = Interlocked.Next();
+				_tranId = TransactionIds.Next();
 				_out.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
 			}
 			_tranCount++;
@@ -257,7 +257,6 @@ namespace SqlServerStandIn
 			if (e is SqliteException s)
 			{
 				string m = s.Message;
-				int i = m.IndexOf("'", StringComparison.Ordinal);
 				var missing = System.Text.RegularExpressions.Regex.Match(m, "no such (table|column): ([^']*)");
 				if (missing.Success && missing.Groups[1].Value == "table")
 					return new TsqlException(208, "Invalid object name '" + missing.Groups[2].Value.Trim() + "'.");
@@ -271,11 +270,8 @@ namespace SqlServerStandIn
 				var inner = System.Text.RegularExpressions.Regex.Match(m, "^SQLite Error \\d+: '(.*)'\\.?$", System.Text.RegularExpressions.RegexOptions.Singleline);
 				return new TsqlException(50000, inner.Success ? inner.Groups[1].Value : m);
 			}
-			if (e is TargetInvocationWrapper w) return ToTsql(w.InnerException);
 			return new TsqlException(50000, e.GetType().Name + ": " + e.Message);
 		}
-
-		sealed class TargetInvocationWrapper : Exception { }
 
 		// ---- entry points ----
 
@@ -457,12 +453,11 @@ namespace SqlServerStandIn
 			return _server.DatabaseId(name.Trim('[', ']'));
 		}
 
-		public string ErrorMessage { get { return _catchError?.Message; } }
 		public TsqlException CatchError { get { return _catchError; } }
 		TsqlException _catchError;
 	}
 
-	static class Interlocked
+	static class TransactionIds
 	{
 		static long _next;
 		public static long Next() { return System.Threading.Interlocked.Increment(ref _next); }

@@ -54,7 +54,11 @@ namespace SqlServerStandIn
 			_special.Clear();
 			_compoundMembers.Clear();
 			f.Accept(new Collector(this));
-			return RenderRange(f.FirstTokenIndex, f.LastTokenIndex).Trim().TrimEnd(';');
+			// ScriptDom starts a leading EXISTS predicate at its parenthesis, after the EXISTS keyword
+			int start = f.FirstTokenIndex, before = start - 1;
+			while (before >= 0 && _tokens[before].TokenType == TSqlTokenType.WhiteSpace) before--;
+			string prefix = before >= 0 && _tokens[before].TokenType == TSqlTokenType.Exists ? "EXISTS " : "";
+			return prefix + RenderRange(start, f.LastTokenIndex).Trim().TrimEnd(';');
 		}
 
 		/// <summary>Translates a fragment of an already prepared tree (the same token stream).</summary>
