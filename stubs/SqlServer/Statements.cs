@@ -896,11 +896,13 @@ namespace SqlServerStandIn
 			}
 			var extra = args.FirstOrDefault(a => !used.Contains(a));
 			if (extra != null) throw new TsqlException(8144, "Procedure or function " + name + " has too many arguments specified.");
+			var caller = _currentFrame;
 			try
 			{
 				RunStatements(body.StatementList?.Statements ?? (IEnumerable<TSqlStatement>)new TSqlStatement[0], frame);
 			}
 			catch (ReturnSignal r) { return r.Value; }
+			finally { _currentFrame = caller; }
 			return 0;
 		}
 
