@@ -51,6 +51,8 @@ namespace SqlServerStandIn
 			}
 			name = name.Trim().Trim('[', ']').ToLowerInvariant();
 			if (name == "integer") name = "int";
+			if (name == "real4") name = "real";
+			if (name == "textlong") name = "text";
 			var t = new SqlType(name);
 			if (args != null)
 			{
@@ -85,6 +87,9 @@ namespace SqlServerStandIn
 		/// so that SQLite's declared-type lookup returns it whole and its affinity rules still hold.</summary>
 		public string ToSqliteDecl()
 		{
+			// SQLite's reader reports "real" and "text" as it reports values of no declared type, so they get other names
+			if (Name == "real") return "real4";
+			if (Name == "text") return "textlong";
 			return ToString().Replace("(", "_").Replace(",", "_").Replace(")", "");
 		}
 
