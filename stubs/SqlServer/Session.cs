@@ -125,6 +125,7 @@ namespace SqlServerStandIn
 			_tranCount--;
 			if (_tranCount == 0)
 			{
+				Savepoints.Clear();
 				Exec("COMMIT", null);
 				_out.EnvChangeBytes(9, new byte[0], TranDescriptor());
 			}
@@ -134,6 +135,7 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount == 0) throw new TsqlException(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 			_tranCount = 0;
+			Savepoints.Clear();
 			Exec("ROLLBACK", null);
 			_out.EnvChangeBytes(10, new byte[0], TranDescriptor());
 		}

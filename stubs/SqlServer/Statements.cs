@@ -107,12 +107,11 @@ namespace SqlServerStandIn
 				case BeginTransactionStatement _: BeginTransaction(); return;
 				case CommitTransactionStatement _: CommitTransaction(); return;
 				case RollbackTransactionStatement rb:
-					if (rb.Name != null && _tranCount > 0 && Savepoints.Contains(rb.Name.Value ?? "")) { Exec("ROLLBACK TO " + Translator.Quote(rb.Name.Value), null); return; }
+					if (rb.Name != null && Savepoints.Contains(rb.Name.Value ?? "")) { RollbackToSavepoint(rb.Name.Value); return; }
 					RollbackTransaction();
 					return;
 				case SaveTransactionStatement sv:
-					Savepoints.Add(sv.Name.Value);
-					Exec("SAVEPOINT " + Translator.Quote(sv.Name.Value), null);
+					Savepoint(sv.Name.Value);
 					return;
 				case UseStatement u: UseDatabase(u.DatabaseName.Value, false); return;
 				case PredicateSetStatement ps:
@@ -461,6 +460,19 @@ namespace SqlServerStandIn
 			catch (Exception e) { SendError(ToTsql(e)); }
 			finally { _bulkTable = null; }
 			_out.Done(TdsWriter.TokenDone, (ushort)(TdsWriter.DoneCount | (_errorCount > 0 ? TdsWriter.DoneError : 0)), 0, count);
+		}
+
+		public void Savepoint(string name)
+		{
+			if (_tranCount == 0) throw new TsqlException(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
+			Savepoints.Add(name);
+			Exec("SAVEPOINT " + Translator.Quote(name), null);
+		}
+
+		public void RollbackToSavepoint(string name)
+		{
+			if (_tranCount == 0 || !Savepoints.Contains(name)) throw new TsqlException(6401, "Cannot roll back " + name + ". No transaction or savepoint of that name was found.");
+			Exec("ROLLBACK TO " + Translator.Quote(name), null);
 		}
 
 		readonly HashSet<string> Savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);

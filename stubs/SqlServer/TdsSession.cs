@@ -179,8 +179,14 @@ namespace SqlServerStandIn
 				{
 					case 5: _session.BeginTransaction(); break;          // TM_BEGIN_XACT
 					case 7: _session.CommitTransaction(); break;         // TM_COMMIT_XACT
-					case 8: _session.RollbackTransaction(); break;       // TM_ROLLBACK_XACT
-					case 9: break;                                       // TM_SAVE_XACT
+					case 8:                                              // TM_ROLLBACK_XACT, to a savepoint when named
+						{
+							string name = r.Chars(r.Byte() / 2);
+							if (name.Length > 0) _session.RollbackToSavepoint(name);
+							else _session.RollbackTransaction();
+							break;
+						}
+					case 9: _session.Savepoint(r.Chars(r.Byte() / 2)); break;     // TM_SAVE_XACT (names are counted in bytes here)
 					default: throw new TsqlException(0, "Transaction request " + request + " is not supported.");
 				}
 			}
