@@ -151,7 +151,7 @@ namespace SqlServerStandIn
 			Int(0);
 			UShort(0x0009);   // nullable, updateable
 			TypeInfo(type);
-			Value(type, value);
+			SafeValue(type, value);
 		}
 
 		public void ColMetadata(IList<ColumnInfo> columns)
@@ -170,7 +170,16 @@ namespace SqlServerStandIn
 		public void Row(IList<ColumnInfo> columns, object[] values)
 		{
 			Byte(TokenRow);
-			for (int i = 0; i < columns.Count; i++) Value(columns[i].Type, values[i]);
+			for (int i = 0; i < columns.Count; i++) SafeValue(columns[i].Type, values[i]);
+		}
+
+		/// <summary>A value that does not fit its type goes as NULL rather than breaking the stream.</summary>
+		void SafeValue(SqlType type, object value)
+		{
+			var one = new TdsWriter(null);
+			try { one.Value(type, value); }
+			catch (Exception) { one = new TdsWriter(null); one.Value(type, null); }
+			Bytes(one._buf.ToArray());
 		}
 
 		/// <summary>The wire form of a declared type; char types go as nvarchar, binary ones as varbinary.</summary>
@@ -180,7 +189,12 @@ namespace SqlServerStandIn
 			if (t.IsBinary) return t.Length < 0 || t.Length > 8000 || t.Name == "image" ? SqlType.VarBinaryMax : new SqlType("varbinary", 8000);
 			if (t.IsDate) return SqlType.DateTime;
 			if (t.Name == "money" || t.Name == "smallmoney") return new SqlType("decimal", 0, t.Precision, t.Scale);
-			return t;
+			switch (t.Name)
+			{
+				case "int": case "bigint": case "smallint": case "tinyint": case "bit": case "float": case "real": case "decimal": case "numeric": case "uniqueidentifier":
+					return t;
+			}
+			return SqlType.NVarCharMax;
 		}
 
 		void TypeInfo(SqlType t)
