@@ -418,7 +418,7 @@ namespace SqlServerStandIn
 				case "@@IDENTITY": return _identity;
 				case "@@ROWCOUNT": return _rowCount;
 				case "@@TRANCOUNT": return (long)_tranCount;
-				case "@@ERROR": return _lastError == null ? 0L : (long)_lastError.Number;
+				case "@@ERROR": return (long)_errorOfLastStatement;
 				case "@@VERSION": return "Microsoft SQL Server 2016 (SP1) - 13.0.4001.0 (X64) (SqlServerStandIn over SQLite)";
 				case "@@SERVERNAME": return Environment.MachineName;
 				case "@@SPID": return 51L;

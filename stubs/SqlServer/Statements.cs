@@ -23,6 +23,7 @@ namespace SqlServerStandIn
 				catch (RaisedError e) when (_tryDepth == 0)
 				{
 					SendError(e.Error, f.ProcName);
+					_statementError = e.Error.Number;
 				}
 			}
 		}
@@ -36,6 +37,11 @@ namespace SqlServerStandIn
 		void Execute(TSqlStatement st, Frame f)
 		{
 			_currentFrame = f;
+			if (!(st is BeginEndBlockStatement))
+			{
+				_errorOfLastStatement = _statementError;
+				_statementError = 0;
+			}
 			switch (st)
 			{
 				case BeginEndBlockStatement b: RunStatements(b.StatementList.Statements, f); return;
@@ -385,6 +391,7 @@ namespace SqlServerStandIn
 		}
 
 		bool _fmtOnly;
+		int _statementError, _errorOfLastStatement;
 		int _tryDepth;
 		string _bulkTable;
 		List<string> _bulkColumns;
