@@ -197,7 +197,7 @@ namespace SqlServerStandIn
 				SystemViews.Add(view);
 				return Quote(view);
 			}
-			if (schema == null && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
+			if ((schema == null || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase)) && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
 			{
 				string view = "sys_" + name.Substring(3).ToLowerInvariant();
 				SystemViews.Add(view);
