@@ -36,6 +36,18 @@ namespace SqlServerStandIn
 		SqliteConnection _conn;
 		public string DatabaseName;
 		int _tranCount;
+		string _path;
+		int _generation;
+
+		/// <summary>Reopens the database file when it was dropped (and perhaps created anew) since this session opened it.</summary>
+		void CheckDropped()
+		{
+			if (_conn == null || _tranCount > 0 || _server.Generation(_path) == _generation) return;
+			_conn.Dispose();
+			_conn = _server.Open(_path, this);
+			_generation = _server.Generation(_path);
+			_registeredFunctions.Clear();
+		}
 		long _tranId;
 		long? _identity;
 		long _rowCount;
@@ -65,6 +77,7 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount > 0) RollbackTransaction();
 			_noCount = false;
+			_fmtOnly = false;
 			_prepared.Clear();
 			if (_conn != null)
 			{
@@ -83,6 +96,9 @@ namespace SqlServerStandIn
 			var conn = _server.Open(path, this);
 			_conn?.Dispose();
 			_conn = conn;
+			_path = path;
+			_generation = _server.Generation(path);
+			_registeredFunctions.Clear();
 			string old = DatabaseName;
 			DatabaseName = _server.NameFor(path, name);
 			if (!fromLogin) _out.EnvChange(1, DatabaseName, old ?? "master");
@@ -97,7 +113,7 @@ namespace SqlServerStandIn
 			if (_tranCount == 0)
 			{
 				Exec("BEGIN IMMEDIATE", null);
-				_tranId = Interlocked.Next();
+				_tranId = TransactionIds.Next();
 				_out.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
 			}
 			_tranCount++;
@@ -109,6 +125,7 @@ namespace SqlServerStandIn
 			_tranCount--;
 			if (_tranCount == 0)
 			{
+				Savepoints.Clear();
 				Exec("COMMIT", null);
 				_out.EnvChangeBytes(9, new byte[0], TranDescriptor());
 			}
@@ -118,6 +135,7 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount == 0) throw new TsqlException(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 			_tranCount = 0;
+			Savepoints.Clear();
 			Exec("ROLLBACK", null);
 			_out.EnvChangeBytes(10, new byte[0], TranDescriptor());
 		}
@@ -198,6 +216,7 @@ namespace SqlServerStandIn
 			if (columns.Count > 0 && send)
 			{
 				_out.ColMetadata(columns);
+				if (_fmtOnly) rows.Clear();
 				foreach (var row in rows) _out.Row(columns, row);
 				_rowCount = rows.Count;
 				Done(f, TdsWriter.DoneCount, 0xC1, rows.Count);
@@ -214,8 +233,8 @@ namespace SqlServerStandIn
 			try
 			{
 				string t = r.GetDataTypeName(i);
-				// Upper-case names are SQLite's guesses from the value; declared types are kept in lower case.
-				if (string.IsNullOrEmpty(t) || t == t.ToUpperInvariant()) return null;
+				// These are also what SQLite guesses from a value when a column has no declared type.
+				if (string.IsNullOrEmpty(t) || t == "INTEGER" || t == "REAL" || t == "TEXT" || t == "BLOB") return null;
 				return t;
 			}
 			catch (Exception) { return null; }
@@ -240,7 +259,6 @@ namespace SqlServerStandIn
 			if (e is SqliteException s)
 			{
 				string m = s.Message;
-				int i = m.IndexOf("'", StringComparison.Ordinal);
 				var missing = System.Text.RegularExpressions.Regex.Match(m, "no such (table|column): ([^']*)");
 				if (missing.Success && missing.Groups[1].Value == "table")
 					return new TsqlException(208, "Invalid object name '" + missing.Groups[2].Value.Trim() + "'.");
@@ -254,22 +272,21 @@ namespace SqlServerStandIn
 				var inner = System.Text.RegularExpressions.Regex.Match(m, "^SQLite Error \\d+: '(.*)'\\.?$", System.Text.RegularExpressions.RegexOptions.Singleline);
 				return new TsqlException(50000, inner.Success ? inner.Groups[1].Value : m);
 			}
-			if (e is TargetInvocationWrapper w) return ToTsql(w.InnerException);
 			return new TsqlException(50000, e.GetType().Name + ": " + e.Message);
 		}
-
-		sealed class TargetInvocationWrapper : Exception { }
 
 		// ---- entry points ----
 
 		public void RunBatch(string text)
 		{
 			_errorCount = 0;
+			_tryDepth = 0;
 			var frame = new Frame();
 			ushort status = 0;
 			try
 			{
 				if (_conn == null) UseDatabase("master", true);
+				CheckDropped();
 				var script = Parse(text);
 				foreach (var batch in script.Batches)
 				{
@@ -288,12 +305,14 @@ namespace SqlServerStandIn
 		public void RunRpc(string name, List<RpcParameter> args)
 		{
 			_errorCount = 0;
+			_tryDepth = 0;
 			string proc = name.Split('.').Last().Trim('[', ']');
 			int returnValue = 0;
 			var outputs = new List<Tuple<int, RpcParameter, Variable>>();
 			ushort status = 0;
 			try
 			{
+				CheckDropped();
 				switch (proc.ToLowerInvariant())
 				{
 					case "sp_executesql":
@@ -399,7 +418,7 @@ namespace SqlServerStandIn
 				case "@@IDENTITY": return _identity;
 				case "@@ROWCOUNT": return _rowCount;
 				case "@@TRANCOUNT": return (long)_tranCount;
-				case "@@ERROR": return _lastError == null ? 0L : (long)_lastError.Number;
+				case "@@ERROR": return (long)_errorOfLastStatement;
 				case "@@VERSION": return "Microsoft SQL Server 2016 (SP1) - 13.0.4001.0 (X64) (SqlServerStandIn over SQLite)";
 				case "@@SERVERNAME": return Environment.MachineName;
 				case "@@SPID": return 51L;
@@ -414,6 +433,8 @@ namespace SqlServerStandIn
 		readonly HashSet<string> _registeredFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>Whether a user function of that name exists; it is registered in SQLite as u_name on first use.</summary>
+		public string DataFolder { get { return _server.DataFolder; } }
+
 		public bool HasFunction(string name)
 		{
 			if (_registeredFunctions.Contains(name)) return true;
@@ -434,12 +455,11 @@ namespace SqlServerStandIn
 			return _server.DatabaseId(name.Trim('[', ']'));
 		}
 
-		public string ErrorMessage { get { return _catchError?.Message; } }
 		public TsqlException CatchError { get { return _catchError; } }
 		TsqlException _catchError;
 	}
 
-	static class Interlocked
+	static class TransactionIds
 	{
 		static long _next;
 		public static long Next() { return System.Threading.Interlocked.Increment(ref _next); }

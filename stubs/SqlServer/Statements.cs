@@ -20,9 +20,10 @@ namespace SqlServerStandIn
 				{
 					Execute(st, f);
 				}
-				catch (RaisedError e)
+				catch (RaisedError e) when (_tryDepth == 0)
 				{
 					SendError(e.Error, f.ProcName);
+					_statementError = e.Error.Number;
 				}
 			}
 		}
@@ -36,6 +37,11 @@ namespace SqlServerStandIn
 		void Execute(TSqlStatement st, Frame f)
 		{
 			_currentFrame = f;
+			if (!(st is BeginEndBlockStatement))
+			{
+				_errorOfLastStatement = _statementError;
+				_statementError = 0;
+			}
 			switch (st)
 			{
 				case BeginEndBlockStatement b: RunStatements(b.StatementList.Statements, f); return;
@@ -83,37 +89,40 @@ namespace SqlServerStandIn
 					throw new TsqlException(Convert.ToInt32(Evaluate(th.ErrorNumber, f)), Convert.ToString(Evaluate(th.Message, f)), 16, (byte)Convert.ToInt32(Evaluate(th.State, f)));
 				case TryCatchStatement tc:
 					{
-						int errors = _errorCount;
+						_tryDepth++;
+						bool failed = false;
 						try
 						{
-							foreach (var s in tc.TryStatements.Statements)
-							{
-								Execute(s, f);
-								if (_errorCount > errors) throw new TsqlException(_lastError.Number, _lastError.Message);
-							}
+							foreach (var s in tc.TryStatements.Statements) Execute(s, f);
 						}
 						catch (Exception e) when (!(e is ReturnSignal) && !(e is BreakSignal) && !(e is ContinueSignal))
 						{
+							failed = true;
+							_tryDepth--;
 							var saved = _catchError;
 							_catchError = e is RaisedError r ? r.Error : ToTsql(e);
 							try { RunStatements(tc.CatchStatements.Statements, f); }
 							finally { _catchError = saved; }
+						}
+						finally
+						{
+							if (!failed) _tryDepth--;
 						}
 						return;
 					}
 				case BeginTransactionStatement _: BeginTransaction(); return;
 				case CommitTransactionStatement _: CommitTransaction(); return;
 				case RollbackTransactionStatement rb:
-					if (rb.Name != null && _tranCount > 0 && Savepoints.Contains(rb.Name.Value ?? "")) { Exec("ROLLBACK TO " + Translator.Quote(rb.Name.Value), null); return; }
+					if (rb.Name != null && Savepoints.Contains(rb.Name.Value ?? "")) { RollbackToSavepoint(rb.Name.Value); return; }
 					RollbackTransaction();
 					return;
 				case SaveTransactionStatement sv:
-					Savepoints.Add(sv.Name.Value);
-					Exec("SAVEPOINT " + Translator.Quote(sv.Name.Value), null);
+					Savepoint(sv.Name.Value);
 					return;
 				case UseStatement u: UseDatabase(u.DatabaseName.Value, false); return;
 				case PredicateSetStatement ps:
 					if ((ps.Options & SetOptions.NoCount) != 0) _noCount = ps.IsOn;
+					if ((ps.Options & SetOptions.FmtOnly) != 0) _fmtOnly = ps.IsOn;
 					return;
 				case SetCommandStatement _:
 				case SetIdentityInsertStatement _:
@@ -131,7 +140,14 @@ namespace SqlServerStandIn
 				case DenyStatement _:
 				case RevokeStatement _:
 				case CreateStatisticsStatement _:
-				case AlterTableAlterColumnStatement _:
+					return;
+				case AlterTableAlterColumnStatement ac:
+					if (ac.DataType != null)
+					{
+						var type = Translator.Type(ac.DataType);
+						EditColumn(ac.SchemaObjectName.BaseIdentifier.Value, ac.ColumnIdentifier.Value, def => type.ToSqliteDecl() + (type.IsString || type.Name == "uniqueidentifier" ? " COLLATE NOCASE" : "") +
+							System.Text.RegularExpressions.Regex.Match(def, " DEFAULT .*$").Value);
+					}
 					return;
 				case CreateDatabaseStatement cd:
 					if (_server.DatabaseId(cd.DatabaseName.Value) != null) throw new TsqlException(1801, "Database '" + cd.DatabaseName.Value + "' already exists. Choose a different database name.");
@@ -171,6 +187,11 @@ namespace SqlServerStandIn
 						string table = Translator.Quote(at.SchemaObjectName.BaseIdentifier.Value);
 						foreach (var c in at.Definition.ColumnDefinitions)
 							Exec("ALTER TABLE " + table + " ADD COLUMN " + ColumnSql(c, false, new List<string>()), f);
+						foreach (var d in at.Definition.TableConstraints.OfType<DefaultConstraintDefinition>().Where(d => d.Column != null))
+						{
+							string value = "DEFAULT (" + new Translator(this).Translate(d.Expression) + ")";
+							EditColumn(at.SchemaObjectName.BaseIdentifier.Value, d.Column.Value, def => System.Text.RegularExpressions.Regex.Replace(def, " DEFAULT .*$", "") + " " + value);
+						}
 						return;
 					}
 				case AlterTableDropTableElementStatement ad:
@@ -224,6 +245,10 @@ namespace SqlServerStandIn
 					}
 					return;
 				case SelectStatement sel: Select(sel, f); return;
+				case InsertBulkStatement ib:
+					_bulkTable = ib.To.BaseIdentifier.Value;
+					_bulkColumns = ib.ColumnDefinitions.Select(c => c.Column.ColumnIdentifier.Value).ToList();
+					return;
 				case DeclareCursorStatement dc: _cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select }; return;
 				case OpenCursorStatement oc:
 					{
@@ -315,6 +340,146 @@ namespace SqlServerStandIn
 			}
 			finally { _currentFrame = saved; }
 			return null;
+		}
+
+		/// <summary>Changes one column's definition in the table's stored CREATE TABLE text (SQLite cannot alter a column).</summary>
+		void EditColumn(string table, string column, Func<string, string> edit)
+		{
+			if (_tranCount > 0) throw new TsqlException(50000, "The stand-in cannot alter a column inside a transaction.");
+			var sql = Scalar("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @n", FrameWith("@n", table)) as string;
+			if (sql == null) throw new TsqlException(4902, "Cannot find the object \"" + table + "\".");
+			int open = sql.IndexOf('(');
+			var parts = SplitTopLevel(sql.Substring(open + 1, sql.LastIndexOf(')') - open - 1));
+			string quoted = Translator.Quote(column);
+			int i = parts.FindIndex(p => p.TrimStart().StartsWith(quoted + " ", StringComparison.OrdinalIgnoreCase));
+			if (i < 0) throw new TsqlException(4924, "ALTER TABLE ALTER COLUMN failed because column '" + column + "' does not exist in table '" + table + "'.");
+			string def = parts[i].Trim().Substring(quoted.Length + 1);
+			if (def.StartsWith("integer PRIMARY KEY", StringComparison.OrdinalIgnoreCase)) return;
+			parts[i] = quoted + " " + edit(def);
+			string newSql = sql.Substring(0, open + 1) + string.Join(", ", parts.Select(p => p.Trim())) + ")";
+			long version = Convert.ToInt64(Scalar("PRAGMA schema_version", null));
+			Exec("PRAGMA writable_schema = ON", null);
+			try
+			{
+				var f = FrameWith("@n", table);
+				f.Vars["@s"] = new Variable { Value = newSql };
+				Exec("UPDATE sqlite_master SET sql = @s WHERE type = 'table' AND name = @n", f);
+				Exec("PRAGMA schema_version = " + (version + 1), null);
+			}
+			finally { Exec("PRAGMA writable_schema = OFF", null); }
+			var conn = _server.Open(_path, this);
+			_conn.Dispose();
+			_conn = conn;
+			_registeredFunctions.Clear();
+		}
+
+		static List<string> SplitTopLevel(string s)
+		{
+			var parts = new List<string>();
+			int depth = 0, start = 0;
+			bool quote = false;
+			for (int i = 0; i < s.Length; i++)
+			{
+				char c = s[i];
+				if (c == '\'' || c == '"') quote = !quote;
+				else if (!quote && c == '(') depth++;
+				else if (!quote && c == ')') depth--;
+				else if (!quote && depth == 0 && c == ',') { parts.Add(s.Substring(start, i - start)); start = i + 1; }
+			}
+			parts.Add(s.Substring(start));
+			return parts;
+		}
+
+		bool _fmtOnly;
+		int _statementError, _errorOfLastStatement;
+		int _tryDepth;
+		string _bulkTable;
+		List<string> _bulkColumns;
+
+		/// <summary>What SqlBulkCopy reads before an insert bulk: each column with its collation.</summary>
+		void TableCollations(string table, Frame f)
+		{
+			string name = table.Split('.').Last().Trim('[', ']');
+			var rows = Query("SELECT cid + 1, name, type FROM pragma_table_info(@n)", FrameWith("@n", name));
+			var columns = new List<ColumnInfo>
+			{
+				new ColumnInfo { Name = "colid", Type = SqlType.Int },
+				new ColumnInfo { Name = "name", Type = new SqlType("nvarchar", 128) },
+				new ColumnInfo { Name = "tds_collation_100", Type = new SqlType("varbinary", 5) },
+				new ColumnInfo { Name = "collation_name", Type = new SqlType("nvarchar", 128) },
+			};
+			_out.ColMetadata(columns);
+			foreach (var r in rows)
+			{
+				var t = SqlType.Parse(r[2] as string);
+				bool text = t != null && t.IsString;
+				_out.Row(columns, new[] { r[0], r[1], text ? (object)new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 } : null, text ? "SQL_Latin1_General_CP1_CI_AS" : null });
+			}
+			Done(f, TdsWriter.DoneCount, 0xC1, rows.Count);
+		}
+
+		/// <summary>The rows of an insert bulk (a BULK LOAD message: COLMETADATA, ROW tokens, DONE).</summary>
+		public void BulkLoad(byte[] m)
+		{
+			_errorCount = 0;
+			long count = 0;
+			try
+			{
+				if (_bulkTable == null) throw new TsqlException(4804, "No insert bulk statement came before the bulk data.");
+				var r = new TdsReader(m, 0);
+				if (r.Byte() != TdsWriter.TokenColMetadata) throw new TsqlException(4804, "The bulk data has no column description.");
+				int n = r.UShort();
+				var types = new SqlType[n];
+				var names = new string[n];
+				for (int i = 0; i < n; i++)
+				{
+					r.Int(); r.UShort();
+					types[i] = r.TypeInfo();
+					if (types[i].WireCode == 0x22 || types[i].WireCode == 0x23 || types[i].WireCode == 0x63)
+					{
+						int parts = r.Byte();
+						for (int p = 0; p < parts; p++) r.Chars(r.UShort());
+					}
+					names[i] = r.BVarChar();
+				}
+				var f = new Frame();
+				string sql = "INSERT INTO " + Translator.Quote(_bulkTable) + " (" + string.Join(", ", names.Select(Translator.Quote)) + ") VALUES ("
+					+ string.Join(", ", Enumerable.Range(0, n).Select(i => "@p" + i)) + ")";
+				bool ownTransaction = _tranCount == 0;
+				if (ownTransaction) Exec("BEGIN IMMEDIATE", null);
+				try
+				{
+					while (r.Position < m.Length && m[r.Position] == TdsWriter.TokenRow)
+					{
+						r.Byte();
+						for (int i = 0; i < n; i++) f.Vars["@p" + i] = new Variable { Type = types[i], Value = r.Value(types[i]) };
+						Exec(sql, f);
+						count++;
+					}
+					if (ownTransaction) Exec("COMMIT", null);
+				}
+				catch
+				{
+					if (ownTransaction) Exec("ROLLBACK", null);
+					throw;
+				}
+			}
+			catch (Exception e) { SendError(ToTsql(e)); }
+			finally { _bulkTable = null; }
+			_out.Done(TdsWriter.TokenDone, (ushort)(TdsWriter.DoneCount | (_errorCount > 0 ? TdsWriter.DoneError : 0)), 0, count);
+		}
+
+		public void Savepoint(string name)
+		{
+			if (_tranCount == 0) throw new TsqlException(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
+			Savepoints.Add(name);
+			Exec("SAVEPOINT " + Translator.Quote(name), null);
+		}
+
+		public void RollbackToSavepoint(string name)
+		{
+			if (_tranCount == 0 || !Savepoints.Contains(name)) throw new TsqlException(6401, "Cannot roll back " + name + ". No transaction or savepoint of that name was found.");
+			Exec("ROLLBACK TO " + Translator.Quote(name), null);
 		}
 
 		readonly HashSet<string> Savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -485,11 +650,10 @@ namespace SqlServerStandIn
 							return null;
 					}
 					return null;
-				case ColumnReferenceExpression _: return ProbeColumn(e, q, f);
 				case ScalarSubquery sq:
 					var inner = sq.QueryExpression as QuerySpecification;
 					if (inner != null && inner.SelectElements.Count == 1 && inner.SelectElements[0] is SelectScalarExpression ise)
-						return Hint(ise.Expression, inner, f);
+						return Hint(ise.Expression, inner, f) ?? ProbeColumn(ise.Expression, inner, f);
 					return null;
 			}
 			return null;
@@ -607,7 +771,7 @@ namespace SqlServerStandIn
 			if (c.IdentityOptions != null && inCreate)
 				return name + " integer PRIMARY KEY AUTOINCREMENT";
 			var sb = new StringBuilder(name).Append(' ').Append(type.ToSqliteDecl());
-			if (type.IsString) sb.Append(" COLLATE NOCASE");
+			if (type.IsString || type.Name == "uniqueidentifier") sb.Append(" COLLATE NOCASE");
 			var colPk = c.Constraints.OfType<UniqueConstraintDefinition>().FirstOrDefault();
 			if (colPk != null && inCreate) sb.Append(colPk.IsPrimaryKey && tablePk.Count == 0 ? " PRIMARY KEY" : " UNIQUE");
 			var def = c.DefaultConstraint?.Expression ?? c.Constraints.OfType<DefaultConstraintDefinition>().FirstOrDefault()?.Expression;
@@ -692,7 +856,30 @@ namespace SqlServerStandIn
 				}
 				return;
 			}
-			if (lower == "sp_rename" || lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;
+			if (lower == "sp_tablecollations_100" || lower == "sp_tablecollations_90")
+			{
+				TableCollations(Convert.ToString(args[0].Value), f);
+				return;
+			}
+			if (lower == "sp_rename")
+			{
+				string from = Convert.ToString(args[0].Value), to = Convert.ToString(args[1].Value);
+				string kind = args.Count > 2 ? Convert.ToString(args[2].Value) : "";
+				var names = from.Split('.').Select(x => x.Trim('[', ']')).ToArray();
+				if (kind.Equals("COLUMN", StringComparison.OrdinalIgnoreCase))
+					Exec("ALTER TABLE " + Translator.Quote(names[names.Length - 2]) + " RENAME COLUMN " + Translator.Quote(names[names.Length - 1]) + " TO " + Translator.Quote(to), f);
+				else
+				{
+					string old = names[names.Length - 1];
+					if (Scalar("SELECT type FROM __objects WHERE name = @n", FrameWith("@n", old)) as string == "U")
+						Exec("ALTER TABLE " + Translator.Quote(old) + " RENAME TO " + Translator.Quote(to), f);
+					var rf = FrameWith("@n", old);
+					rf.Vars["@t"] = new Variable { Value = to };
+					Exec("UPDATE __objects SET name = @t WHERE name = @n", rf);
+				}
+				return;
+			}
+			if (lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;
 			var results = new List<Tuple<int, RpcParameter, Variable>>();
 			int ret = CallProcedure(name, args, results);
 			foreach (var r in results)
@@ -728,11 +915,13 @@ namespace SqlServerStandIn
 			}
 			var extra = args.FirstOrDefault(a => !used.Contains(a));
 			if (extra != null) throw new TsqlException(8144, "Procedure or function " + name + " has too many arguments specified.");
+			var caller = _currentFrame;
 			try
 			{
 				RunStatements(body.StatementList?.Statements ?? (IEnumerable<TSqlStatement>)new TSqlStatement[0], frame);
 			}
 			catch (ReturnSignal r) { return r.Value; }
+			finally { _currentFrame = caller; }
 			return 0;
 		}
 

@@ -10,7 +10,7 @@ namespace SqlServerStandIn
 {
 	public sealed class TdsSession
 	{
-		const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
+		const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketBulkLoad = 7, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
 
 		readonly TcpClient _client;
 		readonly Stream _stream;
@@ -43,6 +43,7 @@ namespace SqlServerStandIn
 						case PacketSqlBatch: Batch(message); break;
 						case PacketRpc: Rpc(message); break;
 						case PacketTransaction: Transaction(message); break;
+						case PacketBulkLoad: _session.BulkLoad(message); _out.Flush(PacketReply); break;
 						case PacketAttention:
 							_out.Done(TdsWriter.TokenDone, TdsWriter.DoneAttn, 0, 0);
 							_out.Flush(PacketReply);
@@ -178,8 +179,14 @@ namespace SqlServerStandIn
 				{
 					case 5: _session.BeginTransaction(); break;          // TM_BEGIN_XACT
 					case 7: _session.CommitTransaction(); break;         // TM_COMMIT_XACT
-					case 8: _session.RollbackTransaction(); break;       // TM_ROLLBACK_XACT
-					case 9: break;                                       // TM_SAVE_XACT
+					case 8:                                              // TM_ROLLBACK_XACT, to a savepoint when named
+						{
+							string name = r.Chars(r.Byte() / 2);
+							if (name.Length > 0) _session.RollbackToSavepoint(name);
+							else _session.RollbackTransaction();
+							break;
+						}
+					case 9: _session.Savepoint(r.Chars(r.Byte() / 2)); break;     // TM_SAVE_XACT (names are counted in bytes here)
 					default: throw new TsqlException(0, "Transaction request " + request + " is not supported.");
 				}
 			}

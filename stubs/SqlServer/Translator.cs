@@ -36,6 +36,13 @@ namespace SqlServerStandIn
 			"databasepropertyex", "current_timestamp", "getansinull", "choose", "string_agg", "count_big", "isjson", "abs"
 		};
 
+		// Words SQLite reserves that T-SQL lets stand as plain names.
+		static readonly HashSet<string> SqliteOnlyKeywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+		{
+			"limit", "offset", "glob", "regexp", "indexed", "notnull", "autoincrement", "attach", "detach", "vacuum", "pragma",
+			"abort", "conflict", "fail", "instead", "raise", "reindex", "temp", "temporary", "nothing", "others", "exclude", "groups"
+		};
+
 		public Translator(Session session)
 		{
 			_session = session;
@@ -47,7 +54,11 @@ namespace SqlServerStandIn
 			_special.Clear();
 			_compoundMembers.Clear();
 			f.Accept(new Collector(this));
-			return RenderRange(f.FirstTokenIndex, f.LastTokenIndex).Trim().TrimEnd(';');
+			// ScriptDom starts a leading EXISTS predicate at its parenthesis, after the EXISTS keyword
+			int start = f.FirstTokenIndex, before = start - 1;
+			while (before >= 0 && _tokens[before].TokenType == TSqlTokenType.WhiteSpace) before--;
+			string prefix = before >= 0 && _tokens[before].TokenType == TSqlTokenType.Exists ? "EXISTS " : "";
+			return prefix + RenderRange(start, f.LastTokenIndex).Trim().TrimEnd(';');
 		}
 
 		/// <summary>Translates a fragment of an already prepared tree (the same token stream).</summary>
@@ -98,7 +109,7 @@ namespace SqlServerStandIn
 				case SelectSetVariable _:
 					return true;
 				case UpdateSpecification u: return u.FromClause != null || u.SetClauses.OfType<AssignmentSetClause>().Any(a => a.Column != null && a.Column.MultiPartIdentifier.Count > 1);
-				case DeleteSpecification d: return d.FromClause != null;
+				case DeleteSpecification _: return true;
 				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add || b.BinaryExpressionType == BinaryExpressionType.Divide;
 				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
 				case QuerySpecification q: return q.TopRowFilter != null || q.OffsetClause != null;
@@ -153,7 +164,7 @@ namespace SqlServerStandIn
 					if (t.StartsWith("[")) return Quote(t.Substring(1, t.Length - 2).Replace("]]", "]"));
 					return t;
 				case TSqlTokenType.Identifier:
-					if (t.StartsWith("#")) return Quote(t);
+					if (t.StartsWith("#") || SqliteOnlyKeywords.Contains(t)) return Quote(t);
 					return t;
 				case TSqlTokenType.UnicodeStringLiteral:
 					return t.Substring(1);
@@ -186,7 +197,7 @@ namespace SqlServerStandIn
 				SystemViews.Add(view);
 				return Quote(view);
 			}
-			if (schema == null && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
+			if ((schema == null || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase)) && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
 			{
 				string view = "sys_" + name.Substring(3).ToLowerInvariant();
 				SystemViews.Add(view);
@@ -254,10 +265,22 @@ namespace SqlServerStandIn
 
 		string Insert(InsertSpecification ins)
 		{
+			if (ins.InsertOption != InsertOption.Into)
+			{
+				// INSERT t ... becomes INSERT INTO t ...
+				int target = ins.Target.FirstTokenIndex;
+				return "INSERT INTO " + (ins.OutputClause == null ? RenderRange(target, ins.LastTokenIndex)
+					: RenderRange(target, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex) + Returning(ins.OutputClause));
+			}
 			if (ins.OutputClause == null) return RenderRange(ins.FirstTokenIndex, ins.LastTokenIndex);
 			// OUTPUT INSERTED.x becomes RETURNING x
 			string text = RenderRange(ins.FirstTokenIndex, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex);
-			var cols = ins.OutputClause.SelectColumns.Select(c =>
+			return text + Returning(ins.OutputClause);
+		}
+
+		string Returning(OutputClause output)
+		{
+			var cols = output.SelectColumns.Select(c =>
 			{
 				var se = c as SelectScalarExpression;
 				var cr = se?.Expression as ColumnReferenceExpression;
@@ -269,7 +292,7 @@ namespace SqlServerStandIn
 				if (c is SelectStarExpression) return "*";
 				return Sub(c);
 			});
-			return text + " RETURNING " + string.Join(", ", cols);
+			return " RETURNING " + string.Join(", ", cols);
 		}
 
 		/// <summary>The table an UPDATE or DELETE names, and how its FROM clause refers to it (alias or name).</summary>
@@ -322,7 +345,7 @@ namespace SqlServerStandIn
 		string Delete(DeleteSpecification d)
 		{
 			var target = Target(d.Target, d.FromClause);
-			return "DELETE FROM " + Quote(target[0]) + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause);
+			return "DELETE FROM " + (target[0] != null ? Quote(target[0]) : Sub(d.Target)) + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause);
 		}
 
 		string Query(QuerySpecification q)
