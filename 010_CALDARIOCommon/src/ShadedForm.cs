@@ -6,7 +6,7 @@ namespace CALDARIO.Common
 {
     /// <summary>
     /// The base of the program's dialogs: a form whose background is shaded from its BackColor at
-    /// the top to a darker tone of it at the bottom.
+    /// the top to a tone 15% darker at the bottom.
     /// </summary>
     public class ShadedForm : Form
     {
@@ -22,7 +22,7 @@ namespace CALDARIO.Common
                 base.OnPaintBackground(e);
                 return;
             }
-            Color bottom = ControlPaint.Dark(BackColor, 0.05f);
+            Color bottom = Color.FromArgb(BackColor.R * 85 / 100, BackColor.G * 85 / 100, BackColor.B * 85 / 100);
             using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, BackColor, bottom, LinearGradientMode.Vertical))
                 e.Graphics.FillRectangle(brush, ClientRectangle);
         }
