@@ -18,11 +18,12 @@ namespace CALDARIO.Common
 
         public InteriorWizardPage()
         {
-            _titleLabel = new Label { Location = new Point(12, 8), Size = new Size(440, 18), BackColor = Color.White, Font = new Font(Font, FontStyle.Bold) };
-            _subtitleLabel = new Label { Location = new Point(24, 28), Size = new Size(428, 28), BackColor = Color.White };
-            _headerPicture = new PictureBox { Location = new Point(460, 2), Size = new Size(54, 54), SizeMode = PictureBoxSizeMode.CenterImage, Anchor = AnchorStyles.Top | AnchorStyles.Right };
-            _headerPanel = new Panel { Location = new Point(0, 0), Size = new Size(520, 58), BackColor = Color.White, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
-            _headerSeparator = new Label { Location = new Point(0, 58), Size = new Size(520, 2), BorderStyle = BorderStyle.Fixed3D, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+            Size = new Size(540, 367);
+            _titleLabel = new Label { Location = new Point(12, 8), Size = new Size(460, 18), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, BackColor = Color.White, Font = new Font(Font, FontStyle.Bold) };
+            _subtitleLabel = new Label { Location = new Point(24, 28), Size = new Size(448, 28), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, BackColor = Color.White };
+            _headerPicture = new PictureBox { Location = new Point(479, 2), Size = new Size(54, 54), SizeMode = PictureBoxSizeMode.CenterImage, Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            _headerPanel = new Panel { Location = new Point(0, 0), Size = new Size(540, 58), BackColor = Color.White, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+            _headerSeparator = new Label { Location = new Point(0, 58), Size = new Size(540, 2), BorderStyle = BorderStyle.Fixed3D, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             _headerPanel.Controls.Add(_headerPicture);
             Controls.AddRange(new Control[] { _titleLabel, _subtitleLabel, _headerSeparator, _headerPanel });
         }

@@ -36,11 +36,13 @@ namespace CALDARIO.Common
 
         public WizardForm()
         {
-            _backButton = new Button { Text = "< &Back", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            _extButton = new Button { Text = "&Next >", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            _cancelButton = new Button { Text = "Cancel", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-            _finishButton = new Button { Text = "&Finish", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Visible = false };
-            _separator = new Label { BorderStyle = BorderStyle.Fixed3D, Height = 2, Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            ClientSize = new Size(544, 418);
+            _backButton = new Button { Text = "< &Back", Location = new Point(295, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            _extButton = new Button { Text = "&Next >", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            _cancelButton = new Button { Text = "Cancel", Location = new Point(457, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
+            _finishButton = new Button { Text = "&Finish", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Visible = false };
+            _separator = new Label { Location = new Point(-8, 367), Size = new Size(557, 10), Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            _separator.Paint += (sender, e) => ControlPaint.DrawBorder3D(e.Graphics, 0, _separator.Height / 2 - 1, _separator.Width, 2, Border3DStyle.Etched, Border3DSide.Top);
 
             _backButton.Click += (sender, e) => Back();
             _extButton.Click += (sender, e) => Next();
