@@ -5,8 +5,8 @@ namespace CALDARIO.Common
 {
     /// <summary>
     /// A page of a WizardForm, with a white header holding a title, a subtitle and a picture above
-    /// a separator. A page takes part in the navigation by overriding OnSetActive, OnWizardNext
-    /// and OnWizardFinish.
+    /// a separator. A page takes part in the navigation by overriding OnSetActive and
+    /// OnWizardNext.
     /// </summary>
     public class InteriorWizardPage : UserControl
     {
@@ -47,19 +47,12 @@ namespace CALDARIO.Common
         }
 
         /// <summary>
-        /// Called on Next; returns the name of the page to go to, or null for the next one.
+        /// Called on Next; returns the name of the page to go to, null for the next one, or
+        /// WizardForm.NoPageChange to stay.
         /// </summary>
         protected internal virtual string OnWizardNext()
         {
             return null;
-        }
-
-        /// <summary>
-        /// Called on Finish; returning false keeps the wizard open.
-        /// </summary>
-        protected internal virtual bool OnWizardFinish()
-        {
-            return true;
         }
     }
 }

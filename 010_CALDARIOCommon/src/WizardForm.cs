@@ -24,6 +24,11 @@ namespace CALDARIO.Common
     /// </summary>
     public class WizardForm : Form
     {
+        /// <summary>
+        /// Returned by a page's OnWizardNext to stay on the page.
+        /// </summary>
+        public const string NoPageChange = "*NoPageChange*";
+
         protected Button _backButton;
         protected Button _extButton;
         protected Button _cancelButton;
@@ -121,11 +126,14 @@ namespace CALDARIO.Common
         }
 
         /// <summary>
-        /// The current page's OnWizardNext names the page to go to: null or "" for the next one.
+        /// The current page's OnWizardNext names the page to go to: null or "" for the next one,
+        /// NoPageChange to stay.
         /// </summary>
         private void Next()
         {
             string target = _pages[_current].OnWizardNext();
+            if (target == NoPageChange)
+                return;
             int index = string.IsNullOrEmpty(target) ? _current + 1 : _pages.FindIndex(p => p.Name == target);
             if (index < 0 || index >= _pages.Count)
                 return;
@@ -144,8 +152,6 @@ namespace CALDARIO.Common
 
         private void Finish()
         {
-            if (!_pages[_current].OnWizardFinish())
-                return;
             DialogResult = DialogResult.OK;
             Close();
         }

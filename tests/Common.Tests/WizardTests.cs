@@ -85,12 +85,6 @@ namespace Common.Tests
                 Log.Add("next " + Name);
                 return GoTo ?? base.OnWizardNext();
             }
-
-            protected override bool OnWizardFinish()
-            {
-                Log.Add("finish " + Name);
-                return base.OnWizardFinish();
-            }
         }
 
         [Fact]
@@ -119,6 +113,10 @@ namespace Common.Tests
                 back.PerformClick();
                 Assert.True(first.Visible);
 
+                first.GoTo = WizardForm.NoPageChange;
+                next.PerformClick();
+                Assert.True(first.Visible);
+
                 first.GoTo = null;
                 second.Refuse = true;
                 next.PerformClick();
@@ -132,7 +130,7 @@ namespace Common.Tests
                 finish.PerformClick();
                 Assert.Equal(DialogResult.OK, wizard.DialogResult);
                 Assert.Equal(new[] { "active first", "next first", "active third", "active first", "next first",
-                    "active second", "active third", "next third", "active last", "finish last" }, log);
+                    "next first", "active second", "active third", "next third", "active last" }, log);
             }
         }
     }
