@@ -39,6 +39,45 @@ namespace Common.Tests
             }
         }
 
+        private class KeyedListBox : EditableListBox
+        {
+            public void Press(Keys key)
+            {
+                OnKeyDown(new KeyEventArgs(key));
+            }
+        }
+
+        private static void Enter(TextBox editor, string text)
+        {
+            editor.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void EditableListBox_AddsAndEditsItemsKeepingThemUnique()
+        {
+            using (Form form = new Form())
+            {
+                KeyedListBox list = new KeyedListBox { AllowNew = true, UniqueValues = true };
+                list.Items.AddRange(new object[] { "L001", "L002" });
+                form.Controls.Add(list);
+                form.Show();
+                TextBox editor = list.Controls.OfType<TextBox>().Single();
+
+                list.Press(Keys.Insert);
+                Enter(editor, "L003");
+                list.SelectedIndex = 0;
+                list.Press(Keys.F2);
+                Enter(editor, "L002");
+                list.Press(Keys.Insert);
+                Enter(editor, "L001");
+
+                Assert.Equal(new[] { "L001", "L002", "L003" }, list.Items.Cast<string>());
+                Assert.False(editor.Visible);
+            }
+        }
+
         [Fact]
         public void ProgressWindow_ClosesWhenTheWorkerEnds()
         {

@@ -135,6 +135,20 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void CaldarioXml_ReadsTheAttributesOfAnExport()
+        {
+            System.Xml.Linq.XElement element = System.Xml.Linq.XElement.Parse(
+                "<ch cre=\"1\" upd=\"0\" dat=\"2024-03-31 14:05:00\" ln=\"12.5\" id=\"x\" name=\"Car 1\"/>");
+            Assert.True(CaldarioXml.GetAttributeBool(element, "cre"));
+            Assert.False(CaldarioXml.GetAttributeBool(element, "upd", true));
+            Assert.True(CaldarioXml.GetAttributeBool(element, "lif", true));
+            Assert.Equal(new DateTime(2024, 3, 31, 14, 5, 0), CaldarioXml.GetAttributeDate(element, "dat"));
+            Assert.Equal(12.5f, CaldarioXml.GetAttributeFloat(element, "ln"));
+            Assert.Equal(4, CaldarioXml.GetAttributeInt(element, "id", 4));
+            Assert.Equal("Car 1", CaldarioXml.GetAttributeString(element, "name"));
+        }
+
+        [Fact]
         public void SplashScreen_StaysUpForItsMinimumDuration()
         {
             using (CALDARIOCommon.SplashScreen splash = new CALDARIOCommon.SplashScreen { MinimumDuration = TimeSpan.FromMilliseconds(300) })
