@@ -1,11 +1,12 @@
 // Stand-in for Infragistics.Documents.Reports (the control suite's report writer): a report is a list of
-// pages (sections) onto which images are drawn; Publish writes them as a real PDF file.
+// pages (sections) onto which images are drawn; Publish writes them as a real PDF or XPS file.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
+using System.IO.Packaging;
 using System.Text;
 
 namespace Infragistics.Documents.Reports.Report
@@ -25,10 +26,60 @@ namespace Infragistics.Documents.Reports.Report
 
 		public void Publish(string fileName, FileFormat format)
 		{
-			if (format != FileFormat.PDF)
-				throw new NotSupportedException("Only PDF is written here.");
 			using (var file = File.Create(fileName))
-				WritePdf(file);
+			{
+				if (format == FileFormat.PDF)
+					WritePdf(file);
+				else
+					WriteXps(file);
+			}
+		}
+
+		// An XPS package: one fixed document whose pages show their images as PNG resources (1/96 inch units).
+		void WriteXps(Stream output)
+		{
+			const string ns = "http://schemas.microsoft.com/xps/2005/06";
+			using (Package package = Package.Open(output, FileMode.Create))
+			{
+				Func<string, string, string, PackagePart> part = (uri, type, xml) =>
+				{
+					PackagePart p = package.CreatePart(new Uri(uri, UriKind.Relative), type);
+					if (xml != null)
+						using (var w = new StreamWriter(p.GetStream()))
+							w.Write(xml);
+					return p;
+				};
+				part("/FixedDocumentSequence.fdseq", "application/vnd.ms-package.xps-fixeddocumentsequence+xml",
+					"<FixedDocumentSequence xmlns=\"" + ns + "\"><DocumentReference Source=\"/Documents/1/FixedDocument.fdoc\"/></FixedDocumentSequence>");
+				package.CreateRelationship(new Uri("/FixedDocumentSequence.fdseq", UriKind.Relative), TargetMode.Internal, "http://schemas.microsoft.com/xps/2005/06/fixedrepresentation");
+				var pages = new StringBuilder();
+				int imageNumber = 0;
+				for (int i = 0; i < _sections.Count; i++)
+				{
+					Section section = _sections[i];
+					var page = new StringBuilder();
+					var images = new List<string>();
+					page.AppendFormat(CultureInfo.InvariantCulture, "<FixedPage xmlns=\"{0}\" xml:lang=\"en-US\" Width=\"{1}\" Height=\"{2}\">", ns, section.PageSize.Width * 96 / 72, section.PageSize.Height * 96 / 72);
+					foreach (var item in section.Items)
+					{
+						string imageUri = "/Resources/" + ++imageNumber + ".png";
+						using (var s = part(imageUri, "image/png", null).GetStream())
+							item.Image.Save(s, ImageFormat.Png);
+						images.Add(imageUri);
+						RectangleF r = new RectangleF(item.Bounds.X * 96 / 72, item.Bounds.Y * 96 / 72, item.Bounds.Width * 96 / 72, item.Bounds.Height * 96 / 72);
+						page.AppendFormat(CultureInfo.InvariantCulture,
+							"<Path Data=\"M {0},{1} L {2},{1} {2},{3} {0},{3} Z\"><Path.Fill><ImageBrush ImageSource=\"{4}\" Viewbox=\"0,0,{5},{6}\" ViewboxUnits=\"Absolute\" Viewport=\"{0},{1},{7},{8}\" ViewportUnits=\"Absolute\"/></Path.Fill></Path>",
+							r.Left, r.Top, r.Right, r.Bottom, imageUri, item.Image.Width, item.Image.Height, r.Width, r.Height);
+					}
+					page.Append("</FixedPage>");
+					PackagePart pagePart = part("/Documents/1/Pages/" + (i + 1) + ".fpage", "application/vnd.ms-package.xps-fixedpage+xml", page.ToString());
+					foreach (string imageUri in images)
+						pagePart.CreateRelationship(new Uri(imageUri, UriKind.Relative), TargetMode.Internal, "http://schemas.microsoft.com/xps/2005/06/required-resource");
+					pages.AppendFormat("<PageContent Source=\"Pages/{0}.fpage\"/>", i + 1);
+				}
+				part("/Documents/1/FixedDocument.fdoc", "application/vnd.ms-package.xps-fixeddocument+xml",
+					"<FixedDocument xmlns=\"" + ns + "\">" + pages + "</FixedDocument>");
+			}
 		}
 
 		void WritePdf(Stream output)
