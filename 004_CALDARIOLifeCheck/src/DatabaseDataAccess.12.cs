@@ -7,7 +7,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck
 {
-	public partial class DatabaseDataAccess : SeldaTro
+	public partial class DatabaseDataAccess : Database.DatabaseDataAccess
 	{
 		private readonly string[] _masterStoredProcedures =
 		{
@@ -30,7 +30,6 @@ namespace CALDARIO.LifeCheck
 
 		private static readonly string PersonnelSelect = "SELECT * FROM [ipersonnel] ";
 
-		public delegate bool TrackProgress(ProgressDetails progressDetails);
 
 		public DatabaseDataAccess()
 		{

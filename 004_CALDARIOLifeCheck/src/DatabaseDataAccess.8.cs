@@ -1,6 +1,5 @@
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinTree;
-using LifeCheckDAL;
 using Newtonsoft.Json;
 using Renci.SshNet;
 using System;
@@ -18,7 +17,7 @@ using System.Windows.Forms;
 
 namespace CALDARIO.LifeCheck
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
 
         #region TABLE maintenance
