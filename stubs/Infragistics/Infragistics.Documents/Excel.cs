@@ -36,13 +36,30 @@ namespace Infragistics.Documents.Excel
 
 		public void SetCurrentFormat(WorkbookFormat format) { CurrentFormat = format; }
 
-		public static Workbook Load(Stream stream) { return new Workbook(new XLWorkbook(stream), WorkbookFormat.Excel2007); }
-		public static Workbook Load(string fileName) { return new Workbook(new XLWorkbook(fileName), WorkbookFormat.Excel2007); }
+		// The package is read from a copy, which the workbook keeps for saving: the caller may close its stream.
+		public static Workbook Load(Stream stream)
+		{
+			var copy = new MemoryStream();
+			stream.CopyTo(copy);
+			copy.Position = 0;
+			return new Workbook(new XLWorkbook(copy), WorkbookFormat.Excel2007);
+		}
 
-		// Always written as .xlsx (the older binary format cannot be written here).
-		public void Save(string fileName) { Book.SaveAs(fileName); }
+		public static Workbook Load(string fileName)
+		{
+			using (var file = File.OpenRead(fileName))
+				return Load(file);
+		}
+
+		// Always written as .xlsx content, whatever the file is named (the older binary format cannot be written here).
+		public void Save(string fileName)
+		{
+			using (var file = File.Create(fileName))
+				Book.SaveAs(file);
+		}
+
 		public void Save(Stream stream) { Book.SaveAs(stream); }
-		public void Save(string fileName, object saveOptions) { Book.SaveAs(fileName); }
+		public void Save(string fileName, object saveOptions) { Save(fileName); }
 
 		internal Worksheet Wrap(IXLWorksheet sheet)
 		{
