@@ -32,19 +32,19 @@ namespace CALDARIO.LifeCheck
                 if (includeParts)
                 {
                     // All Part actions.
-                    temp += (temp == "" ? "" : " AND ") + " (action BETWEEN " + ((int)Audit.AuditAction.partadded).ToString() + " AND " + ((int)Audit.AuditAction.partdeleted).ToString() + ")";
+                    temp += (temp == "" ? "" : " AND ") + " (action BETWEEN " + ((int)Audit.AuditAction.newpart).ToString() + " AND " + ((int)Audit.AuditAction.partdeleted).ToString() + ")";
                 }
 
                 if (includeComponents)
                 {
                     // All Component actions.
-                    temp += (temp == "" ? "" : " OR ") + "(action BETWEEN " + ((int)Audit.AuditAction.componentadded).ToString() + " AND " + ((int)Audit.AuditAction.componentinspected).ToString() + ")";
+                    temp += (temp == "" ? "" : " OR ") + "(action BETWEEN " + ((int)Audit.AuditAction.newcomponent).ToString() + " AND " + ((int)Audit.AuditAction.componentdeleted).ToString() + ")";
                 }
 
                 if (includeOther)
                 {
                     // All Other actions.
-                    temp += (temp == "" ? "" : " OR ") + "(action >= " + ((int)Audit.AuditAction.notemodify).ToString() + ")";
+                    temp += (temp == "" ? "" : " OR ") + "(action >= " + ((int)Audit.AuditAction.sessionadded).ToString() + ")";
                 }
                 // If no group is selected, no action filter is added, so every action is returned
                 // rather than none.

@@ -39,29 +39,29 @@ namespace CALDARIO.LifeCheck.Database
 
 
                 // Each category adds one BETWEEN range over the numeric ACTION values, and the
-                // ranges are OR'ed together. Reordering or renumbering Audit.ACTION changes which
+                // ranges are OR'ed together. Reordering or renumbering Audit.AuditAction changes which
                 // rows each category matches.
                 string parts = "";
                 if (includeParts)
                 {
                     // Enum values are formatted into the SQL as integers rather than passed as
                     // parameters.
-                    parts += (parts == "" ? "" : " AND ") + String.Format(" (action BETWEEN {0} AND {1})", (int)Audit.ACTION.PART_ADD, (int)Audit.ACTION.PART_ALLOCATE);
+                    parts += (parts == "" ? "" : " AND ") + String.Format(" (action BETWEEN {0} AND {1})", (int)Audit.AuditAction.newpart, (int)Audit.AuditAction.partdeleted);
                 }
 
                 if (includeComponents)
                 {
-                    parts += (parts == "" ? "" : " OR ") + String.Format("(action BETWEEN {0} AND {1})", (int)Audit.ACTION.COMPONENT_ADD, (int)Audit.ACTION.COMPONENT_REMOVE); 
+                    parts += (parts == "" ? "" : " OR ") + String.Format("(action BETWEEN {0} AND {1})", (int)Audit.AuditAction.newcomponent, (int)Audit.AuditAction.componentdeleted); 
                 }
 
                 if (includeAllocations)
                 {
-                    parts += (parts == "" ? "" : " OR ") + String.Format("(action BETWEEN {0} AND {1})", (int)Audit.ACTION.ALLOCATION_ADD, (int)Audit.ACTION.ALLOCATION_REMOVE);
+                    parts += (parts == "" ? "" : " OR ") + String.Format("(action BETWEEN {0} AND {1})", (int)Audit.AuditAction.allocationadded, (int)Audit.AuditAction.allocationdeleted);
                 }
 
                 if (includeOther)
                 {
-                    parts += (parts == "" ? "" : " OR ") + String.Format("(action BETWEEN {0} AND {1})", (int)Audit.ACTION.LIFECODE_SET, (int)Audit.ACTION.COMPONENT_REMOVE);
+                    parts += (parts == "" ? "" : " OR ") + String.Format("(action BETWEEN {0} AND {1})", (int)Audit.AuditAction.sessionadded, (int)Audit.AuditAction.checkreset);
 
                 }
 
@@ -80,7 +80,7 @@ namespace CALDARIO.LifeCheck.Database
 
 
         /// <summary>
-        /// An empty or null lifecode returns only part actions up to PART_ALLOCATE that were
+        /// An empty or null lifecode returns only part actions up to partdeleted that were
         /// recorded against the part number with an empty lifecode. Otherwise it returns every
         /// action for that part and lifecode pair.
         /// </summary>
@@ -91,7 +91,7 @@ namespace CALDARIO.LifeCheck.Database
 
             if (String.IsNullOrEmpty(lifecode))
             {
-                query = String.Format("SELECT * FROM audit WHERE action <= {0} AND partnumber = @partnumber AND lifecode = ''", (int)Audit.ACTION.PART_ALLOCATE);
+                query = String.Format("SELECT * FROM audit WHERE action <= {0} AND partnumber = @partnumber AND lifecode = ''", (int)Audit.AuditAction.partdeleted);
                 parameters.Add(new SqlParameter("@partnumber", SqlDbType.VarChar) { Value = partnumber });
             }
             else
@@ -167,7 +167,7 @@ namespace CALDARIO.LifeCheck.Database
         }
 
         /// <summary>
-        /// Returns the most recent ALLOCATION_ADD..ALLOCATION_REMOVE row by datetime, or null when
+        /// Returns the most recent allocationadded..allocationdeleted row by datetime, or null when
         /// there is none.
         /// </summary>
         public Audit AuditGetLastAllocation()
@@ -175,8 +175,8 @@ namespace CALDARIO.LifeCheck.Database
             string sqlQuery = "SELECT TOP 1 * FROM audit WHERE action BETWEEN @action1 AND @action2 ORDER BY [datetime] DESC";
             SqlParameter[] sqlParameters = new SqlParameter[]
             {
-                new SqlParameter("@action1", SqlDbType.Int) {Value = (int)Audit.ACTION.ALLOCATION_ADD},
-                new SqlParameter("@action2", SqlDbType.Int) {Value = (int)Audit.ACTION.ALLOCATION_REMOVE}
+                new SqlParameter("@action1", SqlDbType.Int) {Value = (int)Audit.AuditAction.allocationadded},
+                new SqlParameter("@action2", SqlDbType.Int) {Value = (int)Audit.AuditAction.allocationdeleted}
             };
 
             DataTable table = this.PopulateTable(sqlQuery, sqlParameters, false, 30);

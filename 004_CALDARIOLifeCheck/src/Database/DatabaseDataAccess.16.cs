@@ -8,6 +8,7 @@ using CALDARIO.DataAccess;
 using static CALDARIO.LifeCheck.Component;
 using CALDARIO.LifeCheck.Interfaces;
 using static CALDARIO.LifeCheck.Part;
+using WebHookEventStatusType = CALDARIO.LifeCheck.WebHookEventStatus;
 
 namespace CALDARIO.LifeCheck.Database
 {
