@@ -44,7 +44,9 @@ namespace CALDARIO.LifeCheck
         {
             NotSet,
             Left,
-            Right
+            Right,
+            Return,
+            BadDirection = -1
         }
 
         public static Direction DirectionFromString(string direction)
@@ -1728,7 +1730,7 @@ namespace CALDARIO.LifeCheck
 
                 // The service sheet is saved after the history entry because it needs that entry's
                 // ID. Its answers are saved after the sheet because they need the sheet's Id.
-                var (chassisHistory, componentHistory) = ChassisHistory.AddForComponent(this, moveText);
+                var (chassisHistory, componentHistory) = ChassisHistory.AddForComponent(this, moveText, 0, 0);
 
                 if (serviceSheet != null)
                 {

@@ -228,7 +228,7 @@ namespace CALDARIO.LifeCheck
                     continue;
                 }
 
-                int compFactorValue = componentHistory.FactorValue;
+                float compFactorValue = componentHistory.FactorValue;
                 if (thisChassisHistory.Description.StartsWith("Relife") || thisChassisHistory.Description.StartsWith("Manual"))
                 {
                     totalFactoredDistance += 0;

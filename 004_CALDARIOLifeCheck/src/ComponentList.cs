@@ -72,7 +72,7 @@ namespace CALDARIO.LifeCheck
         /// <param name="singleUseOnly">Role is single use only.</param>
         /// <param name="directional">Role is directional.</param>
         /// <returns></returns>
-        public static ComponentList GetAllChildren(Component ofComponent, bool? singleUseOnly, bool? directional)
+        public static ComponentList GetAllChildren(Component ofComponent, bool? singleUseOnly = null, bool? directional = null)
         {
             // Called with the same label before and after the work, so the two entries bracket the
             // call.

@@ -954,7 +954,7 @@ namespace CALDARIO.LifeCheck
         public int SupplierTypeUpdate(SupplierType supplierType)
         {
             _sql = "UPDATE isuppliertype SET isuppliertype_name = @name" +
-                " WHERE isuppliertype_id = " + supplierType.ID.ToString();
+                " WHERE isuppliertype_id = " + supplierType.Id.ToString();
             try
             {
                 using (SqlConnection conn = CreateOpenConnection())
@@ -980,10 +980,10 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public int SupplierTypeDelete(SupplierType item)
         {
-            _sql = "UPDATE isupplier SET isuppliertype_id = NULL WHERE isuppliertype_id = " + item.ID.ToString();
+            _sql = "UPDATE isupplier SET isuppliertype_id = NULL WHERE isuppliertype_id = " + item.Id.ToString();
             ExecuteNonQuery();
 
-            TableItemDelete("isuppliertype", item.ID);
+            TableItemDelete("isuppliertype", item.Id);
             return 0;
         }
 

@@ -1235,7 +1235,7 @@ namespace CALDARIO.LifeCheck
             foreach (DataRow row in table.Rows)
             {
                 Component component = Component.FromData(row);
-                ComponentHistory htry = new ComponentHistory(row);
+                ComponentHistory htry = ComponentHistory.FromData(row);
 
                 components.Add(component);
                 componentHistories.Add(htry);

@@ -204,7 +204,7 @@ namespace CALDARIO.LifeCheck
 			int count = 0;
 
 			foreach (Department department in items)
-				if (department.AccessLevel == ACCESS_LEVEL.LEVEL__ADMIN)
+				if (department.AccessLevel == Department.AccessLevels.Administrator)
 					count++;
 
 			return count;
@@ -761,7 +761,7 @@ namespace CALDARIO.LifeCheck
 		public int CalendarEventDelete(CalendarEvent item)
 		{
 			// Remove the chassis allocations of the event
-			foreach (EventAllocationChassis eventAllocationChassis in EventAllocationChassisList.GetAll( item ))
+			foreach (EventAllocationChassis eventAllocationChassis in EventAllocationChassisList.GetAll( null, item, null, false ))
 			{
 				eventAllocationChassis.Delete();
 			}

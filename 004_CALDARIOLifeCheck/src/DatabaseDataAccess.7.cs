@@ -312,7 +312,7 @@ namespace CALDARIO.LifeCheck
 
                     if (excludeNonCarParts)
                     {
-                        _sql += $" AND ipart_type <> {(int)Part.PARTTYPE.nonpart} ";
+                        _sql += $" AND ipart_type <> {(int)Part.PARTTYPE.noncar} ";
                     }
 
                     // A location matches its own components and those of its direct children only,

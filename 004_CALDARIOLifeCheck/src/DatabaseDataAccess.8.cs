@@ -40,7 +40,7 @@ namespace CALDARIO.LifeCheck
             DataTable dataSet = base.TableItemGetDetails("ipartclass", id);
             if (dataSet.Rows.Count > 0)
             {
-                return new PartClass(dataSet.Rows[0]);
+                return PartClass.FromData(dataSet.Rows[0]);
             }
             return null;
         }
@@ -62,7 +62,7 @@ namespace CALDARIO.LifeCheck
             DataRow row = base.GetRow();
             if (row != null)
             {
-                return new PartClass(row);
+                return PartClass.FromData(row);
             }
             return null;
         }
@@ -148,11 +148,11 @@ namespace CALDARIO.LifeCheck
                 // gives "WHERE idepartment_id = 3 AND ipartrequest_status = ...".
                 if (whereClause == "")
                 {
-                    whereClause = " WHERE ipartrequest_status = " + ((int)PartRequest.STATUS.outstanding).ToString();
+                    whereClause = " WHERE ipartrequest_status = " + ((int)PartRequest.STATUS.Outstanding).ToString();
                 }
                 else
                 {
-                    whereClause = whereClause + " AND ipartrequest_status = " + ((int)PartRequest.STATUS.outstanding).ToString();
+                    whereClause = whereClause + " AND ipartrequest_status = " + ((int)PartRequest.STATUS.Outstanding).ToString();
                 }
             }
             _sql = _sql + whereClause;

@@ -241,7 +241,7 @@ namespace CALDARIO.LifeCheck
                                 result = new Circuit(dataRow);
                                 break;
                             case @"icomponenthistory":
-                                result = new ComponentHistory(dataRow);
+                                result = ComponentHistory.FromData(dataRow);
                                 break;
                             case @"idocument":
                                 result = new Document(dataRow);
@@ -965,7 +965,7 @@ namespace CALDARIO.LifeCheck
 
                     using (SqlCommand sqlCommand = new SqlCommand(_sql, sqlConnection))
                     {
-                        SetNullableParameter(sqlCommand, "@ichassistemplatepart_id", item.ChassisTemplatePartId);
+                        SetNullableParameter(sqlCommand, "@ichassistemplatepart_id", item.BuildTemplatePartId);
                         SetNullableParameter(sqlCommand, "@iallocationitem_heading", item.Heading);
                         sqlCommand.ExecuteNonQuery();
                     }
@@ -999,7 +999,7 @@ namespace CALDARIO.LifeCheck
                     using (SqlCommand sqlCommand = new SqlCommand(_sql, sqlConnection))
                     {
                         sqlCommand.Parameters.AddWithValue("@item_id", item.Id);
-                        SetNullableParameter(sqlCommand, "@ichassistemplatepart_id", item.ChassisTemplatePartId);
+                        SetNullableParameter(sqlCommand, "@ichassistemplatepart_id", item.BuildTemplatePartId);
                         SetNullableParameter(sqlCommand, "@iallocationitem_heading", item.Heading);
                         sqlCommand.Parameters.AddWithValue("@iallocationitem_sequence", item.Sequence);
                         sqlCommand.ExecuteNonQuery();

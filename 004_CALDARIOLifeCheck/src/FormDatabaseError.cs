@@ -375,7 +375,7 @@ namespace CALDARIO.LifeCheck
       int idx = 0;
       foreach (Manufacturer m in this)
       {
-        if (m.ID == id)
+        if (m.Id == id)
         {
           return m;
         }
@@ -411,7 +411,9 @@ namespace CALDARIO.LifeCheck
     public static ManufacturerList GetAll()
     {
       LifeCheckDataAccess DataBaseAccess = new LifeCheckDataAccess();
-      return DataBaseAccess.EnumerateManufacturers();
+      ManufacturerList list = new ManufacturerList();
+      list.AddRange(DataBaseAccess.EnumerateManufacturers());
+      return list;
     }
 
     /// <summary>

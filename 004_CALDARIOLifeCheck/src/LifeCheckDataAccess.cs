@@ -2592,7 +2592,7 @@ namespace CALDARIO.LifeCheck
             // Deleting a department with access level A is refused when the administrator count is
             // 1 or lower. The method returns false and nothing is deleted. Otherwise it returns
             // true after the delete call.
-            if ((department.AccessLevel == Department.ACCESSLEVEL.A) && (new DatabaseDataAccess().DepartmentAdministratorCount() <= 1))
+            if ((department.AccessLevel == Department.AccessLevels.Administrator) && (new DatabaseDataAccess().DepartmentAdministratorCount() <= 1))
             {
                 return false;
             }

@@ -85,7 +85,7 @@ namespace CALDARIO.LifeCheck
         public bool DepartmentDelete(Department department)
         {
             // Not allowed to delete the last Administrator level department!
-            if (department.AccessLevel == Department.ACCESSLEVEL.Administrator && DepartmentAdministratorCount() <= 1)
+            if (department.AccessLevel == Department.AccessLevels.Administrator && DepartmentAdministratorCount() <= 1)
                 return false;
             
             // Only the id reaches the provider. No other field on the object plays any part in the
@@ -104,7 +104,7 @@ namespace CALDARIO.LifeCheck
             var count = 0;
             foreach (var dept in enumerateDepartments)
             {
-                if (dept.AccessLevel == Department.ACCESSLEVEL.Administrator)
+                if (dept.AccessLevel == Department.AccessLevels.Administrator)
                     count ++;
             }
 

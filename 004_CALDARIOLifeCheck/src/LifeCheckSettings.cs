@@ -372,7 +372,7 @@ namespace CALDARIO.LifeCheck
         /// <summary>
         /// The default applies only when the key is absent; a stored value is returned as it is.
         /// </summary>
-        public string GetSetting(LifeCheckSetting setting, string defValue)
+        public string GetSetting(LifeCheckSetting setting, string defValue = "")
         {
             if (this._settingsDictionary.ContainsKey(setting))
             {

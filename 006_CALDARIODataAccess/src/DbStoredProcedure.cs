@@ -11,7 +11,7 @@ namespace CALDARIO.DataAccess
 	   private SqlTransaction	_transaction;
        private SProcList		_sprocs;
        private DbParameterCollection		_lastParams;
-       public DbStoredProcedure(SqlConnection theConnection, SqlTransaction transaction)
+       public DbStoredProcedure(SqlConnection theConnection, SqlTransaction transaction = null)
 		{
 			_dbConn = theConnection;
 			_sprocs = new SProcList(this);

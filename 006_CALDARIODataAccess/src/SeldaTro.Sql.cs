@@ -29,6 +29,15 @@ namespace CALDARIO.DataAccess
 		}
 
 		/// <summary>
+		/// The first row that _sql reads, or null when it reads none.
+		/// </summary>
+		protected DataRow GetRow()
+		{
+			DataTable table = PopulateTable();
+			return table.Rows.Count == 0 ? null : table.Rows[0];
+		}
+
+		/// <summary>
 		/// Gives a string as a T-SQL literal for statement text: clamped to maxLength, quotes
 		/// doubled, enclosed in quotes; null gives NULL.
 		/// </summary>

@@ -735,7 +735,7 @@ namespace CALDARIO.LifeCheck.Database
                     break;
 
                 case "inote":
-                    id = NoteAdd((Note)row);
+                    id = NoteAdd((Note)row, true, false);
                     break;
 
                 case "ipoline":

@@ -283,7 +283,7 @@ namespace CALDARIO.LifeCheck.Database
                 "SELECT * " +
                 "FROM icomponent " +
                 "order by icomponent_id";
-            ComponentList allComponents = CALDARIO.LifeCheck.Database.ComponentList.FromTable(PopulateTable(sql, NoParams, false, 30));
+            ComponentList allComponents = CALDARIO.LifeCheck.ComponentList.FromTable(PopulateTable(sql, NoParams, false, 30));
 
             foreach (Component thisComponent in allComponents)
             {

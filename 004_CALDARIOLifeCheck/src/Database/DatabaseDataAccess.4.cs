@@ -676,7 +676,7 @@ namespace CALDARIO.LifeCheck.Database
             if (addToChildren)
             {
 
-                if (note.Type == CALDARIO.LifeCheck.Database.Note.OWNER.component)
+                if (note.Type == CALDARIO.LifeCheck.Note.OWNER.component)
                 {
 
                     // Get component

@@ -501,7 +501,7 @@ namespace CALDARIO.LifeCheck.Database {
 
 #pragma warning disable CA2100 // Sql Queries are safe, we are using parameters
             return ComponentList.FromTable(PopulateTable(Query,
-            new SqlParameter("@locationId", SqlDbType.Int) { Value = locationId }));
+            new[] { new SqlParameter("@locationId", SqlDbType.Int) { Value = locationId } }));
 #pragma warning restore CA2100 // Review SQL queries for security vulnerabilities
         }
 
@@ -523,7 +523,7 @@ namespace CALDARIO.LifeCheck.Database {
 
 #pragma warning disable CA2100 // Sql Queries are safe, we are using parameters
             return ComponentList.FromTable(PopulateTable(query,
-            new SqlParameter("@chassishistoryid", SqlDbType.Int) { Value = chassisHistoryId }));
+            new[] { new SqlParameter("@chassishistoryid", SqlDbType.Int) { Value = chassisHistoryId } }));
 #pragma warning restore CA2100 // Review SQL queries for security vulnerabilities
         }
 

@@ -59,7 +59,7 @@ namespace CALDARIO.LifeCheck.Database
             {
                 // Only the enum's integer value is interpolated, never caller input. Rows with a
                 // NULL circuit or session also drop out, since NULL <> 0 is never true.
-                cmdText.Append($" AND [icircuit_id] <> 0 AND [isession_id] <> 0 AND [ievent_category] < {(int)(CalendarEvent.CATEGORY.ALLOCATIONEVENT)} ");
+                cmdText.Append($" AND [icircuit_id] <> 0 AND [isession_id] <> 0 AND [ievent_category] < {(int)(CalendarEvent.EVENTTYPE.Meeting)} ");
             }
 
             // Optional: Filter by race formula if specified

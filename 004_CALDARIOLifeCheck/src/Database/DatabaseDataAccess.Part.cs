@@ -74,7 +74,7 @@ namespace CALDARIO.LifeCheck.Database
                 if (excludeNonCarParts)
                 {
                     query += " AND P.ipart_type <> @nonCarType ";
-                    parameters.Add(new SqlParameter("@nonCarType", SqlDbType.Int) { Value = (int)Part.PARTTYPE.Nonlifed });
+                    parameters.Add(new SqlParameter("@nonCarType", SqlDbType.Int) { Value = (int)Part.PARTTYPE.noncar });
                 }
 
                 // see if we need to add the location filter

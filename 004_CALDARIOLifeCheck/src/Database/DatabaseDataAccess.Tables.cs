@@ -44,6 +44,14 @@ namespace CALDARIO.LifeCheck.Database
         private const string PARTREQUEST_NOTES = "ipartrequest_notes";
         private const string PARTREQUEST_DESCRIPTION = "ipartrequest_description";
 
+        private const string CALDARIO_DEPARTMENT = "idepartment";
+        private const string CALDARIO_DEPARTMENT_ID = "idepartment_id";
+        private const string CALDARIO_DEPARTMENT_NAME = "idepartment_name";
+        private const string CALDARIO_DEPARTMENT_LEVEL = "idepartment_level";
+        private const string CALDARIO_DEPARTMENT_ISDETACHED = "idepartment_isdetached";
+        private const string CALDARIO_DEPARTMENT_ISLOGGEDIN = "idepartment_isloggedin";
+        private const string OWNER_COLOR = "ownercolor";
+
         /// <summary>
         /// Condition every component query starts from: components not deleted.
         /// </summary>

@@ -473,7 +473,7 @@ namespace CALDARIO.LifeCheck.Database
             }
 
             // Audit
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationAuditEnabled, defaultValue: true))
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationAuditEnabled, defValue: true))
             {
                 Audit.AddAuditableEvent(Audit.AuditAction.allocationdeleted, "", "", $"ALLOCATION SETUP - Item Heading '{item.Heading}' / Part '{item.TemplatePart?.PartNameDescription ?? "-"}' DELETED");
             }

@@ -452,7 +452,7 @@ namespace CALDARIO.LifeCheck.Database
 			return list;
 		}
 
-		public ComponentList ComponentGetAllChildren(int ofComponentId, bool? singleUse, bool? directional)
+		public ComponentList ComponentGetAllChildren(int ofComponentId, bool? singleUse = null, bool? directional = null)
 		{
 			var table = new DataTable();
 

@@ -591,7 +591,7 @@ namespace CALDARIO.LifeCheck.Web
                 $"&excludenoncar={excludeNonCarParts}" +
                 $"&findby={(int)findBy}" +
                 $"&searchtext={Encode(searchText)}" +
-                $"&parttype={(int)(oftype == null ? Part.PARTTYPE.None : oftype.Value)}" +
+                $"&parttype={(oftype == null ? -1 : (int)oftype.Value)}" +
                 $"&partclassid={partClassId}" +
                 $"&maxrows={maxRows}" +
                 $"&excludezero={excludeZero}";

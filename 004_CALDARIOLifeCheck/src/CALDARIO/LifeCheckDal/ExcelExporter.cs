@@ -282,7 +282,7 @@ namespace CALDARIO.LifeCheckDal
             }
 
             // Run and durations aren't lifed really in an excel way.
-            SetCellValue(worksheet, columns, rowIndex, Constants.DistanceRunColumn, component.DistanceRun);
+            SetCellValue(worksheet, columns, rowIndex, Constants.DistancerunColumn, component.DistanceRun);
             SetCellValue(worksheet, columns, rowIndex, GlobalSettings.Instance.WeightedRunString, component.WeightedDistanceRun);
             SetCellValue(worksheet, columns, rowIndex, Constants.StartsColumn, component.StartCount);
             
