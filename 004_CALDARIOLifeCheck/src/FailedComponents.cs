@@ -43,7 +43,7 @@ namespace CALDARIO.LifeCheck
     {
       var total = 0f;
       var count = 0;
-      foreach (var group in GroupBy(x => x.ComponentId))
+      foreach (var group in this.GroupBy(x => x.ComponentId))
       {
         // The reset makes each component's first failure count from zero rather than from another
         // component's last value.
@@ -68,7 +68,7 @@ namespace CALDARIO.LifeCheck
     private MeanFailureResult GetLowestMeanFailure(Func<FailedComponent, float> valueSelector)
     {
       MeanFailureResult lowest = null;
-      foreach (var group in GroupBy(x => x.ComponentStatusId))
+      foreach (var group in this.GroupBy(x => x.ComponentStatusId))
       {
         var mean = new FailedComponents(group).CalculateGroupedMean(valueSelector);
         // A status whose mean is zero or below is skipped, so it can never be reported as the
