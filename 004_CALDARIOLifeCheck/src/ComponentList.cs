@@ -208,6 +208,14 @@ namespace CALDARIO.LifeCheck
             return new LifeCheckDataProvider().FindComponents(searchstring, lifeCode, includeHolding, matchOn);
         }
 
+        /// <summary>
+        /// The same without a part number or check filter.
+        /// </summary>
+        public static ComponentList GetAllForLife(List<int> locationIds, bool includeHoldingAll, int teamId, bool includeNotTeamOwned, string partclasses, List<int> partIds, int status, int expiryDays, int historyMonths, DateTime changedSinceDate, List<string> displayColumnNames)
+        {
+            return GetAllForLife(locationIds, includeHoldingAll, teamId, includeNotTeamOwned, partclasses, partIds, "", null, status, expiryDays, historyMonths, changedSinceDate, displayColumnNames);
+        }
+
         public static ComponentList GetAllForLife(List<int> locationIds, bool includeHoldingAll, int teamId, bool includeNotTeamOwned, string partclasses, List<int> partIds, string forPartNumber, CheckName hasCheck, int status, int expiryDays, int historyMonths, DateTime changedSinceDate, List<string> displayColumnNames)
         {
             LogFile.Instance.TimeAction("ComponentList.GetAllForLife");

@@ -1544,7 +1544,7 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().ComponentGetFirstUsed(component.Id);
             }
-            return new DatabaseDataAccess().ComponentGetFirstUsed(component.Id);
+            return new DatabaseDataAccess().ComponentGetFirstUsed(component);
         }
 
         public CheckValues GetAllCheckValuesForComponents(Part forPart, int parentComponentId, Location location, bool excludeChassis)
@@ -1587,7 +1587,7 @@ namespace CALDARIO.LifeCheck
             return new DatabaseDataAccess().FindComponents(searchText, lifeCode, includeHolding, matchOn);
         }
 
-        public (ComponentList, ComponentExtensionValueList, CheckValues, DataTable) EnumerateComponentsForLife(List<int> locationIds, bool includeHoldingAll, int teamId,
+        public (ComponentList, ComponentExtensionValues, CheckValues, DataTable) EnumerateComponentsForLife(List<int> locationIds, bool includeHoldingAll, int teamId,
             bool includeNotTeamOwned, string partclasses, List<int> forPartIds, int status, int expirydays, int historyMonths, DateTime changedSinceDate, List<string> columns, string check1, string check2)
         {
             if (UseWebAPI)
@@ -1596,7 +1596,7 @@ namespace CALDARIO.LifeCheck
                     forPartIds, status, expirydays, historyMonths, changedSinceDate, columns, check1, check2);
             }
             return new DatabaseDataAccess().EnumerateComponentsForLife(locationIds, includeHoldingAll, teamId, includeNotTeamOwned, partclasses,
-                    forPartIds, status, expirydays, historyMonths, changedSinceDate, columns, check1, check2);
+                    forPartIds, "", 0, status, expirydays, historyMonths, changedSinceDate, columns, check1, check2);
         }
 
         /// <summary>
@@ -1778,7 +1778,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                new DatabaseDataAccess().ComponentUpdateStatus(component.Id, component.Status, all);
+                new DatabaseDataAccess().ComponentUpdateStatus(component.Id, component.Status, "", all);
             }
         }
 
@@ -1786,11 +1786,11 @@ namespace CALDARIO.LifeCheck
         {
             if (UseWebAPI)
             {
-                new WebApiDataAccess().ComponentUpdateTD017(component.Id, component.TD017_Informed, component.TD017_Scrapped);
+                new WebApiDataAccess().ComponentUpdateTD017(component.Id, component.UIIL_Informed, component.UIIL_Scrapped);
             }
             else
             {
-                new DatabaseDataAccess().ComponentUpdateTD017(component.Id, component.TD017_Informed, component.TD017_Scrapped);
+                new DatabaseDataAccess().ComponentUpdateTD017(component.Id, component.UIIL_Informed, component.UIIL_Scrapped);
             }
         }
 
@@ -1840,7 +1840,7 @@ namespace CALDARIO.LifeCheck
                 var x = new WebApiDataAccess().Get<Component>(componentId);
                 return x;
             }
-            return new DatabaseDataAccess().ComponentGetDetails(componentId);
+            return new DatabaseDataAccess().ComponentGetDetails(componentId, false);
         }
 
         public void ComponentUpdateLife(Component component)
@@ -1860,7 +1860,8 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().Delete<Component>(component);
             }
-            return new DatabaseDataAccess().ComponentDelete(component);
+            new DatabaseDataAccess().ComponentDelete(component);
+            return 0;
         }
 
 
@@ -1975,7 +1976,8 @@ namespace CALDARIO.LifeCheck
             {
                 return 0;
             }
-            return new DatabaseDataAccess().ComponentDetach(component, detachedDepartmentId);
+            new DatabaseDataAccess().ComponentDetach(component, detachedDepartmentId);
+            return 0;
         }
 
         public ComponentList EnumerateComponentsToSynchronize()
@@ -1997,7 +1999,7 @@ namespace CALDARIO.LifeCheck
                 throw new NotImplementedException();
             }
 
-            return new DatabaseDataAccess().EnumerateComponentsUIIL();
+            return new DatabaseDataAccess().EnumerateComponentsUIIL().aToCreateOrUpdate;
         }
 
         public void ComponentsMarkAddedToUIIL(bool all)
@@ -2018,7 +2020,7 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().EnumerateComponents(partclass.Id, forTeamId, excludeNonTeam);
             }
-            return new DatabaseDataAccess().EnumerateComponents(partclass.Id, forTeamId, excludeNonTeam);
+            return new DatabaseDataAccess().EnumerateComponentsForPartClass(partclass.Id, forTeamId, excludeNonTeam);
 
         }
 
@@ -2092,7 +2094,7 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().ComponentGetFirstUseDate(component.Id, component.Part.PartType);
             }
-            return new DatabaseDataAccess().ComponentGetFirstUseDate(component.Id, component.Part.PartType);
+            return new DatabaseDataAccess().ComponentGetFirstUsed(component).firstUsed;
         }
 
         public ComponentList ComponentGetAllChildren(Component parentComponent, bool? singleUse, bool? directional)
@@ -2141,7 +2143,8 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().Update<ComponentExtension>(componentExtension);
             }
-            return new DatabaseDataAccess().ComponentExtensionUpdate(componentExtension);
+            new DatabaseDataAccess().ComponentExtensionUpdate(componentExtension);
+            return 0;
         }
 
         public void ComponentExtensionDelete(ComponentExtension componentExtension)
@@ -2221,7 +2224,8 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().Update<ComponentExtensionValue>(extensionValue);
             }
-            return new DatabaseDataAccess().ComponentExtensionValueUpdate(extensionValue);
+            new DatabaseDataAccess().ComponentExtensionValueUpdate(extensionValue);
+            return 0;
         }
 
         public int ComponentExtensionValueDelete(ComponentExtensionValue extensionValue)
@@ -2230,7 +2234,8 @@ namespace CALDARIO.LifeCheck
             {
                 return new WebApiDataAccess().Delete<ComponentExtensionValue>(extensionValue);
             }
-            return new DatabaseDataAccess().ComponentExtensionValueDelete(extensionValue);
+            new DatabaseDataAccess().ComponentExtensionValueDelete(extensionValue);
+            return 0;
         }
 
         public ComponentExtensionValue GetComponentExtensionValue(int id)

@@ -202,7 +202,7 @@ namespace CALDARIO.LifeCheck
 
 			if (_code1 == "")
 			{
-				_code1 = LicenseKeyBase.GenerateCode2();
+				_code1 = GenerateCode2();
 				ConfigurationManager.AppSettings["registration-code1"] = _code1;
 			}
 

@@ -186,7 +186,7 @@ namespace CALDARIO.LifeCheck
 
                 // Only empty addresses are dropped here. SendEmail validates the rest, and one
                 // invalid address stops the whole send.
-                var notify = Personnel.GetAll().GetToNotify(forFault, this);
+                var notify = Personnel.GetAll(null).GetToNotify(forFault, this);
                 List<string> recipients = new List<string>();
                 foreach (Person person in notify)
                 {
@@ -271,7 +271,7 @@ namespace CALDARIO.LifeCheck
             }
             if (Template.Contains("{FAULT_LASTNOTE}") || SubjectLine.Contains("{FAULT_LASTNOTE}"))
             {
-                var noteList = NoteList.GetNotes(Note.OWNER.fault, forFault.Id);
+                var noteList = NoteList.GetNotes(Note.OWNER.fault, forFault.Id, 0);
 
                 // Takes the last note in the order GetNotes returns, or "-" when there are none.
                 substitutions.Add("{FAULT_LASTNOTE}", noteList.Count == 0 ? "-" : EncodeForTemplate(noteList[noteList.Count - 1].Text));
@@ -343,9 +343,9 @@ namespace CALDARIO.LifeCheck
 
             // Has user defined a default email send method?
             var emailMethod = (LifeCheckSettings.EmailSendMethod)GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSendMethod, 0);
-            // A stored 0 (NotConfigured) sends by SMTP. Any value other than the three handled
+            // A stored 0 (SMTP) sends by SMTP. Any value other than the three handled
             // returns the error string below.
-            if (emailMethod == LifeCheckSettings.EmailSendMethod.NotConfigured)
+            if (emailMethod == LifeCheckSettings.EmailSendMethod.SMTP)
                 return await SendEmailViaSmtp(recipients, subject, body, isHtml, attachments);
             else if (emailMethod == LifeCheckSettings.EmailSendMethod.SendGrid)
                 return await SendEmailViaSendGrid(recipients, subject, body, isHtml, attachments);

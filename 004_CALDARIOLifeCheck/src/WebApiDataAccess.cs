@@ -425,7 +425,7 @@ namespace CALDARIO.LifeCheck
             return ExecuteRequest<ComponentList>(HttpMethod.Get, method);
         }
 
-        public (ComponentList components, ComponentExtensionValueList componentextensions, CheckValues checkvalues, DataTable extables)
+        public (ComponentList components, ComponentExtensionValues componentextensions, CheckValues checkvalues, DataTable extables)
             EnumerateComponentsForLife(List<int> locationIds, bool includeHoldingAll, int teamId, bool includeNotTeamOwned,
             string partclasses, List<int> forPartIds, int status, int expirydays, int historyMonths, DateTime changedSinceDate,
             List<string> columns, string check1, string check2)
