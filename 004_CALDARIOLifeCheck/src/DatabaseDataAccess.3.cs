@@ -903,21 +903,6 @@ namespace CALDARIO.LifeCheck
             return ret;
         }
 
-        /// <summary>
-        /// Build a DataTable that contains both display columns and the Icheckvalues columns per Component row.
-        /// </summary>
-        /// <param name="partId">Optional: Specify a Part to filter by.</param>
-        /// <param name="parentComponentId">Optional: Specify a Parent Component ID to filter by. 
-        /// Must set to 0 to filter by all Root Components</param>
-        /// <param name="locationId">Optional: Specify a Location to filter by.</param>
-        /// <param name="excludeChassis">Optional: Specify whether to include Chassis components in results.</param>
-        /// <param name="displayColumns">(Required) The list of column names to return dataset.</param>
-        /// <returns>A hierarchial list of components with all data.</returns>
-        public DataTable GetComponentsExtended(int partId, int parentComponentId, int locationId, bool excludeChassis, List<string> displayColumns)
-        {
-            string whereClause = BuildComponentEnumerateWhere(partId, parentComponentId, locationId, excludeChassis);
-            return GetComponentsExtended(whereClause, displayColumns);
-        }
         #endregion
     }
 
