@@ -14,8 +14,6 @@ using System.Data.SqlClient;
 using System.Threading;
 using System.Collections.Generic;
 using CALDARIO.Common;
-using CALDARIO.Common.RemoteServices;
-using CALDARIO.Common.Printing;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck.Interfaces;
 
