@@ -13,7 +13,7 @@ namespace CALDARIO.LifeCheck
     /// <summary>
     /// Class that represents a row in the table ComponentView.
     /// </summary>
-    public class Component
+    public partial class Component
     {
         private Part _part;
         private Location _location;

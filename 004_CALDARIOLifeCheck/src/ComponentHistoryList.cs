@@ -208,7 +208,7 @@ namespace CALDARIO.LifeCheck
         public float FactoredDistanceRecorded()
         {
             // A "Manual Update (Run Factored)" entry replaces the total with its distance as
-            // stored, not multiplied. Later sessions add distance times the entry's integer
+            // stored, not multiplied. Later sessions add distance times the entry's
             // factor. Example: a manual 400 followed by 50 at factor 2 gives 500. No manual flag
             // is reported here, and "Manual Update (Distance Run)" entries add nothing.
             float totalFactoredDistance = 0f;

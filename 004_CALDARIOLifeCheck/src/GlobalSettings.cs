@@ -9,7 +9,7 @@ using System.Drawing;
 
 namespace CALDARIO.LifeCheck
 {
-	public sealed class GlobalSettings
+	public sealed partial class GlobalSettings
 	{
 		private static volatile GlobalSettings instance;
 		private static object syncRoot = new Object();
