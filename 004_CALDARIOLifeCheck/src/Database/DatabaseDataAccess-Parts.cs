@@ -6,8 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CALDARIO.DataAccess;
-//TMP using CALDARIO.LifeCheck.DataTransferObjects;
-//TMP using CALDARIO.LifeCheck.Records;
 
 namespace CALDARIO.LifeCheck.Database
 {

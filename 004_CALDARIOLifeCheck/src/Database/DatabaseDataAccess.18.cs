@@ -10,12 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.DataAccess;
-//TMP using CALDARIO.LifeCheck.Dto;
-//TMP using CALDARIO.LifeCheck.Dto.Bagging;
-//TMP using CALDARIO.LifeCheck.Dto.Faults;
-//TMP using CALDARIO.LifeCheck.Dto.Models;
-//TMP using CALDARIO.LifeCheck.Dto.Reporting;
-//TMP using CALDARIO.LifeCheck.Dto.Statistics;
 using CALDARIO.LifeCheck.Interfaces;
 
 namespace CALDARIO.LifeCheck.Database

@@ -2,9 +2,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CALDARIO.DataAccess;
-//TMP using CALDARIO.LifeCheck.DataTransferObjects;
 using CALDARIO.LifeCheck.Interfaces;
-//TMP using CALDARIO.LifeCheck.Records;
 
 namespace CALDARIO.LifeCheck.Database
 {
