@@ -72,7 +72,7 @@ namespace CALDARIO.LifeCheck
         /// <param name="singleUseOnly">Role is single use only.</param>
         /// <param name="directional">Role is directional.</param>
         /// <returns></returns>
-        public static ComponentList GetAllChildren(Component ofComponent, bool? singleUseOnly, bool? directional)
+        public static ComponentList GetAllChildren(Component ofComponent, bool? singleUseOnly = null, bool? directional = null)
         {
             // Called with the same label before and after the work, so the two entries bracket the
             // call.
@@ -206,6 +206,14 @@ namespace CALDARIO.LifeCheck
         public static ComponentList GetAllMatches(string searchstring, string lifeCode, MatchOn matchOn, bool includeHolding)
         {
             return new LifeCheckDataProvider().FindComponents(searchstring, lifeCode, includeHolding, matchOn);
+        }
+
+        /// <summary>
+        /// The same without a part number or check filter.
+        /// </summary>
+        public static ComponentList GetAllForLife(List<int> locationIds, bool includeHoldingAll, int teamId, bool includeNotTeamOwned, string partclasses, List<int> partIds, int status, int expiryDays, int historyMonths, DateTime changedSinceDate, List<string> displayColumnNames)
+        {
+            return GetAllForLife(locationIds, includeHoldingAll, teamId, includeNotTeamOwned, partclasses, partIds, "", null, status, expiryDays, historyMonths, changedSinceDate, displayColumnNames);
         }
 
         public static ComponentList GetAllForLife(List<int> locationIds, bool includeHoldingAll, int teamId, bool includeNotTeamOwned, string partclasses, List<int> partIds, string forPartNumber, CheckName hasCheck, int status, int expiryDays, int historyMonths, DateTime changedSinceDate, List<string> displayColumnNames)
