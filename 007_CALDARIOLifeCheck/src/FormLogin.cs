@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using CALDARIO.Common;
 
-using LifeCheckSettings = CALDARIO.Common.LifeCheckSettings;
+using LifeCheckSettings = CALDARIO.LifeCheck.LifeCheckSettings;
 
 #endregion
 

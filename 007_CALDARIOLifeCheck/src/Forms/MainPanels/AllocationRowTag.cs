@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using CALDARIO.LifeCheck.Dto;
-using CALDARIOUtilities;
 
 namespace CALDARIO.LifeCheck.Forms.MainPanels
 {
