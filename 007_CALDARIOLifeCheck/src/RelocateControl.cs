@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CALDARIO.Common;
-using CALDARIO.Common.Communication;
 
 namespace CALDARIO.LifeCheck
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck.Properties;
-using CALDARIO.Common.Data;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 namespace CALDARIO.LifeCheck

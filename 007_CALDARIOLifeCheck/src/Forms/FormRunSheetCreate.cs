@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using CALDARIO.Common;
-using CALDARIO.Common.Processes;
-using CALDARIO.Utilities;
 
 namespace CALDARIO.LifeCheck.Forms
 {
