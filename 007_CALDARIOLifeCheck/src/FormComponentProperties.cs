@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Globalization;
 using System.Windows.Forms;
+using CALDARIO.Common;
 
 using Infragistics.Shared;
 using Infragistics.Win;
