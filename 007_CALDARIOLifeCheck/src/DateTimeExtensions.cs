@@ -19,5 +19,14 @@ namespace CALDARIO.LifeCheck
                 return date;
             return null;
         }
+
+        /// <summary>
+        /// The first day of the week holding the date, as the current culture starts its weeks.
+        /// </summary>
+        public static DateTime GetStartOfWeek(this DateTime date)
+        {
+            int offset = (7 + (date.DayOfWeek - CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek)) % 7;
+            return date.Date.AddDays(-offset);
+        }
     }
 }

@@ -103,7 +103,7 @@ namespace CALDARIO.LifeCheck {
       // A stored location of 0 means none was saved, and the logged-in department is selected
       // instead.
       if (Properties.Settings.Default.RemoveLocation != 0) {
-        Location location = Location.FindById(Properties.Settings.Default.RemoveLocation);
+        Location location = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.RemoveLocation);
         // If the saved Id no longer resolves, the first location of the logged-in department is
         // used in its place.
         if (location == null) { // check it's a valid Location, otherwise default to the logged-in Department's first Location
@@ -144,7 +144,7 @@ namespace CALDARIO.LifeCheck {
       // The same steps as for the remove location, except that an unresolved Id falls back to the
       // logged-in department rather than to its first location.
       if (Properties.Settings.Default.SwapLocation != 0) {
-        Location location = Location.FindById(Properties.Settings.Default.SwapLocation);
+        Location location = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.SwapLocation);
         if (location != null) {
           if (location.DepartmentId == 0) {
             comboSwapDepartment.SelectedIndex = comboSwapDepartment.Items.Count - 1;
@@ -175,7 +175,7 @@ namespace CALDARIO.LifeCheck {
       // Only Holding-department locations are listed. If the saved location is not among them, the
       // index 0 set in the constructor stays.
       if (Properties.Settings.Default.SingleUseScrapLocation != 0) {
-        Location location = Location.FindById(Properties.Settings.Default.SingleUseScrapLocation);
+        Location location = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.SingleUseScrapLocation);
 
         if (location != null) {
           index = comboSingleuseLocation.FindStringExact(location.Name);
@@ -239,7 +239,7 @@ namespace CALDARIO.LifeCheck {
     /// (DepartmentId 0) gets index 0 here and is picked by name later in Initialise.
     /// </summary>
     private void comboRemoveDepartment_SelectionChanged(object sender, EventArgs e) {
-      Location location = Location.FindById(Properties.Settings.Default.RemoveLocation);
+      Location location = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.RemoveLocation);
 
       Department department = ((Department)(comboRemoveDepartment.SelectedItem.ListObject));
       LocationList locations = department.Id == 0 ? LocationList.SharedLocations : LocationList.GetLocations(department, 0, false);
@@ -268,7 +268,7 @@ namespace CALDARIO.LifeCheck {
     /// is chosen, because both Ids are 0.
     /// </summary>
     private void comboSwapDepartment_SelectionChanged(object sender, EventArgs e) {
-      Location location = Location.FindById(Properties.Settings.Default.SwapLocation);
+      Location location = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.SwapLocation);
 
       Department department = ((Department)(comboSwapDepartment.SelectedItem.ListObject));
       LocationList locations = department.Id == 0 ? LocationList.SharedLocations : LocationList.GetLocations(department, 0, false);

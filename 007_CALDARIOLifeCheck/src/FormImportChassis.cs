@@ -156,7 +156,7 @@ namespace CALDARIO.LifeCheck
             }
 
             // Ensure that the chassis does not already exist
-            var location = Location.FindChassis(chassisName);
+            var location = CALDARIO.LifeCheck.Location.FindChassis(chassisName);
             if (location != null)
             {
                 if (!location.IsRetired)
@@ -206,7 +206,7 @@ namespace CALDARIO.LifeCheck
         {
             // Any chassis found here has passed ValidateImport, so it is retired and has no
             // components. It is reused rather than a second one created.
-            var location = Location.FindChassis(chassisDetails.Name);
+            var location = CALDARIO.LifeCheck.Location.FindChassis(chassisDetails.Name);
             if (location != null)
             {
                 location.Retire(false);

@@ -256,7 +256,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                location = Location.FindByName(Properties.Settings.Default.UserCreateComponentPartsViewDepartment, Properties.Settings.Default.UserCreateComponentPartsViewLocation);
+                location = CALDARIO.LifeCheck.Location.FindByName(Properties.Settings.Default.UserCreateComponentPartsViewDepartment, Properties.Settings.Default.UserCreateComponentPartsViewLocation);
                 if (location == null)
                 {
                     location = GlobalSettings.Instance.LoggedInDepartment.Locations(0)[0];

@@ -174,7 +174,7 @@ namespace CALDARIO.LifeCheck
 			// 0 means no receive location has been stored, so the logged-in department is used.
 			if (Properties.Settings.Default.ReceiveLocation != 0)
 			{
-				Location sl = Location.FindById(Properties.Settings.Default.ReceiveLocation);
+				Location sl = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.ReceiveLocation);
 				if (sl != null)
 				{
 					// A location with DepartmentId 0 belongs to the shared department. Its entry
@@ -574,7 +574,7 @@ namespace CALDARIO.LifeCheck
 		/// </summary>
 		private void comboReceiveDepartment_SelectionChanged(object sender, EventArgs e)
 		{
-			Location sl = Location.FindById(Properties.Settings.Default.SwapLocation);
+			Location sl = CALDARIO.LifeCheck.Location.FindById(Properties.Settings.Default.SwapLocation);
 
 			Department d = (Department)comboReceiveDepartment.SelectedItem.ListObject;
 			LocationList locs;

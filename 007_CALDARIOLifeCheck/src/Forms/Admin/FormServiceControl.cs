@@ -194,7 +194,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         {
             // An Id of 0 means no import location has been saved.
             int locationId = _serviceConfiguration.ImportLocationId;
-            Location location = locationId == 0 ? null : Location.FindById(locationId);
+            Location location = locationId == 0 ? null : CALDARIO.LifeCheck.Location.FindById(locationId);
             tbImportRootFolder.Text = _serviceConfiguration.ImportFolder;
             // NumericUpDown throws if the stored value lies outside its 1 to 9999 range.
             nupImportInterval.Value = _serviceConfiguration.ImportFrequencyMinutes;
