@@ -269,8 +269,8 @@ namespace CALDARIO.LifeCheck
 
 
             childNode.Override.ShowExpansionIndicator = childComponent.Part.IsAssembly
-                                                 ? ShowExpansionIndicator.CheckOnExpand
-                                                 : ShowExpansionIndicator.Always;
+                                                 ? Infragistics.Win.UltraWinTree.ShowExpansionIndicator.CheckOnExpand
+                                                 : Infragistics.Win.UltraWinTree.ShowExpansionIndicator.Always;
 
             return childNode;
         }

@@ -443,7 +443,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
               allocatedColumn.Header.Appearance.BackColor = setting == "" ? Color.White : ColorTranslator.FromHtml(setting);
               allocatedColumn.Header.Appearance.BackColor2 = allocatedColumn.Header.Appearance.BackColor;
               allocatedColumn.Header.Appearance.ForeColor = allocatedColumn.Header.Appearance.BackColor.GetContrastColor();
-              allocatedColumn.Style = ColumnStyle.DropDownList;
+              allocatedColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
               allocatedColumn.Width = 100;
               // The record is copied by index, so the grid column index must equal the data source
               // column index.
@@ -454,7 +454,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
               fittedColumn.Header.Appearance.BackColor = setting == "" ? Color.White : ColorTranslator.FromHtml(setting);
               fittedColumn.Header.Appearance.BackColor2 = fittedColumn.Header.Appearance.BackColor;
               fittedColumn.Header.Appearance.ForeColor = fittedColumn.Header.Appearance.BackColor.GetContrastColor();
-              fittedColumn.Style = ColumnStyle.DropDownList;
+              fittedColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
               fittedColumn.Width = 100;
               fittedColumn.Tag = _dataSource.Band.Columns[fittedColumn.Index].Tag;
 
@@ -473,7 +473,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
             chassisGroup.Columns.Add(allocatedColumn);
             allocatedColumn.RowLayoutColumnInfo.ParentGroup = chassisGroup;
             allocatedColumn.Header.Caption = session.Name;
-            allocatedColumn.Style = ColumnStyle.DropDownList;
+            allocatedColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             allocatedColumn.Width = 100;
             allocatedColumn.Tag = _dataSource.Band.Columns[allocatedColumn.Index].Tag;
 

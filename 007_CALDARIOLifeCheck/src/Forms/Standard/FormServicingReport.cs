@@ -723,7 +723,7 @@ namespace CALDARIO.LifeCheck.Forms.Standard
             // 
             // comboParts
             // 
-            this.comboParts.AutoCompleteMode = AutoCompleteMode.Suggest;
+            this.comboParts.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.comboParts.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.comboParts.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboParts.FormattingEnabled = true;
