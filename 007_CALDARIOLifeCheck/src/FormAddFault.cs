@@ -895,7 +895,7 @@ namespace CALDARIO.LifeCheck
 		{
 			fault.Close( true, rootCause );
 			tbRootCause.Text = rootCause;
-			Notification notification = CALDARIO.Queue.Notification.GetOfType( Notification.NotificationType.CloseFault );
+			Notification notification = Notification.GetOfType( Notification.NotificationType.CloseFault );
 			if( notification != null ) notification.SendNotification( fault );
 		}
 		#region Linked Faults

@@ -777,8 +777,7 @@ namespace CALDARIO.LifeCheck
     {
       // MousePosition is in screen coordinates; it is converted to tree coordinates to find the
       // node under the pointer.
-      var p = MousePosition;
-      var pos = tvParts.PointToClient(p);
+      var pos = tvParts.PointToClient(MousePosition);
       var node = tvParts.GetNodeFromPoint(pos);
       // The node that was right-clicked is selected, so the menu actions apply to it.
       if (node != null)

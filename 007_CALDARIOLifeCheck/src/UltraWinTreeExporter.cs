@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using CALDARIO.Common;
+using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinListView;
@@ -43,14 +46,8 @@ namespace CALDARIO.LifeCheck
                 view = options.ExportOptions.ViewExportedFile;
             }
 
-            DataTable table = new DataTable(title);
-            UltraTreeNodeColumnsCollection columns = tree.Nodes.ColumnSetResolved.Columns;
-            foreach (UltraTreeNodeColumn column in columns)
-            {
-                if (column.Visible)
-                    table.Columns.Add(column.Key, typeof(string)).Caption = column.Text;
-            }
-            AddNodes(table, tree.Nodes, 0, flat);
+            DataTable table = TreeToTable(tree, tree.Nodes, flat);
+            table.TableName = title;
             Write(generatedBy, grid, table, type, path, title);
 
             if (view)
@@ -58,7 +55,38 @@ namespace CALDARIO.LifeCheck
             return true;
         }
 
-        private static void AddNodes(DataTable table, TreeNodesCollection nodes, int level, bool flat)
+        private static DataTable TreeToTable(UltraTree tree, IEnumerable<UltraTreeNode> nodes, bool flat)
+        {
+            DataTable table = new DataTable();
+            foreach (UltraTreeNodeColumn column in tree.Nodes.ColumnSetResolved.Columns)
+            {
+                if (column.Visible)
+                    table.Columns.Add(column.Key, typeof(string)).Caption = column.Text;
+            }
+            AddNodes(table, nodes, 0, flat);
+            return table;
+        }
+
+        /// <summary>
+        /// The tree's rows (all of them, or only the selected nodes and what is below them) as a
+        /// data source for a grid to print; unless flat, the first column is indented by level.
+        /// </summary>
+        public UltraDataSource CreateDataSourceFromTree(UltraTree tree, bool allItems, bool flat)
+        {
+            DataTable table = TreeToTable(tree, allItems ? tree.Nodes.Cast<UltraTreeNode>() : tree.SelectedNodes.Cast<UltraTreeNode>(), flat);
+            UltraDataSource dataSource = new UltraDataSource();
+            foreach (DataColumn column in table.Columns)
+                dataSource.Band.Columns.Add(column.ColumnName);
+            foreach (DataRow row in table.Rows)
+            {
+                UltraDataRow dataRow = dataSource.Rows.Add();
+                foreach (DataColumn column in table.Columns)
+                    dataRow[column.ColumnName] = row[column];
+            }
+            return dataSource;
+        }
+
+        private static void AddNodes(DataTable table, IEnumerable<UltraTreeNode> nodes, int level, bool flat)
         {
             foreach (UltraTreeNode node in nodes)
             {
@@ -71,7 +99,7 @@ namespace CALDARIO.LifeCheck
                     row[i] = (i == 0 && !flat ? new string(' ', level * 2) : "") + Convert.ToString(value);
                 }
                 table.Rows.Add(row);
-                AddNodes(table, node.Nodes, level + 1, flat);
+                AddNodes(table, node.Nodes.Cast<UltraTreeNode>(), level + 1, flat);
             }
         }
 
