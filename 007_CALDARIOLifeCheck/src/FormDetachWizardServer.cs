@@ -13,6 +13,9 @@ namespace CALDARIO.LifeCheck
     /// </summary>
     public class FormDetachWizardServer : InteriorWizardPage
     {
+        // Names no page, so the wizard stays on this one.
+        private const string StayOnPage = "*";
+
         private Label lblServer;
         private TextBox tbServer;
         private Label lblDatabase;
@@ -46,7 +49,7 @@ namespace CALDARIO.LifeCheck
             if (tbServer.Text.Trim() == "" || tbDatabase.Text.Trim() == "")
             {
                 MessageBox.Show(this, "Please enter the server and the database name.", "Detach");
-                return WizardForm.NoPageChange;
+                return StayOnPage;
             }
 
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder { DataSource = tbServer.Text.Trim(), IntegratedSecurity = cbTrusted.Checked };
@@ -70,12 +73,12 @@ namespace CALDARIO.LifeCheck
             catch (Exception ex)
             {
                 MessageBox.Show(this, "Unable to connect to the server " + tbServer.Text + ", the error was " + ex.Message, "Detach");
-                return WizardForm.NoPageChange;
+                return StayOnPage;
             }
 
             if (exists && MessageBox.Show(this, "The database " + tbDatabase.Text + " already exists on " + tbServer.Text + ". Replace it?", "Detach",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                return WizardForm.NoPageChange;
+                return StayOnPage;
 
             FormDetachWizard form = (FormDetachWizard)ParentForm;
             form.DatabaseServer = tbServer.Text.Trim();
