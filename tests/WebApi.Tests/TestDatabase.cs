@@ -1,0 +1,58 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using CALDARIO.DataAccess;
+
+namespace LifeCheck.TestSupport
+{
+	/// <summary>
+	/// A SQL Server stand-in started in the test process on the given port, holding a new LifeCheck database
+	/// made by the program's own database scripts.
+	/// </summary>
+	public sealed class TestDatabase
+	{
+		public const string Server = "127.0.0.1";
+		public const string Name = "LifeCheck";
+		public const string User = "sa";
+		public const string Password = "LifeCheck1!";
+
+		public TestDatabase(int port)
+		{
+			Port = port;
+			DataFolder = Path.Combine(Path.GetTempPath(), "lifecheck-tests-" + port + "-" + Guid.NewGuid().ToString("N"));
+			new SqlServerStandIn.Server(DataFolder).Start(port);
+
+			using (var master = SeldaTro.CreateOpenConnectionFromString(ConnectionString("master")))
+			using (var command = new SqlCommand("CREATE DATABASE [" + Name + "]", master))
+				command.ExecuteNonQuery();
+
+			string scripts = Path.Combine(RepositoryFolder, "007_CALDARIOLifeCheck", "Database Scripts");
+			using (var connection = SeldaTro.CreateOpenConnectionFromString(ConnectionString(Name)))
+			{
+				foreach (var script in new[] { "CreateStoredProcedures.sql", "CreateTables.sql", "CreateIndexes.sql", "AddInitialData.sql" })
+					SeldaTro.ExecuteScript(Path.Combine(scripts, script), connection);
+			}
+		}
+
+		public int Port { get; }
+		public string DataFolder { get; }
+		public string ServerName => Server + "," + Port;
+
+		public string ConnectionString(string database)
+		{
+			return string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3}", ServerName, database, User, Password);
+		}
+
+		public static string RepositoryFolder
+		{
+			get
+			{
+				var folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+				while (folder != null && !folder.GetFiles("LifeCheck.slnx").Any())
+					folder = folder.Parent;
+				return folder?.FullName;
+			}
+		}
+	}
+}
