@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using CALDARIO.DataAccess;
@@ -7,7 +6,7 @@ using CALDARIO.DataAccess;
 namespace LifeCheck.TestSupport
 {
 	/// <summary>
-	/// A SQL Server stand-in started in the test process on the given port, holding a new LifeCheck database
+	/// A SQL Server stand-in started in the test process on the given port (0: a free one), holding a new LifeCheck database
 	/// made by the program's own database scripts.
 	/// </summary>
 	public sealed class TestDatabase
@@ -19,13 +18,11 @@ namespace LifeCheck.TestSupport
 
 		public TestDatabase(int port)
 		{
-			Port = port;
 			DataFolder = Path.Combine(Path.GetTempPath(), "lifecheck-tests-" + port + "-" + Guid.NewGuid().ToString("N"));
-			new SqlServerStandIn.Server(DataFolder).Start(port);
-
-			using (var master = SeldaTro.CreateOpenConnectionFromString(ConnectionString("master")))
-			using (var command = new SqlCommand("CREATE DATABASE [" + Name + "]", master))
-				command.ExecuteNonQuery();
+			var server = new SqlServerStandIn.Server(DataFolder);
+			server.Start(port);
+			Port = server.Port;
+			// The stand-in makes the database on the first connection to it.
 
 			string scripts = Path.Combine(RepositoryFolder, "007_CALDARIOLifeCheck", "Database Scripts");
 			using (var connection = SeldaTro.CreateOpenConnectionFromString(ConnectionString(Name)))

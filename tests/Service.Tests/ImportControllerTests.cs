@@ -1,0 +1,53 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CALDARIO.LifeCheck;
+using CALDARIO.LifeCheck.LifeCheckIntegrator;
+using LifeCheck.TestSupport;
+using Xunit;
+
+namespace Service.Tests
+{
+	public class ImportControllerTests
+	{
+		[Fact]
+		public void ImportsEachCsvOfTheFolderAndRefusesOneWithAWrongHeading()
+		{
+			var database = new TestDatabase(0);
+			var dataAccess = new LifeCheckDataAccess();
+			dataAccess.DatabaseConnection.WinFormsMode = false;
+			dataAccess.ResetConnection(database.ServerName, TestDatabase.Name, false, false, TestDatabase.User, TestDatabase.Password, "", "");
+			dataAccess.DatabaseConnection.PrefixIdWithTable = true;
+
+			string folder = Path.Combine(database.DataFolder, "Import");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "parts.csv"), "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-1,Service test part one,A\r\nSVC-2,Service test part two,A\r\n");
+			File.WriteAllText(Path.Combine(folder, "wrong.csv"), "NUMBER,DESCRIPTION\r\nSVC-3,Not imported\r\n");
+
+			var service = new LifeCheckIntegratorService();
+			typeof(LifeCheckIntegratorService).GetProperty("ServiceConfiguration").SetValue(service, new LifeCheckServiceConfiguration
+			{
+				ImportFolder = folder,
+				ImportLocationId = LocationList.GetLocations(Department.SharedDepartment, 0, false).First().Id,
+				ImportFrequencyMinutes = 60
+			});
+			var controller = new ImportController(service, new EventLog { Source = "Service.Tests" });
+			controller.Start();
+			// Both files leave the folder once handled: to Processed, or to Errors when refused.
+			var deadline = DateTime.Now.AddSeconds(60);
+			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+
+			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Processed"), "parts_*.csv"));
+			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Errors"), "wrong_*.csv"));
+			Assert.NotNull(Part.Find("SVC-1"));
+			Assert.NotNull(Part.Find("SVC-2"));
+			string refusal = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "Logs"), "wrong_*.log").Single());
+			Assert.Contains("Failed Validation", refusal);
+			Assert.Contains("PART NUMBER", refusal);
+		}
+	}
+}
