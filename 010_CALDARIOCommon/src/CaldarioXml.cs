@@ -10,25 +10,25 @@ namespace CALDARIO.Common
     /// </summary>
     public static class CaldarioXml
     {
-        public static string GetAttributeString(XElement element, string name, string defaultValue = "")
+        public static string GetAttributeString(this XElement element, string name, string defaultValue = "")
         {
             XAttribute attribute = element == null ? null : element.Attribute(name);
             return attribute == null ? defaultValue : attribute.Value;
         }
 
-        public static int GetAttributeInt(XElement element, string name, int defaultValue = 0)
+        public static int GetAttributeInt(this XElement element, string name, int defaultValue = 0)
         {
             int value;
             return int.TryParse(GetAttributeString(element, name, null), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
         }
 
-        public static float GetAttributeFloat(XElement element, string name, float defaultValue = 0f)
+        public static float GetAttributeFloat(this XElement element, string name, float defaultValue = 0f)
         {
             float value;
             return float.TryParse(GetAttributeString(element, name, null), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
         }
 
-        public static decimal GetAttributeDecimal(XElement element, string name, decimal defaultValue = 0m)
+        public static decimal GetAttributeDecimal(this XElement element, string name, decimal defaultValue = 0m)
         {
             decimal value;
             return decimal.TryParse(GetAttributeString(element, name, null), NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
@@ -37,7 +37,7 @@ namespace CALDARIO.Common
         /// <summary>
         /// Flags are written as "1" or "0"; "true" and "false" are read too.
         /// </summary>
-        public static bool GetAttributeBool(XElement element, string name, bool defaultValue = false)
+        public static bool GetAttributeBool(this XElement element, string name, bool defaultValue = false)
         {
             string text = GetAttributeString(element, name, null);
             if (text == null)
@@ -52,7 +52,7 @@ namespace CALDARIO.Common
         /// <summary>
         /// Dates are written as "yyyy-MM-dd HH:mm:ss"; a missing one gives DateTime.MinValue.
         /// </summary>
-        public static DateTime GetAttributeDate(XElement element, string name, DateTime defaultValue = default(DateTime))
+        public static DateTime GetAttributeDate(this XElement element, string name, DateTime defaultValue = default(DateTime))
         {
             DateTime value;
             return DateTime.TryParse(GetAttributeString(element, name, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : defaultValue;

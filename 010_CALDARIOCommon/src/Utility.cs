@@ -38,25 +38,25 @@ namespace CALDARIO.Common
             return value == DBNull.Value ? null : value;
         }
 
-        public static int GetDataColumnValueAsInt(DataRow row, string column, int defaultValue = 0)
+        public static int GetDataColumnValueAsInt(this DataRow row, string column, int defaultValue = 0)
         {
             object value = ColumnValue(row, column);
             return value == null ? defaultValue : Convert.ToInt32(value);
         }
 
-        public static int GetDataColumnValueAsIntFast(DataRow row, int ordinal, int defaultValue = 0)
+        public static int GetDataColumnValueAsIntFast(this DataRow row, int ordinal, int defaultValue = 0)
         {
             object value = ColumnValue(row, ordinal);
             return value == null ? defaultValue : Convert.ToInt32(value);
         }
 
-        public static string GetDataColumnValueAsString(DataRow row, string column, string defaultValue = "")
+        public static string GetDataColumnValueAsString(this DataRow row, string column, string defaultValue = "")
         {
             object value = ColumnValue(row, column);
             return value == null ? defaultValue : Convert.ToString(value);
         }
 
-        public static string GetDataColumnValueAsStringFast(DataRow row, int ordinal, string defaultValue = "")
+        public static string GetDataColumnValueAsStringFast(this DataRow row, int ordinal, string defaultValue = "")
         {
             object value = ColumnValue(row, ordinal);
             return value == null ? defaultValue : Convert.ToString(value);
@@ -65,24 +65,24 @@ namespace CALDARIO.Common
         /// <summary>
         /// A missing or null date gives DateTime.MinValue unless a default is given.
         /// </summary>
-        public static DateTime GetDataColumnValueAsDate(DataRow row, string column, DateTime defaultValue = default(DateTime))
+        public static DateTime GetDataColumnValueAsDate(this DataRow row, string column, DateTime defaultValue = default(DateTime))
         {
             object value = ColumnValue(row, column);
             return value == null ? defaultValue : Convert.ToDateTime(value);
         }
 
-        public static DateTime GetDataColumnValueAsDateFast(DataRow row, int ordinal, DateTime defaultValue = default(DateTime))
+        public static DateTime GetDataColumnValueAsDateFast(this DataRow row, int ordinal, DateTime defaultValue = default(DateTime))
         {
             object value = ColumnValue(row, ordinal);
             return value == null ? defaultValue : Convert.ToDateTime(value);
         }
 
-        public static bool GetDataColumnValueAsBool(DataRow row, string column, bool defaultValue = false)
+        public static bool GetDataColumnValueAsBool(this DataRow row, string column, bool defaultValue = false)
         {
             return ToBool(ColumnValue(row, column), defaultValue);
         }
 
-        public static bool GetDataColumnValueAsBoolFast(DataRow row, int ordinal, bool defaultValue = false)
+        public static bool GetDataColumnValueAsBoolFast(this DataRow row, int ordinal, bool defaultValue = false)
         {
             return ToBool(ColumnValue(row, ordinal), defaultValue);
         }
@@ -105,25 +105,25 @@ namespace CALDARIO.Common
             return Convert.ToDouble(value) != 0;
         }
 
-        public static float GetDataColumnValueAsFloat(DataRow row, string column, float defaultValue = 0f)
+        public static float GetDataColumnValueAsFloat(this DataRow row, string column, float defaultValue = 0f)
         {
             object value = ColumnValue(row, column);
             return value == null ? defaultValue : Convert.ToSingle(value);
         }
 
-        public static float GetDataColumnValueAsFloatFast(DataRow row, int ordinal, float defaultValue = 0f)
+        public static float GetDataColumnValueAsFloatFast(this DataRow row, int ordinal, float defaultValue = 0f)
         {
             object value = ColumnValue(row, ordinal);
             return value == null ? defaultValue : Convert.ToSingle(value);
         }
 
-        public static double GetDataColumnValueAsDouble(DataRow row, string column, double defaultValue = 0d)
+        public static double GetDataColumnValueAsDouble(this DataRow row, string column, double defaultValue = 0d)
         {
             object value = ColumnValue(row, column);
             return value == null ? defaultValue : Convert.ToDouble(value);
         }
 
-        public static decimal GetDataColumnValueAsDecimal(DataRow row, string column, decimal defaultValue = 0m)
+        public static decimal GetDataColumnValueAsDecimal(this DataRow row, string column, decimal defaultValue = 0m)
         {
             object value = ColumnValue(row, column);
             return value == null ? defaultValue : Convert.ToDecimal(value);
@@ -136,7 +136,7 @@ namespace CALDARIO.Common
         /// <summary>
         /// Fixed-point text without group separators, so float.Parse reads it back.
         /// </summary>
-        public static string FormatDouble(double value, decimal decimalPlaces)
+        public static string FormatDouble(this double value, decimal decimalPlaces = 0)
         {
             return value.ToString(GetDoubleFormatString(decimalPlaces));
         }
@@ -221,7 +221,7 @@ namespace CALDARIO.Common
         /// Splits the text at the delimiter. With removeEmpty, items are trimmed and empty ones
         /// dropped.
         /// </summary>
-        public static List<string> ListFromString(string text, char delimiter, bool removeEmpty)
+        public static List<string> ListFromString(this string text, char delimiter, bool removeEmpty)
         {
             List<string> items = (text ?? "").Split(delimiter).ToList();
             if (removeEmpty)
@@ -255,6 +255,89 @@ namespace CALDARIO.Common
             foreach (KeyValuePair<string, string> substitution in substitutions)
                 text = text.Replace(substitution.Key, substitution.Value);
             return text;
+        }
+
+        /// <summary>
+        /// True when the text is a rich text (RTF) document.
+        /// </summary>
+        public static bool IsRtf(this string text)
+        {
+            return text != null && text.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// The words of a rich text document without its formatting: paragraph and line marks
+        /// become line breaks, escaped characters are decoded, and font, colour, style and
+        /// picture tables are dropped. Other text is returned as it is.
+        /// </summary>
+        public static string ToPlainText(this string text)
+        {
+            if (!text.IsRtf())
+                return text;
+
+            StringBuilder plain = new StringBuilder();
+            Stack<bool> skipping = new Stack<bool>();
+            bool skip = false;
+            int i = 0;
+            while (i < text.Length)
+            {
+                char c = text[i++];
+                if (c == '{')
+                {
+                    skipping.Push(skip);
+                }
+                else if (c == '}')
+                {
+                    skip = skipping.Count > 0 && skipping.Pop();
+                }
+                else if (c == '\\' && i < text.Length)
+                {
+                    char next = text[i];
+                    if (next == '\\' || next == '{' || next == '}')
+                    {
+                        if (!skip) plain.Append(next);
+                        i++;
+                    }
+                    else if (next == '\'' && i + 2 < text.Length)
+                    {
+                        if (!skip) plain.Append(Encoding.GetEncoding(1252).GetString(new[] { Convert.ToByte(text.Substring(i + 1, 2), 16) }));
+                        i += 3;
+                    }
+                    else if (next == '*')
+                    {
+                        skip = true;
+                        i++;
+                    }
+                    else
+                    {
+                        int start = i;
+                        while (i < text.Length && char.IsLetter(text[i])) i++;
+                        string word = text.Substring(start, i - start);
+                        int numberStart = i;
+                        if (i < text.Length && (text[i] == '-' || char.IsDigit(text[i]))) i++;
+                        while (i < text.Length && char.IsDigit(text[i])) i++;
+                        string number = text.Substring(numberStart, i - numberStart);
+                        if (i < text.Length && text[i] == ' ') i++;
+
+                        if (word == "fonttbl" || word == "colortbl" || word == "stylesheet" || word == "info" || word == "pict")
+                            skip = true;
+                        else if (!skip && (word == "par" || word == "line"))
+                            plain.AppendLine();
+                        else if (!skip && word == "tab")
+                            plain.Append('\t');
+                        else if (!skip && word == "u" && number != "")
+                        {
+                            plain.Append((char)(short)int.Parse(number, CultureInfo.InvariantCulture));
+                            if (i < text.Length && text[i] == '?') i++;
+                        }
+                    }
+                }
+                else if (!skip && c != '\r' && c != '\n')
+                {
+                    plain.Append(c);
+                }
+            }
+            return plain.ToString().TrimEnd();
         }
 
         public static string MakeValidFileName(string name)
@@ -315,7 +398,7 @@ namespace CALDARIO.Common
         /// <summary>
         /// White text on dark colours, black on light ones.
         /// </summary>
-        public static Color GetContrastColor(Color color)
+        public static Color GetContrastColor(this Color color)
         {
             return GetPerceivedColorBrightness(color) < 140 ? Color.White : Color.Black;
         }

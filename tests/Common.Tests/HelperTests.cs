@@ -131,7 +131,11 @@ namespace Common.Tests
             Assert.Equal("BA", Utility.IncrementAlpha("AZ"));
             Assert.Equal("AAA", Utility.IncrementAlpha("ZZ"));
             Assert.Equal(13d, Utility.Val("L0013"));
-            Assert.Equal(12.6f, float.Parse(Utility.FormatDouble(12.55, 1)), 3);
+            Assert.Equal(12.6f, float.Parse(12.55.FormatDouble(1)), 3);
+
+            Assert.Equal("Bolt loose" + Environment.NewLine + "caf\u00e9 {1}",
+                @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}{\*\generator Pad;}\f0 Bolt \b loose\b0\par caf\'e9 \{1\}}".ToPlainText());
+            Assert.Equal("plain", "plain".ToPlainText());
         }
 
         [Fact]
