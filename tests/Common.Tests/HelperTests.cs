@@ -114,6 +114,17 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void SuperLightEncrypt_RoundTripsAndRefusesForeignText()
+        {
+            string packed = SuperLightEncrypt.Encrypt("uid=4&token=abc");
+            Assert.DoesNotContain("+", packed);
+            Assert.DoesNotContain("/", packed);
+            Assert.Equal("uid=4&token=abc", SuperLightEncrypt.Decrypt(packed));
+            Assert.Equal("", SuperLightEncrypt.Decrypt("not-a-key"));
+            Assert.Equal("", SuperLightEncrypt.Decrypt(packed.Substring(0, packed.Length - 2) + (packed.EndsWith("AA") ? "BB" : "AA")));
+        }
+
+        [Fact]
         public void Utility_ReadsColumnsAndCountsLifeCodes()
         {
             DataTable table = new DataTable();
