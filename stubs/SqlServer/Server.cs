@@ -157,39 +157,14 @@ namespace SqlServerStandIn
 			}
 		}
 
-		readonly Dictionary<string, FunctionStatementBody> _functions = new Dictionary<string, FunctionStatementBody>();
-
-		public FunctionStatementBody ParsedFunction(string text, Session session)
-		{
-			lock (_functions)
-			{
-				FunctionStatementBody body;
-				if (!_functions.TryGetValue(text, out body))
-					_functions[text] = body = (FunctionStatementBody)session.Parse(text).Batches[0].Statements[0];
-				return body;
-			}
-		}
-
 		// ---- sys.* and INFORMATION_SCHEMA.* as temporary views or tables of the session's connection ----
 
 		static readonly Dictionary<string, string> Views = new Dictionary<string, string>
 		{
-			{ "sys_objects", "SELECT name, object_id, NULL AS principal_id, 1 AS schema_id, 0 AS parent_object_id, type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' WHEN 'V' THEN 'VIEW' WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' ELSE 'OTHER' END AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects" },
+			{ "sys_objects", "SELECT name, object_id, NULL AS principal_id, 1 AS schema_id, 0 AS parent_object_id, type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' ELSE 'OTHER' END AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects" },
 			{ "sys_tables", "SELECT name, object_id, 1 AS schema_id, type, 'USER_TABLE' AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects WHERE type = 'U'" },
-			{ "sys_views", "SELECT name, object_id, 1 AS schema_id, type, 'VIEW' AS type_desc, create_date FROM main.__objects WHERE type = 'V'" },
-			{ "sys_procedures", "SELECT name, object_id, 1 AS schema_id, type, 'SQL_STORED_PROCEDURE' AS type_desc, create_date, create_date AS modify_date FROM main.__objects WHERE type = 'P'" },
-			{ "sys_sql_modules", "SELECT object_id, definition FROM main.__objects WHERE definition IS NOT NULL" },
-			{ "sys_schemas", "SELECT 'dbo' AS name, 1 AS schema_id, 1 AS principal_id" },
-			{ "sys_columns", "SELECT o.object_id, c.name, c.cid + 1 AS column_id, t_typename(c.type) AS type_name, t_typelength(c.type) AS max_length, CASE WHEN c.\"notnull\" = 0 THEN 1 ELSE 0 END AS is_nullable, c.pk AS is_identity FROM main.__objects o, pragma_table_info(o.name) c WHERE o.type IN ('U', 'V')" },
-			{ "sys_indexes", "SELECT o.object_id, substr(i.name, length(i.tbl_name) + 2) AS name, 2 AS type, 0 AS is_primary_key FROM main.sqlite_master i JOIN main.__objects o ON o.name = i.tbl_name WHERE i.type = 'index' AND i.name LIKE i.tbl_name || '.%'" },
-			{ "sys_foreign_keys", "SELECT NULL AS name, NULL AS object_id, NULL AS parent_object_id WHERE 0" },
-			{ "sys_default_constraints", "SELECT NULL AS name, NULL AS object_id, NULL AS parent_object_id, NULL AS parent_column_id WHERE 0" },
-			{ "sys_triggers", "SELECT NULL AS name, NULL AS object_id, NULL AS parent_id WHERE 0" },
-			{ "sys_types", "SELECT 'int' AS name, 56 AS system_type_id, 56 AS user_type_id" },
-			{ "information_schema_tables", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'V' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM main.__objects WHERE type IN ('U', 'V')" },
-			{ "information_schema_columns", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.cid + 1 AS ORDINAL_POSITION, c.dflt_value AS COLUMN_DEFAULT, CASE WHEN c.\"notnull\" = 0 THEN 'YES' ELSE 'NO' END AS IS_NULLABLE, t_typename(c.type) AS DATA_TYPE, t_typelength(c.type) AS CHARACTER_MAXIMUM_LENGTH, t_typeprecision(c.type) AS NUMERIC_PRECISION, t_typescale(c.type) AS NUMERIC_SCALE FROM main.__objects o, pragma_table_info(o.name) c WHERE o.type IN ('U', 'V')" },
-			{ "information_schema_routines", "SELECT t_dbname() AS SPECIFIC_CATALOG, 'dbo' AS SPECIFIC_SCHEMA, name AS SPECIFIC_NAME, t_dbname() AS ROUTINE_CATALOG, 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, 'PROCEDURE' AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION, create_date AS CREATED, create_date AS LAST_ALTERED FROM main.__objects WHERE type = 'P'" },
-			{ "information_schema_views", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, definition AS VIEW_DEFINITION FROM main.__objects WHERE type = 'V'" },
+			{ "information_schema_tables", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, 'BASE TABLE' AS TABLE_TYPE FROM main.__objects WHERE type = 'U'" },
+			{ "information_schema_columns", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.cid + 1 AS ORDINAL_POSITION, c.dflt_value AS COLUMN_DEFAULT, CASE WHEN c.\"notnull\" = 0 THEN 'YES' ELSE 'NO' END AS IS_NULLABLE, t_typename(c.type) AS DATA_TYPE, t_typelength(c.type) AS CHARACTER_MAXIMUM_LENGTH FROM main.__objects o, pragma_table_info(o.name) c WHERE o.type = 'U'" },
 		};
 
 		public void RefreshSystemView(Session session, string view)
@@ -201,7 +176,7 @@ namespace SqlServerStandIn
 					session.Exec("CREATE TEMP VIEW " + Translator.Quote(view) + " AS " + sql, null);
 				return;
 			}
-			if (view == "sys_databases" || view == "sys_master_files" || view == "sys_sysdatabases")
+			if (view == "sys_databases" || view == "sys_master_files")
 			{
 				session.Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(view), null);
 				var names = DatabaseNames();

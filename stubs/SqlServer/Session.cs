@@ -20,14 +20,11 @@ namespace SqlServerStandIn
 	{
 		public readonly Dictionary<string, Variable> Vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
 		public bool InProc;
-		public bool IsFunction;
 		public long? ScopeIdentity;
 		public string ProcName = "";
 	}
 
-	sealed class ReturnSignal : Exception { public int Value; public object Result; public ReturnSignal(int v) { Value = v; } }
-	sealed class BreakSignal : Exception { }
-	sealed class ContinueSignal : Exception { }
+	sealed class ReturnSignal : Exception { public int Value; public ReturnSignal(int v) { Value = v; } }
 
 	public sealed partial class Session : IDisposable
 	{
@@ -46,7 +43,6 @@ namespace SqlServerStandIn
 			_conn.Dispose();
 			_conn = _server.Open(_path, this);
 			_generation = _server.Generation(_path);
-			_registeredFunctions.Clear();
 		}
 		long _tranId;
 		long? _identity;
@@ -54,8 +50,6 @@ namespace SqlServerStandIn
 		bool _noCount;
 		int _errorCount;
 		TsqlException _lastError;
-		readonly Dictionary<int, string> _prepared = new Dictionary<int, string>();
-		readonly Dictionary<int, string> _preparedParams = new Dictionary<int, string>();
 
 		public Session(Server server, TdsWriter output)
 		{
@@ -78,7 +72,6 @@ namespace SqlServerStandIn
 			if (_tranCount > 0) RollbackTransaction();
 			_noCount = false;
 			_fmtOnly = false;
-			_prepared.Clear();
 			if (_conn != null)
 			{
 				foreach (var t in Query("SELECT name FROM temp.sqlite_master WHERE type = 'table'", null).Select(r => (string)r[0]).ToList())
@@ -98,7 +91,6 @@ namespace SqlServerStandIn
 			_conn = conn;
 			_path = path;
 			_generation = _server.Generation(path);
-			_registeredFunctions.Clear();
 			string old = DatabaseName;
 			DatabaseName = _server.NameFor(path, name);
 			if (!fromLogin) _out.EnvChange(1, DatabaseName, old ?? "master");
@@ -125,7 +117,6 @@ namespace SqlServerStandIn
 			_tranCount--;
 			if (_tranCount == 0)
 			{
-				Savepoints.Clear();
 				Exec("COMMIT", null);
 				_out.EnvChangeBytes(9, new byte[0], TranDescriptor());
 			}
@@ -135,7 +126,6 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount == 0) throw new TsqlException(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 			_tranCount = 0;
-			Savepoints.Clear();
 			Exec("ROLLBACK", null);
 			_out.EnvChangeBytes(10, new byte[0], TranDescriptor());
 		}
@@ -280,7 +270,6 @@ namespace SqlServerStandIn
 		public void RunBatch(string text)
 		{
 			_errorCount = 0;
-			_tryDepth = 0;
 			var frame = new Frame();
 			ushort status = 0;
 			try
@@ -295,8 +284,6 @@ namespace SqlServerStandIn
 				}
 			}
 			catch (TsqlException e) { SendError(e); }
-			catch (BreakSignal) { }
-			catch (ContinueSignal) { }
 			catch (Exception e) { SendError(ToTsql(e)); }
 			if (_errorCount > 0) status |= TdsWriter.DoneError;
 			_out.Done(TdsWriter.TokenDone, status, 0, 0);
@@ -305,7 +292,6 @@ namespace SqlServerStandIn
 		public void RunRpc(string name, List<RpcParameter> args)
 		{
 			_errorCount = 0;
-			_tryDepth = 0;
 			string proc = name.Split('.').Last().Trim('[', ']');
 			int returnValue = 0;
 			var outputs = new List<Tuple<int, RpcParameter, Variable>>();
@@ -325,23 +311,6 @@ namespace SqlServerStandIn
 							catch (ReturnSignal) { }
 							break;
 						}
-					case "sp_prepare":
-					case "sp_prepexec":
-						{
-							int handle = _prepared.Count + 1;
-							_prepared[handle] = Convert.ToString(args[2].Value);
-							_preparedParams[handle] = Convert.ToString(args[1].Value ?? "");
-							outputs.Add(Tuple.Create(0, args[0], new Variable { Type = SqlType.Int, Value = (long)handle }));
-							if (proc.Equals("sp_prepexec", StringComparison.OrdinalIgnoreCase))
-								RunPrepared(handle, args.Skip(3).ToList(), outputs, 3);
-							break;
-						}
-					case "sp_execute":
-						RunPrepared((int)(long)args[0].Value, args.Skip(1).ToList(), outputs, 1);
-						break;
-					case "sp_unprepare":
-						_prepared.Remove((int)(long)args[0].Value);
-						break;
 					case "sp_reset_connection":
 						Reset();
 						break;
@@ -361,14 +330,6 @@ namespace SqlServerStandIn
 				_out.ReturnValue(o.Item1, o.Item2.Name, o.Item2.Type, o.Item3.Value);
 			if (_errorCount > 0) status |= TdsWriter.DoneError;
 			_out.Done(TdsWriter.TokenDoneProc, status, 0, 0);
-		}
-
-		void RunPrepared(int handle, List<RpcParameter> values, List<Tuple<int, RpcParameter, Variable>> outputs, int ordinalBase)
-		{
-			var frame = new Frame { InProc = true };
-			BindDeclared(frame, _preparedParams[handle], values, outputs, ordinalBase);
-			try { RunStatements(Parse(_prepared[handle]).Batches.SelectMany(b => b.Statements.Cast<TSqlStatement>()).ToList(), frame); }
-			catch (ReturnSignal) { }
 		}
 
 		/// <summary>Declares the variables of an sp_executesql parameter list and gives them the values sent.</summary>
@@ -422,27 +383,13 @@ namespace SqlServerStandIn
 				case "@@VERSION": return "Microsoft SQL Server 2016 (SP1) - 13.0.4001.0 (X64) (SqlServerStandIn over SQLite)";
 				case "@@SERVERNAME": return Environment.MachineName;
 				case "@@SPID": return 51L;
-				case "@@FETCH_STATUS": return _fetchStatus;
 				case "@@LANGUAGE": return "us_english";
 				case "@@DBTS": return 0L;
 			}
 			return null;
 		}
 
-		long _fetchStatus = -1;
-		readonly HashSet<string> _registeredFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
-		/// <summary>Whether a user function of that name exists; it is registered in SQLite as u_name on first use.</summary>
 		public string DataFolder { get { return _server.DataFolder; } }
-
-		public bool HasFunction(string name)
-		{
-			if (_registeredFunctions.Contains(name)) return true;
-			if (Scalar("SELECT 1 FROM __objects WHERE name = @n AND type = 'FN'", FrameWith("@n", name)) == null) return false;
-			_conn.CreateFunction("u_" + name.ToLowerInvariant(), (object[] args) => CallFunction(name, args), false);
-			_registeredFunctions.Add(name);
-			return true;
-		}
 
 		Frame _currentFrame;
 		static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1";
@@ -455,8 +402,6 @@ namespace SqlServerStandIn
 			return _server.DatabaseId(name.Trim('[', ']'));
 		}
 
-		public TsqlException CatchError { get { return _catchError; } }
-		TsqlException _catchError;
 	}
 
 	static class TransactionIds

@@ -20,7 +20,7 @@ namespace SqlServerStandIn
 				{
 					Execute(st, f);
 				}
-				catch (RaisedError e) when (_tryDepth == 0)
+				catch (RaisedError e)
 				{
 					SendError(e.Error, f.ProcName);
 					_statementError = e.Error.Number;
@@ -49,19 +49,6 @@ namespace SqlServerStandIn
 					if (Truth(i.Predicate, f)) Execute(i.ThenStatement, f);
 					else if (i.ElseStatement != null) Execute(i.ElseStatement, f);
 					return;
-				case WhileStatement w:
-					for (int guard = 0; Truth(w.Predicate, f); guard++)
-					{
-						if (guard > 1000000) throw new TsqlException(50000, "WHILE loop ran too long.");
-						try { Execute(w.Statement, f); }
-						catch (BreakSignal) { break; }
-						catch (ContinueSignal) { }
-					}
-					return;
-				case BreakStatement _: throw new BreakSignal();
-				case ContinueStatement _: throw new ContinueSignal();
-				case ReturnStatement r when f.IsFunction:
-					throw new ReturnSignal(0) { Result = Evaluate(r.Expression, f) };
 				case ReturnStatement r:
 					throw new ReturnSignal(r.Expression == null ? 0 : Convert.ToInt32(SqlType.Int.Coerce(Evaluate(r.Expression, f)) ?? 0L));
 				case DeclareVariableStatement d:
@@ -72,74 +59,19 @@ namespace SqlServerStandIn
 						if (e.Value != null) v.Value = v.Type.Coerce(Evaluate(e.Value, f));
 					}
 					return;
-				case DeclareTableVariableStatement dt:
-					{
-						string name = dt.Body.VariableName.Value.ToLowerInvariant();
-						Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(name), null);
-						Exec(CreateTableSql(name, dt.Body.Definition, true), null);
-						return;
-					}
 				case SetVariableStatement s: SetVariable(s, f); return;
 				case PrintStatement p:
 					_out.Message(false, 0, 1, 0, Convert.ToString(Evaluate(p.Expression, f), CultureInfo.InvariantCulture), "SqlServerStandIn", f.ProcName, 1);
 					return;
 				case RaiseErrorStatement re: RaiseError(re, f); return;
-				case ThrowStatement th:
-					if (th.ErrorNumber == null) throw _catchError ?? new TsqlException(50000, "THROW");
-					throw new TsqlException(Convert.ToInt32(Evaluate(th.ErrorNumber, f)), Convert.ToString(Evaluate(th.Message, f)), 16, (byte)Convert.ToInt32(Evaluate(th.State, f)));
-				case TryCatchStatement tc:
-					{
-						_tryDepth++;
-						bool failed = false;
-						try
-						{
-							foreach (var s in tc.TryStatements.Statements) Execute(s, f);
-						}
-						catch (Exception e) when (!(e is ReturnSignal) && !(e is BreakSignal) && !(e is ContinueSignal))
-						{
-							failed = true;
-							_tryDepth--;
-							var saved = _catchError;
-							_catchError = e is RaisedError r ? r.Error : ToTsql(e);
-							try { RunStatements(tc.CatchStatements.Statements, f); }
-							finally { _catchError = saved; }
-						}
-						finally
-						{
-							if (!failed) _tryDepth--;
-						}
-						return;
-					}
-				case BeginTransactionStatement _: BeginTransaction(); return;
-				case CommitTransactionStatement _: CommitTransaction(); return;
-				case RollbackTransactionStatement rb:
-					if (rb.Name != null && Savepoints.Contains(rb.Name.Value ?? "")) { RollbackToSavepoint(rb.Name.Value); return; }
-					RollbackTransaction();
-					return;
-				case SaveTransactionStatement sv:
-					Savepoint(sv.Name.Value);
-					return;
 				case UseStatement u: UseDatabase(u.DatabaseName.Value, false); return;
 				case PredicateSetStatement ps:
 					if ((ps.Options & SetOptions.NoCount) != 0) _noCount = ps.IsOn;
 					if ((ps.Options & SetOptions.FmtOnly) != 0) _fmtOnly = ps.IsOn;
 					return;
-				case SetCommandStatement _:
 				case SetIdentityInsertStatement _:
 				case SetTransactionIsolationLevelStatement _:
-				case SetStatisticsStatement _:
-				case SetRowCountStatement _:
-				case SetOnOffStatement _:
 				case AlterDatabaseStatement _:
-				case DbccStatement _:
-				case CheckpointStatement _:
-				case AlterTableConstraintModificationStatement _:
-				case UpdateStatisticsStatement _:
-				case AlterIndexStatement _:
-				case GrantStatement _:
-				case DenyStatement _:
-				case RevokeStatement _:
-				case CreateStatisticsStatement _:
 					return;
 				case AlterTableAlterColumnStatement ac:
 					if (ac.DataType != null)
@@ -232,15 +164,11 @@ namespace SqlServerStandIn
 						else if (c is BackwardsCompatibleDropIndexClause b) Exec("DROP INDEX IF EXISTS " + Translator.Quote(b.Index.BaseIdentifier.Value + "." + b.Index.ChildIdentifier.Value), f);
 					}
 					return;
-				case CreateViewStatement cv: SaveView(cv.SchemaObjectName, cv.SelectStatement, false, st); return;
-				case AlterViewStatement av: SaveView(av.SchemaObjectName, av.SelectStatement, true, st); return;
-				case CreateOrAlterViewStatement cav: SaveView(cav.SchemaObjectName, cav.SelectStatement, true, st); return;
 				case DropObjectsStatement dob:
 					foreach (var o in dob.Objects)
 					{
 						string name = o.BaseIdentifier.Value;
 						if (ObjectId(name) == null) { if (dob.IsIfExists) continue; throw new TsqlException(3701, "Cannot drop '" + name + "', because it does not exist or you do not have permission."); }
-						if (st is DropViewStatement) Exec("DROP VIEW IF EXISTS " + Translator.Quote(name), f);
 						RemoveObject(name);
 					}
 					return;
@@ -249,97 +177,11 @@ namespace SqlServerStandIn
 					_bulkTable = ib.To.BaseIdentifier.Value;
 					_bulkColumns = ib.ColumnDefinitions.Select(c => c.Column.ColumnIdentifier.Value).ToList();
 					return;
-				case DeclareCursorStatement dc: _cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select }; return;
-				case OpenCursorStatement oc:
-					{
-						var c = GetCursor(oc.Cursor);
-						var t = new Translator(this);
-						string sql = t.Translate(c.Select);
-						Refresh(t);
-						c.Rows = Query(sql, f);
-						c.Position = 0;
-						return;
-					}
-				case FetchCursorStatement fc:
-					{
-						var c = GetCursor(fc.Cursor);
-						if (c.Rows == null) throw new TsqlException(16917, "Cursor is not open.");
-						if (c.Position >= c.Rows.Count) { _fetchStatus = -1; return; }
-						var row = c.Rows[c.Position++];
-						for (int i = 0; i < fc.IntoVariables.Count && i < row.Length; i++)
-						{
-							var v = Var(f, fc.IntoVariables[i].Name);
-							v.Value = v.Type.Coerce(row[i]);
-						}
-						_fetchStatus = 0;
-						return;
-					}
-				case CloseCursorStatement cc: GetCursor(cc.Cursor).Rows = null; return;
-				case DeallocateCursorStatement dac: _cursors.Remove(dac.Cursor.Name.Value); return;
-				case CreateFunctionStatement cf: SaveFunction(cf.Name, st, false, f); return;
-				case AlterFunctionStatement af: SaveFunction(af.Name, st, true, f); return;
-				case CreateOrAlterFunctionStatement caf: SaveFunction(caf.Name, st, true, f); return;
 				case InsertStatement ins: Dml(ins, f, 0xC3, (ins.InsertSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value); return;
 				case UpdateStatement up: Dml(up, f, 0xC5, null); return;
 				case DeleteStatement del: Dml(del, f, 0xC4, null); return;
 			}
 			throw new TsqlException(50000, "The stand-in does not support the statement " + st.GetType().Name + ".");
-		}
-
-		sealed class Cursor
-		{
-			public SelectStatement Select;
-			public List<object[]> Rows;
-			public int Position;
-		}
-
-		readonly Dictionary<string, Cursor> _cursors = new Dictionary<string, Cursor>(StringComparer.OrdinalIgnoreCase);
-
-		Cursor GetCursor(CursorId id)
-		{
-			Cursor c;
-			if (!_cursors.TryGetValue(id.Name.Value, out c)) throw new TsqlException(16916, "A cursor with the name '" + id.Name.Value + "' does not exist.");
-			return c;
-		}
-
-		void SaveFunction(SchemaObjectName n, TSqlStatement st, bool replace, Frame f)
-		{
-			if (!(((FunctionStatementBody)st).ReturnType is ScalarFunctionReturnType))
-				throw new TsqlException(50000, "The stand-in keeps scalar functions only.");
-			string name = n.BaseIdentifier.Value;
-			if (ObjectId(name) != null)
-			{
-				if (!replace) throw new TsqlException(2714, "There is already an object named '" + name + "' in the database.");
-				RemoveObject(name);
-			}
-			AddObject(name, "FN", Text(st));
-			_registeredFunctions.Remove(name);
-		}
-
-		/// <summary>Runs a scalar user function for SQLite (called back from inside a statement).</summary>
-		object CallFunction(string name, object[] args)
-		{
-			var text = Scalar("SELECT definition FROM __objects WHERE name = @n AND type = 'FN'", FrameWith("@n", name)) as string;
-			var body = _server.ParsedFunction(text, this);
-			var frame = new Frame { InProc = true, IsFunction = true, ProcName = name };
-			for (int i = 0; i < body.Parameters.Count; i++)
-			{
-				var p = body.Parameters[i];
-				var v = new Variable { Type = Translator.Type(p.DataType) };
-				frame.Vars[p.VariableName.Value] = v;
-				v.Value = v.Type.Coerce(i < args.Length ? (args[i] is DBNull ? null : args[i]) : null);
-			}
-			var saved = _currentFrame;
-			try
-			{
-				RunStatements(body.StatementList.Statements, frame);
-			}
-			catch (ReturnSignal r)
-			{
-				return Translator.Type(((ScalarFunctionReturnType)body.ReturnType).DataType).Coerce(r.Result);
-			}
-			finally { _currentFrame = saved; }
-			return null;
 		}
 
 		/// <summary>Changes one column's definition in the table's stored CREATE TABLE text (SQLite cannot alter a column).</summary>
@@ -370,7 +212,6 @@ namespace SqlServerStandIn
 			var conn = _server.Open(_path, this);
 			_conn.Dispose();
 			_conn = conn;
-			_registeredFunctions.Clear();
 		}
 
 		static List<string> SplitTopLevel(string s)
@@ -392,7 +233,6 @@ namespace SqlServerStandIn
 
 		bool _fmtOnly;
 		int _statementError, _errorOfLastStatement;
-		int _tryDepth;
 		string _bulkTable;
 		List<string> _bulkColumns;
 
@@ -468,21 +308,6 @@ namespace SqlServerStandIn
 			finally { _bulkTable = null; }
 			_out.Done(TdsWriter.TokenDone, (ushort)(TdsWriter.DoneCount | (_errorCount > 0 ? TdsWriter.DoneError : 0)), 0, count);
 		}
-
-		public void Savepoint(string name)
-		{
-			if (_tranCount == 0) throw new TsqlException(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-			Savepoints.Add(name);
-			Exec("SAVEPOINT " + Translator.Quote(name), null);
-		}
-
-		public void RollbackToSavepoint(string name)
-		{
-			if (_tranCount == 0 || !Savepoints.Contains(name)) throw new TsqlException(6401, "Cannot roll back " + name + ". No transaction or savepoint of that name was found.");
-			Exec("ROLLBACK TO " + Translator.Quote(name), null);
-		}
-
-		readonly HashSet<string> Savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
 		// ---- expressions ----
 
@@ -631,8 +456,6 @@ namespace SqlServerStandIn
 					return f.Vars.TryGetValue(v.Name, out var) ? var.Type : null;
 				case CastCall c: return Translator.Type(c.DataType);
 				case ConvertCall c: return Translator.Type(c.DataType);
-				case TryCastCall c: return Translator.Type(c.DataType);
-				case TryConvertCall c: return Translator.Type(c.DataType);
 				case ParameterlessCall _: return SqlType.DateTime;
 				case StringLiteral _: return SqlType.NVarChar;
 				case GlobalVariableExpression g:
@@ -640,10 +463,9 @@ namespace SqlServerStandIn
 				case FunctionCall fc:
 					switch (fc.FunctionName.Value.ToLowerInvariant())
 					{
-						case "scope_identity": case "ident_current": return SqlType.Identity;
-						case "getdate": case "getutcdate": case "dateadd": case "sysdatetime": return SqlType.DateTime;
-						case "count": case "len": case "charindex": case "datediff": case "datepart": case "year": case "month": case "day": case "object_id": case "db_id": return SqlType.Int;
-						case "count_big": return SqlType.BigInt;
+						case "scope_identity": return SqlType.Identity;
+						case "getdate": case "dateadd": return SqlType.DateTime;
+						case "count": case "len": case "charindex": case "datediff": case "object_id": case "db_id": return SqlType.Int;
 						case "newid": return new SqlType("uniqueidentifier");
 						case "min": case "max": case "sum": case "avg": case "isnull": case "coalesce":
 							if (fc.Parameters.Count > 0) return Hint(fc.Parameters[0], q, f) ?? ProbeColumn(fc.Parameters[0], q, f);
@@ -722,20 +544,6 @@ namespace SqlServerStandIn
 			var sql = Scalar("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @n", FrameWith("@n", table)) as string;
 			if (sql == null) sql = Scalar("SELECT sql FROM temp.sqlite_master WHERE type = 'table' AND name = @n", FrameWith("@n", table)) as string;
 			return sql != null && sql.IndexOf("AUTOINCREMENT", StringComparison.OrdinalIgnoreCase) >= 0;
-		}
-
-		void SaveView(SchemaObjectName n, SelectStatement select, bool replace, TSqlStatement st)
-		{
-			string name = n.BaseIdentifier.Value;
-			if (ObjectId(name) != null)
-			{
-				if (!replace) throw new TsqlException(2714, "There is already an object named '" + name + "' in the database.");
-				Exec("DROP VIEW IF EXISTS " + Translator.Quote(name), null);
-				RemoveObject(name);
-			}
-			var t = new Translator(this);
-			Exec("CREATE VIEW " + Translator.Quote(name) + " AS " + t.Translate(select), null);
-			AddObject(name, "V", Text(st));
 		}
 
 		static string Text(TSqlFragment st)
@@ -861,25 +669,6 @@ namespace SqlServerStandIn
 				TableCollations(Convert.ToString(args[0].Value), f);
 				return;
 			}
-			if (lower == "sp_rename")
-			{
-				string from = Convert.ToString(args[0].Value), to = Convert.ToString(args[1].Value);
-				string kind = args.Count > 2 ? Convert.ToString(args[2].Value) : "";
-				var names = from.Split('.').Select(x => x.Trim('[', ']')).ToArray();
-				if (kind.Equals("COLUMN", StringComparison.OrdinalIgnoreCase))
-					Exec("ALTER TABLE " + Translator.Quote(names[names.Length - 2]) + " RENAME COLUMN " + Translator.Quote(names[names.Length - 1]) + " TO " + Translator.Quote(to), f);
-				else
-				{
-					string old = names[names.Length - 1];
-					if (Scalar("SELECT type FROM __objects WHERE name = @n", FrameWith("@n", old)) as string == "U")
-						Exec("ALTER TABLE " + Translator.Quote(old) + " RENAME TO " + Translator.Quote(to), f);
-					var rf = FrameWith("@n", old);
-					rf.Vars["@t"] = new Variable { Value = to };
-					Exec("UPDATE __objects SET name = @t WHERE name = @n", rf);
-				}
-				return;
-			}
-			if (lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;
 			var results = new List<Tuple<int, RpcParameter, Variable>>();
 			int ret = CallProcedure(name, args, results);
 			foreach (var r in results)

@@ -179,14 +179,7 @@ namespace SqlServerStandIn
 				{
 					case 5: _session.BeginTransaction(); break;          // TM_BEGIN_XACT
 					case 7: _session.CommitTransaction(); break;         // TM_COMMIT_XACT
-					case 8:                                              // TM_ROLLBACK_XACT, to a savepoint when named
-						{
-							string name = r.Chars(r.Byte() / 2);
-							if (name.Length > 0) _session.RollbackToSavepoint(name);
-							else _session.RollbackTransaction();
-							break;
-						}
-					case 9: _session.Savepoint(r.Chars(r.Byte() / 2)); break;     // TM_SAVE_XACT (names are counted in bytes here)
+					case 8: _session.RollbackTransaction(); break;       // TM_ROLLBACK_XACT
 					default: throw new TsqlException(0, "Transaction request " + request + " is not supported.");
 				}
 			}
@@ -212,10 +205,6 @@ namespace SqlServerStandIn
 					switch (id)
 					{
 						case 10: name = "sp_executesql"; break;
-						case 11: name = "sp_prepare"; break;
-						case 12: name = "sp_execute"; break;
-						case 13: name = "sp_prepexec"; break;
-						case 15: name = "sp_unprepare"; break;
 						default: name = "sp_procid_" + id; break;
 					}
 				}

@@ -25,15 +25,8 @@ namespace SqlServerStandIn
 		// Functions registered in SQLite under t_<name>.
 		static readonly HashSet<string> Registered = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
 		{
-			"getdate", "getutcdate", "sysdatetime", "sysutcdatetime", "len", "datalength", "left", "right", "charindex", "substring",
-			"dateadd", "datediff", "datepart", "datename", "year", "month", "day", "newid", "isnumeric", "isdate", "str", "replicate",
-			"space", "stuff", "reverse", "object_id", "object_name", "object_schema_name", "db_id", "db_name", "quotename",
-			"serverproperty", "scope_identity", "ident_current", "col_length", "round", "ceiling", "floor", "power", "sqrt", "square",
-			"error_message", "error_number", "error_severity", "error_state", "error_line", "error_procedure", "user_name", "suser_sname",
-			"suser_name", "host_name", "app_name", "eomonath", "eomonth", "format", "ltrim", "rtrim", "trim", "concat", "patindex",
-			"sign", "log", "exp", "pi", "rand", "ascii", "char", "nchar", "unicode", "lower", "upper", "sysdatetimeoffset", "datefromparts",
-			"has_perms_by_name", "parsename", "is_member", "is_srvrolemember", "schema_name", "schema_id", "type_name", "columnproperty", "objectproperty",
-			"databasepropertyex", "current_timestamp", "getansinull", "choose", "string_agg", "count_big", "isjson", "abs"
+			"getdate", "len", "left", "right", "charindex", "dateadd", "datediff", "newid", "db_id", "db_name", "quotename",
+			"serverproperty", "scope_identity", "parsename", "object_schema_name"
 		};
 
 		// Words SQLite reserves that T-SQL lets stand as plain names.
@@ -95,24 +88,19 @@ namespace SqlServerStandIn
 				case FunctionCall _:
 				case CastCall _:
 				case ConvertCall _:
-				case TryCastCall _:
-				case TryConvertCall _:
 				case ParameterlessCall _:
-				case IIfCall _:
 				case GlobalVariableExpression _:
 				case SelectScalarExpression _:
 				case NamedTableReference _:
 				case VariableTableReference _:
 				case LeftFunctionCall _:
 				case RightFunctionCall _:
-				case InsertSpecification _:
 				case SelectSetVariable _:
 					return true;
-				case UpdateSpecification u: return u.FromClause != null || u.SetClauses.OfType<AssignmentSetClause>().Any(a => a.Column != null && a.Column.MultiPartIdentifier.Count > 1);
-				case DeleteSpecification _: return true;
+				case UpdateSpecification u: return u.FromClause != null;
 				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add || b.BinaryExpressionType == BinaryExpressionType.Divide;
 				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
-				case QuerySpecification q: return q.TopRowFilter != null || q.OffsetClause != null;
+				case QuerySpecification q: return q.TopRowFilter != null;
 				case StringLiteral s: return true;
 			}
 			return false;
@@ -197,12 +185,6 @@ namespace SqlServerStandIn
 				SystemViews.Add(view);
 				return Quote(view);
 			}
-			if ((schema == null || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase)) && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
-			{
-				string view = "sys_" + name.Substring(3).ToLowerInvariant();
-				SystemViews.Add(view);
-				return Quote(view);
-			}
 			return Quote(name);
 		}
 
@@ -228,16 +210,10 @@ namespace SqlServerStandIn
 						case ParameterlessCallType.CurrentTimestamp: return "t_getdate()";
 						default: return "'dbo'";
 					}
-				case IIfCall iif:
-					return "(CASE WHEN " + Sub(iif.Predicate) + " THEN " + Sub(iif.ThenExpression) + " ELSE " + Sub(iif.ElseExpression) + " END)";
 				case CastCall cast:
 					return "t_convert('" + TypeText(cast.DataType) + "', " + Sub(cast.Parameter) + ", NULL)";
-				case TryCastCall cast:
-					return "t_tryconvert('" + TypeText(cast.DataType) + "', " + Sub(cast.Parameter) + ", NULL)";
 				case ConvertCall conv:
 					return "t_convert('" + TypeText(conv.DataType) + "', " + Sub(conv.Parameter) + ", " + (conv.Style == null ? "NULL" : Sub(conv.Style)) + ")";
-				case TryConvertCall conv:
-					return "t_tryconvert('" + TypeText(conv.DataType) + "', " + Sub(conv.Parameter) + ", " + (conv.Style == null ? "NULL" : Sub(conv.Style)) + ")";
 				case LeftFunctionCall lf:
 					return "t_left(" + string.Join(", ", lf.Parameters.Select(Sub)) + ")";
 				case RightFunctionCall rf:
@@ -254,48 +230,14 @@ namespace SqlServerStandIn
 					return ObjectName(t.SchemaObject) + (t.Alias != null ? " AS " + Quote(t.Alias.Value) : "");
 				case VariableTableReference v:
 					return Quote(v.Variable.Name.ToLowerInvariant()) + (v.Alias != null ? " AS " + Quote(v.Alias.Value) : "");
-				case QuerySpecification q: return _compoundMembers.Contains(q) && (q.TopRowFilter != null || q.OffsetClause != null) ? "SELECT * FROM (" + Query(q) + ")" : Query(q);
+				case QuerySpecification q: return _compoundMembers.Contains(q) ? "SELECT * FROM (" + Query(q) + ")" : Query(q);
 				case SelectSetVariable sv: return Sub(sv.Expression);
 				case UpdateSpecification u: return Update(u);
-				case DeleteSpecification d: return Delete(d);
-				case InsertSpecification ins: return Insert(ins);
 			}
 			return RenderRange(n.FirstTokenIndex, n.LastTokenIndex);
 		}
 
-		string Insert(InsertSpecification ins)
-		{
-			if (ins.InsertOption != InsertOption.Into)
-			{
-				// INSERT t ... becomes INSERT INTO t ...
-				int target = ins.Target.FirstTokenIndex;
-				return "INSERT INTO " + (ins.OutputClause == null ? RenderRange(target, ins.LastTokenIndex)
-					: RenderRange(target, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex) + Returning(ins.OutputClause));
-			}
-			if (ins.OutputClause == null) return RenderRange(ins.FirstTokenIndex, ins.LastTokenIndex);
-			// OUTPUT INSERTED.x becomes RETURNING x
-			string text = RenderRange(ins.FirstTokenIndex, ins.OutputClause.FirstTokenIndex - 1) + " " + RenderRange(ins.OutputClause.LastTokenIndex + 1, ins.LastTokenIndex);
-			return text + Returning(ins.OutputClause);
-		}
-
-		string Returning(OutputClause output)
-		{
-			var cols = output.SelectColumns.Select(c =>
-			{
-				var se = c as SelectScalarExpression;
-				var cr = se?.Expression as ColumnReferenceExpression;
-				if (cr != null)
-				{
-					string col = cr.ColumnType == ColumnType.Wildcard ? "*" : Quote(cr.MultiPartIdentifier.Identifiers.Last().Value);
-					return se.ColumnName != null ? col + " AS " + Quote(se.ColumnName.Value) : col;
-				}
-				if (c is SelectStarExpression) return "*";
-				return Sub(c);
-			});
-			return " RETURNING " + string.Join(", ", cols);
-		}
-
-		/// <summary>The table an UPDATE or DELETE names, and how its FROM clause refers to it (alias or name).</summary>
+		/// <summary>The table an UPDATE names, and how its FROM clause refers to it (alias or name).</summary>
 		string[] Target(TableReference target, FromClause from)
 		{
 			var named = target as NamedTableReference;
@@ -342,34 +284,11 @@ namespace SqlServerStandIn
 			return "UPDATE " + table + " SET " + string.Join(", ", sets) + RowFilter(target[1] ?? target[0], u.FromClause, u.WhereClause);
 		}
 
-		string Delete(DeleteSpecification d)
-		{
-			var target = Target(d.Target, d.FromClause);
-			return "DELETE FROM " + (target[0] != null ? Quote(target[0]) : Sub(d.Target)) + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause);
-		}
-
 		string Query(QuerySpecification q)
 		{
-			var sb = new StringBuilder();
-			int start = q.FirstTokenIndex;
-			if (q.TopRowFilter != null)
-			{
-				sb.Append(RenderRange(start, q.TopRowFilter.FirstTokenIndex - 1));
-				start = q.TopRowFilter.LastTokenIndex + 1;
-			}
-			int end = q.OffsetClause != null ? q.OffsetClause.FirstTokenIndex - 1 : q.LastTokenIndex;
-			sb.Append(RenderRange(start, end));
-			if (q.TopRowFilter != null)
-			{
-				sb.Append(" LIMIT ").Append(q.TopRowFilter.Percent ? "-1" : "(" + Sub(q.TopRowFilter.Expression) + ")");
-				if (q.OffsetClause != null) sb.Append(" OFFSET (").Append(Sub(q.OffsetClause.OffsetExpression)).Append(")");
-			}
-			else if (q.OffsetClause != null)
-			{
-				sb.Append(" LIMIT ").Append(q.OffsetClause.FetchExpression == null ? "-1" : "(" + Sub(q.OffsetClause.FetchExpression) + ")");
-				sb.Append(" OFFSET (").Append(Sub(q.OffsetClause.OffsetExpression)).Append(")");
-			}
-			return sb.ToString();
+			// TOP n becomes LIMIT n at the end
+			return RenderRange(q.FirstTokenIndex, q.TopRowFilter.FirstTokenIndex - 1) + RenderRange(q.TopRowFilter.LastTokenIndex + 1, q.LastTokenIndex)
+				+ " LIMIT " + (q.TopRowFilter.Percent ? "-1" : "(" + Sub(q.TopRowFilter.Expression) + ")");
 		}
 
 		string Function(FunctionCall fc)
@@ -381,10 +300,10 @@ namespace SqlServerStandIn
 			{
 				case "isnull":
 					return "ifnull(" + string.Join(", ", args.Select(Sub)) + ")";
-				case "dateadd": case "datediff": case "datepart": case "datename": case "datediff_big":
+				case "dateadd": case "datediff":
 					{
 						string part = args[0] is ColumnReferenceExpression cr ? cr.MultiPartIdentifier.Identifiers.Last().Value : Sub(args[0]).Trim('\'');
-						return "t_" + name.Replace("_big", "") + "('" + part.ToLowerInvariant() + "'" + string.Concat(args.Skip(1).Select(a => ", " + Sub(a))) + ")";
+						return "t_" + name + "('" + part.ToLowerInvariant() + "'" + string.Concat(args.Skip(1).Select(a => ", " + Sub(a))) + ")";
 					}
 				case "object_id":
 					{
@@ -394,12 +313,7 @@ namespace SqlServerStandIn
 					}
 				case "object_name":
 					return "(SELECT name FROM main.__objects WHERE object_id = " + Sub(args[0]) + ")";
-				case "ident_current":
-					return "(SELECT seq FROM main.sqlite_sequence WHERE name = t_objname(" + Sub(args[0]) + "))";
-				case "string_agg":
-					return "group_concat(" + string.Join(", ", args.Select(Sub)) + ")";
-				case "count_big": name = "count"; break;
-				case "newsequentialid": name = "newid"; break;
+
 			}
 			if (name == "count" || name == "sum" || name == "avg" || name == "min" || name == "max" || name == "coalesce" || name == "nullif"
 				|| name == "replace" || name == "abs" || name == "lower" || name == "upper" || name == "ltrim" || name == "rtrim" || name == "trim")
@@ -408,8 +322,8 @@ namespace SqlServerStandIn
 					return "count(*)" + (fc.OverClause != null ? " " + Sub(fc.OverClause) : "");
 				return name + "(" + (fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", args.Select(Sub)) + ")" + (fc.OverClause != null ? " " + Sub(fc.OverClause) : "");
 			}
-			if (Registered.Contains(name) || _session.HasFunction(name))
-				return (Registered.Contains(name) ? "t_" : "u_") + name + "(" + string.Join(", ", args.Select(Sub)) + ")";
+			if (Registered.Contains(name))
+				return "t_" + name + "(" + string.Join(", ", args.Select(Sub)) + ")";
 			return RenderRange(fc.FirstTokenIndex, fc.LastTokenIndex);
 		}
 
