@@ -49,7 +49,6 @@ namespace SqlServerStandIn
 		long _rowCount;
 		bool _noCount;
 		int _errorCount;
-		TsqlException _lastError;
 
 		public Session(Server server, TdsWriter output)
 		{
@@ -239,7 +238,6 @@ namespace SqlServerStandIn
 		public void SendError(TsqlException e, string proc = "")
 		{
 			_errorCount++;
-			_lastError = e;
 			_out.Message(true, e.Number, e.State, e.Class, e.Message, "SqlServerStandIn", proc ?? "", 1);
 		}
 

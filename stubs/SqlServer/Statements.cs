@@ -175,7 +175,6 @@ namespace SqlServerStandIn
 				case SelectStatement sel: Select(sel, f); return;
 				case InsertBulkStatement ib:
 					_bulkTable = ib.To.BaseIdentifier.Value;
-					_bulkColumns = ib.ColumnDefinitions.Select(c => c.Column.ColumnIdentifier.Value).ToList();
 					return;
 				case InsertStatement ins: Dml(ins, f, 0xC3, (ins.InsertSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value); return;
 				case UpdateStatement up: Dml(up, f, 0xC5, null); return;
@@ -234,7 +233,6 @@ namespace SqlServerStandIn
 		bool _fmtOnly;
 		int _statementError, _errorOfLastStatement;
 		string _bulkTable;
-		List<string> _bulkColumns;
 
 		/// <summary>What SqlBulkCopy reads before an insert bulk: each column with its collation.</summary>
 		void TableCollations(string table, Frame f)
