@@ -385,8 +385,8 @@ namespace SqlServerStandIn
 				string into = sel.Into.BaseIdentifier.Value;
 				Refresh(t0);
 				Exec("CREATE " + (into.StartsWith("#") ? "TEMP " : "") + "TABLE " + Translator.Quote(into) + " AS " + select, f);
-				_rowCount = Convert.ToInt64(Scalar("SELECT changes()", null));
-				Done(f, TdsWriter.DoneCount, 0xC1, _rowCount);
+				_rowCount = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM " + Translator.Quote(into), null));
+				Done(f, TdsWriter.DoneCount, 0xC3, _rowCount);
 				return;
 			}
 			if (q != null && q.SelectElements.Any(e => e is SelectSetVariable))
