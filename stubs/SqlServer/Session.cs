@@ -36,14 +36,6 @@ namespace SqlServerStandIn
 		string _path;
 		int _generation;
 
-		/// <summary>Reopens the database file when it was dropped (and perhaps created anew) since this session opened it.</summary>
-		void CheckDropped()
-		{
-			if (_conn == null || _tranCount > 0 || _server.Generation(_path) == _generation) return;
-			_conn.Dispose();
-			_conn = _server.Open(_path, this);
-			_generation = _server.Generation(_path);
-		}
 		long _tranId;
 		long? _identity;
 		long _rowCount;
@@ -93,6 +85,15 @@ namespace SqlServerStandIn
 			string old = DatabaseName;
 			DatabaseName = _server.NameFor(path, name);
 			if (!fromLogin) _out.EnvChange(1, DatabaseName, old ?? "master");
+		}
+
+		/// <summary>Reopens the database file when it was dropped (and perhaps created anew) since this session opened it.</summary>
+		void CheckDropped()
+		{
+			if (_conn == null || _tranCount > 0 || _server.Generation(_path) == _generation) return;
+			_conn.Dispose();
+			_conn = _server.Open(_path, this);
+			_generation = _server.Generation(_path);
 		}
 
 		// ---- transactions ----
