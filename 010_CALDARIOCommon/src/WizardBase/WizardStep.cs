@@ -1,3 +1,5 @@
+// Stand-in for the WizardBase wizard control library that the setup wizard's designer code uses:
+// written from its callers, with only the members they use.
 using System.Drawing;
 using System.Windows.Forms;
 
