@@ -32,13 +32,12 @@ namespace Microsoft.AppCenter.Crashes
 
 	public class ErrorAttachmentLog
 	{
-		public byte[] Data { get; private set; }
-		public string FileName { get; private set; }
-		public string ContentType { get; private set; }
+		byte[] _data;
+		string _fileName, _contentType;
 
 		public static ErrorAttachmentLog AttachmentWithBinary(byte[] data, string fileName, string contentType)
 		{
-			return new ErrorAttachmentLog { Data = data, FileName = fileName, ContentType = contentType };
+			return new ErrorAttachmentLog { _data = data, _fileName = fileName, _contentType = contentType };
 		}
 	}
 }

@@ -20,7 +20,6 @@ namespace Infragistics.Documents.Excel
 		internal readonly XLWorkbook Book;
 		readonly Dictionary<IXLWorksheet, Worksheet> _sheets = new Dictionary<IXLWorksheet, Worksheet>();
 
-		public Workbook() : this(WorkbookFormat.Excel2007) { }
 		public Workbook(WorkbookFormat format) : this(new XLWorkbook(), format) { }
 		Workbook(XLWorkbook book, WorkbookFormat format)
 		{
@@ -58,7 +57,6 @@ namespace Infragistics.Documents.Excel
 				Book.SaveAs(file);
 		}
 
-		public void Save(Stream stream) { Book.SaveAs(stream); }
 		public void Save(string fileName, object saveOptions) { Save(fileName); }
 
 		internal Worksheet Wrap(IXLWorksheet sheet)
@@ -166,7 +164,6 @@ namespace Infragistics.Documents.Excel
 		public bool Hidden { get { return Row.IsHidden; } set { if (value) Row.Hide(); else Row.Unhide(); } }
 
 		public string GetCellText(int columnIndex) { return Cells[columnIndex].GetText(); }
-		public object GetCellValue(int columnIndex) { return Cells[columnIndex].Value; }
 	}
 
 	public class WorksheetCellCollection : IEnumerable<WorksheetCell>
