@@ -114,6 +114,17 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void SuperLightEncrypt_RoundTripsAndRefusesForeignText()
+        {
+            string packed = SuperLightEncrypt.Encrypt("uid=4&token=abc");
+            Assert.DoesNotContain("+", packed);
+            Assert.DoesNotContain("/", packed);
+            Assert.Equal("uid=4&token=abc", SuperLightEncrypt.Decrypt(packed));
+            Assert.Equal("", SuperLightEncrypt.Decrypt("not-a-key"));
+            Assert.Equal("", SuperLightEncrypt.Decrypt(packed.Substring(0, packed.Length - 2) + (packed.EndsWith("AA") ? "BB" : "AA")));
+        }
+
+        [Fact]
         public void Utility_ReadsColumnsAndCountsLifeCodes()
         {
             DataTable table = new DataTable();
@@ -131,7 +142,11 @@ namespace Common.Tests
             Assert.Equal("BA", Utility.IncrementAlpha("AZ"));
             Assert.Equal("AAA", Utility.IncrementAlpha("ZZ"));
             Assert.Equal(13d, Utility.Val("L0013"));
-            Assert.Equal(12.6f, float.Parse(Utility.FormatDouble(12.55, 1)), 3);
+            Assert.Equal(12.6f, float.Parse(12.55.FormatDouble(1)), 3);
+
+            Assert.Equal("Bolt loose" + Environment.NewLine + "caf\u00e9 {1}",
+                @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}{\*\generator Pad;}\f0 Bolt \b loose\b0\par caf\'e9 \{1\}}".ToPlainText());
+            Assert.Equal("plain", "plain".ToPlainText());
         }
 
         [Fact]
