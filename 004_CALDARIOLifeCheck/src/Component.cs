@@ -1459,7 +1459,7 @@ namespace CALDARIO.LifeCheck
                 new LifeCheckDataProvider().ComponentSetDirection(this);
 
                 var msg = "Component Direction Changed to '" + CurrentDirectionString + "' from '" +
-                          DirectionString(oldDirection) + "' at " + Utility.FormatDouble(this.DistanceRun) + " " + distanceUnits;
+                          DirectionString(oldDirection) + "' at " + Utility.FormatDouble(this.DistanceRun, 0M) + " " + distanceUnits;
 
                 Audit.AddAuditableEvent(Audit.AuditAction.componentmodified, this.PartNumber, this.LifeCode, msg);
 

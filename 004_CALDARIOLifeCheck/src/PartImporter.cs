@@ -170,7 +170,7 @@ namespace CALDARIO.LifeCheck
             List<Component> duplicates = new List<Component>();
             duplicateLifecodes = 0;
             // Need to get all parts into memory because of the Find() method
-            PartList parts = PartList.GetAll(false, 0, null, false, FindEventArgs.FINDBY.partnumber, string.Empty);
+            PartList parts = PartList.GetAll(false, 0, null, false, FindEventArgs.FINDBY.partnumber, string.Empty, null, 0, 0, false);
 
             // Get all the column offsets at once so we don't use the dictionary much
             int lifecodeCol = -1;
@@ -467,11 +467,11 @@ namespace CALDARIO.LifeCheck
                     if (partType != "")
                     {
                         // Any letter other than A or S gives a normal part.
-                        part.PartType = partType == "A" ? Part.PARTTYPE.assembly : partType == "S" ? Part.PARTTYPE.sundry : Part.PARTTYPE.normal;
+                        part.PartType = partType == "A" ? Part.PARTTYPE.assembly : partType == "S" ? Part.PARTTYPE.sundry : Part.PARTTYPE.part;
                         if (part.PartType == Part.PARTTYPE.sundry) part.Lifed = false;
                     }
                     // SingleUse is stored only for normal parts.
-                    if (part.PartType == Part.PARTTYPE.normal)
+                    if (part.PartType == Part.PARTTYPE.part)
                         part.SingleUse = singleUse;
 
                     // As with the limits, 0 means "leave as default" and -1 stores 0.
@@ -549,10 +549,10 @@ namespace CALDARIO.LifeCheck
                     if (partType != "")
                     {
                         if ((partType == "A" && part.PartType != Part.PARTTYPE.assembly)
-                            || (partType == "P" && part.PartType != Part.PARTTYPE.normal)
+                            || (partType == "P" && part.PartType != Part.PARTTYPE.part)
                             || (partType == "S" && part.PartType != Part.PARTTYPE.sundry))
                         {
-                            part.PartType = partType == "A" ? Part.PARTTYPE.assembly : partType == "S" ? Part.PARTTYPE.sundry : Part.PARTTYPE.normal;
+                            part.PartType = partType == "A" ? Part.PARTTYPE.assembly : partType == "S" ? Part.PARTTYPE.sundry : Part.PARTTYPE.part;
                             sChanges += "Part Type, ";
                         }
                     }
