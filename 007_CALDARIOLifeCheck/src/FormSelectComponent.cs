@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CALDARIO.Common;
-using CALDARIO.Common.InfragisticsWindowsControls;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinEditors;
@@ -257,7 +256,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                location = Location.FindByName(Properties.Settings.Default.UserCreateComponentPartsViewDepartment, Properties.Settings.Default.UserCreateComponentPartsViewLocation);
+                location = CALDARIO.LifeCheck.Location.FindByName(Properties.Settings.Default.UserCreateComponentPartsViewDepartment, Properties.Settings.Default.UserCreateComponentPartsViewLocation);
                 if (location == null)
                 {
                     location = GlobalSettings.Instance.LoggedInDepartment.Locations(0)[0];

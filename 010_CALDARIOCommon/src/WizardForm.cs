@@ -24,6 +24,11 @@ namespace CALDARIO.Common
     /// </summary>
     public class WizardForm : Form
     {
+        /// <summary>
+        /// Returned by a page's OnWizardNext to stay on the page.
+        /// </summary>
+        public const string NoPageChange = "*NoPageChange*";
+
         protected Button _backButton;
         protected Button _extButton;
         protected Button _cancelButton;
@@ -36,11 +41,13 @@ namespace CALDARIO.Common
 
         public WizardForm()
         {
-            _backButton = new Button { Text = "< &Back", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            _extButton = new Button { Text = "&Next >", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            _cancelButton = new Button { Text = "Cancel", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-            _finishButton = new Button { Text = "&Finish", Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Visible = false };
-            _separator = new Label { BorderStyle = BorderStyle.Fixed3D, Height = 2, Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            ClientSize = new Size(544, 418);
+            _backButton = new Button { Text = "< &Back", Location = new Point(295, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            _extButton = new Button { Text = "&Next >", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            _cancelButton = new Button { Text = "Cancel", Location = new Point(457, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
+            _finishButton = new Button { Text = "&Finish", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Visible = false };
+            _separator = new Label { Location = new Point(-8, 367), Size = new Size(557, 10), Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            _separator.Paint += (sender, e) => ControlPaint.DrawBorder3D(e.Graphics, 0, _separator.Height / 2 - 1, _separator.Width, 2, Border3DStyle.Etched, Border3DSide.Top);
 
             _backButton.Click += (sender, e) => Back();
             _extButton.Click += (sender, e) => Next();
@@ -119,11 +126,14 @@ namespace CALDARIO.Common
         }
 
         /// <summary>
-        /// The current page's OnWizardNext names the page to go to: null or "" for the next one.
+        /// The current page's OnWizardNext names the page to go to: null or "" for the next one,
+        /// NoPageChange to stay.
         /// </summary>
         private void Next()
         {
             string target = _pages[_current].OnWizardNext();
+            if (target == NoPageChange)
+                return;
             int index = string.IsNullOrEmpty(target) ? _current + 1 : _pages.FindIndex(p => p.Name == target);
             if (index < 0 || index >= _pages.Count)
                 return;
@@ -142,8 +152,6 @@ namespace CALDARIO.Common
 
         private void Finish()
         {
-            if (!_pages[_current].OnWizardFinish())
-                return;
             DialogResult = DialogResult.OK;
             Close();
         }
