@@ -18,7 +18,7 @@ namespace CALDARIO.LifeCheck
             Text = "Select Event";
             lbEvents = AddField(null, new ListBox(), 240);
             lbEvents.Items.Add(None);
-            foreach (CalendarEvent calendarEvent in CalendarEventList.GetAll(DateTime.Today.AddYears(-1), null))
+            foreach (CalendarEvent calendarEvent in CalendarEventList.GetAll(0, DateTime.Today.AddYears(-1), null, false, false))
                 lbEvents.Items.Add(calendarEvent);
             lbEvents.SelectedIndex = 0;
             lbEvents.DoubleClick += (s, e) => bnOk.PerformClick();

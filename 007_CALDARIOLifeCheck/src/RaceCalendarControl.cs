@@ -34,7 +34,7 @@ namespace CALDARIO.LifeCheck
         {
             using (new WaitCursor())
             {
-                _events = CalendarEventList.GetAll(DateTime.Today.AddYears(-2), null);
+                _events = CalendarEventList.GetAll(0, DateTime.Today.AddYears(-2), null, false, false);
                 _calendarInfo.DataBindingsForAppointments.SubjectMember = "Subject";
                 _calendarInfo.DataBindingsForAppointments.DescriptionMember = "Description";
                 _calendarInfo.DataBindingsForAppointments.StartDateTimeMember = "StartDateTime";
