@@ -20,14 +20,11 @@ namespace SqlServerStandIn
 	{
 		public readonly Dictionary<string, Variable> Vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
 		public bool InProc;
-		public bool IsFunction;
 		public long? ScopeIdentity;
 		public string ProcName = "";
 	}
 
-	sealed class ReturnSignal : Exception { public int Value; public object Result; public ReturnSignal(int v) { Value = v; } }
-	sealed class BreakSignal : Exception { }
-	sealed class ContinueSignal : Exception { }
+	sealed class ReturnSignal : Exception { public int Value; public ReturnSignal(int v) { Value = v; } }
 
 	public sealed partial class Session : IDisposable
 	{
@@ -36,14 +33,14 @@ namespace SqlServerStandIn
 		SqliteConnection _conn;
 		public string DatabaseName;
 		int _tranCount;
+		string _path;
+		int _generation;
+
 		long _tranId;
 		long? _identity;
 		long _rowCount;
 		bool _noCount;
 		int _errorCount;
-		TsqlException _lastError;
-		readonly Dictionary<int, string> _prepared = new Dictionary<int, string>();
-		readonly Dictionary<int, string> _preparedParams = new Dictionary<int, string>();
 
 		public Session(Server server, TdsWriter output)
 		{
@@ -65,7 +62,7 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount > 0) RollbackTransaction();
 			_noCount = false;
-			_prepared.Clear();
+			_fmtOnly = false;
 			if (_conn != null)
 			{
 				foreach (var t in Query("SELECT name FROM temp.sqlite_master WHERE type = 'table'", null).Select(r => (string)r[0]).ToList())
@@ -83,9 +80,20 @@ namespace SqlServerStandIn
 			var conn = _server.Open(path, this);
 			_conn?.Dispose();
 			_conn = conn;
+			_path = path;
+			_generation = _server.Generation(path);
 			string old = DatabaseName;
 			DatabaseName = _server.NameFor(path, name);
 			if (!fromLogin) _out.EnvChange(1, DatabaseName, old ?? "master");
+		}
+
+		/// <summary>Reopens the database file when it was dropped (and perhaps created anew) since this session opened it.</summary>
+		void CheckDropped()
+		{
+			if (_conn == null || _tranCount > 0 || _server.Generation(_path) == _generation) return;
+			_conn.Dispose();
+			_conn = _server.Open(_path, this);
+			_generation = _server.Generation(_path);
 		}
 
 		// ---- transactions ----
@@ -97,7 +105,7 @@ namespace SqlServerStandIn
 			if (_tranCount == 0)
 			{
 				Exec("BEGIN IMMEDIATE", null);
-				_tranId = Interlocked.Next();
+				_tranId = TransactionIds.Next();
 				_out.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
 			}
 			_tranCount++;
@@ -198,6 +206,7 @@ namespace SqlServerStandIn
 			if (columns.Count > 0 && send)
 			{
 				_out.ColMetadata(columns);
+				if (_fmtOnly) rows.Clear();
 				foreach (var row in rows) _out.Row(columns, row);
 				_rowCount = rows.Count;
 				Done(f, TdsWriter.DoneCount, 0xC1, rows.Count);
@@ -214,8 +223,8 @@ namespace SqlServerStandIn
 			try
 			{
 				string t = r.GetDataTypeName(i);
-				// Upper-case names are SQLite's guesses from the value; declared types are kept in lower case.
-				if (string.IsNullOrEmpty(t) || t == t.ToUpperInvariant()) return null;
+				// These are also what SQLite guesses from a value when a column has no declared type.
+				if (string.IsNullOrEmpty(t) || t == "INTEGER" || t == "REAL" || t == "TEXT" || t == "BLOB") return null;
 				return t;
 			}
 			catch (Exception) { return null; }
@@ -230,7 +239,6 @@ namespace SqlServerStandIn
 		public void SendError(TsqlException e, string proc = "")
 		{
 			_errorCount++;
-			_lastError = e;
 			_out.Message(true, e.Number, e.State, e.Class, e.Message, "SqlServerStandIn", proc ?? "", 1);
 		}
 
@@ -240,7 +248,6 @@ namespace SqlServerStandIn
 			if (e is SqliteException s)
 			{
 				string m = s.Message;
-				int i = m.IndexOf("'", StringComparison.Ordinal);
 				var missing = System.Text.RegularExpressions.Regex.Match(m, "no such (table|column): ([^']*)");
 				if (missing.Success && missing.Groups[1].Value == "table")
 					return new TsqlException(208, "Invalid object name '" + missing.Groups[2].Value.Trim() + "'.");
@@ -254,11 +261,8 @@ namespace SqlServerStandIn
 				var inner = System.Text.RegularExpressions.Regex.Match(m, "^SQLite Error \\d+: '(.*)'\\.?$", System.Text.RegularExpressions.RegexOptions.Singleline);
 				return new TsqlException(50000, inner.Success ? inner.Groups[1].Value : m);
 			}
-			if (e is TargetInvocationWrapper w) return ToTsql(w.InnerException);
 			return new TsqlException(50000, e.GetType().Name + ": " + e.Message);
 		}
-
-		sealed class TargetInvocationWrapper : Exception { }
 
 		// ---- entry points ----
 
@@ -270,6 +274,7 @@ namespace SqlServerStandIn
 			try
 			{
 				if (_conn == null) UseDatabase("master", true);
+				CheckDropped();
 				var script = Parse(text);
 				foreach (var batch in script.Batches)
 				{
@@ -278,8 +283,6 @@ namespace SqlServerStandIn
 				}
 			}
 			catch (TsqlException e) { SendError(e); }
-			catch (BreakSignal) { }
-			catch (ContinueSignal) { }
 			catch (Exception e) { SendError(ToTsql(e)); }
 			if (_errorCount > 0) status |= TdsWriter.DoneError;
 			_out.Done(TdsWriter.TokenDone, status, 0, 0);
@@ -294,6 +297,7 @@ namespace SqlServerStandIn
 			ushort status = 0;
 			try
 			{
+				CheckDropped();
 				switch (proc.ToLowerInvariant())
 				{
 					case "sp_executesql":
@@ -306,23 +310,6 @@ namespace SqlServerStandIn
 							catch (ReturnSignal) { }
 							break;
 						}
-					case "sp_prepare":
-					case "sp_prepexec":
-						{
-							int handle = _prepared.Count + 1;
-							_prepared[handle] = Convert.ToString(args[2].Value);
-							_preparedParams[handle] = Convert.ToString(args[1].Value ?? "");
-							outputs.Add(Tuple.Create(0, args[0], new Variable { Type = SqlType.Int, Value = (long)handle }));
-							if (proc.Equals("sp_prepexec", StringComparison.OrdinalIgnoreCase))
-								RunPrepared(handle, args.Skip(3).ToList(), outputs, 3);
-							break;
-						}
-					case "sp_execute":
-						RunPrepared((int)(long)args[0].Value, args.Skip(1).ToList(), outputs, 1);
-						break;
-					case "sp_unprepare":
-						_prepared.Remove((int)(long)args[0].Value);
-						break;
 					case "sp_reset_connection":
 						Reset();
 						break;
@@ -342,14 +329,6 @@ namespace SqlServerStandIn
 				_out.ReturnValue(o.Item1, o.Item2.Name, o.Item2.Type, o.Item3.Value);
 			if (_errorCount > 0) status |= TdsWriter.DoneError;
 			_out.Done(TdsWriter.TokenDoneProc, status, 0, 0);
-		}
-
-		void RunPrepared(int handle, List<RpcParameter> values, List<Tuple<int, RpcParameter, Variable>> outputs, int ordinalBase)
-		{
-			var frame = new Frame { InProc = true };
-			BindDeclared(frame, _preparedParams[handle], values, outputs, ordinalBase);
-			try { RunStatements(Parse(_prepared[handle]).Batches.SelectMany(b => b.Statements.Cast<TSqlStatement>()).ToList(), frame); }
-			catch (ReturnSignal) { }
 		}
 
 		/// <summary>Declares the variables of an sp_executesql parameter list and gives them the values sent.</summary>
@@ -399,29 +378,17 @@ namespace SqlServerStandIn
 				case "@@IDENTITY": return _identity;
 				case "@@ROWCOUNT": return _rowCount;
 				case "@@TRANCOUNT": return (long)_tranCount;
-				case "@@ERROR": return _lastError == null ? 0L : (long)_lastError.Number;
+				case "@@ERROR": return (long)_errorOfLastStatement;
 				case "@@VERSION": return "Microsoft SQL Server 2016 (SP1) - 13.0.4001.0 (X64) (SqlServerStandIn over SQLite)";
 				case "@@SERVERNAME": return Environment.MachineName;
 				case "@@SPID": return 51L;
-				case "@@FETCH_STATUS": return _fetchStatus;
 				case "@@LANGUAGE": return "us_english";
 				case "@@DBTS": return 0L;
 			}
 			return null;
 		}
 
-		long _fetchStatus = -1;
-		readonly HashSet<string> _registeredFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
-		/// <summary>Whether a user function of that name exists; it is registered in SQLite as u_name on first use.</summary>
-		public bool HasFunction(string name)
-		{
-			if (_registeredFunctions.Contains(name)) return true;
-			if (Scalar("SELECT 1 FROM __objects WHERE name = @n AND type = 'FN'", FrameWith("@n", name)) == null) return false;
-			_conn.CreateFunction("u_" + name.ToLowerInvariant(), (object[] args) => CallFunction(name, args), false);
-			_registeredFunctions.Add(name);
-			return true;
-		}
+		public string DataFolder { get { return _server.DataFolder; } }
 
 		Frame _currentFrame;
 		static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1";
@@ -434,12 +401,9 @@ namespace SqlServerStandIn
 			return _server.DatabaseId(name.Trim('[', ']'));
 		}
 
-		public string ErrorMessage { get { return _catchError?.Message; } }
-		public TsqlException CatchError { get { return _catchError; } }
-		TsqlException _catchError;
 	}
 
-	static class Interlocked
+	static class TransactionIds
 	{
 		static long _next;
 		public static long Next() { return System.Threading.Interlocked.Increment(ref _next); }

@@ -23,6 +23,7 @@ namespace SqlServerStandIn
 				catch (RaisedError e)
 				{
 					SendError(e.Error, f.ProcName);
+					_statementError = e.Error.Number;
 				}
 			}
 		}
@@ -36,6 +37,11 @@ namespace SqlServerStandIn
 		void Execute(TSqlStatement st, Frame f)
 		{
 			_currentFrame = f;
+			if (!(st is BeginEndBlockStatement))
+			{
+				_errorOfLastStatement = _statementError;
+				_statementError = 0;
+			}
 			switch (st)
 			{
 				case BeginEndBlockStatement b: RunStatements(b.StatementList.Statements, f); return;
@@ -43,19 +49,6 @@ namespace SqlServerStandIn
 					if (Truth(i.Predicate, f)) Execute(i.ThenStatement, f);
 					else if (i.ElseStatement != null) Execute(i.ElseStatement, f);
 					return;
-				case WhileStatement w:
-					for (int guard = 0; Truth(w.Predicate, f); guard++)
-					{
-						if (guard > 1000000) throw new TsqlException(50000, "WHILE loop ran too long.");
-						try { Execute(w.Statement, f); }
-						catch (BreakSignal) { break; }
-						catch (ContinueSignal) { }
-					}
-					return;
-				case BreakStatement _: throw new BreakSignal();
-				case ContinueStatement _: throw new ContinueSignal();
-				case ReturnStatement r when f.IsFunction:
-					throw new ReturnSignal(0) { Result = Evaluate(r.Expression, f) };
 				case ReturnStatement r:
 					throw new ReturnSignal(r.Expression == null ? 0 : Convert.ToInt32(SqlType.Int.Coerce(Evaluate(r.Expression, f)) ?? 0L));
 				case DeclareVariableStatement d:
@@ -66,72 +59,27 @@ namespace SqlServerStandIn
 						if (e.Value != null) v.Value = v.Type.Coerce(Evaluate(e.Value, f));
 					}
 					return;
-				case DeclareTableVariableStatement dt:
-					{
-						string name = dt.Body.VariableName.Value.ToLowerInvariant();
-						Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(name), null);
-						Exec(CreateTableSql(name, dt.Body.Definition, true), null);
-						return;
-					}
 				case SetVariableStatement s: SetVariable(s, f); return;
 				case PrintStatement p:
 					_out.Message(false, 0, 1, 0, Convert.ToString(Evaluate(p.Expression, f), CultureInfo.InvariantCulture), "SqlServerStandIn", f.ProcName, 1);
 					return;
 				case RaiseErrorStatement re: RaiseError(re, f); return;
-				case ThrowStatement th:
-					if (th.ErrorNumber == null) throw _catchError ?? new TsqlException(50000, "THROW");
-					throw new TsqlException(Convert.ToInt32(Evaluate(th.ErrorNumber, f)), Convert.ToString(Evaluate(th.Message, f)), 16, (byte)Convert.ToInt32(Evaluate(th.State, f)));
-				case TryCatchStatement tc:
-					{
-						int errors = _errorCount;
-						try
-						{
-							foreach (var s in tc.TryStatements.Statements)
-							{
-								Execute(s, f);
-								if (_errorCount > errors) throw new TsqlException(_lastError.Number, _lastError.Message);
-							}
-						}
-						catch (Exception e) when (!(e is ReturnSignal) && !(e is BreakSignal) && !(e is ContinueSignal))
-						{
-							var saved = _catchError;
-							_catchError = e is RaisedError r ? r.Error : ToTsql(e);
-							try { RunStatements(tc.CatchStatements.Statements, f); }
-							finally { _catchError = saved; }
-						}
-						return;
-					}
-				case BeginTransactionStatement _: BeginTransaction(); return;
-				case CommitTransactionStatement _: CommitTransaction(); return;
-				case RollbackTransactionStatement rb:
-					if (rb.Name != null && _tranCount > 0 && Savepoints.Contains(rb.Name.Value ?? "")) { Exec("ROLLBACK TO " + Translator.Quote(rb.Name.Value), null); return; }
-					RollbackTransaction();
-					return;
-				case SaveTransactionStatement sv:
-					Savepoints.Add(sv.Name.Value);
-					Exec("SAVEPOINT " + Translator.Quote(sv.Name.Value), null);
-					return;
 				case UseStatement u: UseDatabase(u.DatabaseName.Value, false); return;
 				case PredicateSetStatement ps:
 					if ((ps.Options & SetOptions.NoCount) != 0) _noCount = ps.IsOn;
+					if ((ps.Options & SetOptions.FmtOnly) != 0) _fmtOnly = ps.IsOn;
 					return;
-				case SetCommandStatement _:
 				case SetIdentityInsertStatement _:
 				case SetTransactionIsolationLevelStatement _:
-				case SetStatisticsStatement _:
-				case SetRowCountStatement _:
-				case SetOnOffStatement _:
 				case AlterDatabaseStatement _:
-				case DbccStatement _:
-				case CheckpointStatement _:
-				case AlterTableConstraintModificationStatement _:
-				case UpdateStatisticsStatement _:
-				case AlterIndexStatement _:
-				case GrantStatement _:
-				case DenyStatement _:
-				case RevokeStatement _:
-				case CreateStatisticsStatement _:
-				case AlterTableAlterColumnStatement _:
+					return;
+				case AlterTableAlterColumnStatement ac:
+					if (ac.DataType != null)
+					{
+						var type = Translator.Type(ac.DataType);
+						EditColumn(ac.SchemaObjectName.BaseIdentifier.Value, ac.ColumnIdentifier.Value, def => type.ToSqliteDecl() + (type.IsString || type.Name == "uniqueidentifier" ? " COLLATE NOCASE" : "") +
+							System.Text.RegularExpressions.Regex.Match(def, " DEFAULT .*$").Value);
+					}
 					return;
 				case CreateDatabaseStatement cd:
 					if (_server.DatabaseId(cd.DatabaseName.Value) != null) throw new TsqlException(1801, "Database '" + cd.DatabaseName.Value + "' already exists. Choose a different database name.");
@@ -171,6 +119,11 @@ namespace SqlServerStandIn
 						string table = Translator.Quote(at.SchemaObjectName.BaseIdentifier.Value);
 						foreach (var c in at.Definition.ColumnDefinitions)
 							Exec("ALTER TABLE " + table + " ADD COLUMN " + ColumnSql(c, false, new List<string>()), f);
+						foreach (var d in at.Definition.TableConstraints.OfType<DefaultConstraintDefinition>().Where(d => d.Column != null))
+						{
+							string value = "DEFAULT (" + new Translator(this).Translate(d.Expression) + ")";
+							EditColumn(at.SchemaObjectName.BaseIdentifier.Value, d.Column.Value, def => System.Text.RegularExpressions.Regex.Replace(def, " DEFAULT .*$", "") + " " + value);
+						}
 						return;
 					}
 				case AlterTableDropTableElementStatement ad:
@@ -211,49 +164,18 @@ namespace SqlServerStandIn
 						else if (c is BackwardsCompatibleDropIndexClause b) Exec("DROP INDEX IF EXISTS " + Translator.Quote(b.Index.BaseIdentifier.Value + "." + b.Index.ChildIdentifier.Value), f);
 					}
 					return;
-				case CreateViewStatement cv: SaveView(cv.SchemaObjectName, cv.SelectStatement, false, st); return;
-				case AlterViewStatement av: SaveView(av.SchemaObjectName, av.SelectStatement, true, st); return;
-				case CreateOrAlterViewStatement cav: SaveView(cav.SchemaObjectName, cav.SelectStatement, true, st); return;
 				case DropObjectsStatement dob:
 					foreach (var o in dob.Objects)
 					{
 						string name = o.BaseIdentifier.Value;
 						if (ObjectId(name) == null) { if (dob.IsIfExists) continue; throw new TsqlException(3701, "Cannot drop '" + name + "', because it does not exist or you do not have permission."); }
-						if (st is DropViewStatement) Exec("DROP VIEW IF EXISTS " + Translator.Quote(name), f);
 						RemoveObject(name);
 					}
 					return;
 				case SelectStatement sel: Select(sel, f); return;
-				case DeclareCursorStatement dc: _cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select }; return;
-				case OpenCursorStatement oc:
-					{
-						var c = GetCursor(oc.Cursor);
-						var t = new Translator(this);
-						string sql = t.Translate(c.Select);
-						Refresh(t);
-						c.Rows = Query(sql, f);
-						c.Position = 0;
-						return;
-					}
-				case FetchCursorStatement fc:
-					{
-						var c = GetCursor(fc.Cursor);
-						if (c.Rows == null) throw new TsqlException(16917, "Cursor is not open.");
-						if (c.Position >= c.Rows.Count) { _fetchStatus = -1; return; }
-						var row = c.Rows[c.Position++];
-						for (int i = 0; i < fc.IntoVariables.Count && i < row.Length; i++)
-						{
-							var v = Var(f, fc.IntoVariables[i].Name);
-							v.Value = v.Type.Coerce(row[i]);
-						}
-						_fetchStatus = 0;
-						return;
-					}
-				case CloseCursorStatement cc: GetCursor(cc.Cursor).Rows = null; return;
-				case DeallocateCursorStatement dac: _cursors.Remove(dac.Cursor.Name.Value); return;
-				case CreateFunctionStatement cf: SaveFunction(cf.Name, st, false, f); return;
-				case AlterFunctionStatement af: SaveFunction(af.Name, st, true, f); return;
-				case CreateOrAlterFunctionStatement caf: SaveFunction(caf.Name, st, true, f); return;
+				case InsertBulkStatement ib:
+					_bulkTable = ib.To.BaseIdentifier.Value;
+					return;
 				case InsertStatement ins: Dml(ins, f, 0xC3, (ins.InsertSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value); return;
 				case UpdateStatement up: Dml(up, f, 0xC5, null); return;
 				case DeleteStatement del: Dml(del, f, 0xC4, null); return;
@@ -261,63 +183,129 @@ namespace SqlServerStandIn
 			throw new TsqlException(50000, "The stand-in does not support the statement " + st.GetType().Name + ".");
 		}
 
-		sealed class Cursor
+		/// <summary>Changes one column's definition in the table's stored CREATE TABLE text (SQLite cannot alter a column).</summary>
+		void EditColumn(string table, string column, Func<string, string> edit)
 		{
-			public SelectStatement Select;
-			public List<object[]> Rows;
-			public int Position;
-		}
-
-		readonly Dictionary<string, Cursor> _cursors = new Dictionary<string, Cursor>(StringComparer.OrdinalIgnoreCase);
-
-		Cursor GetCursor(CursorId id)
-		{
-			Cursor c;
-			if (!_cursors.TryGetValue(id.Name.Value, out c)) throw new TsqlException(16916, "A cursor with the name '" + id.Name.Value + "' does not exist.");
-			return c;
-		}
-
-		void SaveFunction(SchemaObjectName n, TSqlStatement st, bool replace, Frame f)
-		{
-			if (!(((FunctionStatementBody)st).ReturnType is ScalarFunctionReturnType))
-				throw new TsqlException(50000, "The stand-in keeps scalar functions only.");
-			string name = n.BaseIdentifier.Value;
-			if (ObjectId(name) != null)
-			{
-				if (!replace) throw new TsqlException(2714, "There is already an object named '" + name + "' in the database.");
-				RemoveObject(name);
-			}
-			AddObject(name, "FN", Text(st));
-			_registeredFunctions.Remove(name);
-		}
-
-		/// <summary>Runs a scalar user function for SQLite (called back from inside a statement).</summary>
-		object CallFunction(string name, object[] args)
-		{
-			var text = Scalar("SELECT definition FROM __objects WHERE name = @n AND type = 'FN'", FrameWith("@n", name)) as string;
-			var body = _server.ParsedFunction(text, this);
-			var frame = new Frame { InProc = true, IsFunction = true, ProcName = name };
-			for (int i = 0; i < body.Parameters.Count; i++)
-			{
-				var p = body.Parameters[i];
-				var v = new Variable { Type = Translator.Type(p.DataType) };
-				frame.Vars[p.VariableName.Value] = v;
-				v.Value = v.Type.Coerce(i < args.Length ? (args[i] is DBNull ? null : args[i]) : null);
-			}
-			var saved = _currentFrame;
+			if (_tranCount > 0) throw new TsqlException(50000, "The stand-in cannot alter a column inside a transaction.");
+			var sql = Scalar("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @n", FrameWith("@n", table)) as string;
+			if (sql == null) throw new TsqlException(4902, "Cannot find the object \"" + table + "\".");
+			int open = sql.IndexOf('(');
+			var parts = SplitTopLevel(sql.Substring(open + 1, sql.LastIndexOf(')') - open - 1));
+			string quoted = Translator.Quote(column);
+			int i = parts.FindIndex(p => p.TrimStart().StartsWith(quoted + " ", StringComparison.OrdinalIgnoreCase));
+			if (i < 0) throw new TsqlException(4924, "ALTER TABLE ALTER COLUMN failed because column '" + column + "' does not exist in table '" + table + "'.");
+			string def = parts[i].Trim().Substring(quoted.Length + 1);
+			if (def.StartsWith("integer PRIMARY KEY", StringComparison.OrdinalIgnoreCase)) return;
+			parts[i] = quoted + " " + edit(def);
+			string newSql = sql.Substring(0, open + 1) + string.Join(", ", parts.Select(p => p.Trim())) + ")";
+			long version = Convert.ToInt64(Scalar("PRAGMA schema_version", null));
+			Exec("PRAGMA writable_schema = ON", null);
 			try
 			{
-				RunStatements(body.StatementList.Statements, frame);
+				var f = FrameWith("@n", table);
+				f.Vars["@s"] = new Variable { Value = newSql };
+				Exec("UPDATE sqlite_master SET sql = @s WHERE type = 'table' AND name = @n", f);
+				Exec("PRAGMA schema_version = " + (version + 1), null);
 			}
-			catch (ReturnSignal r)
-			{
-				return Translator.Type(((ScalarFunctionReturnType)body.ReturnType).DataType).Coerce(r.Result);
-			}
-			finally { _currentFrame = saved; }
-			return null;
+			finally { Exec("PRAGMA writable_schema = OFF", null); }
+			var conn = _server.Open(_path, this);
+			_conn.Dispose();
+			_conn = conn;
 		}
 
-		readonly HashSet<string> Savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		static List<string> SplitTopLevel(string s)
+		{
+			var parts = new List<string>();
+			int depth = 0, start = 0;
+			bool quote = false;
+			for (int i = 0; i < s.Length; i++)
+			{
+				char c = s[i];
+				if (c == '\'' || c == '"') quote = !quote;
+				else if (!quote && c == '(') depth++;
+				else if (!quote && c == ')') depth--;
+				else if (!quote && depth == 0 && c == ',') { parts.Add(s.Substring(start, i - start)); start = i + 1; }
+			}
+			parts.Add(s.Substring(start));
+			return parts;
+		}
+
+		bool _fmtOnly;
+		int _statementError, _errorOfLastStatement;
+		string _bulkTable;
+
+		/// <summary>What SqlBulkCopy reads before an insert bulk: each column with its collation.</summary>
+		void TableCollations(string table, Frame f)
+		{
+			string name = table.Split('.').Last().Trim('[', ']');
+			var rows = Query("SELECT cid + 1, name, type FROM pragma_table_info(@n)", FrameWith("@n", name));
+			var columns = new List<ColumnInfo>
+			{
+				new ColumnInfo { Name = "colid", Type = SqlType.Int },
+				new ColumnInfo { Name = "name", Type = new SqlType("nvarchar", 128) },
+				new ColumnInfo { Name = "tds_collation_100", Type = new SqlType("varbinary", 5) },
+				new ColumnInfo { Name = "collation_name", Type = new SqlType("nvarchar", 128) },
+			};
+			_out.ColMetadata(columns);
+			foreach (var r in rows)
+			{
+				var t = SqlType.Parse(r[2] as string);
+				bool text = t != null && t.IsString;
+				_out.Row(columns, new[] { r[0], r[1], text ? (object)new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 } : null, text ? "SQL_Latin1_General_CP1_CI_AS" : null });
+			}
+			Done(f, TdsWriter.DoneCount, 0xC1, rows.Count);
+		}
+
+		/// <summary>The rows of an insert bulk (a BULK LOAD message: COLMETADATA, ROW tokens, DONE).</summary>
+		public void BulkLoad(byte[] m)
+		{
+			_errorCount = 0;
+			long count = 0;
+			try
+			{
+				if (_bulkTable == null) throw new TsqlException(4804, "No insert bulk statement came before the bulk data.");
+				var r = new TdsReader(m, 0);
+				if (r.Byte() != TdsWriter.TokenColMetadata) throw new TsqlException(4804, "The bulk data has no column description.");
+				int n = r.UShort();
+				var types = new SqlType[n];
+				var names = new string[n];
+				for (int i = 0; i < n; i++)
+				{
+					r.Int(); r.UShort();
+					types[i] = r.TypeInfo();
+					if (types[i].WireCode == 0x22 || types[i].WireCode == 0x23 || types[i].WireCode == 0x63)
+					{
+						int parts = r.Byte();
+						for (int p = 0; p < parts; p++) r.Chars(r.UShort());
+					}
+					names[i] = r.BVarChar();
+				}
+				var f = new Frame();
+				string sql = "INSERT INTO " + Translator.Quote(_bulkTable) + " (" + string.Join(", ", names.Select(Translator.Quote)) + ") VALUES ("
+					+ string.Join(", ", Enumerable.Range(0, n).Select(i => "@p" + i)) + ")";
+				bool ownTransaction = _tranCount == 0;
+				if (ownTransaction) Exec("BEGIN IMMEDIATE", null);
+				try
+				{
+					while (r.Position < m.Length && m[r.Position] == TdsWriter.TokenRow)
+					{
+						r.Byte();
+						for (int i = 0; i < n; i++) f.Vars["@p" + i] = new Variable { Type = types[i], Value = r.Value(types[i]) };
+						Exec(sql, f);
+						count++;
+					}
+					if (ownTransaction) Exec("COMMIT", null);
+				}
+				catch
+				{
+					if (ownTransaction) Exec("ROLLBACK", null);
+					throw;
+				}
+			}
+			catch (Exception e) { SendError(ToTsql(e)); }
+			finally { _bulkTable = null; }
+			_out.Done(TdsWriter.TokenDone, (ushort)(TdsWriter.DoneCount | (_errorCount > 0 ? TdsWriter.DoneError : 0)), 0, count);
+		}
 
 		// ---- expressions ----
 
@@ -397,8 +385,8 @@ namespace SqlServerStandIn
 				string into = sel.Into.BaseIdentifier.Value;
 				Refresh(t0);
 				Exec("CREATE " + (into.StartsWith("#") ? "TEMP " : "") + "TABLE " + Translator.Quote(into) + " AS " + select, f);
-				_rowCount = Convert.ToInt64(Scalar("SELECT changes()", null));
-				Done(f, TdsWriter.DoneCount, 0xC1, _rowCount);
+				_rowCount = Convert.ToInt64(Scalar("SELECT COUNT(*) FROM " + Translator.Quote(into), null));
+				Done(f, TdsWriter.DoneCount, 0xC3, _rowCount);
 				return;
 			}
 			if (q != null && q.SelectElements.Any(e => e is SelectSetVariable))
@@ -466,8 +454,6 @@ namespace SqlServerStandIn
 					return f.Vars.TryGetValue(v.Name, out var) ? var.Type : null;
 				case CastCall c: return Translator.Type(c.DataType);
 				case ConvertCall c: return Translator.Type(c.DataType);
-				case TryCastCall c: return Translator.Type(c.DataType);
-				case TryConvertCall c: return Translator.Type(c.DataType);
 				case ParameterlessCall _: return SqlType.DateTime;
 				case StringLiteral _: return SqlType.NVarChar;
 				case GlobalVariableExpression g:
@@ -475,21 +461,19 @@ namespace SqlServerStandIn
 				case FunctionCall fc:
 					switch (fc.FunctionName.Value.ToLowerInvariant())
 					{
-						case "scope_identity": case "ident_current": return SqlType.Identity;
-						case "getdate": case "getutcdate": case "dateadd": case "sysdatetime": return SqlType.DateTime;
-						case "count": case "len": case "charindex": case "datediff": case "datepart": case "year": case "month": case "day": case "object_id": case "db_id": return SqlType.Int;
-						case "count_big": return SqlType.BigInt;
+						case "scope_identity": return SqlType.Identity;
+						case "getdate": case "dateadd": return SqlType.DateTime;
+						case "count": case "len": case "charindex": case "datediff": case "object_id": case "db_id": return SqlType.Int;
 						case "newid": return new SqlType("uniqueidentifier");
 						case "min": case "max": case "sum": case "avg": case "isnull": case "coalesce":
 							if (fc.Parameters.Count > 0) return Hint(fc.Parameters[0], q, f) ?? ProbeColumn(fc.Parameters[0], q, f);
 							return null;
 					}
 					return null;
-				case ColumnReferenceExpression _: return ProbeColumn(e, q, f);
 				case ScalarSubquery sq:
 					var inner = sq.QueryExpression as QuerySpecification;
 					if (inner != null && inner.SelectElements.Count == 1 && inner.SelectElements[0] is SelectScalarExpression ise)
-						return Hint(ise.Expression, inner, f);
+						return Hint(ise.Expression, inner, f) ?? ProbeColumn(ise.Expression, inner, f);
 					return null;
 			}
 			return null;
@@ -560,20 +544,6 @@ namespace SqlServerStandIn
 			return sql != null && sql.IndexOf("AUTOINCREMENT", StringComparison.OrdinalIgnoreCase) >= 0;
 		}
 
-		void SaveView(SchemaObjectName n, SelectStatement select, bool replace, TSqlStatement st)
-		{
-			string name = n.BaseIdentifier.Value;
-			if (ObjectId(name) != null)
-			{
-				if (!replace) throw new TsqlException(2714, "There is already an object named '" + name + "' in the database.");
-				Exec("DROP VIEW IF EXISTS " + Translator.Quote(name), null);
-				RemoveObject(name);
-			}
-			var t = new Translator(this);
-			Exec("CREATE VIEW " + Translator.Quote(name) + " AS " + t.Translate(select), null);
-			AddObject(name, "V", Text(st));
-		}
-
 		static string Text(TSqlFragment st)
 		{
 			var sb = new StringBuilder();
@@ -607,7 +577,7 @@ namespace SqlServerStandIn
 			if (c.IdentityOptions != null && inCreate)
 				return name + " integer PRIMARY KEY AUTOINCREMENT";
 			var sb = new StringBuilder(name).Append(' ').Append(type.ToSqliteDecl());
-			if (type.IsString) sb.Append(" COLLATE NOCASE");
+			if (type.IsString || type.Name == "uniqueidentifier") sb.Append(" COLLATE NOCASE");
 			var colPk = c.Constraints.OfType<UniqueConstraintDefinition>().FirstOrDefault();
 			if (colPk != null && inCreate) sb.Append(colPk.IsPrimaryKey && tablePk.Count == 0 ? " PRIMARY KEY" : " UNIQUE");
 			var def = c.DefaultConstraint?.Expression ?? c.Constraints.OfType<DefaultConstraintDefinition>().FirstOrDefault()?.Expression;
@@ -692,7 +662,11 @@ namespace SqlServerStandIn
 				}
 				return;
 			}
-			if (lower == "sp_rename" || lower == "sp_addextendedproperty" || lower == "sp_updatestats" || lower == "sp_configure") return;
+			if (lower == "sp_tablecollations_100" || lower == "sp_tablecollations_90")
+			{
+				TableCollations(Convert.ToString(args[0].Value), f);
+				return;
+			}
 			var results = new List<Tuple<int, RpcParameter, Variable>>();
 			int ret = CallProcedure(name, args, results);
 			foreach (var r in results)
@@ -728,11 +702,13 @@ namespace SqlServerStandIn
 			}
 			var extra = args.FirstOrDefault(a => !used.Contains(a));
 			if (extra != null) throw new TsqlException(8144, "Procedure or function " + name + " has too many arguments specified.");
+			var caller = _currentFrame;
 			try
 			{
 				RunStatements(body.StatementList?.Statements ?? (IEnumerable<TSqlStatement>)new TSqlStatement[0], frame);
 			}
 			catch (ReturnSignal r) { return r.Value; }
+			finally { _currentFrame = caller; }
 			return 0;
 		}
 

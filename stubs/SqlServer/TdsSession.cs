@@ -10,7 +10,7 @@ namespace SqlServerStandIn
 {
 	public sealed class TdsSession
 	{
-		const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
+		const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketBulkLoad = 7, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
 
 		readonly TcpClient _client;
 		readonly Stream _stream;
@@ -43,6 +43,7 @@ namespace SqlServerStandIn
 						case PacketSqlBatch: Batch(message); break;
 						case PacketRpc: Rpc(message); break;
 						case PacketTransaction: Transaction(message); break;
+						case PacketBulkLoad: _session.BulkLoad(message); _out.Flush(PacketReply); break;
 						case PacketAttention:
 							_out.Done(TdsWriter.TokenDone, TdsWriter.DoneAttn, 0, 0);
 							_out.Flush(PacketReply);
@@ -179,7 +180,6 @@ namespace SqlServerStandIn
 					case 5: _session.BeginTransaction(); break;          // TM_BEGIN_XACT
 					case 7: _session.CommitTransaction(); break;         // TM_COMMIT_XACT
 					case 8: _session.RollbackTransaction(); break;       // TM_ROLLBACK_XACT
-					case 9: break;                                       // TM_SAVE_XACT
 					default: throw new TsqlException(0, "Transaction request " + request + " is not supported.");
 				}
 			}
@@ -205,10 +205,6 @@ namespace SqlServerStandIn
 					switch (id)
 					{
 						case 10: name = "sp_executesql"; break;
-						case 11: name = "sp_prepare"; break;
-						case 12: name = "sp_execute"; break;
-						case 13: name = "sp_prepexec"; break;
-						case 15: name = "sp_unprepare"; break;
 						default: name = "sp_procid_" + id; break;
 					}
 				}

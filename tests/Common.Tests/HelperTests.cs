@@ -114,6 +114,17 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void SuperLightEncrypt_RoundTripsAndRefusesForeignText()
+        {
+            string packed = SuperLightEncrypt.Encrypt("uid=4&token=abc");
+            Assert.DoesNotContain("+", packed);
+            Assert.DoesNotContain("/", packed);
+            Assert.Equal("uid=4&token=abc", SuperLightEncrypt.Decrypt(packed));
+            Assert.Equal("", SuperLightEncrypt.Decrypt("not-a-key"));
+            Assert.Equal("", SuperLightEncrypt.Decrypt(packed.Substring(0, packed.Length - 2) + (packed.EndsWith("AA") ? "BB" : "AA")));
+        }
+
+        [Fact]
         public void Utility_ReadsColumnsAndCountsLifeCodes()
         {
             DataTable table = new DataTable();
@@ -131,7 +142,25 @@ namespace Common.Tests
             Assert.Equal("BA", Utility.IncrementAlpha("AZ"));
             Assert.Equal("AAA", Utility.IncrementAlpha("ZZ"));
             Assert.Equal(13d, Utility.Val("L0013"));
-            Assert.Equal(12.6f, float.Parse(Utility.FormatDouble(12.55, 1)), 3);
+            Assert.Equal(12.6f, float.Parse(12.55.FormatDouble(1)), 3);
+
+            Assert.Equal("Bolt loose" + Environment.NewLine + "caf\u00e9 {1}",
+                @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}{\*\generator Pad;}\f0 Bolt \b loose\b0\par caf\'e9 \{1\}}".ToPlainText());
+            Assert.Equal("plain", "plain".ToPlainText());
+        }
+
+        [Fact]
+        public void CaldarioXml_ReadsTheAttributesOfAnExport()
+        {
+            System.Xml.Linq.XElement element = System.Xml.Linq.XElement.Parse(
+                "<ch cre=\"1\" upd=\"0\" dat=\"2024-03-31 14:05:00\" ln=\"12.5\" id=\"x\" name=\"Car 1\"/>");
+            Assert.True(CaldarioXml.GetAttributeBool(element, "cre"));
+            Assert.False(CaldarioXml.GetAttributeBool(element, "upd", true));
+            Assert.True(CaldarioXml.GetAttributeBool(element, "lif", true));
+            Assert.Equal(new DateTime(2024, 3, 31, 14, 5, 0), CaldarioXml.GetAttributeDate(element, "dat"));
+            Assert.Equal(12.5f, CaldarioXml.GetAttributeFloat(element, "ln"));
+            Assert.Equal(4, CaldarioXml.GetAttributeInt(element, "id", 4));
+            Assert.Equal("Car 1", CaldarioXml.GetAttributeString(element, "name"));
         }
 
         [Fact]

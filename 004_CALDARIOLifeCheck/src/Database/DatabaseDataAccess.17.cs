@@ -14,8 +14,6 @@ using System.Data.SqlClient;
 using System.Threading;
 using System.Collections.Generic;
 using CALDARIO.Common;
-using CALDARIO.Common.RemoteServices;
-using CALDARIO.Common.Printing;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck.Interfaces;
 
@@ -735,7 +733,7 @@ namespace CALDARIO.LifeCheck.Database
                     break;
 
                 case "inote":
-                    id = NoteAdd((Note)row);
+                    id = NoteAdd((Note)row, true, false);
                     break;
 
                 case "ipoline":
