@@ -480,8 +480,6 @@ namespace Infragistics.Win.UltraWinGrid
 				default: return index > 0 ? rows[index - 1] : null;
 			}
 		}
-		public object GetCellValue(UltraGridColumn column) { return Cells[column].Value; }
-		public object GetCellValue(string key) { return Cells[key].Value; }
 		public void Activate() { Grid.ActiveRow = this; }
 	}
 
@@ -908,7 +906,16 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		public UltraGridCell ActiveCell => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex)?.Cells[(UltraGridColumn)base.Columns[CurrentCell.ColumnIndex].Tag];
+		public UltraGridCell ActiveCell
+		{
+			get => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex)?.Cells[(UltraGridColumn)base.Columns[CurrentCell.ColumnIndex].Tag];
+			set
+			{
+				DataGridViewRow row = value?.Row.ViewRow;
+				DataGridViewColumn column = value?.Column.ViewColumn;
+				if (row?.DataGridView == this && column?.DataGridView == this && column.Visible) CurrentCell = row.Cells[column.Index];
+			}
+		}
 
 		protected override void OnSelectionChanged(EventArgs e)
 		{

@@ -92,6 +92,7 @@ namespace Infragistics.Win.UltraWinListView
 				return _items[index];
 			}
 		}
+		public UltraListViewSubItem this[UltraListViewSubItemColumn column] => this[_item.Owner.SubItemColumns.IndexOf(column)];
 		internal void Set(IEnumerable<UltraListViewSubItem> items) { _items.Clear(); foreach (UltraListViewSubItem s in items) { s.Item = _item; _items.Add(s); } }
 		public IEnumerator<UltraListViewSubItem> GetEnumerator() { return _items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _items.GetEnumerator(); }

@@ -60,6 +60,18 @@ namespace Infragistics.Win
 		bool BeforeCreateChildElements(UIElement parent);
 	}
 
+	[Flags] public enum DrawPhase { None = 0 }
+
+	/// <summary>What a draw filter is given about the element being drawn.</summary>
+	public struct UIElementDrawParams { }
+
+	/// <summary>Lets code draw parts of a control's elements itself; the stand-in controls draw natively and ask no filter.</summary>
+	public interface IUIElementDrawFilter
+	{
+		DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams);
+		bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams);
+	}
+
 	public class UIElementEventArgs : EventArgs
 	{
 		public UIElementEventArgs(UIElement element) { Element = element; }

@@ -165,6 +165,7 @@ namespace Infragistics.Win.UltraWinTree
 		public CellsCollection Cells { get; }
 		public Override Override { get; } = new Override();
 		public bool HasNodes => base.Nodes.Count > 0;
+		public bool Visible { get; set; } = true;
 
 		public CheckState CheckedState
 		{
@@ -362,6 +363,9 @@ namespace Infragistics.Win.UltraWinTree
 		internal void OnCellValueChanged(UltraTreeNodeCell cell) { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(cell, cell.Value)); }
 
 		public SelectionBehavior SelectionBehavior { get; set; }
+		public DefaultableBoolean AutoScrollHorizontal { get; set; }
+		public bool UseAppStyling { get; set; }
+		public IUIElementDrawFilter DrawFilter { get; set; }
 
 		/// <summary>The column set an override names, by itself or by its index in the column sets.</summary>
 		internal UltraTreeColumnSet ColumnSetOf(Override settings)
