@@ -145,5 +145,29 @@ namespace Infragistics.Tests
 				Assert.Equal("Circuit List", clicked.Tool.SharedProps.Caption);
 			}
 		}
+
+		[Fact]
+		public void ToolbarsManager_Restore_BringsBackWhatTheLastUserHid()
+		{
+			using (var form = new Form())
+			{
+				var manager = new UltraToolbarsManager(null) { DockWithinContainer = form };
+				var root = new ButtonTool("Settings");
+				manager.Tools.AddRange(new ToolBase[] { root });
+				var tab = new RibbonTab("administration");
+				var group = new RibbonGroup("Settings");
+				tab.Groups.AddRange(new[] { group });
+				manager.Ribbon.NonInheritedRibbonTabs.AddRange(new[] { tab });
+				manager.CreateRestorePoint();
+				// What FormMain does for a user who is not an administrator.
+				manager.Ribbon.Tabs["administration"].Groups["Settings"].Visible = false;
+				manager.Tools["Settings"].SharedProps.Visible = false;
+
+				manager.Restore();
+
+				Assert.True(group.Visible);
+				Assert.True(root.SharedProps.Visible);
+			}
+		}
 	}
 }

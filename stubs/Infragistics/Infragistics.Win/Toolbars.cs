@@ -144,8 +144,9 @@ namespace Infragistics.Win.UltraWinToolbars
 		private string _caption;
 		public RibbonTab(string key) { Key = key; Groups = new RibbonGroupCollection(this); }
 		public string Key { get; }
+		private bool _visible = true;
 		public string Caption { get => _caption; set { _caption = value; Ribbon?.Manager?.Render(); } }
-		public bool Visible { get; set; } = true;
+		public bool Visible { get => _visible; set { _visible = value; Ribbon?.Manager?.Render(); } }
 		public RibbonGroupCollection Groups { get; }
 	}
 
@@ -207,7 +208,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	{
 		private int _initializing;
 		private MenuStrip _strip;
-		private List<string> _restorePoint;
+		private Action _restore;
 
 		public UltraToolbarsManager(IContainer container)
 		{
@@ -233,9 +234,18 @@ namespace Infragistics.Win.UltraWinToolbars
 		public void BeginInit() { _initializing++; }
 		public void EndInit() { if (_initializing > 0) _initializing--; Render(); }
 
-		/// <summary>Remembers which ribbon tabs there are, so Restore can bring the ribbon back to them.</summary>
-		public void CreateRestorePoint() { _restorePoint = Ribbon.Tabs.Select(t => t.Key).ToList(); }
-		public void Restore() { if (_restorePoint != null) Render(); }
+		/// <summary>Remembers the tools' shared settings and which tabs and groups show, for Restore to bring back.</summary>
+		public void CreateRestorePoint()
+		{
+			var tools = Tools.Select(t => new { Props = t.SharedPropsInternal, t.SharedPropsInternal.Caption, t.SharedPropsInternal.ToolTipText, t.SharedPropsInternal.Visible, t.SharedPropsInternal.Enabled, t.SharedPropsInternal.Tag }).ToList();
+			var tabs = Ribbon.Tabs.Select(t => new { Tab = t, t.Visible, Groups = t.Groups.Select(g => new { Group = g, g.Visible }).ToList() }).ToList();
+			_restore = () =>
+			{
+				foreach (var t in tools) { t.Props.Caption = t.Caption; t.Props.ToolTipText = t.ToolTipText; t.Props.Visible = t.Visible; t.Props.Enabled = t.Enabled; t.Props.Tag = t.Tag; }
+				foreach (var t in tabs) { t.Tab.Visible = t.Visible; foreach (var g in t.Groups) g.Group.Visible = g.Visible; }
+			};
+		}
+		public void Restore() { _restore?.Invoke(); Render(); }
 
 		internal UltraToolbarsDockArea TopArea;
 
