@@ -97,6 +97,19 @@ namespace Infragistics.Win
 			if (!ForeColor.IsEmpty) style.ForeColor = ForeColor;
 			Font font = FontData.Apply(baseFont);
 			if (font != baseFont) style.Font = font;
+			if (TextHAlign != HAlign.Default || TextVAlign != VAlign.Default)
+			{
+				int row = TextVAlign == VAlign.Top ? 0 : TextVAlign == VAlign.Bottom ? 2 : 1;
+				int column = TextHAlign == HAlign.Center ? 1 : TextHAlign == HAlign.Right ? 2 : 0;
+				style.Alignment = (DataGridViewContentAlignment)(1 << (row * 4 + column));
+			}
+		}
+
+		/// <summary>Colours of a selected row or cell.</summary>
+		internal void ApplySelectionTo(DataGridViewCellStyle style)
+		{
+			if (!BackColor.IsEmpty) style.SelectionBackColor = BackColor;
+			if (!ForeColor.IsEmpty) style.SelectionForeColor = ForeColor;
 		}
 
 		internal static Image ImageOf(object image)

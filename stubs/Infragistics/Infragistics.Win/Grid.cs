@@ -809,6 +809,11 @@ namespace Infragistics.Win.UltraWinGrid
 				MultiSelect = settings.SelectTypeRow == SelectType.Extended || settings.SelectTypeRow == SelectType.ExtendedAutoDrag;
 				AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 				DisplayLayout.Appearance.ApplyTo(DefaultCellStyle, Font);
+				if (!DisplayLayout.Appearance.BackColor.IsEmpty) BackgroundColor = DisplayLayout.Appearance.BackColor;
+				settings.CellAppearance.ApplyTo(DefaultCellStyle, Font);
+				settings.RowAppearance.ApplyTo(RowsDefaultCellStyle, Font);
+				settings.ActiveRowAppearance.ApplySelectionTo(DefaultCellStyle);
+				settings.HeaderAppearance.ApplyTo(ColumnHeadersDefaultCellStyle, Font);
 				List<UltraGridColumn> columns = band.Columns.OrderBy(c => c.Header.VisiblePosition).ToList();
 				foreach (UltraGridColumn column in columns)
 				{
@@ -820,6 +825,10 @@ namespace Infragistics.Win.UltraWinGrid
 					view.SortMode = settings.HeaderClickAction == HeaderClickAction.Select ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
 					if (column.Width > 0 && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) view.Width = column.Width;
 					view.Tag = column;
+					view.DefaultCellStyle.Format = column.Format;
+					view.DefaultCellStyle.NullValue = column.NullText ?? string.Empty;
+					column.CellAppearance.ApplyTo(view.DefaultCellStyle, Font);
+					column.Header.Appearance.ApplyTo(view.HeaderCell.Style, Font);
 					column.ViewColumn = view;
 					base.Columns.Add(view);
 				}
@@ -869,7 +878,9 @@ namespace Infragistics.Win.UltraWinGrid
 			bool old = _showing;
 			_showing = true;
 			object value = cell.Value;
-			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false) : cell.Text;
+			// Values are shown as they are, so the view sorts numbers and dates by value; value lists show their texts.
+			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false)
+				: cell.Column.ValueList is ValueList || value is DBNull ? cell.Text : value;
 			cell.Appearance.ApplyTo(row.Cells[column.Index].Style, Font);
 			_showing = old;
 		}
@@ -955,6 +966,14 @@ namespace Infragistics.Win.UltraWinGrid
 			CancelEventArgs args = new CancelEventArgs();
 			BeforeCellDeactivate(this, args);
 			e.Cancel = args.Cancel;
+		}
+
+		/// <summary>A typed-in value that does not parse is refused quietly: the cell keeps its old value.</summary>
+		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+		{
+			e.ThrowException = false;
+			e.Cancel = true;
+			base.OnDataError(false, e);
 		}
 
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
