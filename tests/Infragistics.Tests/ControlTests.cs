@@ -169,5 +169,32 @@ namespace Infragistics.Tests
 				Assert.True(root.SharedProps.Visible);
 			}
 		}
+
+		[Fact]
+		public void Grid_ExpandingARow_LetsTheCodeFillItsChildRowsAndShowsThemUnderIt()
+		{
+			// As the purchase order forms do: order lines are added when an order row is expanded.
+			var source = new UltraDataSource();
+			source.Band.Columns.AddRange(new object[] { new UltraDataColumn("Order") });
+			var lines = new UltraDataBand("Lines");
+			lines.Columns.AddRange(new object[] { new UltraDataColumn("Part Number") });
+			source.Band.ChildBands.AddRange(new object[] { lines });
+			source.Rows.Add(new object[] { "PO-1" });
+			source.Rows.Add(new object[] { "PO-2" });
+			var grid = new UltraGrid();
+			grid.InitializeRowsCollection += (s, e) =>
+			{
+				if (e.Rows.ParentRow == null) return;
+				var order = (UltraDataRow)e.Rows.ParentRow.ListObject;
+				order.GetChildRows(0).Add()["Part Number"] = order["Order"] + "/A";
+			};
+			grid.DataSource = source;
+
+			grid.Rows[0].Expanded = true;
+
+			DataGridView view = grid;
+			Assert.Equal(new object[] { "PO-1", "PO-1/A", "PO-2" }, view.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+			Assert.Same(grid.Rows[0], ((UltraGridRow)view.Rows[1].Tag).ParentRow);
+		}
 	}
 }

@@ -54,6 +54,7 @@ namespace Infragistics.Win.UltraWinDataSource
 		private readonly List<UltraDataBand> _bands = new List<UltraDataBand>();
 		private readonly UltraDataBand _parent;
 		internal UltraDataBandsCollection(UltraDataBand parent) { _parent = parent; }
+		public int Count => _bands.Count;
 		public UltraDataBand this[int index] => _bands[index];
 		public UltraDataBand Add(string key) { UltraDataBand band = new UltraDataBand(key); Add(band); return band; }
 		public void Add(UltraDataBand band) { band.ParentBand = _parent; _bands.Add(band); }

@@ -457,6 +457,22 @@ namespace Infragistics.Win.UltraWinGrid
 		internal UltraGrid Grid { get; }
 		public UltraGridBand Band { get; }
 		public object ListObject { get; }
+		public UltraGridRow ParentRow { get; internal set; }
+		internal RowsCollection ChildRows;
+		private bool _expanded;
+
+		/// <summary>Expanding a row loads its child rows (the first child band) and shows them under it.</summary>
+		public bool Expanded
+		{
+			get => _expanded;
+			set
+			{
+				if (value == _expanded || (value && Grid.ChildList(this) == null)) return;
+				_expanded = value;
+				if (value) Grid.LoadChildren(this);
+				Grid.RefreshView();
+			}
+		}
 		public int Index { get; internal set; }
 		public CellsCollection Cells { get; }
 		public Appearance Appearance { get; set; } = new Appearance();
@@ -486,8 +502,15 @@ namespace Infragistics.Win.UltraWinGrid
 	public class RowsCollection : IEnumerable<UltraGridRow>
 	{
 		internal readonly List<UltraGridRow> Items = new List<UltraGridRow>();
-		public UltraGridRow ParentRow => null;
-		public void ExpandAll(bool recursive) { }
+		public UltraGridRow ParentRow { get; internal set; }
+		public void ExpandAll(bool recursive)
+		{
+			foreach (UltraGridRow row in Items)
+			{
+				row.Expanded = true;
+				if (recursive && row.ChildRows != null) row.ChildRows.ExpandAll(true);
+			}
+		}
 		public int Count => Items.Count;
 		public UltraGridRow this[int index] => Items[index];
 		public IEnumerator<UltraGridRow> GetEnumerator() { return Items.GetEnumerator(); }
@@ -498,7 +521,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		private readonly UltraGrid _grid;
 		internal SelectedRowsCollection(UltraGrid grid) { _grid = grid; }
-		private List<UltraGridRow> List => _grid.Rows.Where(r => r.Selected).ToList();
+		private List<UltraGridRow> List => _grid.ShownRows().Where(r => r.Selected).ToList();
 		public int Count => List.Count;
 		public UltraGridRow this[int index] => List[index];
 		public void Clear() { _grid.ClearSelection(); }
@@ -837,13 +860,25 @@ namespace Infragistics.Win.UltraWinGrid
 					DataGridViewColumn last = base.Columns.Cast<DataGridViewColumn>().LastOrDefault(c => c.Visible);
 					if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 				}
+				bool children = Rows.Any(r => ChildList(r) != null);
+				RowHeadersVisible = children;
 				foreach (UltraGridRow row in Rows)
 				{
 					int index = base.Rows.Add();
 					row.ViewRow = base.Rows[index];
 					row.ViewRow.Tag = row;
 					ShowRow(row);
+					if (!children) continue;
+					row.ViewRow.HeaderCell.Value = ChildList(row) == null ? null : row.Expanded ? "-" : "+";
+					if (row.Expanded && row.ChildRows != null)
+						foreach (UltraGridRow child in row.ChildRows)
+						{
+							child.ViewRow = base.Rows[base.Rows.Add()];
+							child.ViewRow.Tag = child;
+							ShowChildRow(child);
+						}
 				}
+				if (children) foreach (DataGridViewColumn column in base.Columns) column.SortMode = DataGridViewColumnSortMode.NotSortable;
 				KeyValuePair<string, bool> sort = band.SortedColumns.FirstOrDefault();
 				if (sort.Key != null && band.Columns.Exists(sort.Key) && band.Columns[sort.Key].ViewColumn != null)
 					base.Sort(band.Columns[sort.Key].ViewColumn, sort.Value ? ListSortDirection.Descending : ListSortDirection.Ascending);
@@ -860,6 +895,62 @@ namespace Infragistics.Win.UltraWinGrid
 			if (_updating > 0) return;
 			List<UltraGridColumn> ordered = DisplayLayout.Bands[0].Columns.Where(c => c.ViewColumn?.DataGridView == this).OrderBy(c => c.Header.VisiblePosition).ToList();
 			for (int i = 0; i < ordered.Count; i++) ordered[i].ViewColumn.DisplayIndex = i;
+		}
+
+		internal IEnumerable<UltraGridRow> ShownRows() { return base.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as UltraGridRow).Where(r => r != null); }
+
+		/// <summary>The list of a row's children: the rows of the first child band or relation, if the data has one.</summary>
+		internal IList ChildList(UltraGridRow row)
+		{
+			if (row.ParentRow != null) return null;
+			if (row.ListObject is UltraWinDataSource.UltraDataRow dataRow && dataRow.Band.ChildBands.Count > 0) return dataRow.GetChildRows(0);
+			if (row.ListObject is DataRowView view && view.Row.Table.ChildRelations.Count > 0) return view.CreateChildView(view.Row.Table.ChildRelations[0]);
+			return null;
+		}
+
+		/// <summary>Lets the code fill a row's child collection (InitializeRowsCollection), then reads its rows into band 1.</summary>
+		internal void LoadChildren(UltraGridRow parent)
+		{
+			if (parent.ChildRows != null) return;
+			parent.ChildRows = new RowsCollection { ParentRow = parent };
+			InitializeRowsCollection?.Invoke(this, new InitializeRowsCollectionEventArgs(parent.ChildRows));
+			IList list = ChildList(parent);
+			UltraGridBand band = DisplayLayout.Bands[1];
+			foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(list))
+			{
+				if (!band.Columns.Exists(property.Name))
+				{
+					UltraGridColumn column = new UltraGridColumn(property.Name);
+					column.Header.VisiblePosition = band.Columns.Count;
+					band.Columns.Insert(column);
+				}
+				band.Columns[property.Name].Property = property;
+			}
+			for (int i = 0; i < list.Count; i++)
+			{
+				UltraGridRow child = new UltraGridRow(this, band, list[i], i) { ParentRow = parent };
+				parent.ChildRows.Items.Add(child);
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(child, false));
+			}
+		}
+
+		/// <summary>Shows a child row's visible cells, in order, under the parent's text columns, indented and read-only.</summary>
+		private void ShowChildRow(UltraGridRow row)
+		{
+			List<DataGridViewColumn> views = base.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c is DataGridViewTextBoxColumn).OrderBy(c => c.DisplayIndex).ToList();
+			List<UltraGridColumn> columns = row.Band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ToList();
+			for (int i = 0; i < views.Count && i < columns.Count; i++) row.ViewRow.Cells[views[i].Index].Value = columns[i].TextOf(row.Cells[columns[i]].Value);
+			row.ViewRow.ReadOnly = true;
+			row.ViewRow.DefaultCellStyle.Padding = new Padding(16, 0, 0, 0);
+			row.ViewRow.DefaultCellStyle.BackColor = SystemColors.Info;
+			row.Appearance.ApplyTo(row.ViewRow.DefaultCellStyle, Font);
+		}
+
+		protected override void OnRowHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+		{
+			base.OnRowHeaderMouseClick(e);
+			UltraGridRow row = RowOf(e.RowIndex);
+			if (row != null && row.ParentRow == null) row.Expanded = !row.Expanded;
 		}
 
 		internal void ShowRow(UltraGridRow row)
