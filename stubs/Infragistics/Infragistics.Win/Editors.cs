@@ -155,23 +155,34 @@ namespace Infragistics.Win.UltraWinEditors
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }
 		private bool _isNull;
-		public UltraDateTimeEditor() { ShowCheckBox = false; }
+		private string _format;
 		public new object Value
 		{
 			get => _isNull ? null : (object)base.Value;
 			set
 			{
-				if (value == null || value is DBNull) { _isNull = true; base.OnValueChanged(EventArgs.Empty); return; }
-				_isNull = false;
+				if (value == null || value is DBNull) { SetNull(true); base.OnValueChanged(EventArgs.Empty); return; }
+				SetNull(false);
 				base.Value = Convert.ToDateTime(value);
 			}
 		}
-		public DateTime DateTime { get => base.Value; set { _isNull = false; base.Value = value; } }
+		public DateTime DateTime { get => base.Value; set { SetNull(false); base.Value = value; } }
 		public string MaskInput { get; set; }
 		public string NullText { get; set; }
-		public string FormatString { get => CustomFormat; set { CustomFormat = value; Format = DateTimePickerFormat.Custom; } }
+		public string FormatString { get => _format; set { _format = value; SetNull(_isNull); } }
 		public bool ReadOnly { get => !Enabled; set => Enabled = !value; }
-		protected override void OnValueChanged(EventArgs e) { _isNull = false; base.OnValueChanged(e); }
+
+		/// <summary>A null value shows the null text (or nothing) instead of a date.</summary>
+		private void SetNull(bool isNull)
+		{
+			_isNull = isNull;
+			if (isNull) { Format = DateTimePickerFormat.Custom; CustomFormat = string.IsNullOrEmpty(NullText) ? " " : "'" + NullText.Replace("'", "''") + "'"; }
+			else if (!string.IsNullOrEmpty(_format)) { Format = DateTimePickerFormat.Custom; CustomFormat = _format; }
+			else Format = DateTimePickerFormat.Short;
+		}
+
+		protected override void OnValueChanged(EventArgs e) { if (_isNull) SetNull(false); base.OnValueChanged(e); }
+		protected override void OnCloseUp(EventArgs eventargs) { if (_isNull) { SetNull(false); base.OnValueChanged(eventargs); } base.OnCloseUp(eventargs); }
 	}
 
 	public class UltraNumericEditor : NumericUpDown
