@@ -1,4 +1,4 @@
-// Stand-in for the control suite's Infragistics.Shared namespace and its UI element model.
+// Stand-in for the control suite's Infragistics.Shared and Infragistics.Win.Layout namespaces and its UI element model.
 using System;
 using System.Collections.Generic;
 

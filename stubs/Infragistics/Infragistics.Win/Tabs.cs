@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabs
 {
+	// Files import this namespace without using a type of it; this enum keeps the namespace in the assembly.
 	public enum TabStyle { Default }
 }
 
