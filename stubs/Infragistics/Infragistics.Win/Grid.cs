@@ -861,7 +861,7 @@ namespace Infragistics.Win.UltraWinGrid
 					if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 				}
 				bool children = Rows.Any(r => ChildList(r) != null);
-				RowHeadersVisible = children;
+				RowHeadersVisible = children || settings.RowSelectors == DefaultableBoolean.True;
 				foreach (UltraGridRow row in Rows)
 				{
 					int index = base.Rows.Add();

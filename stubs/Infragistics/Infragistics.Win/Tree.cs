@@ -245,8 +245,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			_nodes.Add(node);
 			node.ShowText();
-			UltraTree tree = node.Tree();
-			if (tree != null && !tree.CheckBoxes && tree.Override.NodeStyle == NodeStyle.CheckBox) tree.CheckBoxes = true;
+			node.Tree()?.ApplyOverride();
 			return node;
 		}
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
@@ -340,7 +339,27 @@ namespace Infragistics.Win.UltraWinTree
 
 		public new TreeNodesCollection Nodes { get; }
 		public SelectedNodesCollection SelectedNodes { get; }
-		public Override Override { get; set; } = new Override();
+		private Override _override = new Override();
+		public Override Override { get => _override; set { _override = value ?? new Override(); ApplyOverride(); } }
+
+		/// <summary>Shows the tree-wide node style and sort order the override asks for.</summary>
+		internal void ApplyOverride()
+		{
+			if (!CheckBoxes && _override.NodeStyle == NodeStyle.CheckBox) CheckBoxes = true;
+			bool descending = _override.Sort == SortType.Descending;
+			if ((_override.Sort == SortType.Ascending || descending) && !(TreeViewNodeSorter is TextSorter sorter && sorter.Descending == descending))
+				TreeViewNodeSorter = new TextSorter { Descending = descending };
+		}
+
+		private class TextSorter : IComparer
+		{
+			public bool Descending;
+			public int Compare(object x, object y)
+			{
+				int result = string.Compare(((TreeNode)x).Text, ((TreeNode)y).Text, StringComparison.CurrentCultureIgnoreCase);
+				return Descending ? -result : result;
+			}
+		}
 		public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
 		public ViewStyle ViewStyle { get; set; }
 		public UltraTreeDisplayStyle DisplayStyle { get; set; }
