@@ -1,0 +1,71 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using CALDARIO.DataAccess;
+using CALDARIO.LifeCheck;
+using SqlServerStandIn;
+using Xunit;
+
+namespace LifeCheck.Tests
+{
+	/// <summary>
+	/// Runs the program's own data classes against the SQL Server stand-in, on a database made
+	/// from the program's CreateTables.sql.
+	/// </summary>
+	public class ComponentLifeTests : IDisposable
+	{
+		readonly Server _server;
+		readonly string _folder;
+
+		public ComponentLifeTests()
+		{
+			_folder = Path.Combine(Path.GetTempPath(), "lifecheck-" + Guid.NewGuid().ToString("N"));
+			_server = new Server(_folder);
+			_server.Start(0);
+			CALDARIODataConnection.Instance.WinFormsMode = false;
+			CALDARIODataConnection.Instance.ResetConnection("tcp:127.0.0.1," + _server.Port, "LifeCheckTest", false, false, "sa", "x");
+			CALDARIODataConnection.Instance.ConnectionString = CALDARIODataConnection.Instance.ConnectionString + ";Pooling=false";
+			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			{
+				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
+			}
+		}
+
+		public void Dispose()
+		{
+			_server.Stop();
+			try { Directory.Delete(_folder, true); } catch (IOException) { }
+		}
+
+		int Insert(string sql)
+		{
+			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			using (var cmd = new SqlCommand(sql + "; SELECT CAST(SCOPE_IDENTITY() AS int)", conn))
+				return (int)cmd.ExecuteScalar();
+		}
+
+		[Fact]
+		public void AddingASessionTakesItsDistanceOffTheLifeLeftOnce()
+		{
+			int partClassId = Insert("INSERT INTO ipartclass (ipartclass_name, ipartclass_category, ipartclass_iscomponent) VALUES (N'Gearbox', N'Drive', 1)");
+			int partId = Insert($"INSERT INTO ipart (ipart_number, ipart_type, ipartclass_id, ipart_islifed, ifactor_id, ipart_deleted) VALUES (N'GB-100', 0, {partClassId}, 1, 0, NULL)");
+			int componentId = Insert($"INSERT INTO icomponent (ipart_id, icomponent_lifecode, icomponent_life_new, icomponent_life_test_new, icomponent_distance_run, " +
+				$"icomponent_life_weighted, icomponent_duration_run, icomponent_duration2_run, icomponent_status, ilocation_id, icomponent_deleted) VALUES ({partId}, N'001', 1000, 2000, 0, 0, 0, 0, 0, 0, NULL)");
+
+			Component component = Component.Find(componentId);
+			Assert.Equal(1000f, component.LifeLeft);
+
+			var session = new ChassisHistory("Practice 1", 120f, 45);
+			session.Add();
+			component.AddSession(session);
+
+			Component after = Component.Find(componentId);
+			Assert.Equal(880f, after.LifeLeft);
+			Assert.Equal(1880f, after.LifeTestLeft);
+
+			// The same session added again is recognised from the component's history.
+			after.AddSession(session);
+			Assert.Equal(880f, Component.Find(componentId).LifeLeft);
+		}
+	}
+}
