@@ -49,7 +49,9 @@ namespace CALDARIO.LifeCheck.Code
         public static void SendEmail(string toAddress, string toName, string subject, string body, string bodyHtml, string attachmentFile)
         {
             var attachments = string.IsNullOrEmpty(attachmentFile) || !File.Exists(attachmentFile) ? null : new List<string> { attachmentFile };
-            string error = Notification.SendEmail(new List<string> { toAddress }, subject, bodyHtml ?? body, bodyHtml != null, attachments).Result;
+            // Run off the caller's thread: a form waiting on the result would otherwise hold the
+            // thread the awaited sends come back to.
+            string error = Task.Run(() => Notification.SendEmail(new List<string> { toAddress }, subject, bodyHtml ?? body, bodyHtml != null, attachments)).Result;
             if (!string.IsNullOrEmpty(error))
                 throw new Exception(error);
         }
