@@ -76,7 +76,7 @@ namespace CALDARIO.LifeCheck.Code
                     client.EnableSsl = ssl;
                     if (useAuthentication)
                         client.Credentials = new NetworkCredential(username, password);
-                    await client.SendMailAsync(message);
+                    await client.SendMailAsync(message).ConfigureAwait(false);
                 }
                 return null;
             }
@@ -94,10 +94,10 @@ namespace CALDARIO.LifeCheck.Code
             foreach (var file in attachments ?? new List<string>())
                 message.AddAttachment(Path.GetFileName(file), Convert.ToBase64String(File.ReadAllBytes(file)));
 
-            var response = await new SendGridClient(apiKey).SendEmailAsync(message);
+            var response = await new SendGridClient(apiKey).SendEmailAsync(message).ConfigureAwait(false);
             if ((int)response.StatusCode >= 200 && (int)response.StatusCode < 300)
                 return null;
-            return response.StatusCode + ": " + await response.Body.ReadAsStringAsync();
+            return response.StatusCode + ": " + await response.Body.ReadAsStringAsync().ConfigureAwait(false);
         }
 
         /// <summary>
@@ -116,8 +116,8 @@ namespace CALDARIO.LifeCheck.Code
                     { "scope", "https://graph.microsoft.com/.default" },
                     { "grant_type", "client_credentials" }
                 });
-                var tokenResponse = await http.PostAsync("https://login.microsoftonline.com/" + Uri.EscapeDataString(tenantId) + "/oauth2/v2.0/token", tokenRequest);
-                string tokenText = await tokenResponse.Content.ReadAsStringAsync();
+                var tokenResponse = await http.PostAsync("https://login.microsoftonline.com/" + Uri.EscapeDataString(tenantId) + "/oauth2/v2.0/token", tokenRequest).ConfigureAwait(false);
+                string tokenText = await tokenResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
                 if (!tokenResponse.IsSuccessStatusCode)
                     throw new InvalidOperationException("The mail token was refused: " + tokenText);
                 string token = (string)JObject.Parse(tokenText)["access_token"];
@@ -144,9 +144,9 @@ namespace CALDARIO.LifeCheck.Code
                     Content = new StringContent(JsonConvert.SerializeObject(mail), Encoding.UTF8, "application/json")
                 };
                 request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-                var response = await http.SendAsync(request);
+                var response = await http.SendAsync(request).ConfigureAwait(false);
                 if (!response.IsSuccessStatusCode)
-                    throw new InvalidOperationException("The mail was refused: " + await response.Content.ReadAsStringAsync());
+                    throw new InvalidOperationException("The mail was refused: " + await response.Content.ReadAsStringAsync()).ConfigureAwait(false);
             }
         }
     }
