@@ -146,7 +146,7 @@ namespace CALDARIO.LifeCheck.Code
                 request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
                 var response = await http.SendAsync(request).ConfigureAwait(false);
                 if (!response.IsSuccessStatusCode)
-                    throw new InvalidOperationException("The mail was refused: " + await response.Content.ReadAsStringAsync()).ConfigureAwait(false);
+                    throw new InvalidOperationException("The mail was refused: " + await response.Content.ReadAsStringAsync().ConfigureAwait(false));
             }
         }
     }
