@@ -119,7 +119,7 @@ namespace CALDARIO.LifeCheck
             this.ultraLabel3.Name = "ultraLabel3";
             this.ultraLabel3.Size = new System.Drawing.Size(61, 14);
             this.ultraLabel3.TabIndex = 50;
-            this.ultraLabel3.Text = CALDARIO.Common.Constants.DescriptionColumn;
+            this.ultraLabel3.Text = Constants.DescriptionColumn;
             // 
             // cbIncludeUiil
             // 

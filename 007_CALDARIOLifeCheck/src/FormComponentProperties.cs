@@ -571,7 +571,7 @@ namespace CALDARIO.LifeCheck {
 
             //now to teams
             Teams teamsList = Teams.GetAll();
-            Team blankTeam = new Team(CALDARIO.Common.Constants.None);
+            Team blankTeam = new Team(Constants.None);
             // The None team at index 0 is the fallback for an unset, unknown or unmatched TeamId.
             teamsList.Insert(0, blankTeam);
             comboTeam.BeginUpdate();
