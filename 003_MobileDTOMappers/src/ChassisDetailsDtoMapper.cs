@@ -26,14 +26,14 @@ namespace MobileDTO.Mappers
 
             // Each title falls back to its container default when the setting is not set. Only
             // attributes 1 to 4 reach the DTO.
-            var attribute1Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartDetailsAttribute1Title, LifeCheckSettings.DefaultContainerAttribute1);
-            var attribute2Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartDetailsAttribute2Title, LifeCheckSettings.DefaultContainerAttribute2);
-            var attribute3Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartDetailsAttribute3Title, LifeCheckSettings.DefaultContainerAttribute3);
-            var attribute4Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartDetailsAttribute4Title, LifeCheckSettings.DefaultContainerAttribute4);
+            var attribute1Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute1, LifeCheckSettings.DefaultContainerAttribute1);
+            var attribute2Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute2, LifeCheckSettings.DefaultContainerAttribute2);
+            var attribute3Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute3, LifeCheckSettings.DefaultContainerAttribute3);
+            var attribute4Title = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute4, LifeCheckSettings.DefaultContainerAttribute4);
 
             // Container attributes are not visible in mobile Details screen, and currently are not in UI translations
-            settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartDetailsAttribute5Title, LifeCheckSettings.DefaultContainerAttribute5);
-            settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartDetailsAttribute6Title, LifeCheckSettings.DefaultContainerAttribute6);
+            settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute5, LifeCheckSettings.DefaultContainerAttribute5);
+            settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute6, LifeCheckSettings.DefaultContainerAttribute6);
 
             // Chassis is null when no location has this name, and the code below uses
             // null-conditional access for that case.

@@ -59,7 +59,7 @@ namespace MobileDTO.Mappers
             return new Note
                    {
                        Id = dto.Id,
-                       Type = Note.OWNER.PART,
+                       Type = Note.OWNER.part,
                        ParentId = dto.ComponentId,
                        Date = dto.CreatedDate,
                        Text = dto.Text

@@ -14,6 +14,7 @@ using System.Security.Principal;
 using System.Net.Http.Headers;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -106,7 +107,7 @@ namespace LifeCheckMobileWebApi.Controllers
             Log("Access Token Valid", "AuthenticateInstallation");
 
             var instanceId = GetHeaderValue(Request, "instance-id");
-            new DatabaseDataAccess().GetSetting(LifeCheckSettings.LifeCheckSetting.MobileAccessKey, out var expectedInstanceId);
+            new DatabaseDataAccess().GetSetting((int)LifeCheckSettings.LifeCheckSetting.MobileAccessKey, out var expectedInstanceId);
 
             if (string.IsNullOrWhiteSpace(instanceId) || string.IsNullOrWhiteSpace(expectedInstanceId) ||
                 !string.Equals(instanceId, expectedInstanceId, StringComparison.Ordinal))

@@ -7,6 +7,7 @@ using MobileDTO;
 using MobileDTO.Mappers;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -57,7 +58,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
             CheckNameList checkNames = CheckNameList.GetAll();
 
-            ComponentList components = new DatabaseDataAccess().GetComponents(0, 0, chassisid, string.Empty, string.Empty, 0, false, true);
+            ComponentList components = new DatabaseDataAccess().GetComponents(0, 0, chassisid, string.Empty, string.Empty, 0, false, true, 0);
             foreach (Component component in components)
             {
 
@@ -78,7 +79,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 }
 
                 //add notes
-                NoteList notes = NoteList.GetNotes(Note.OWNER.COMPONENT, component.Id, 0);
+                NoteList notes = NoteList.GetNotes(Note.OWNER.component, component.Id, 0);
                 foreach (Note note in notes)
                 {
                     ComponentNoteDto noteDto = ComponentNoteDtoMapper.ToDto(note);
@@ -86,7 +87,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 }
 
                 // add any optical fibre cores
-                if (component.PartType == Part.PARTTYPE.OPTICAL_FIBRE)
+                if (component.PartType == Part.PARTTYPE.opticalfibre)
                 {
                     var cores = OpticalFibreCores.GetAll(component.Id);
                     foreach (var core in cores)

@@ -136,7 +136,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 Date = takenLocal,
                 FileName = filePath,
                 Description = PhotoFileHelper.TruncateDescription(dto.Notes),
-                Type = Document.OWNER.COMPONENT,
+                Type = Document.OWNER.component,
                 ParentId = component.Id,
                 UserId = user.Id,
                 DepartmentId = user.DepartmentId

@@ -7,6 +7,7 @@ using MobileDTO;
 using MobileDTO.Mappers;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -60,7 +61,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
             CheckNameList checkNames = CheckNameList.GetAll();
 
-            ComponentList components = new DatabaseDataAccess().GetComponents(0, parentid, 0, string.Empty, string.Empty, 0, false, true);
+            ComponentList components = new DatabaseDataAccess().GetComponents(0, parentid, 0, string.Empty, string.Empty, 0, false, true, 0);
             foreach (Component component in components)
             {
 

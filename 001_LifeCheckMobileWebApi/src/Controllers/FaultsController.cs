@@ -13,6 +13,7 @@ using System.Web.Hosting;
 using System.Web.Http;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 using static CALDARIO.LifeCheck.FaultHistory;
 
 namespace LifeCheckMobileWebApi.Controllers
@@ -86,7 +87,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 CanAddFaults = user.CanAddFaults,
                 EventNames = GetEventNames(),
                 SessionNames = GetBaseSessionNames(),
-                Chassis = new DatabaseDataAccess().EnumerateChassis().OrderBy(c => c.Name, StringComparer.OrdinalIgnoreCase)
+                Chassis = new DatabaseDataAccess().EnumerateChassis(null).OrderBy(c => c.Name, StringComparer.OrdinalIgnoreCase)
                           .Select(c => new LookupItemDto(c.Id, c.Name)).ToList(),
                 Priorities = FaultPriorityList.GetAll().Select(p => new LookupItemDto(p.Id, p.Name)).ToList(),
                 Statuses = FaultStatusList.GetAll().Select(s => new LookupItemDto(s.Id, s.Name)).ToList(),
@@ -463,7 +464,7 @@ namespace LifeCheckMobileWebApi.Controllers
                     Date = decodedPhotos[i].TakenLocal,
                     FileName = savedPaths[i],
                     Description = PhotoFileHelper.TruncateDescription(string.Format("Photo {0} of {1} for fault {2} - {3} [{4}]", i + 1, savedPaths.Count, faultNumber, component.PartNumber, component.LifeCode)),
-                    Type = Document.OWNER.Fault,
+                    Type = Document.OWNER.fault,
                     ParentId = fault.Id,
                     UserId = user.Id,
                     DepartmentId = user.DepartmentId
@@ -489,7 +490,7 @@ namespace LifeCheckMobileWebApi.Controllers
             {
                 try
                 {
-                    new FaultHistory(fault.Id, FaultHistoryAction.FaultUpdated, string.Format("Fault Updated, {0} photo(s) added from the LifeCheck Mobile App", photosAdded)).Add();
+                    new FaultHistory(fault.Id, FaultHistoryAction.updated, string.Format("Fault Updated, {0} photo(s) added from the LifeCheck Mobile App", photosAdded)).Add();
                 }
                 catch (Exception ex)
                 {
@@ -721,8 +722,8 @@ namespace LifeCheckMobileWebApi.Controllers
         {
             // The owner type and parent id are checked again on the returned rows. Extensions are
             // compared in lower case, so ".JPG" matches.
-            return DocumentList.GetDocuments(Document.OWNER.Fault, faultId)
-                               .Where(d => d.Type == Document.OWNER.Fault &&
+            return DocumentList.GetDocuments(Document.OWNER.fault, faultId)
+                               .Where(d => d.Type == Document.OWNER.fault &&
                                            d.ParentId == faultId &&
                                            PhotoExtensions.Contains(Path.GetExtension(d.FileName ?? string.Empty).ToLowerInvariant()))
                                .ToList();
@@ -781,7 +782,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
             // History names come first, then the table, and the first spelling seen is kept:
             // "Round 1" and "ROUND 1" give one entry.
-            IEnumerable<string> fromHistory = ChassisHistoryList.EventNames() ?? new List<string>();
+            IEnumerable<string> fromHistory = ChassisHistoryList.EventNames(null) ?? new List<string>();
             IEnumerable<string> fromTable = EventNames.GetAll().Select(e => e.Name);
 
             foreach (string name in fromHistory.Concat(fromTable))
@@ -916,7 +917,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 {
                     try
                     {
-                        Notification notification = Notification.GetOfType(Notification.NotificationType.FaultCreated);
+                        Notification notification = Notification.GetOfType(Notification.NotificationType.fault_created);
                         // No 'Fault Created' notification is set up, so nothing is sent.
                         if (notification == null)
                             return;

@@ -5,6 +5,7 @@ using MobileDTO;
 using MobileDTO.Mappers;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -59,7 +60,7 @@ namespace LifeCheckMobileWebApi.Controllers
             ComponentDtos dtos = new ComponentDtos();
             CheckNameList checkNames = CheckNameList.GetAll();
 
-            ComponentList components = new DatabaseDataAccess().GetComponents(0, 0, locationid, string.Empty, string.Empty, 0, false, true);
+            ComponentList components = new DatabaseDataAccess().GetComponents(0, 0, locationid, string.Empty, string.Empty, 0, false, true, 0);
             foreach (Component component in components)
             {
                 ComponentDto dto = ComponentDtoMapper.ToDto(component);

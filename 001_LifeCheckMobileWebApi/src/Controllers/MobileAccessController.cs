@@ -9,6 +9,7 @@ using System.Web.Configuration;
 using System.Web.Http;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -87,7 +88,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
             // Reset the database in case of change of Web.config settings.
             ResetDbConnection();
-            new DatabaseDataAccess().GetSetting(LifeCheckSettings.LifeCheckSetting.MobileAccessKey, out var accessCode);
+            new DatabaseDataAccess().GetSetting((int)LifeCheckSettings.LifeCheckSetting.MobileAccessKey, out var accessCode);
             if (accessCode != code)
             {
                 return Content(HttpStatusCode.BadRequest, $"Verification code '{code}' does not match");
@@ -135,7 +136,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 return Content(HttpStatusCode.Unauthorized, "Invalid username or password.");
             }
 
-            var decryptedPassword = encrypted ? SuperLightEncryptMobile.Decrypt(password) : password;
+            var decryptedPassword = encrypted ? CALDARIO.Common.SuperLightEncrypt.Decrypt(password) : password;
 
             var loginFailedBecauseOfPasswordOrUser = !dba.UserCheckPassword(user, decryptedPassword, false);
             if (loginFailedBecauseOfPasswordOrUser)

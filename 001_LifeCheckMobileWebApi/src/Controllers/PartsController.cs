@@ -6,6 +6,7 @@ using System.Net;
 using System.Web.Http;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
+using DatabaseDataAccess = CALDARIO.LifeCheck.Database.DatabaseDataAccess;
 
 namespace LifeCheckMobileWebApi.Controllers
 {
@@ -28,7 +29,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
 
             // Add any notes
-            NoteList allnotes = NoteList.GetNotes(Note.OWNER.COMPONENT, component.Id, 0);
+            NoteList allnotes = NoteList.GetNotes(Note.OWNER.component, component.Id, 0);
             foreach (Note note in allnotes)
             {
                 var componentNoteDto = ComponentNoteDtoMapper.ToDto(note);
@@ -36,7 +37,7 @@ namespace LifeCheckMobileWebApi.Controllers
             }
 
             // Add any Optical Fibre Cores, 
-            if (component.PartType == Part.PARTTYPE.OpticalFibre)
+            if (component.PartType == Part.PARTTYPE.opticalfibre)
             {
                 OpticalFibreCores opticalFibreCores = OpticalFibreCores.GetAll(component.Id);
                 foreach (var core in opticalFibreCores)
@@ -63,7 +64,7 @@ namespace LifeCheckMobileWebApi.Controllers
             PartDtos partDtos = new PartDtos();
 
             var databaseAccess = new DatabaseDataAccess();
-            PartList parts = (PartList)databaseAccess.EnumerateParts(false, 0, 0, false, FindEventArgs.FINDBY.FIND_ALL, partNumber);
+            PartList parts = (PartList)databaseAccess.EnumerateParts(false, 0, 0, false, FindEventArgs.FINDBY.partnumber, partNumber, null, 0, 0, false);
 
             foreach (var part in parts)
             {
@@ -112,7 +113,7 @@ namespace LifeCheckMobileWebApi.Controllers
             if (part != null)
             {
                 var databaseAccess = new DatabaseDataAccess();
-                var chassislist = databaseAccess.GetComponents(partid);
+                var chassislist = databaseAccess.GetComponents(partid, 0, 0, string.Empty, string.Empty, 0, false, true, 0);
 
                 foreach (var ch in chassislist)
                 {
@@ -132,7 +133,7 @@ namespace LifeCheckMobileWebApi.Controllers
 
 
                     // Add any notes
-                    NoteList allnotes = NoteList.GetNotes(Note.OWNER.COMPONENT, ch.Id, 0);
+                    NoteList allnotes = NoteList.GetNotes(Note.OWNER.component, ch.Id, 0);
                     foreach (Note note in allnotes)
                     {
                         var componentNoteDto = ComponentNoteDtoMapper.ToDto(note);
@@ -140,7 +141,7 @@ namespace LifeCheckMobileWebApi.Controllers
                     }
 
                     // Add any Optical Fibre Cores, 
-                    if (ch.PartType == Part.PARTTYPE.OpticalFibre)
+                    if (ch.PartType == Part.PARTTYPE.opticalfibre)
                     {
                         OpticalFibreCores opticalFibreCores = OpticalFibreCores.GetAll(ch.Id);
                         foreach (var core in opticalFibreCores)
