@@ -1,6 +1,8 @@
 using System;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Threading.Tasks;
 using System.Web.Http;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Database;
@@ -13,20 +15,35 @@ namespace WebApi.Tests
 {
 	/// <summary>
 	/// The site's Web API configuration served in memory over the test database (App.config names its port),
-	/// with the installation's instance id set in the database.
+	/// whose initial data holds the installation id and the admin user.
 	/// </summary>
 	public sealed class ApiFixture : IDisposable
 	{
-		public const string InstanceId = "test-instance-id";
+		public const string InstanceId = "LIFECHECK-LOCAL";
 		public const string AccessToken = "test-mobile-access-token";
 		public const string Login = "admin";
-		public const string Password = "";
+		public const string Password = "LifeCheck1";
 
 		public ApiFixture()
 		{
 			Database = new TestDatabase(14341);
 			CALDARIO.LifeCheck.Web.WebDataAccess.ResetConnection(Database.ServerName, TestDatabase.Name, false, TestDatabase.User, TestDatabase.Password);
-			new DatabaseDataAccess().SetSetting((int)LifeCheckSettings.LifeCheckSetting.MobileAccessKey, InstanceId);
+
+			// What the routes read: a hangar, a chassis, a part, and (made on first use) one of its components in the hangar.
+			var admin = User.GetDetails(Login);
+			GlobalSettings.Instance.LoggedInUser = admin;
+			Hangar = new Location(admin.DepartmentId, "Test Hangar");
+			Hangar.Add();
+			Chassis = new Location(admin.DepartmentId, "Car 1", true);
+			Chassis.Add();
+			Part = new Part { PartNumber = "WA-100", Description = "Web API test part" };
+			Part.Add();
+			_component = new Lazy<Component>(() =>
+			{
+				var component = new Component { PartId = Part.ID, PartNumber = Part.PartNumber, LifeCode = "L001", LocationId = Hangar.Id };
+				component.Add(admin);
+				return component;
+			});
 
 			var configuration = new HttpConfiguration();
 			WebApiConfig.Register(configuration);
@@ -36,6 +53,11 @@ namespace WebApi.Tests
 		}
 
 		public TestDatabase Database { get; }
+		public Location Hangar { get; }
+		public Location Chassis { get; }
+		public Part Part { get; }
+		public Component Component => _component.Value;
+		readonly Lazy<Component> _component;
 		public HttpServer Server { get; }
 
 		/// <summary>A client that sends the installation's headers, and the bearer token when given.</summary>
@@ -49,16 +71,23 @@ namespace WebApi.Tests
 			return client;
 		}
 
-		public string LoginToken()
+		public async Task<string> LoginToken()
 		{
-			var response = Client().GetAsync("mobileaccess/login?encrypted=false&username=" + Uri.EscapeDataString(Login) + "&password=" + Uri.EscapeDataString(Password)).Result;
+			var response = await Client().GetAsync("mobileaccess/login?encrypted=false&username=" + Uri.EscapeDataString(Login) + "&password=" + Uri.EscapeDataString(Password));
 			response.EnsureSuccessStatusCode();
-			return (string)JObject.Parse(response.Content.ReadAsStringAsync().Result)["AccessToken"];
+			return (string)JObject.Parse(await response.Content.ReadAsStringAsync())["AccessToken"];
 		}
 
-		public static JToken Json(HttpResponseMessage response)
+		/// <summary>A client logged in as the admin user of the initial data.</summary>
+		public async Task<HttpClient> LoggedIn()
 		{
-			return JToken.Parse(response.Content.ReadAsStringAsync().Result);
+			return Client(await LoginToken());
+		}
+
+		public static async Task<JToken> Json(HttpResponseMessage response)
+		{
+			Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+			return JToken.Parse(await response.Content.ReadAsStringAsync());
 		}
 
 		public void Dispose()
