@@ -80,6 +80,10 @@ GO
 
 CREATE TABLE [dbo].[faulthistory] (
 	[faulthistory_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[customer_id] int NULL,
+	[idepartment_id] int NULL,
+	[user_id] int NULL,
+	[fault_id] int NULL,
 	[faulthistory_action] int NULL DEFAULT 0,
 	[faulthistory_date] datetime NULL,
 	[faulthistory_description] nvarchar(max) NULL
@@ -1112,3 +1116,19 @@ CREATE TABLE [dbo].[isupplierpart] (
 	[ipart_id] int NULL
 );
 GO
+CREATE TABLE [dbo].[ifailedcomponent] (
+	[ifailedcomponent_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[icomponent_id] int NULL,
+	[icomponentstatus_id] int NULL,
+	[ifailedcomponent_date] datetime NULL,
+	[ifailedcomponent_notes] nvarchar(max) NULL,
+	[user_id] int NULL,
+	[ifailedcomponent_distance_run] float NULL DEFAULT 0,
+	[ifailedcomponent_duration1_run] int NULL DEFAULT 0,
+	[ifailedcomponent_duration2_run] int NULL DEFAULT 0,
+	[ifailedcomponent_restoration_date] datetime NULL,
+	[ifailedcomponent_restoration_user_id] int NULL,
+	[ifailedcomponent_restoration_notes] nvarchar(max) NULL
+);
+GO
+

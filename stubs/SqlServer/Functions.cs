@@ -186,6 +186,13 @@ namespace SqlServerStandIn
 				return null;
 			});
 			F(c, "scope_identity", a => session.CurrentScopeIdentity);
+			F(c, "error_message", a => session.CaughtError?.Message);
+			F(c, "error_number", a => (object)(long?)session.CaughtError?.Number);
+			F(c, "error_severity", a => (object)(long?)session.CaughtError?.Class);
+			F(c, "error_state", a => (object)(long?)session.CaughtError?.State);
+			// The stand-in keeps no permissions: every login may do everything.
+			F(c, "has_perms_by_name", a => 1L);
+			F(c, "is_member", a => 1L);
 			F(c, "typename", a => SqlType.Parse(S(a[0]))?.Name);
 			F(c, "typelength", a => { var t = SqlType.Parse(S(a[0])); return t != null && (t.IsString || t.IsBinary) ? (object)(long)t.Length : null; });
 		}

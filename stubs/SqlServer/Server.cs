@@ -131,6 +131,10 @@ namespace SqlServerStandIn
 		{
 			var conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 60 }.ToString());
 			conn.Open();
+			// "name" is always a name, as in SQL Server: SQLite would take an unknown one for a string
+			int unused;
+			SQLitePCL.raw.sqlite3_db_config(conn.Handle, SQLitePCL.raw.SQLITE_DBCONFIG_DQS_DML, 0, out unused);
+			SQLitePCL.raw.sqlite3_db_config(conn.Handle, SQLitePCL.raw.SQLITE_DBCONFIG_DQS_DDL, 0, out unused);
 			using (var cmd = conn.CreateCommand())
 			{
 				cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA synchronous=NORMAL; PRAGMA busy_timeout=30000;" +
@@ -163,6 +167,10 @@ namespace SqlServerStandIn
 		{
 			{ "sys_objects", "SELECT name, object_id, NULL AS principal_id, 1 AS schema_id, 0 AS parent_object_id, type, CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' ELSE 'OTHER' END AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects" },
 			{ "sys_tables", "SELECT name, object_id, 1 AS schema_id, type, 'USER_TABLE' AS type_desc, create_date, create_date AS modify_date, 0 AS is_ms_shipped FROM main.__objects WHERE type = 'U'" },
+			{ "sys_indexes", "SELECT o.object_id, substr(m.name, length(m.tbl_name) + 2) AS name, 2 AS type, 'NONCLUSTERED' AS type_desc, CASE WHEN m.sql LIKE 'CREATE UNIQUE%' THEN 1 ELSE 0 END AS is_unique, 0 AS is_primary_key FROM main.sqlite_master m JOIN main.__objects o ON o.name = m.tbl_name AND o.type = 'U' WHERE m.type = 'index' AND m.name LIKE m.tbl_name || '.%'" },
+			// foreign keys are not kept (the stand-in checks none), so none is listed
+			{ "sys_foreign_keys", "SELECT name, object_id, 0 AS parent_object_id, 0 AS referenced_object_id, 'F' AS type FROM main.__objects WHERE 0" },
+			{ "spt_values", "WITH RECURSIVE n(number) AS (SELECT 0 UNION ALL SELECT number + 1 FROM n WHERE number < 2047) SELECT NULL AS name, number, 'P' AS type, NULL AS low, NULL AS high, 0 AS status FROM n" },
 			{ "information_schema_tables", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, 'BASE TABLE' AS TABLE_TYPE FROM main.__objects WHERE type = 'U'" },
 			{ "information_schema_columns", "SELECT t_dbname() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, o.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.cid + 1 AS ORDINAL_POSITION, c.dflt_value AS COLUMN_DEFAULT, CASE WHEN c.\"notnull\" = 0 THEN 'YES' ELSE 'NO' END AS IS_NULLABLE, t_typename(c.type) AS DATA_TYPE, t_typelength(c.type) AS CHARACTER_MAXIMUM_LENGTH FROM main.__objects o, pragma_table_info(o.name) c WHERE o.type = 'U'" },
 		};

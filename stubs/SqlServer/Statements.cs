@@ -20,7 +20,7 @@ namespace SqlServerStandIn
 				{
 					Execute(st, f);
 				}
-				catch (RaisedError e)
+				catch (RaisedError e) when (_tryDepth == 0)
 				{
 					SendError(e.Error, f.ProcName);
 					_statementError = e.Error.Number;
@@ -102,6 +102,16 @@ namespace SqlServerStandIn
 						return;
 					}
 				case ExecuteStatement ex: ExecuteProcedure(ex, f); return;
+				case TryCatchStatement tc: TryCatch(tc, f); return;
+				case ThrowStatement th:
+					// THROW ends the batch (unlike RAISERROR), so it goes up as a plain error
+					if (th.ErrorNumber == null)
+						throw CaughtError ?? new TsqlException(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block.");
+					throw new TsqlException(Convert.ToInt32(SqlType.Int.Coerce(Evaluate(th.ErrorNumber, f))), Convert.ToString(Evaluate(th.Message, f), CultureInfo.InvariantCulture),
+						16, Convert.ToByte(SqlType.Int.Coerce(Evaluate(th.State, f))));
+				case BeginTransactionStatement _: BeginTransaction(); return;
+				case CommitTransactionStatement _: CommitTransaction(); return;
+				case RollbackTransactionStatement _: RollbackTransaction(); return;
 				case CreateProcedureStatement cp: SaveProcedure(cp.ProcedureReference.Name, st, false, f); return;
 				case AlterProcedureStatement ap: SaveProcedure(ap.ProcedureReference.Name, st, true, f); return;
 				case CreateOrAlterProcedureStatement cap: SaveProcedure(cap.ProcedureReference.Name, st, true, f); return;
@@ -228,6 +238,29 @@ namespace SqlServerStandIn
 			}
 			parts.Add(s.Substring(start));
 			return parts;
+		}
+
+		int _tryDepth;
+		public TsqlException CaughtError;   // what ERROR_MESSAGE() and the others read inside a CATCH block
+
+		/// <summary>BEGIN TRY ... END TRY BEGIN CATCH ... END CATCH: an error in the first block runs the second.</summary>
+		void TryCatch(TryCatchStatement tc, Frame f)
+		{
+			TsqlException error;
+			_tryDepth++;
+			try
+			{
+				RunStatements(tc.TryStatements.Statements, f);
+				return;
+			}
+			catch (RaisedError e) { error = e.Error; }
+			catch (TsqlException e) { error = e; }
+			catch (SqliteException e) { error = ToTsql(e); }
+			finally { _tryDepth--; }
+			var outer = CaughtError;
+			CaughtError = error;
+			try { RunStatements(tc.CatchStatements.Statements, f); }
+			finally { CaughtError = outer; }
 		}
 
 		bool _fmtOnly;

@@ -20,13 +20,15 @@ namespace SqlServerStandIn
 		IList<TSqlParserToken> _tokens;
 		public HashSet<string> SystemViews = new HashSet<string>();
 		readonly HashSet<TSqlFragment> _compoundMembers = new HashSet<TSqlFragment>();
+		readonly HashSet<TSqlFragment> _unwrap = new HashSet<TSqlFragment>();   // INSERT ... (SELECT ...): SQLite takes no brackets there
 		public int SkipFrom = -1, SkipTo = -1;   // a token range left out (SELECT ... INTO name)
 
 		// Functions registered in SQLite under t_<name>.
 		static readonly HashSet<string> Registered = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
 		{
 			"getdate", "len", "left", "right", "charindex", "dateadd", "datediff", "newid", "db_id", "db_name", "quotename",
-			"serverproperty", "scope_identity", "parsename", "object_schema_name"
+			"serverproperty", "scope_identity", "parsename", "object_schema_name", "error_message", "error_number", "error_severity",
+			"error_state", "has_perms_by_name", "is_member"
 		};
 
 		// Words SQLite reserves that T-SQL lets stand as plain names.
@@ -46,6 +48,7 @@ namespace SqlServerStandIn
 			_tokens = f.ScriptTokenStream;
 			_special.Clear();
 			_compoundMembers.Clear();
+			_unwrap.Clear();
 			f.Accept(new Collector(this));
 			// ScriptDom starts a leading EXISTS predicate at its parenthesis, after the EXISTS keyword
 			int start = f.FirstTokenIndex, before = start - 1;
@@ -73,7 +76,17 @@ namespace SqlServerStandIn
 					_t._compoundMembers.Add(bq.FirstQueryExpression);
 					_t._compoundMembers.Add(bq.SecondQueryExpression);
 				}
+				if (node is SelectInsertSource sis && sis.Select is QueryParenthesisExpression qp)
+				{
+					_t._unwrap.Add(qp);
+					Add(qp);
+				}
 				if (node.FirstTokenIndex < 0 || !IsSpecial(node)) return;
+				Add(node);
+			}
+
+			void Add(TSqlFragment node)
+			{
 				List<TSqlFragment> list;
 				if (!_t._special.TryGetValue(node.FirstTokenIndex, out list)) _t._special[node.FirstTokenIndex] = list = new List<TSqlFragment>();
 				list.Add(node);
@@ -97,7 +110,10 @@ namespace SqlServerStandIn
 				case RightFunctionCall _:
 				case SelectSetVariable _:
 					return true;
-				case UpdateSpecification u: return u.FromClause != null;
+				case UpdateSpecification _:
+				case DeleteSpecification _:
+				case InsertSpecification _:
+					return true;
 				case BinaryExpression b: return b.BinaryExpressionType == BinaryExpressionType.Add || b.BinaryExpressionType == BinaryExpressionType.Divide;
 				case ColumnReferenceExpression c: return c.MultiPartIdentifier != null && c.MultiPartIdentifier.Identifiers.Count > 2;
 				case QuerySpecification q: return q.TopRowFilter != null;
@@ -185,6 +201,13 @@ namespace SqlServerStandIn
 				SystemViews.Add(view);
 				return Quote(view);
 			}
+			// the old catalog names (master..sysdatabases, master..spt_values)
+			if (name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || name.Equals("spt_values", StringComparison.OrdinalIgnoreCase))
+			{
+				string view = name.Equals("spt_values", StringComparison.OrdinalIgnoreCase) ? "spt_values" : "sys_databases";
+				SystemViews.Add(view);
+				return Quote(view);
+			}
 			return Quote(name);
 		}
 
@@ -233,6 +256,9 @@ namespace SqlServerStandIn
 				case QuerySpecification q: return _compoundMembers.Contains(q) ? "SELECT * FROM (" + Query(q) + ")" : Query(q);
 				case SelectSetVariable sv: return Sub(sv.Expression);
 				case UpdateSpecification u: return Update(u);
+				case DeleteSpecification d: return Delete(d);
+				case InsertSpecification ins: return Insert(ins);
+				case QueryParenthesisExpression qp when _unwrap.Contains(qp): return Sub(qp.QueryExpression);
 			}
 			return RenderRange(n.FirstTokenIndex, n.LastTokenIndex);
 		}
@@ -281,7 +307,40 @@ namespace SqlServerStandIn
 				return Sub(c);
 			});
 			string table = target[0] != null ? Quote(target[0]) : Sub(u.Target);
-			return "UPDATE " + table + " SET " + string.Join(", ", sets) + RowFilter(target[1] ?? target[0], u.FromClause, u.WhereClause);
+			return "UPDATE " + table + " SET " + string.Join(", ", sets) + RowFilter(target[1] ?? target[0], u.FromClause, u.WhereClause) + Returning(u.OutputClause);
+		}
+
+		string Delete(DeleteSpecification d)
+		{
+			var target = Target(d.Target, d.FromClause);
+			string table = target[0] != null ? Quote(target[0]) : Sub(d.Target);
+			return "DELETE FROM " + table + RowFilter(target[1] ?? target[0], d.FromClause, d.WhereClause) + Returning(d.OutputClause);
+		}
+
+		/// <summary>INSERT with INTO (T-SQL may leave it out) and its OUTPUT clause as RETURNING at the end.</summary>
+		string Insert(InsertSpecification ins)
+		{
+			if (ins.InsertSource is ExecuteInsertSource) return RenderRange(ins.FirstTokenIndex, ins.LastTokenIndex);
+			var sb = new StringBuilder("INSERT INTO ").Append(Sub(ins.Target));
+			if (ins.Columns.Count > 0)
+				sb.Append(" (").Append(string.Join(", ", ins.Columns.Select(c => Quote(c.MultiPartIdentifier.Identifiers.Last().Value)))).Append(")");
+			var values = ins.InsertSource as ValuesInsertSource;
+			sb.Append(' ').Append(values != null && values.IsDefaultValues ? "DEFAULT VALUES" : Sub(ins.InsertSource));
+			return sb.Append(Returning(ins.OutputClause)).ToString();
+		}
+
+		/// <summary>OUTPUT INSERTED.x, DELETED.y, expr AS name becomes RETURNING x, y, expr AS name.</summary>
+		string Returning(OutputClause o)
+		{
+			if (o == null) return "";
+			return " RETURNING " + string.Join(", ", o.SelectColumns.Select(e =>
+			{
+				if (!(e is SelectScalarExpression se)) return "*";
+				string expr = se.Expression is ColumnReferenceExpression c && c.MultiPartIdentifier != null && c.MultiPartIdentifier.Count == 2
+					&& (c.MultiPartIdentifier[0].Value.Equals("inserted", StringComparison.OrdinalIgnoreCase) || c.MultiPartIdentifier[0].Value.Equals("deleted", StringComparison.OrdinalIgnoreCase))
+					? Quote(c.MultiPartIdentifier[1].Value) : Sub(se.Expression);
+				return se.ColumnName != null ? expr + " AS " + Quote(se.ColumnName.Value ?? se.ColumnName.Identifier?.Value) : expr;
+			}));
 		}
 
 		string Query(QuerySpecification q)
