@@ -46,7 +46,8 @@ namespace Infragistics.Win.UltraWinEditors
 		public new ValueListItemsCollection Items { get; } = new ValueListItemsCollection();
 		public ValueList ValueList => new ValueList();
 		public Appearance Appearance { get; set; } = new Appearance();
-		public ValueListSortStyle SortStyle { get; set; }
+		private ValueListSortStyle _sortStyle;
+		public ValueListSortStyle SortStyle { get => _sortStyle; set { _sortStyle = value; Fill(); } }
 		public bool LimitToList { get; set; }
 		public int DropDownListWidth { get => DropDownWidth; set { if (value > 0) DropDownWidth = value; } }
 		public AutoCompleteMode AutoCompleteMode { get; set; }
