@@ -62,20 +62,27 @@ namespace Infragistics.Win
 		public Appearance() { }
 		public Appearance(string key) { Key = key; }
 		public string Key { get; set; }
-		public Color BackColor { get; set; }
+		private Color _backColor, _foreColor;
+		private object _image;
+		private HAlign _textHAlign;
+		private VAlign _textVAlign;
+		/// <summary>Raised when a shown setting changes after the appearance was given to a control.</summary>
+		internal event EventHandler Changed;
+		private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+		public Color BackColor { get => _backColor; set { _backColor = value; OnChanged(); } }
 		public Color BackColor2 { get; set; }
-		public Color ForeColor { get; set; }
+		public Color ForeColor { get => _foreColor; set { _foreColor = value; OnChanged(); } }
 		public Color BorderColor { get; set; }
 		public Color BorderColor2 { get; set; }
 		public short AlphaLevel { get; set; }
 		public Alpha BorderAlpha { get; set; }
 		public GradientStyle BackGradientStyle { get; set; }
 		public GradientAlignment BackGradientAlignment { get; set; }
-		public object Image { get; set; }
+		public object Image { get => _image; set { _image = value; OnChanged(); } }
 		public HAlign ImageHAlign { get; set; }
 		public VAlign ImageVAlign { get; set; }
-		public HAlign TextHAlign { get; set; }
-		public VAlign TextVAlign { get; set; }
+		public HAlign TextHAlign { get => _textHAlign; set { _textHAlign = value; OnChanged(); } }
+		public VAlign TextVAlign { get => _textVAlign; set { _textVAlign = value; OnChanged(); } }
 		public string TextHAlignAsString { get => TextHAlign.ToString(); set => TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value); }
 		public string TextVAlignAsString { get => TextVAlign.ToString(); set => TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value); }
 		public TextTrimming TextTrimming { get; set; }
@@ -89,6 +96,40 @@ namespace Infragistics.Win
 			if (!ForeColor.IsEmpty) control.ForeColor = ForeColor;
 			Font font = FontData.Apply(control.Font);
 			if (font != control.Font) control.Font = font;
+			ContentAlignment? align = Alignment(TextHAlign, TextVAlign);
+			if (control is Label label)
+			{
+				if (align != null) label.TextAlign = align.Value;
+				if (Image is Image image) { label.Image = image; label.ImageAlign = Alignment(ImageHAlign, ImageVAlign) ?? ContentAlignment.MiddleLeft; }
+			}
+			else if (control is ButtonBase button)
+			{
+				if (align != null) button.TextAlign = align.Value;
+				if (Image is Image image) { button.Image = image; button.ImageAlign = Alignment(ImageHAlign, ImageVAlign) ?? ContentAlignment.MiddleLeft; }
+			}
+		}
+
+		/// <summary>Keeps a control showing this appearance as its settings change; hands back the appearance.</summary>
+		internal Appearance Bind(Control control, Appearance old)
+		{
+			if (old != null) old.Changed -= old.Handler(control);
+			Changed += Handler(control);
+			ApplyTo(control);
+			return this;
+		}
+		private readonly Dictionary<Control, EventHandler> _handlers = new Dictionary<Control, EventHandler>();
+		private EventHandler Handler(Control control)
+		{
+			if (!_handlers.TryGetValue(control, out EventHandler handler)) _handlers[control] = handler = (s, e) => ApplyTo(control);
+			return handler;
+		}
+
+		private static ContentAlignment? Alignment(HAlign h, VAlign v)
+		{
+			if (h == HAlign.Default && v == VAlign.Default) return null;
+			int row = v == VAlign.Top ? 0 : v == VAlign.Bottom ? 2 : 1;
+			int column = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
+			return (ContentAlignment)(1 << (row * 4 + column));
 		}
 
 		internal void ApplyTo(DataGridViewCellStyle style, Font baseFont)

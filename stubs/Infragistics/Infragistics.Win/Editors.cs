@@ -127,8 +127,8 @@ namespace Infragistics.Win.UltraWinEditors
 	{
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }
-		private Appearance _appearance = new Appearance();
-		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		private Appearance _appearance;
+		public Appearance Appearance { get => _appearance ?? (_appearance = new Appearance().Bind(this, null)); set => _appearance = (value ?? new Appearance()).Bind(this, _appearance); }
 		public Appearance CheckedAppearance { get; set; } = new Appearance();
 		public Color BackColorInternal { get => BackColor; set => BackColor = value; }
 		public bool UseMnemonics { get => UseMnemonic; set => UseMnemonic = value; }

@@ -10,23 +10,17 @@ namespace Infragistics.Win.Misc
 
 	public class UltraButton : Button
 	{
-		private Appearance _appearance = new Appearance();
-		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); ApplyAppearance(); } }
+		private Appearance _appearance;
+		public Appearance Appearance { get => _appearance ?? (_appearance = new Appearance().Bind(this, null)); set => _appearance = (value ?? new Appearance()).Bind(this, _appearance); }
 		public UIElementButtonStyle ButtonStyle { get; set; }
 		public Size ImageSize { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
-
-		private void ApplyAppearance()
-		{
-			_appearance.ApplyTo(this);
-			if (_appearance.Image is Image image) base.Image = image;
-		}
 	}
 
 	public class UltraLabel : Label
 	{
-		private Appearance _appearance = new Appearance();
-		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		private Appearance _appearance;
+		public Appearance Appearance { get => _appearance ?? (_appearance = new Appearance().Bind(this, null)); set => _appearance = (value ?? new Appearance()).Bind(this, _appearance); }
 		public Size ImageSize { get; set; }
 		public Color BackColorInternal { get => BackColor; set => BackColor = value; }
 		public UIElementBorderStyle BorderStyleOuter { get; set; }
@@ -38,8 +32,8 @@ namespace Infragistics.Win.Misc
 	{
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }
-		private Appearance _appearance = new Appearance();
-		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		private Appearance _appearance;
+		public Appearance Appearance { get => _appearance ?? (_appearance = new Appearance().Bind(this, null)); set => _appearance = (value ?? new Appearance()).Bind(this, _appearance); }
 		public Appearance HeaderAppearance { get; set; } = new Appearance();
 		public Appearance ContentAreaAppearance { get; set; } = new Appearance();
 		public GroupBoxViewStyle ViewStyle { get; set; }
@@ -56,8 +50,8 @@ namespace Infragistics.Win.Misc
 			Controls.Add(ClientArea);
 		}
 		public Panel ClientArea { get; }
-		private Appearance _appearance = new Appearance();
-		public Appearance Appearance { get => _appearance; set { _appearance = value ?? new Appearance(); _appearance.ApplyTo(this); } }
+		private Appearance _appearance;
+		public Appearance Appearance { get => _appearance ?? (_appearance = new Appearance().Bind(this, null)); set => _appearance = (value ?? new Appearance()).Bind(this, _appearance); }
 		public Color BackColorInternal { get => BackColor; set => BackColor = value; }
 		public new UIElementBorderStyle BorderStyle { get; set; }
 	}
