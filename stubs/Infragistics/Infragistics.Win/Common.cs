@@ -26,6 +26,25 @@ namespace Infragistics.Win
 	public enum ScaleImage { Default, Never, OnlyWhenNeeded }
 	public enum ValueListSortStyle { None, Ascending, Descending }
 
+	/// <summary>Puts images into a control's 16x16 image list once per distinct picture and names them.</summary>
+	internal static class ImageKeys
+	{
+		public static string KeyOf(ref ImageList list, Image image)
+		{
+			if (list == null) list = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
+			using (Bitmap small = new Bitmap(image, 16, 16))
+			{
+				// Resources hand out a new bitmap on each read, so pictures are told apart by their pixels.
+				int hash = 17;
+				for (int y = 0; y < 16; y++)
+					for (int x = 0; x < 16; x++) hash = hash * 31 + small.GetPixel(x, y).ToArgb();
+				string key = hash.ToString("x8");
+				if (!list.Images.ContainsKey(key)) list.Images.Add(key, (Image)small.Clone());
+				return key;
+			}
+		}
+	}
+
 	public class Margins { public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } }
 
 	/// <summary>Font settings kept by an appearance.</summary>

@@ -106,7 +106,12 @@ namespace Infragistics.Win.UltraWinListView
 		internal UltraListView Owner;
 		internal readonly ListViewItem ViewItem = new ListViewItem();
 
-		public UltraListViewItem() { SubItems = new UltraListViewSubItemsCollection(this); ViewItem.Tag = this; }
+		public UltraListViewItem()
+		{
+			SubItems = new UltraListViewSubItemsCollection(this);
+			ViewItem.Tag = this;
+			Appearance.Changed += (s, e) => Show();
+		}
 		public UltraListViewItem(object value) : this() { _value = value; }
 		public UltraListViewItem(object value, object[] subItemValues, object tag) : this(value, subItemValues) { Tag = tag; }
 		public UltraListViewItem(object value, object[] subItemValues) : this(value)
@@ -137,6 +142,8 @@ namespace Infragistics.Win.UltraWinListView
 			foreach (string text in texts) ViewItem.SubItems.Add(text);
 			if (!Appearance.BackColor.IsEmpty) ViewItem.BackColor = Appearance.BackColor;
 			if (!Appearance.ForeColor.IsEmpty) ViewItem.ForeColor = Appearance.ForeColor;
+			Image image = Appearance.Image as Image ?? Owner?.ItemSettings.DefaultImage as Image;
+			if (image != null && Owner != null) ViewItem.ImageKey = Owner.ImageKeyOf(image);
 		}
 	}
 
@@ -272,6 +279,14 @@ namespace Infragistics.Win.UltraWinListView
 		public IUIElementCreationFilter CreationFilter { get; set; }
 		public new UltraListViewGroupsCollection Groups { get; }
 		public Margins GroupHeaderMargins { get; } = new Margins();
+		internal string ImageKeyOf(Image image)
+		{
+			ImageList list = SmallImageList;
+			string key = ImageKeys.KeyOf(ref list, image);
+			if (SmallImageList != list) SmallImageList = list;
+			return key;
+		}
+
 		internal void ShowGroup(UltraListViewGroup group) { base.Groups.Add(group.ViewGroup); }
 		internal void ClearGroups() { base.Groups.Clear(); }
 

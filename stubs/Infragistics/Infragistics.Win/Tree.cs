@@ -113,7 +113,7 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeNodeCell
 	{
 		private object _value;
-		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; }
+		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; Appearance.Changed += (s, e) => Node.ShowImage(); }
 		public UltraTreeNode Node { get; }
 		public string Key { get; }
 		public UltraTreeNodeColumn Column => Node.Columns().FirstOrDefault(c => c.Key == Key);
@@ -155,7 +155,12 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeNode : TreeNode
 	{
 		private string _text;
-		public UltraTreeNode() { Nodes = new TreeNodesCollection(base.Nodes, this); Cells = new CellsCollection(this); }
+		public UltraTreeNode()
+		{
+			Nodes = new TreeNodesCollection(base.Nodes, this);
+			Cells = new CellsCollection(this);
+			Override.NodeAppearance.Changed += (s, e) => ShowImage();
+		}
 		public UltraTreeNode(string key) : this() { Key = key; }
 
 		public string Key { get => Name; set => Name = value; }
@@ -213,6 +218,15 @@ namespace Infragistics.Win.UltraWinTree
 			if (string.IsNullOrEmpty(shown)) shown = Key;
 			if (base.Text != shown) base.Text = shown;
 		}
+
+		/// <summary>Shows the node's image, or else the image of its first cell that has one.</summary>
+		internal void ShowImage()
+		{
+			UltraTree tree = Tree();
+			Image image = Override.NodeAppearance.Image as Image ?? Cells.Set.Select(c => c.Appearance.Image).OfType<Image>().FirstOrDefault();
+			if (tree == null || image == null) return;
+			ImageKey = SelectedImageKey = tree.ImageKeyOf(image);
+		}
 	}
 
 	/// <summary>The child nodes of a tree or node, by index or key.</summary>
@@ -245,6 +259,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			_nodes.Add(node);
 			node.ShowText();
+			node.ShowImage();
 			node.Tree()?.ApplyOverride();
 			return node;
 		}
@@ -339,6 +354,14 @@ namespace Infragistics.Win.UltraWinTree
 
 		public new TreeNodesCollection Nodes { get; }
 		public SelectedNodesCollection SelectedNodes { get; }
+		internal string ImageKeyOf(Image image)
+		{
+			ImageList list = ImageList;
+			string key = ImageKeys.KeyOf(ref list, image);
+			if (ImageList != list) ImageList = list;
+			return key;
+		}
+
 		private Override _override = new Override();
 		public Override Override { get => _override; set { _override = value ?? new Override(); ApplyOverride(); } }
 
