@@ -840,7 +840,9 @@ namespace Infragistics.Win.UltraWinGrid
 				List<UltraGridColumn> columns = band.Columns.OrderBy(c => c.Header.VisiblePosition).ToList();
 				foreach (UltraGridColumn column in columns)
 				{
-					DataGridViewColumn view = column.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+					DataGridViewColumn view = column.DataType == typeof(bool) ? new DataGridViewCheckBoxColumn()
+						: column.Style == ColumnStyle.Image || typeof(Image).IsAssignableFrom(column.DataType) ? new DataGridViewImageColumn()
+						: (DataGridViewColumn)new DataGridViewTextBoxColumn();
 					view.Name = column.Key;
 					view.HeaderText = column.Header.Caption;
 					view.Visible = !column.Hidden;
@@ -849,7 +851,7 @@ namespace Infragistics.Win.UltraWinGrid
 					if (column.Width > 0 && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) view.Width = column.Width;
 					view.Tag = column;
 					view.DefaultCellStyle.Format = column.Format;
-					view.DefaultCellStyle.NullValue = column.NullText ?? string.Empty;
+					if (!(view is DataGridViewImageColumn)) view.DefaultCellStyle.NullValue = column.NullText ?? string.Empty;
 					column.CellAppearance.ApplyTo(view.DefaultCellStyle, Font);
 					column.Header.Appearance.ApplyTo(view.HeaderCell.Style, Font);
 					column.ViewColumn = view;
@@ -971,6 +973,7 @@ namespace Infragistics.Win.UltraWinGrid
 			object value = cell.Value;
 			// Values are shown as they are, so the view sorts numbers and dates by value; value lists show their texts.
 			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false)
+				: column is DataGridViewImageColumn ? value as Image
 				: cell.Column.ValueList is ValueList || value is DBNull ? cell.Text : value;
 			cell.Appearance.ApplyTo(row.Cells[column.Index].Style, Font);
 			_showing = old;
