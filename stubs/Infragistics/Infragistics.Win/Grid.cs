@@ -851,7 +851,7 @@ namespace Infragistics.Win.UltraWinGrid
 					if (column.Width > 0 && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) view.Width = column.Width;
 					view.Tag = column;
 					view.DefaultCellStyle.Format = column.Format;
-					if (!(view is DataGridViewImageColumn)) view.DefaultCellStyle.NullValue = column.NullText ?? string.Empty;
+					view.DefaultCellStyle.NullValue = view is DataGridViewImageColumn ? null : (object)(column.NullText ?? string.Empty);
 					column.CellAppearance.ApplyTo(view.DefaultCellStyle, Font);
 					column.Header.Appearance.ApplyTo(view.HeaderCell.Style, Font);
 					column.ViewColumn = view;
