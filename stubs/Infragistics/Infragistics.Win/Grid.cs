@@ -847,7 +847,7 @@ namespace Infragistics.Win.UltraWinGrid
 					view.HeaderText = column.Header.Caption;
 					view.Visible = !column.Hidden;
 					view.ReadOnly = readOnly || column.CellActivation == Activation.NoEdit || column.CellActivation == Activation.Disabled || (column.Property?.IsReadOnly ?? false);
-					view.SortMode = settings.HeaderClickAction == HeaderClickAction.Select ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
+					view.SortMode = settings.HeaderClickAction == HeaderClickAction.Select || view is DataGridViewImageColumn ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
 					if (column.Width > 0 && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) view.Width = column.Width;
 					view.Tag = column;
 					view.DefaultCellStyle.Format = column.Format;
