@@ -974,7 +974,7 @@ namespace Infragistics.Win.UltraWinGrid
 			// Values are shown as they are, so the view sorts numbers and dates by value; value lists show their texts.
 			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false)
 				: column is DataGridViewImageColumn ? value as Image
-				: cell.Column.ValueList is ValueList || value is DBNull ? cell.Text : value;
+				: cell.Column.ValueList is ValueList ? cell.Text : value is DBNull ? null : value;
 			cell.Appearance.ApplyTo(row.Cells[column.Index].Style, Font);
 			_showing = old;
 		}
