@@ -7,7 +7,7 @@ namespace CALDARIO.LifeCheck
 	/// <summary>
 	/// Settings of the LifeCheck Integrator Service, written by the desktop's service form and read by the
 	/// service. Kept as a plain XML file beside the program (the service and the desktop program are
-	/// installed in one folder).
+	/// installed in one folder). It lives in the data layer, which both of them reference.
 	/// </summary>
 	public class LifeCheckServiceConfiguration
 	{
