@@ -3639,7 +3639,7 @@ namespace CALDARIO.LifeCheck
             // A separate DatabaseDataAccess is built for this check instead of using _db, so
             // LastError is taken from that instance. It is copied to this facade only when the
             // result is non-zero, so an earlier LastError stays in place after a successful check.
-            var databaseDataAccess = new DatabaseDataAccess();
+            var databaseDataAccess = new Database.DatabaseDataAccess();
             result = databaseDataAccess.ValidateDatabaseConnection();
             if (result != 0)
                 LastError = databaseDataAccess.LastError;
