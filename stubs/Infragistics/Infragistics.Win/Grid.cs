@@ -480,8 +480,6 @@ namespace Infragistics.Win.UltraWinGrid
 				default: return index > 0 ? rows[index - 1] : null;
 			}
 		}
-		public object GetCellValue(UltraGridColumn column) { return Cells[column].Value; }
-		public object GetCellValue(string key) { return Cells[key].Value; }
 		public void Activate() { Grid.ActiveRow = this; }
 	}
 
@@ -760,6 +758,24 @@ namespace Infragistics.Win.UltraWinGrid
 				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, true));
 				ShowRow(row);
 			}
+			else if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex == Rows.Count && _list != null && e.NewIndex < _list.Count)
+			{
+				// A row added at the end is shown on its own, so filling a list row by row stays cheap.
+				UltraGridRow row = new UltraGridRow(this, DisplayLayout.Bands[0], _list[e.NewIndex], e.NewIndex);
+				Rows.Items.Add(row);
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, false));
+				if (_updating > 0 || _showing || base.Columns.Count == 0) { RefreshView(); return; }
+				row.ViewRow = base.Rows[base.Rows.Add()];
+				row.ViewRow.Tag = row;
+				ShowRow(row);
+			}
+			else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
+			{
+				UltraGridRow row = Rows[e.NewIndex];
+				Rows.Items.RemoveAt(e.NewIndex);
+				for (int i = e.NewIndex; i < Rows.Count; i++) Rows[i].Index = i;
+				if (row.ViewRow?.DataGridView == this) base.Rows.Remove(row.ViewRow);
+			}
 			else if (e.ListChangedType != ListChangedType.ItemChanged) LoadRows();
 		}
 
@@ -793,6 +809,11 @@ namespace Infragistics.Win.UltraWinGrid
 				MultiSelect = settings.SelectTypeRow == SelectType.Extended || settings.SelectTypeRow == SelectType.ExtendedAutoDrag;
 				AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 				DisplayLayout.Appearance.ApplyTo(DefaultCellStyle, Font);
+				if (!DisplayLayout.Appearance.BackColor.IsEmpty) BackgroundColor = DisplayLayout.Appearance.BackColor;
+				settings.CellAppearance.ApplyTo(DefaultCellStyle, Font);
+				settings.RowAppearance.ApplyTo(RowsDefaultCellStyle, Font);
+				settings.ActiveRowAppearance.ApplySelectionTo(DefaultCellStyle);
+				settings.HeaderAppearance.ApplyTo(ColumnHeadersDefaultCellStyle, Font);
 				List<UltraGridColumn> columns = band.Columns.OrderBy(c => c.Header.VisiblePosition).ToList();
 				foreach (UltraGridColumn column in columns)
 				{
@@ -804,6 +825,10 @@ namespace Infragistics.Win.UltraWinGrid
 					view.SortMode = settings.HeaderClickAction == HeaderClickAction.Select ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
 					if (column.Width > 0 && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) view.Width = column.Width;
 					view.Tag = column;
+					view.DefaultCellStyle.Format = column.Format;
+					view.DefaultCellStyle.NullValue = column.NullText ?? string.Empty;
+					column.CellAppearance.ApplyTo(view.DefaultCellStyle, Font);
+					column.Header.Appearance.ApplyTo(view.HeaderCell.Style, Font);
 					column.ViewColumn = view;
 					base.Columns.Add(view);
 				}
@@ -853,7 +878,9 @@ namespace Infragistics.Win.UltraWinGrid
 			bool old = _showing;
 			_showing = true;
 			object value = cell.Value;
-			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false) : cell.Text;
+			// Values are shown as they are, so the view sorts numbers and dates by value; value lists show their texts.
+			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false)
+				: cell.Column.ValueList is ValueList || value is DBNull ? cell.Text : value;
 			cell.Appearance.ApplyTo(row.Cells[column.Index].Style, Font);
 			_showing = old;
 		}
@@ -890,7 +917,16 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		public UltraGridCell ActiveCell => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex)?.Cells[(UltraGridColumn)base.Columns[CurrentCell.ColumnIndex].Tag];
+		public UltraGridCell ActiveCell
+		{
+			get => CurrentCell == null ? null : RowOf(CurrentCell.RowIndex)?.Cells[(UltraGridColumn)base.Columns[CurrentCell.ColumnIndex].Tag];
+			set
+			{
+				DataGridViewRow row = value?.Row.ViewRow;
+				DataGridViewColumn column = value?.Column.ViewColumn;
+				if (row?.DataGridView == this && column?.DataGridView == this && column.Visible) CurrentCell = row.Cells[column.Index];
+			}
+		}
 
 		protected override void OnSelectionChanged(EventArgs e)
 		{
@@ -930,6 +966,14 @@ namespace Infragistics.Win.UltraWinGrid
 			CancelEventArgs args = new CancelEventArgs();
 			BeforeCellDeactivate(this, args);
 			e.Cancel = args.Cancel;
+		}
+
+		/// <summary>A typed-in value that does not parse is refused quietly: the cell keeps its old value.</summary>
+		protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+		{
+			e.ThrowException = false;
+			e.Cancel = true;
+			base.OnDataError(false, e);
 		}
 
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
