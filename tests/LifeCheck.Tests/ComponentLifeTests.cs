@@ -28,6 +28,7 @@ namespace LifeCheck.Tests
 			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
 			{
 				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
+				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateStoredProcedures.sql"), conn);
 			}
 		}
 
@@ -44,14 +45,22 @@ namespace LifeCheck.Tests
 				return (int)cmd.ExecuteScalar();
 		}
 
+		/// <summary>
+		/// A part of a new gearbox class and one of its components with 1000 to run (2000 in
+		/// test), nothing run yet.
+		/// </summary>
+		int AddComponent(int factorId)
+		{
+			int partClassId = Insert("INSERT INTO ipartclass (ipartclass_name, ipartclass_category, ipartclass_iscomponent) VALUES (N'Gearbox', N'Drive', 1)");
+			int partId = Insert($"INSERT INTO ipart (ipart_number, ipart_type, ipartclass_id, ipart_islifed, ifactor_id, ipart_deleted) VALUES (N'GB-100', 0, {partClassId}, 1, {factorId}, NULL)");
+			return Insert($"INSERT INTO icomponent (ipart_id, icomponent_lifecode, icomponent_life_new, icomponent_life_test_new, icomponent_distance_run, " +
+				$"icomponent_life_weighted, icomponent_duration_run, icomponent_duration2_run, icomponent_status, ilocation_id, icomponent_deleted) VALUES ({partId}, N'001', 1000, 2000, 0, 0, 0, 0, 0, 0, NULL)");
+		}
+
 		[Fact]
 		public void AddingASessionTakesItsDistanceOffTheLifeLeftOnce()
 		{
-			int partClassId = Insert("INSERT INTO ipartclass (ipartclass_name, ipartclass_category, ipartclass_iscomponent) VALUES (N'Gearbox', N'Drive', 1)");
-			int partId = Insert($"INSERT INTO ipart (ipart_number, ipart_type, ipartclass_id, ipart_islifed, ifactor_id, ipart_deleted) VALUES (N'GB-100', 0, {partClassId}, 1, 0, NULL)");
-			int componentId = Insert($"INSERT INTO icomponent (ipart_id, icomponent_lifecode, icomponent_life_new, icomponent_life_test_new, icomponent_distance_run, " +
-				$"icomponent_life_weighted, icomponent_duration_run, icomponent_duration2_run, icomponent_status, ilocation_id, icomponent_deleted) VALUES ({partId}, N'001', 1000, 2000, 0, 0, 0, 0, 0, 0, NULL)");
-
+			int componentId = AddComponent(0);
 			Component component = Component.Find(componentId);
 			Assert.Equal(1000f, component.LifeLeft);
 
@@ -66,6 +75,24 @@ namespace LifeCheck.Tests
 			// The same session added again is recognised from the component's history.
 			after.AddSession(session);
 			Assert.Equal(880f, Component.Find(componentId).LifeLeft);
+		}
+
+		[Fact]
+		public void ASessionAtACircuitWeighsItsDistanceByThePartsFactor()
+		{
+			int factorId = Insert("INSERT INTO ifactornames (ifactornames_name) VALUES (N'Kerbs')");
+			int circuitId = Insert("INSERT INTO icircuit (icircuit_name, icircuit_lap_distance, icircuit_order) VALUES (N'Monza', 5.8, 1)");
+			Insert($"INSERT INTO ifactorvalues (icircuit_id, ifactor_id, ifactorvalues_value) VALUES ({circuitId}, {factorId}, 1.5)");
+			int componentId = AddComponent(factorId);
+
+			var session = new ChassisHistory("Monza", 120f, 45) { SessionName = "Race" };
+			session.Add();
+			Component.Find(componentId).AddSession(session);
+
+			Component after = Component.Find(componentId);
+			Assert.Equal(880f, after.LifeLeft);
+			Assert.Equal(180f, after.WeightedDistanceRun);
+			Assert.Equal(180f, ComponentHistoryList.GetForComponent(componentId).FactoredDistanceRecorded());
 		}
 	}
 }
