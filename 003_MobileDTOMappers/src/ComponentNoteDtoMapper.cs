@@ -46,7 +46,7 @@ namespace MobileDTO.Mappers
         }
 
         /// <summary>
-        /// Throws for null. Type is always set to PART on the way back, so notes from the app are
+        /// Throws for null. Type is always set to component on the way back, so notes from the app are
         /// attached only to components.
         /// </summary>
         public static Note FromDto(this ComponentNoteDto dto)
@@ -59,7 +59,7 @@ namespace MobileDTO.Mappers
             return new Note
                    {
                        Id = dto.Id,
-                       Type = Note.OWNER.part,
+                       Type = Note.OWNER.component,
                        ParentId = dto.ComponentId,
                        Date = dto.CreatedDate,
                        Text = dto.Text

@@ -190,7 +190,7 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
                                    "LifeCheck Data Import Notification",
                                     bodyString,
                                     false,
-                                    new List<string>() { logFileName });
+                                    new List<string>() { logFileName }).Result;
             if (error != string.Empty)
             {
                 LogFile.Instance.WriteTimestamped(error, true);

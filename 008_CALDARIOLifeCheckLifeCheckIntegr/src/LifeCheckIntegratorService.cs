@@ -49,7 +49,14 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
 			eventLog1.Log = "LCIServiceLog";
 			// When the log is full, the oldest entries are overwritten. The retention value of 0
 			// has no effect under this policy.
-			eventLog1.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 0);
+			try
+			{
+				eventLog1.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 0);
+			}
+			catch (NotSupportedException)
+			{
+				// Mono's event logs (MONO_EVENTLOG_TYPE) have no overflow policy to set
+			}
 		}
 
 		public LifeCheckServiceConfiguration ServiceConfiguration { get; private set; }

@@ -187,7 +187,7 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
                 subject,
                 body,
                 isHtml,
-                new List<string>() { reportFile });
+                new List<string>() { reportFile }).Result;
             // SendEmail reports failure by returning a non-empty message rather than throwing.
             if (error != string.Empty)
             {

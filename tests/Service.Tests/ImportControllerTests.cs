@@ -21,6 +21,9 @@ namespace Service.Tests
 			dataAccess.ResetConnection(database.ServerName, TestDatabase.Name, false, false, TestDatabase.User, TestDatabase.Password, "", "");
 			dataAccess.DatabaseConnection.PrefixIdWithTable = true;
 
+			var stores = new Location(User.GetDetails("admin").DepartmentId, "Stores");
+			stores.Add();
+
 			string folder = Path.Combine(database.DataFolder, "Import");
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "parts.csv"), "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-1,Service test part one,A\r\nSVC-2,Service test part two,A\r\n");
@@ -30,7 +33,7 @@ namespace Service.Tests
 			typeof(LifeCheckIntegratorService).GetProperty("ServiceConfiguration").SetValue(service, new LifeCheckServiceConfiguration
 			{
 				ImportFolder = folder,
-				ImportLocationId = LocationList.GetLocations(Department.SharedDepartment, 0, false).First().Id,
+				ImportLocationId = stores.Id,
 				ImportFrequencyMinutes = 60
 			});
 			var controller = new ImportController(service, new EventLog { Source = "Service.Tests" });
@@ -43,8 +46,8 @@ namespace Service.Tests
 
 			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Processed"), "parts_*.csv"));
 			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Errors"), "wrong_*.csv"));
-			Assert.NotNull(Part.Find("SVC-1"));
-			Assert.NotNull(Part.Find("SVC-2"));
+			Assert.NotNull(Part.FindByName("SVC-1"));
+			Assert.NotNull(Part.FindByName("SVC-2"));
 			string refusal = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "Logs"), "wrong_*.log").Single());
 			Assert.Contains("Failed Validation", refusal);
 			Assert.Contains("PART NUMBER", refusal);

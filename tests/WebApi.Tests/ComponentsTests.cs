@@ -61,7 +61,7 @@ namespace WebApi.Tests
 			var saved = await ApiFixture.Json(await client.PostAsync(url, new StringContent(JsonConvert.SerializeObject(new { ImageBase64 = Convert.ToBase64String(png), Notes = "Crack" }), System.Text.Encoding.UTF8, "application/json")));
 			var text = await client.PostAsync(url, new StringContent(JsonConvert.SerializeObject(new { ImageBase64 = Convert.ToBase64String(new byte[] { 1, 2, 3 }) }), System.Text.Encoding.UTF8, "application/json"));
 
-			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ComponentPhotos", (string)saved["FileName"]);
+			string file = Path.Combine(System.Configuration.ConfigurationManager.AppSettings["ComponentPhotoFolder"], (string)saved["FileName"]);
 			Assert.StartsWith("WA-100_L001_", (string)saved["FileName"]);
 			Assert.Equal(png, File.ReadAllBytes(file));
 			Assert.NotEqual(0, (int)saved["DocumentId"]);

@@ -1,5 +1,6 @@
 using System.Net;
 using System.Threading.Tasks;
+using CALDARIO.LifeCheck.Database;
 using Xunit;
 
 namespace WebApi.Tests
@@ -29,7 +30,8 @@ namespace WebApi.Tests
 
 			var overview = await ApiFixture.Json(await client.GetAsync("mobileaccess/overview"));
 
-			Assert.True((int)overview["TotalParts"] >= 1);
+			Assert.Equal(new DatabaseDataAccess().GetOverviewStatistics().TotalChassis, (int)overview["TotalChassis"]);
+			Assert.Equal(1, (int)overview["TotalChassis"]);
 		}
 
 		[Fact]
