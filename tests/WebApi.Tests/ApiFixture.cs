@@ -86,8 +86,9 @@ namespace WebApi.Tests
 
 		public static async Task<JToken> Json(HttpResponseMessage response)
 		{
-			Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-			return JToken.Parse(await response.Content.ReadAsStringAsync());
+			string body = await response.Content.ReadAsStringAsync();
+			Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + ": " + body);
+			return JToken.Parse(body);
 		}
 
 		public void Dispose()
