@@ -115,7 +115,7 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
             {
                 // The same column list is passed twice; the tree has to be populated before it can
                 // be exported.
-                ct.InitializeDisplay(BasicComponentTree.DISPLAYMODE.SUMMARY, report.DisplayColumns, report.DisplayColumns, false, true);
+                ct.InitializeDisplay(BasicComponentTree.DISPLAYMODE.showlife, report.DisplayColumns, report.DisplayColumns, false, true);
                 ct.BeginUpdate();
                 ct.RefreshTree(cl, false, null);
                 ct.EndUpdate();
