@@ -570,6 +570,7 @@ GO
 
 CREATE TABLE [dbo].[ipart] (
 	[ipart_id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[team_id] int NULL,
 	[ichassistemplate_id] int NULL,
 	[ifactor_id] int NULL,
 	[imanufacturer_id] int NULL,

@@ -104,7 +104,9 @@ namespace SqlServerStandIn
 		{
 			if (_tranCount == 0)
 			{
-				Exec("BEGIN IMMEDIATE", null);
+				// deferred: like SQL Server, a transaction locks nothing until it reads or writes, so the
+				// program's other connections may write while it is open and idle
+				Exec("BEGIN", null);
 				_tranId = TransactionIds.Next();
 				_out.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
 			}

@@ -245,6 +245,9 @@ namespace SqlServerStandIn
 				case SelectScalarExpression se:
 					{
 						string expr = Sub(se.Expression);
+						// T.col is named col, so that ORDER BY col means it (SQLite would look in every table of the FROM)
+						if (se.ColumnName == null && se.Expression is ColumnReferenceExpression qc && qc.ColumnType == ColumnType.Regular && qc.MultiPartIdentifier.Count > 1)
+							return expr + " AS " + Quote(qc.MultiPartIdentifier.Identifiers.Last().Value);
 						if (se.ColumnName == null) return expr;
 						string alias = se.ColumnName.Value ?? se.ColumnName.Identifier?.Value;
 						return expr + " AS " + Quote(alias);
