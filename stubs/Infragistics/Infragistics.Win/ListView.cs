@@ -92,15 +92,7 @@ namespace Infragistics.Win.UltraWinListView
 				return _items[index];
 			}
 		}
-		public UltraListViewSubItem this[string key]
-		{
-			get
-			{
-				int index = _item.Owner?.SubItemColumns.IndexOf(_item.Owner.SubItemColumns[key]) ?? -1;
-				if (index < 0) throw new ArgumentException("Key not found: " + key);
-				return this[index];
-			}
-		}
+		public UltraListViewSubItem this[UltraListViewSubItemColumn column] => this[_item.Owner.SubItemColumns.IndexOf(column)];
 		internal void Set(IEnumerable<UltraListViewSubItem> items) { _items.Clear(); foreach (UltraListViewSubItem s in items) { s.Item = _item; _items.Add(s); } }
 		public IEnumerator<UltraListViewSubItem> GetEnumerator() { return _items.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _items.GetEnumerator(); }
@@ -180,8 +172,8 @@ namespace Infragistics.Win.UltraWinListView
 		public int Count => List.Count;
 		public UltraListViewItem this[int index] => List[index];
 		public object[] All => List.Cast<object>().ToArray();
-		public void Add(UltraListViewItem item) { item.ViewItem.Selected = true; _owner.OnSelectionChanged(); }
-		public void Clear() { foreach (UltraListViewItem item in _owner.Items) item.ViewItem.Selected = false; _owner.OnSelectionChanged(); }
+		public void Add(UltraListViewItem item) { _owner.Select(() => item.ViewItem.Selected = true); }
+		public void Clear() { _owner.Select(() => { foreach (UltraListViewItem item in _owner.Items) item.ViewItem.Selected = false; }); }
 		public IEnumerator<UltraListViewItem> GetEnumerator() { return List.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -248,8 +240,10 @@ namespace Infragistics.Win.UltraWinListView
 	public delegate void ItemDoubleClickEventHandler(object sender, ItemDoubleClickEventArgs e);
 
 	/// <summary>Shows its items in a ListView: the main column and the visible sub-item columns.</summary>
-	public class UltraListView : ListView
+	public class UltraListView : ListView, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private UltraListViewStyle _view;
 		private int _updating;
 		private bool _selecting;
@@ -314,7 +308,16 @@ namespace Infragistics.Win.UltraWinListView
 		internal void RemoveItem(UltraListViewItem item) { base.Items.Remove(item.ViewItem); }
 		internal void ClearItems() { base.Items.Clear(); }
 
-		internal void OnSelectionChanged()
+		/// <summary>Changes the selection and raises ItemSelectionChanged once for the change.</summary>
+		internal void Select(Action change)
+		{
+			_selecting = true;
+			try { change(); }
+			finally { _selecting = false; }
+			OnSelectionChanged();
+		}
+
+		private void OnSelectionChanged()
 		{
 			if (_selecting) return;
 			ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));

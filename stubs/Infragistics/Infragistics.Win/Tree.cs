@@ -165,6 +165,7 @@ namespace Infragistics.Win.UltraWinTree
 		public CellsCollection Cells { get; }
 		public Override Override { get; } = new Override();
 		public bool HasNodes => base.Nodes.Count > 0;
+		public bool Visible { get; set; } = true;
 
 		public CheckState CheckedState
 		{
@@ -240,7 +241,14 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNode this[int index] => (UltraTreeNode)_nodes[index];
 		public UltraTreeNode Add() { return Add(new UltraTreeNode()); }
 		public UltraTreeNode Add(string key) { return Add(new UltraTreeNode(key)); }
-		public UltraTreeNode Add(UltraTreeNode node) { _nodes.Add(node); node.ShowText(); return node; }
+		public UltraTreeNode Add(UltraTreeNode node)
+		{
+			_nodes.Add(node);
+			node.ShowText();
+			UltraTree tree = node.Tree();
+			if (tree != null && !tree.CheckBoxes && tree.Override.NodeStyle == NodeStyle.CheckBox) tree.CheckBoxes = true;
+			return node;
+		}
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
 		public void Remove(UltraTreeNode node) { _nodes.Remove(node); }
 		public void Clear() { _nodes.Clear(); }
@@ -318,8 +326,10 @@ namespace Infragistics.Win.UltraWinTree
 	public delegate void AfterSortChangeEventHandler(object sender, AfterSortChangeEventArgs e);
 
 	/// <summary>A tree of UltraTreeNodes with multi-selection.</summary>
-	public class UltraTree : TreeView
+	public class UltraTree : TreeView, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		private bool _selecting;
 		public UltraTree()
 		{
@@ -353,6 +363,9 @@ namespace Infragistics.Win.UltraWinTree
 		internal void OnCellValueChanged(UltraTreeNodeCell cell) { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(cell, cell.Value)); }
 
 		public SelectionBehavior SelectionBehavior { get; set; }
+		public DefaultableBoolean AutoScrollHorizontal { get; set; }
+		public bool UseAppStyling { get; set; }
+		public IUIElementDrawFilter DrawFilter { get; set; }
 
 		/// <summary>The column set an override names, by itself or by its index in the column sets.</summary>
 		internal UltraTreeColumnSet ColumnSetOf(Override settings)
