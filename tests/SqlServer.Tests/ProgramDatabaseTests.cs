@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using CALDARIO.DataAccess;
+using CALDARIO.LifeCheck;
+using SqlServerStandIn;
+using Xunit;
+
+namespace SqlServer.Tests
+{
+	// The SQL Server stand-in on a free loopback port, with the program's database built on it by the setup wizard's
+	// own DatabaseDataAccess.CreateDatabase from the 'Database Scripts' beside the test assembly.
+	public sealed class ProgramDatabase : IDisposable
+	{
+		public const string Name = "LifeCheckTest";
+		readonly Server _server;
+		readonly string _folder;
+		public readonly int Created;
+
+		public ProgramDatabase()
+		{
+			_folder = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
+			_server = new Server(_folder);
+			_server.Start(0);
+			CALDARIODataConnection.Instance.WinFormsMode = false;
+			Connect();
+			Created = new DatabaseDataAccess().CreateDatabase();
+		}
+
+		// as the setup wizard points the program at its server: a SQL login, ids named <table>_id
+		public void Connect()
+		{
+			var da = new LifeCheckDataAccess();
+			da.ResetConnection("127.0.0.1," + _server.Port, Name, false, false, "lifecheck", "LifeCheck1");
+			da.DatabaseConnection.PrefixIdWithTable = true;
+		}
+
+		public void Dispose()
+		{
+			_server.Stop();
+			try { Directory.Delete(_folder, true); } catch (IOException) { }
+		}
+	}
+
+	public class ProgramDatabaseTests : IClassFixture<ProgramDatabase>
+	{
+		readonly ProgramDatabase _db;
+
+		public ProgramDatabaseTests(ProgramDatabase db)
+		{
+			_db = db;
+			_db.Connect();
+			var admin = User.GetDetails("admin");
+			Assert.True(admin.CheckPassword("LifeCheck1"));
+			GlobalSettings.Instance.LoggedInUser = admin;
+		}
+
+		[Fact]
+		public void CreateDatabaseBuildsTheDatabaseFromTheScriptsAndTheConnectionValidates()
+		{
+			Assert.Equal(0, _db.Created);
+			Assert.Equal(0, new DatabaseDataAccess().ValidateDatabaseConnection());
+			_db.Connect();   // the validation leaves the shared connection string on 'master'
+			int major = 0, minor = 0;
+			new LifeCheckDataAccess().ReadDatabaseVersion(ref major, ref minor);
+			Assert.Equal(5, major);
+			Assert.Equal(74, minor);
+		}
+
+		static Part AddPart(string number)
+		{
+			var part = new Part(true) { PartNumber = number, Description = "Wheel hub" };
+			part.Add();
+			Assert.NotEqual(0, part.ID);
+			return part;
+		}
+
+		[Fact]
+		public void PartIsAddedReadBackChangedAndDeleted()
+		{
+			int id = AddPart("HUB-100").ID;
+			var read = new Part(id);
+			Assert.Equal("HUB-100", read.PartNumber);
+			Assert.Equal("Wheel hub", read.Description);
+
+			read.Description = "Front wheel hub";
+			read.Update();
+			Assert.Equal("Front wheel hub", new Part(id).Description);
+
+			// Part.Delete first lists the part's components, through a query that SQL Server rejects (alias IF, reported)
+			new LifeCheckDataProvider().PartDelete(read);
+			Assert.Null(Part.FindByName("HUB-100"));
+			var deleted = new Part(id);
+			Assert.Equal("admin", deleted.DeletedBy);
+			Assert.NotEqual(DateTime.MinValue, deleted.DeletedDate);
+		}
+
+		[Fact]
+		public void ComponentIsAddedReadBackChangedAndDeleted()
+		{
+			var part = AddPart("AXLE-200");
+			var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Store", false);
+			store.Add();
+			// not part.AddComponent: it lists the part's components first (the rejected query again)
+			var component = new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "A1", LocationId = store.Id, BatchNumber = "B-1" };
+			component.Add(GlobalSettings.Instance.LoggedInUser);
+			Assert.NotEqual(0, component.Id);
+
+			var read = Component.Find(component.Id);
+			Assert.Equal(part.ID, read.PartId);
+			Assert.Equal("A1", read.LifeCode);
+			Assert.Equal(store.Id, read.LocationId);
+			Assert.Equal("B-1", read.BatchNumber);
+
+			read.BatchNumber = "B-2";
+			read.Update();
+			Assert.Equal("B-2", Component.Find(component.Id).BatchNumber);
+
+			// Component.Delete first lists the children, through the same rejected query as Part.Delete
+			new LifeCheckDataProvider().ComponentDelete(read);
+			Assert.Null(Component.Find(component.Id));
+			Assert.True(Component.Find(component.Id, true).IsDeleted);
+		}
+	}
+}
