@@ -270,7 +270,7 @@ namespace CALDARIO.LifeCheck
         #endregion Public Methods
     }
 
-    public class AllocationItems : List<AllocationItem>
+    public partial class AllocationItems : List<AllocationItem>
     {
         #region Constructors
 

@@ -4,20 +4,8 @@ using System.Linq;
 
 namespace CALDARIO.LifeCheck
 {
-    public class AllocationItems : List<AllocationItem>
+    public partial class AllocationItems : List<AllocationItem>
     {
-        public AllocationItem Find(int Id)
-        {
-            return this.FirstOrDefault(item => item.Id == Id);
-        }
-
-        /// <summary>
-        /// Returns an empty list when nothing matches; ctpToFind must not be null.
-        /// </summary>
-        public List<AllocationItem> Find(BuildTemplatePart ctpToFind)
-        {
-            return this.Where(item => item.ChassisTemplatePartId == ctpToFind.Id).ToList();
-        }
 
         #region Static methods
 

@@ -168,7 +168,7 @@ namespace CALDARIO.LifeCheck
     /// <summary>
     /// Represents a collection of allocation sessions.
     /// </summary>
-    public class AllocationSessions : List<AllocationSession>
+    public partial class AllocationSessions : List<AllocationSession>
     {
         /// <summary>
         /// Finds an allocation session with the specified ID.

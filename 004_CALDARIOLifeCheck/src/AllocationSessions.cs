@@ -4,12 +4,8 @@ using System.Linq;
 
 namespace CALDARIO.LifeCheck
 {
-    public class AllocationSessions : List<AllocationSession>
+    public partial class AllocationSessions : List<AllocationSession>
     {
-        public AllocationSession Find(int Id)
-        {
-            return this.FirstOrDefault(item => item.Id == Id);
-        }
 
         #region Static methods
 

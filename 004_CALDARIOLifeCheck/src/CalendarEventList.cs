@@ -14,7 +14,7 @@ namespace CALDARIO.LifeCheck
     /// Event list in which each Id appears at most once, as long as it is filled through this
     /// class's Add.
     /// </summary>
-    public class CalendarEventList : List<CalendarEvent>
+    public partial class CalendarEventList : List<CalendarEvent>
     {
 
         public CalendarEventList()

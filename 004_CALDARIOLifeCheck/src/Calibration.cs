@@ -703,7 +703,7 @@ namespace CALDARIO.LifeCheck
         }
     }
 
-    public class Audits : List<Audit>
+    public partial class Audits : List<Audit>
     {
         static public Audits GetAll(DateTime sinceDate, User forUser, bool includeParts, bool includeComponents, bool includeAllocations, bool includeOther)
         {

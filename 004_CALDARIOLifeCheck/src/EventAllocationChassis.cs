@@ -13,7 +13,7 @@ namespace CALDARIO.LifeCheck
     /// distance run in that session. Related objects are loaded on first read and cached until
     /// Reset.
     /// </summary>
-    public class EventAllocationChassis
+    public partial class EventAllocationChassis
     {
         private EventAllocationComponents _allocationComponents;
         private CalendarEvent _calendarEvent;
@@ -214,7 +214,7 @@ namespace CALDARIO.LifeCheck
 
     }
 
-    public class EventAllocationChassisList : List<EventAllocationChassis>
+    public partial class EventAllocationChassisList : List<EventAllocationChassis>
     {
         
         public EventAllocationChassis Find(int Id)

@@ -13,7 +13,7 @@ namespace CALDARIO.LifeCheck
     /// primary choice, above 0 an alternative. FittedComponentId is set once the allocation is
     /// confirmed.
     /// </summary>
-    public class EventAllocationComponent
+    public partial class EventAllocationComponent
     {
         private int _allocatedComponentId, _fittedComponentId;
         private Component _component, _fittedComponent;

@@ -7,7 +7,7 @@ namespace CALDARIO.LifeCheck
     /// <summary>
     /// A plain list of faults with database query helpers.
     /// </summary>
-    public class Faults : List<Fault>
+    public partial class Faults : List<Fault>
     {
 
         #region Public Functions
