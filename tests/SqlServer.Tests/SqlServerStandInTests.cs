@@ -147,6 +147,38 @@ namespace SqlServer.Tests
 		}
 
 		[Fact]
+		public void AnOpenTransactionThatHasNotWrittenLetsAnotherConnectionWrite()
+		{
+			using (var conn = Open())
+			using (var other = Open())
+			{
+				Exec(conn, "CREATE TABLE checkvalue (checkvalue_id int IDENTITY(1,1) PRIMARY KEY, distance float NULL)");
+				Exec(conn, "INSERT INTO checkvalue (distance) VALUES (1)");
+				using (var tx = conn.BeginTransaction())
+				{
+					using (var cmd = new SqlCommand("UPDATE checkvalue SET distance = 2", other) { CommandTimeout = 5 })
+						Assert.Equal(1, cmd.ExecuteNonQuery());
+					tx.Commit();
+				}
+			}
+		}
+
+		[Fact]
+		public void CatchBlockRollsBackTheTransactionAndRaisesTheErrorAgain()
+		{
+			using (var conn = Open())
+			{
+				Exec(conn, "CREATE TABLE session (session_id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50) NULL)");
+				Exec(conn, "INSERT INTO session (name) VALUES (N'first')");
+				var e = Assert.Throws<SqlException>(() => Exec(conn, "BEGIN TRANSACTION;\r\nBEGIN TRY\r\n\tDELETE FROM session;\r\n\tSELECT 1 / 0;\r\n\tCOMMIT TRANSACTION;\r\nEND TRY\r\n" +
+					"BEGIN CATCH\r\n\tROLLBACK TRANSACTION;\r\n\tDECLARE @ErrorMessage NVARCHAR(4000) = ERROR_MESSAGE();\r\n\tRAISERROR(@ErrorMessage, 16, 1);\r\nEND CATCH;"));
+				Assert.Contains("Divide by zero", e.Message);
+				using (var cmd = new SqlCommand("SELECT COUNT(*) FROM session", conn))
+					Assert.Equal(1, (int)cmd.ExecuteScalar());
+			}
+		}
+
+		[Fact]
 		public void ExecuteScriptRunsBatchesSplitOnGoAndDropDatabaseRemovesIt()
 		{
 			string script = Path.Combine(_folder, "CreateTables.sql");
