@@ -22,6 +22,7 @@ namespace SqlServerStandIn
 		readonly HashSet<TSqlFragment> _compoundMembers = new HashSet<TSqlFragment>();
 		readonly HashSet<TSqlFragment> _unwrap = new HashSet<TSqlFragment>();   // INSERT ... (SELECT ...): SQLite takes no brackets there
 		public int SkipFrom = -1, SkipTo = -1;   // a token range left out (SELECT ... INTO name)
+		int _hintsFrom = -1, _hintsTo = -1;      // OPTION (...) query hints, which SQLite has no use for
 
 		// Functions registered in SQLite under t_<name>.
 		static readonly HashSet<string> Registered = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -50,6 +51,14 @@ namespace SqlServerStandIn
 			_compoundMembers.Clear();
 			_unwrap.Clear();
 			f.Accept(new Collector(this));
+			_hintsFrom = _hintsTo = -1;
+			if (f is StatementWithCtesAndXmlNamespaces st && st.OptimizerHints.Count > 0)
+			{
+				_hintsFrom = st.OptimizerHints[0].FirstTokenIndex;
+				while (_hintsFrom > 0 && _tokens[_hintsFrom].TokenType != TSqlTokenType.Option) _hintsFrom--;
+				_hintsTo = st.OptimizerHints[st.OptimizerHints.Count - 1].LastTokenIndex;
+				while (_hintsTo < _tokens.Count - 1 && _tokens[_hintsTo].TokenType != TSqlTokenType.RightParenthesis) _hintsTo++;
+			}
 			// ScriptDom starts a leading EXISTS predicate at its parenthesis, after the EXISTS keyword
 			int start = f.FirstTokenIndex, before = start - 1;
 			while (before >= 0 && _tokens[before].TokenType == TSqlTokenType.WhiteSpace) before--;
@@ -128,7 +137,7 @@ namespace SqlServerStandIn
 			int i = from;
 			while (i <= to)
 			{
-				if (i >= SkipFrom && i <= SkipTo) { i++; continue; }
+				if (i >= SkipFrom && i <= SkipTo || i >= _hintsFrom && i <= _hintsTo) { i++; continue; }
 				TSqlFragment best = null;
 				List<TSqlFragment> list;
 				if (_special.TryGetValue(i, out list))
