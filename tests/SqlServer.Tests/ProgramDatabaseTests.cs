@@ -66,6 +66,19 @@ namespace SqlServer.Tests
 			Assert.Equal(74, minor);
 		}
 
+		[Fact]
+		public void SettingIsAddedOnceAndThenOverwritten()
+		{
+			var data = new LifeCheckDataProvider();
+			string value;
+			Assert.Equal(-1, data.GetSetting(900, out value));
+			data.SetSetting(900, "first");
+			data.SetSetting(900, "second");
+			Assert.Equal(0, data.GetSetting(900, out value));
+			Assert.Equal("second", value);
+			Assert.Equal(1, new LifeCheckDataAccess().EnumerateSettings().Select("isettings_key = 900").Length);
+		}
+
 		static Part AddPart(string number)
 		{
 			var part = new Part(true) { PartNumber = number, Description = "Wheel hub" };
