@@ -14,7 +14,7 @@ namespace CALDARIO.LifeCheck
     /// stored as its int value, with 0 for measurement.
     /// </summary>
     [Serializable]
-    public class Calibration
+    public partial class Calibration
     {
         public enum CALIBRATIONTYPE
         {

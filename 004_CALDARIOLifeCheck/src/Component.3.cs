@@ -17,6 +17,52 @@ namespace CALDARIO.LifeCheck
     {
 
         /// <summary>
+        /// Only positive values that differ from the current limits trigger a relife. Service
+        /// limits change only if a check named "Service" exists. Once either service value is
+        /// positive, both are written, so a 0 passed for the other one is stored as 0.
+        /// </summary>
+        public void UpdateLimits(float lifeNewRace, float lifeNewTest, float serviceRace, float serviceTest)
+        {
+            if (lifeNewRace > 0 && lifeNewRace != LifeLimit1New)
+            {
+                RelifeLimit1(lifeNewRace, "Updated via Import");
+            }
+            if (lifeNewTest > 0 && lifeNewTest != LifeLimit2New)
+            {
+                RelifeLimit2(lifeNewTest, "Updated via Import");
+            }
+            if (serviceRace > 0 || serviceTest > 0)
+            {
+                CheckValue serviceCheckValue = GetCheckValue("Service");
+                if (serviceCheckValue != null)
+                {
+                    bool changed = false;
+                    if (serviceCheckValue.LifeNew != serviceRace)
+                    {
+                        serviceCheckValue.LifeNew = serviceRace;
+                        changed = true;
+                    }
+                    if (serviceCheckValue.TestNew != serviceTest)
+                    {
+                        serviceCheckValue.TestNew = serviceTest;
+                        changed = true;
+                    }
+                    if (changed)
+                        serviceCheckValue.Update();
+                }
+            }
+        }
+
+        /// <summary>
+        /// This only builds the history row, stamped with the current parent. The caller sets the
+        /// chassis history id and calls Add.
+        /// </summary>
+        public ComponentHistory AddComponentHistory()
+        {
+            return new ComponentHistory { ComponentID = this.Id, ParentID = this.ParentId };
+        }
+
+        /// <summary>
         /// An unknown status triggers one cache refresh before falling back to a white background,
         /// with no strikeout.
         /// </summary>
