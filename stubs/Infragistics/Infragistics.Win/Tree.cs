@@ -113,7 +113,7 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeNodeCell
 	{
 		private object _value;
-		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; }
+		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; Appearance.Changed += (s, e) => Node.ShowImage(); }
 		public UltraTreeNode Node { get; }
 		public string Key { get; }
 		public UltraTreeNodeColumn Column => Node.Columns().FirstOrDefault(c => c.Key == Key);
@@ -155,7 +155,12 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeNode : TreeNode
 	{
 		private string _text;
-		public UltraTreeNode() { Nodes = new TreeNodesCollection(base.Nodes, this); Cells = new CellsCollection(this); }
+		public UltraTreeNode()
+		{
+			Nodes = new TreeNodesCollection(base.Nodes, this);
+			Cells = new CellsCollection(this);
+			Override.NodeAppearance.Changed += (s, e) => ShowImage();
+		}
 		public UltraTreeNode(string key) : this() { Key = key; }
 
 		public string Key { get => Name; set => Name = value; }
@@ -213,6 +218,15 @@ namespace Infragistics.Win.UltraWinTree
 			if (string.IsNullOrEmpty(shown)) shown = Key;
 			if (base.Text != shown) base.Text = shown;
 		}
+
+		/// <summary>Shows the node's image, or else the image of its first cell that has one.</summary>
+		internal void ShowImage()
+		{
+			UltraTree tree = Tree();
+			Image image = Override.NodeAppearance.Image as Image ?? Cells.Set.Select(c => c.Appearance.Image).OfType<Image>().FirstOrDefault();
+			if (tree == null || image == null) return;
+			ImageKey = SelectedImageKey = tree.ImageKeyOf(image);
+		}
 	}
 
 	/// <summary>The child nodes of a tree or node, by index or key.</summary>
@@ -245,8 +259,8 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			_nodes.Add(node);
 			node.ShowText();
-			UltraTree tree = node.Tree();
-			if (tree != null && !tree.CheckBoxes && tree.Override.NodeStyle == NodeStyle.CheckBox) tree.CheckBoxes = true;
+			node.ShowImage();
+			node.Tree()?.ApplyOverride();
 			return node;
 		}
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
@@ -340,7 +354,35 @@ namespace Infragistics.Win.UltraWinTree
 
 		public new TreeNodesCollection Nodes { get; }
 		public SelectedNodesCollection SelectedNodes { get; }
-		public Override Override { get; set; } = new Override();
+		internal string ImageKeyOf(Image image)
+		{
+			ImageList list = ImageList;
+			string key = ImageKeys.KeyOf(ref list, image);
+			if (ImageList != list) ImageList = list;
+			return key;
+		}
+
+		private Override _override = new Override();
+		public Override Override { get => _override; set { _override = value ?? new Override(); ApplyOverride(); } }
+
+		/// <summary>Shows the tree-wide node style and sort order the override asks for.</summary>
+		internal void ApplyOverride()
+		{
+			if (!CheckBoxes && _override.NodeStyle == NodeStyle.CheckBox) CheckBoxes = true;
+			bool descending = _override.Sort == SortType.Descending;
+			if ((_override.Sort == SortType.Ascending || descending) && !(TreeViewNodeSorter is TextSorter sorter && sorter.Descending == descending))
+				TreeViewNodeSorter = new TextSorter { Descending = descending };
+		}
+
+		private class TextSorter : IComparer
+		{
+			public bool Descending;
+			public int Compare(object x, object y)
+			{
+				int result = string.Compare(((TreeNode)x).Text, ((TreeNode)y).Text, StringComparison.CurrentCultureIgnoreCase);
+				return Descending ? -result : result;
+			}
+		}
 		public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
 		public ViewStyle ViewStyle { get; set; }
 		public UltraTreeDisplayStyle DisplayStyle { get; set; }
