@@ -23,6 +23,12 @@ namespace CALDARIO.LifeCheck
 
         public int BuildTemplatePartId { get; set; }
 
+        public int ChassisTemplatePartId
+        {
+            get { return BuildTemplatePartId; }
+            set { BuildTemplatePartId = value; }
+        }
+
         /// <summary>
         /// Note: IsHeading = BuildTemplatePartId==0.
         /// Note: IsSubHeading = IsHeading && ParentId! = 0.

@@ -19,7 +19,9 @@ namespace CALDARIO.LifeCheck
         public enum TemplateType
         {
             Chassis,
-            Assembly
+            Assembly,
+            CHASSIS = Chassis, ChassisBuild = Chassis, Build = Chassis, CHASSIS_OVERHAUL = Chassis, Generic = Chassis, None = Chassis,
+            AssemblyBuild = Assembly, TEMPLATE_ASSEMBLY = Assembly
         };
 
 

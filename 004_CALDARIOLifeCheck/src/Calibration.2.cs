@@ -19,7 +19,8 @@ namespace CALDARIO.LifeCheck
         public enum CALIBRATIONTYPE
         {
             MEASUREMENT=0,
-            COUNT
+            COUNT,
+            Stress_Limited = MEASUREMENT
         }
         
         public int Id { get; set; }

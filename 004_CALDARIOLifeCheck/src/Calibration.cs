@@ -515,7 +515,10 @@ namespace CALDARIO.LifeCheck
             checkreset = 8,
             allocationadded = 9,
             allocationmodified = 10,
-            allocationdeleted = 11
+            allocationdeleted = 11,
+            AddLife = 12,
+            DeleteLife = 13,
+            ReconfigLife = 14
         }
 
         public AuditAction Action { get; set; }

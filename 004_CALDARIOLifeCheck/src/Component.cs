@@ -46,7 +46,12 @@ namespace CALDARIO.LifeCheck
             Left,
             Right,
             Return,
-            BadDirection = -1
+            BadDirection = -1,
+            NONE = NotSet, None = NotSet, NotSpecified = NotSet, Undefined = NotSet,
+            Port = Left, Forward = Left, FORWARD = Left,
+            Starboard = Right, Reverse = Right, REVERSED = Right,
+            Unknown = BadDirection,
+            Either = 4
         }
 
         public static Direction DirectionFromString(string direction)
@@ -576,6 +581,12 @@ namespace CALDARIO.LifeCheck
         public DateTime UIIL_Informed { get; set; }
         public DateTime UIIL_Scrapped { get; set; }
         public string UIIL_Notes { get; set; }
+        [JsonIgnore]
+        public string UiilNotes
+        {
+            get { return UIIL_Notes; }
+            set { UIIL_Notes = value; }
+        }
         public string UIIL_Id { get; set; }
 
         [JsonIgnore]

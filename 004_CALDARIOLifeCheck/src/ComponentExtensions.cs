@@ -25,7 +25,8 @@ namespace CALDARIO.LifeCheck
             DATE,           // 2
             TIME,           // 3
             CHECKBOX,       // 4
-            URL             // 5
+            URL,            // 5
+            Text = STRING, Numeric = INTEGER, NUMERIC = INTEGER, DateTime = DATE, Checkbox = CHECKBOX
         }
 
         public int Id { get; set; }

@@ -693,7 +693,14 @@ namespace CALDARIO.LifeCheck
             Batch           = 4,
             Issue           = 5,
             Extension       = 6,
-            Note            = 7
+            Note            = 7,
+            MO_BARCODE      = 8,
+            MO_MODEL        = 9,
+            MO_PARTNUMBER   = PartNumber,
+            Manufacturer    = MfrPartNumber,
+            CompName        = Description,
+            ClassTitle      = PartClass,
+            Ext             = Extension
         }
     }
 

@@ -66,5 +66,9 @@ namespace CALDARIO.LifeCheck {
         public static string ServiceLimit = "Service Limit";
         public static string Level = "Level";
         public static string Quantity = "Quantity";
+
+        // Window messages that key handlers look for.
+        public const int WM_KEYDOWN = 0x100;
+        public const int WM_SYSKEYDOWN = 0x104;
     }
 }

@@ -37,6 +37,11 @@ namespace CALDARIO.LifeCheck
 			}
 		}
 
+		public int ID
+		{
+			get { return Id; }
+		}
+
 		/// <summary>
 		/// Get or set Country which corresponds to the Country field of the LifeCheck_Country table.
 		/// </summary>

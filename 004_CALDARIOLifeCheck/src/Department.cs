@@ -31,7 +31,7 @@ namespace CALDARIO.LifeCheck
         /// Disabled sits outside the 0..2 range. FromData casts any stored integer to this enum, so
         /// values with no name can occur, and GetAccessLevelString reports those as "Unknown".
         /// </summary>
-        public enum AccessLevels { Administrator = 0, Standard = 1, ReadOnly = 2, Disabled = -1 }
+        public enum AccessLevels { Administrator = 0, Standard = 1, ReadOnly = 2, Disabled = -1, Readonly = ReadOnly, EmailGroupOnly = 3 }
         #endregion ENUM
 
         #region Properties

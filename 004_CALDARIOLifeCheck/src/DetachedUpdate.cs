@@ -202,9 +202,13 @@ namespace CALDARIO.LifeCheck
             chassistemplatecomponent,
             chassistemplate,
             chassistemplatepart,
-            audit
+            audit,
+            SUPPLIER = supplier, MANUFACTURER = manufacturer, LOCATION = location, SECTION = section, SUBSECTION = subsection,
+            CIRCUIT = circuit, SESSION = session, FACTOR_NAME = factorname, CHECK_NAME = checkname, PURCHASE_ORDER = purchaseorder,
+            SPECIFICATION_NAME = specificationame, CHASSIS_HISTORY = chassishistory, COMPONENT_HISTORY = componenthistory,
+            COMPONENT = component, PART = part
         };
-        public enum ACTION { add, delete, modify };
+        public enum ACTION { add, delete, modify, ADD = add, DELETE = delete, UPDATE = modify };
 
         /// <summary>
         /// Table names mostly carry an "i" prefix. audit does not.

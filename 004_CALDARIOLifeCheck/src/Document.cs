@@ -17,7 +17,8 @@ namespace CALDARIO.LifeCheck
         /// Stored as an integer in idocument_type and the XML "type" attribute, so the member order
         /// must not change.
         /// </summary>
-        public enum OWNER { part, component, history, purchaseorder, supplier, manufacturer, chassis, session, fault };
+        public enum OWNER { part, component, history, purchaseorder, supplier, manufacturer, chassis, session, fault,
+            PART = part, Part = part, COMPONENT = component, Component = component, PURCHASE_ORDER = purchaseorder, CHASSIS = chassis, Faults = fault };
         
         #endregion Enum
         #region Properties

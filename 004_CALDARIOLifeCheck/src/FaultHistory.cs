@@ -20,7 +20,8 @@ namespace CALDARIO.LifeCheck
             created,
             updated,
             closed,
-            reassigned
+            reassigned,
+            Updated = updated
         }
 
         /// <summary>

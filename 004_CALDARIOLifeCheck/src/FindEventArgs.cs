@@ -10,7 +10,8 @@ namespace CALDARIO.LifeCheck
         /// <summary>
         /// Direction of search
         /// </summary>
-        public enum DIRECTION {top, next}
+        public enum DIRECTION {top, next,
+            TOP = top, START = top, UP = top, DOWN = next, BELOW = next, FORWARDS = next}
 
         /// <summary>
         /// action of search
@@ -20,7 +21,16 @@ namespace CALDARIO.LifeCheck
             /// Values are numbered from 0 in declaration order. Inserting a member renumbers those
             /// after it, which matters wherever the values are stored or compared as numbers.
             /// </summary>
-            ponumber, requestnumber, partclass, display}
+            ponumber, requestnumber, partclass, display,
+            ANYCOLUMN,
+            PARTNUMBER = partnumber, PART_NUMBER = partnumber, BYPARTNUMBER = partnumber, FB_PARTNUMBER = partnumber, FindByPartNumber = partnumber,
+            NA = partnumber, NONE = partnumber, BYID = partnumber,
+            MANUFACTURERPARTNUMBER = mfrnumber, MANUFACTURER_NUMBER = mfrnumber, BYMANUFAC_PARTNUMBER = mfrnumber, FB_MFRNUMBER = mfrnumber, FindByManufacturerPartNumber = mfrnumber,
+            DESCRIPTION = description, BYPARTDESCRIPTION = description, FB_DESCRIPTION = description, FindByDescription = description,
+            PONumber = ponumber, PURCHASE_ORDER = ponumber,
+            RequestNumber = requestnumber, REQUEST_NUMBER = requestnumber,
+            PARTCLASS = partclass, BYPARTCLASS = partclass, FB_PARTCLASS = partclass,
+            BYTHISSCREEN = display}
 
 
         /// <summary>

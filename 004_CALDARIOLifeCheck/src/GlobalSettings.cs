@@ -97,6 +97,11 @@ namespace CALDARIO.LifeCheck
 			}
 		}
 
+		public ComponentStatusList ComponentStatuses
+		{
+			get { return Statuses; }
+		}
+
 
 		public CheckNameList CheckNames
 		{
@@ -306,6 +311,14 @@ namespace CALDARIO.LifeCheck
 		{
 			LifeCheckDataProvider dp = new LifeCheckDataProvider();
 			_checkNames = dp.EnumerateCheckNames();
+		}
+		public void RefreshComponentStatus()
+		{
+			RefreshStatuses();
+		}
+		public void RefreshChecks()
+		{
+			RefreshCheckNames();
 		}
 
     public void RefreshPartClasses()

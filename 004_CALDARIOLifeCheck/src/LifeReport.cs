@@ -101,7 +101,7 @@ namespace CALDARIO.LifeCheck {
 
     public class LifeReport : LifeCheckReport {
 
-        public enum Lifefilter { None, BetterThan, WorseThan }
+        public enum Lifefilter { None, BetterThan, WorseThan, All = None, More = BetterThan, LessThan = WorseThan }
         /// <summary>
         /// Any is 99 so it stays apart from the sequential scopes; Service and values not handled
         /// by name go to the named-check branch in FilterResultsByLife.

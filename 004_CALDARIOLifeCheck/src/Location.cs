@@ -201,6 +201,25 @@ namespace CALDARIO.LifeCheck {
       }
     }
 
+    // The same option bits under the names the desktop program reads: a chassis in the
+    // allocations is a current one, and a spares-only location runs no sessions.
+    [JsonIgnore]
+    public bool IsCurrent
+    {
+      get { return this.IncludeAllocations; }
+      set { this.IncludeAllocations = value; }
+    }
+
+    [JsonIgnore]
+    public bool NoSessions
+    {
+      get { return this.SparesOnly; }
+      set { this.SparesOnly = value; }
+    }
+
+    [JsonIgnore]
+    public int ChassisTemplateId => this.ChassisDetails != null ? this.ChassisDetails.DefaultTemplateId : 0;
+
     public Location()
     {
       this.Id = 0;

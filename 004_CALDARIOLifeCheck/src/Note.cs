@@ -17,7 +17,9 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public enum OWNER
         {
-            part, component, history, supplier, manufacturer, chassis, fault
+            part, component, history, supplier, manufacturer, chassis, fault,
+            NO_PART,
+            PART = part, Part = part, COMPONENT = component, Component = component, CHASSIS = chassis, Faults = fault
         }
       
         private string _rawtext = String.Empty;

@@ -23,7 +23,8 @@ namespace CALDARIO.LifeCheck
             fault_created,
             fault_updated,
             fault_closed,
-            fault_assigned
+            fault_assigned,
+            NewFault = fault_created, FaultUpdated = fault_updated, CloseFault = fault_closed, Reassigned = fault_assigned
         }
 
         /// <summary>

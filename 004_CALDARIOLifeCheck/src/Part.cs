@@ -34,7 +34,29 @@ namespace CALDARIO.LifeCheck
 			servicekit = 5,
 			noncar = 6,
 			section = 7,
-			opticalfibre = 8
+			opticalfibre = 8,
+			// The names the desktop program uses: the same types under other names, then types of its own.
+			Part = part, Material = part, Component = part, COMPONENT = part, Standard = part, STANDARD = part, StandardPart = part,
+			Assembly = assembly,
+			Sundry = sundry, SUNDRY = sundry, SundryUnit = sundry,
+			WheelSet = wheelset, PT_WHEELSET = wheelset, PARTTYPE_WHEELSET = wheelset,
+			Wheel = wheel, WHEEL = wheel, PT_WHEEL = wheel,
+			ServiceKit = servicekit,
+			Other = noncar, PT_OTHER = noncar,
+			Section = section, SECTION = section, Service = section,
+			SubSection = servicekit, Subsection = servicekit,
+			Consumable = noncar, CONSUMABLE = noncar,
+			Subassembly = 9,
+			Module = 10, MODULE = Module,
+			TRUCK = 11,
+			SPARE = 12,
+			Product = 13,
+			ENTERPRISE = 14,
+			ONCYCLE = 15,
+			OFFCYCLE = 16,
+			FlightHours = 17,
+			Time = 18,
+			UtilitySW = 19
 		}
 
 		private PARTTYPE _type;
@@ -187,6 +209,17 @@ namespace CALDARIO.LifeCheck
 				case "Service Kit": return PARTTYPE.servicekit;
 				case "Non Car": return PARTTYPE.noncar;
 				case "Optical Fibre": return PARTTYPE.opticalfibre;
+				case "Sub Assembly": return PARTTYPE.Subassembly;
+				case "Module": return PARTTYPE.Module;
+				case "Truck": return PARTTYPE.TRUCK;
+				case "Spare": return PARTTYPE.SPARE;
+				case "Product": return PARTTYPE.Product;
+				case "Enterprise": return PARTTYPE.ENTERPRISE;
+				case "On Cycle": return PARTTYPE.ONCYCLE;
+				case "Off Cycle": return PARTTYPE.OFFCYCLE;
+				case "Flight Hours": return PARTTYPE.FlightHours;
+				case "Time": return PARTTYPE.Time;
+				case "Utility SW": return PARTTYPE.UtilitySW;
 				default: return PARTTYPE.part;
 			}
 		}
@@ -204,6 +237,17 @@ namespace CALDARIO.LifeCheck
 				case PARTTYPE.servicekit: return "Service Kit";
 				case PARTTYPE.noncar: return "Non Car";
 				case PARTTYPE.opticalfibre: return "Optical Fibre";
+				case PARTTYPE.Subassembly: return "Sub Assembly";
+				case PARTTYPE.Module: return "Module";
+				case PARTTYPE.TRUCK: return "Truck";
+				case PARTTYPE.SPARE: return "Spare";
+				case PARTTYPE.Product: return "Product";
+				case PARTTYPE.ENTERPRISE: return "Enterprise";
+				case PARTTYPE.ONCYCLE: return "On Cycle";
+				case PARTTYPE.OFFCYCLE: return "Off Cycle";
+				case PARTTYPE.FlightHours: return "Flight Hours";
+				case PARTTYPE.Time: return "Time";
+				case PARTTYPE.UtilitySW: return "Utility SW";
 				default: return "Part";
 			}
 		}
@@ -221,6 +265,17 @@ namespace CALDARIO.LifeCheck
 				case PARTTYPE.servicekit: return "SK";
 				case PARTTYPE.noncar: return "N";
 				case PARTTYPE.opticalfibre: return "OF";
+				case PARTTYPE.Subassembly: return "SA";
+				case PARTTYPE.Module: return "M";
+				case PARTTYPE.TRUCK: return "T";
+				case PARTTYPE.SPARE: return "SP";
+				case PARTTYPE.Product: return "PR";
+				case PARTTYPE.ENTERPRISE: return "E";
+				case PARTTYPE.ONCYCLE: return "ON";
+				case PARTTYPE.OFFCYCLE: return "OFF";
+				case PARTTYPE.FlightHours: return "FH";
+				case PARTTYPE.Time: return "TI";
+				case PARTTYPE.UtilitySW: return "U";
 				default: 
 					return "P";
 			}
@@ -245,6 +300,17 @@ namespace CALDARIO.LifeCheck
 				case "SK": return PARTTYPE.servicekit;
 				case "N": return PARTTYPE.noncar;
 				case "OF": return PARTTYPE.opticalfibre;
+				case "SA": return PARTTYPE.Subassembly;
+				case "M": return PARTTYPE.Module;
+				case "T": return PARTTYPE.TRUCK;
+				case "SP": return PARTTYPE.SPARE;
+				case "PR": return PARTTYPE.Product;
+				case "E": return PARTTYPE.ENTERPRISE;
+				case "ON": return PARTTYPE.ONCYCLE;
+				case "OFF": return PARTTYPE.OFFCYCLE;
+				case "FH": return PARTTYPE.FlightHours;
+				case "TI": return PARTTYPE.Time;
+				case "U": return PARTTYPE.UtilitySW;
 				default:
 					return PARTTYPE.part;
 			}

@@ -194,6 +194,11 @@ namespace CALDARIO.LifeCheck
             return GlobalSettings.Instance.PartClasses.Find(name);
         }
 
+        static public PartClass Find(string name)
+        {
+            return GlobalSettings.Instance.PartClasses.Find(name);
+        }
+
         /// <summary>
         /// Create from a data row
         /// </summary>

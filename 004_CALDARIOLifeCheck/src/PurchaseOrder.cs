@@ -44,8 +44,8 @@ namespace CALDARIO.LifeCheck
       open = 0,
       closed = 1,
       pending = 2,
-      request = 3
-
+      request = 3,
+      ALL = all, All = all, Open = open, Closed = closed, CLOSED = closed
     }
     /// <summary>
     /// Order must match STATUS values 0 to 3; StatusText indexes this array by the enum value.

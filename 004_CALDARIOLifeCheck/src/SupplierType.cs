@@ -32,6 +32,11 @@ namespace CALDARIO.LifeCheck
 			}
 		}
 
+		public int ID
+		{
+			get { return Id; }
+		}
+
 
 		/// <summary>
 		/// Get or set Name which corresponds to the Name field of the LifeCheck_SupplierType table.

@@ -11,7 +11,7 @@ namespace CALDARIO.LifeCheck
     /// </summary>
     public class TeamUser
     {
-        public enum WebPortalEmailType { PasswordReset, Invite, TFA, UserReset }
+        public enum WebPortalEmailType { PasswordReset, Invite, TFA, UserReset, Invitation = Invite }
 
         public const string WebPortal_2FASubject = "{{system}} Web Portal Two Factor Authentication Code";
         public const string WebPortal_2FABody = "Dear {{name}}" +

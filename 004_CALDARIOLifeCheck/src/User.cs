@@ -779,6 +779,18 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
+        /// Find all users in/under a given department.
+        /// </summary>
+        /// <param name="departmentId">The department, using 0 means all.</param>
+        /// <returns>the list</returns>
+        public static Users FindAll(int departmentId = 0)
+        {
+            var users = new Users();
+            users.AddRange(GlobalSettings.Instance.Users.Where(u => departmentId == 0 || u.DepartmentId == departmentId).ToList());
+            return users;
+        }
+
+        /// <summary>
         /// Create a list of all active Users in the database.
         /// </summary>
         /// <returns> Enumerable list of User objects</returns>
