@@ -107,10 +107,26 @@ namespace SqlServerStandIn
 				// deferred: like SQL Server, a transaction locks nothing until it reads or writes, so the
 				// program's other connections may write while it is open and idle
 				Exec("BEGIN", null);
+				_tranWrote = false;
 				_tranId = TransactionIds.Next();
 				_out.EnvChangeBytes(8, TranDescriptor(), new byte[0]);
 			}
 			_tranCount++;
+		}
+
+		bool _tranWrote;
+
+		/// <summary>
+		/// Before the first write of a transaction: starts it again as a writer. Its reads so far were of a snapshot that a
+		/// write by another connection may have outdated, which SQLite cannot write over; SQL Server (read committed)
+		/// holds no such snapshot, so nothing the program sees changes.
+		/// </summary>
+		void Writing()
+		{
+			if (_tranCount == 0 || _tranWrote) return;
+			Exec("ROLLBACK", null);
+			Exec("BEGIN IMMEDIATE", null);
+			_tranWrote = true;
 		}
 
 		public void CommitTransaction()

@@ -42,6 +42,7 @@ namespace SqlServerStandIn
 				_errorOfLastStatement = _statementError;
 				_statementError = 0;
 			}
+			if (!ReadsOnly(st)) Writing();
 			switch (st)
 			{
 				case BeginEndBlockStatement b: RunStatements(b.StatementList.Statements, f); return;
@@ -193,6 +194,21 @@ namespace SqlServerStandIn
 			throw new TsqlException(50000, "The stand-in does not support the statement " + st.GetType().Name + ".");
 		}
 
+		/// <summary>Statements that change no table (the statements inside them are looked at on their own).</summary>
+		static bool ReadsOnly(TSqlStatement st)
+		{
+			switch (st)
+			{
+				case SelectStatement sel: return sel.Into == null;
+				case BeginEndBlockStatement _: case IfStatement _: case ReturnStatement _: case DeclareVariableStatement _:
+				case SetVariableStatement _: case PrintStatement _: case RaiseErrorStatement _: case ThrowStatement _: case TryCatchStatement _:
+				case PredicateSetStatement _: case ExecuteStatement _: case UseStatement _: case SetTransactionIsolationLevelStatement _:
+				case BeginTransactionStatement _: case CommitTransactionStatement _: case RollbackTransactionStatement _:
+					return true;
+			}
+			return false;
+		}
+
 		/// <summary>Changes one column's definition in the table's stored CREATE TABLE text (SQLite cannot alter a column).</summary>
 		void EditColumn(string table, string column, Func<string, string> edit)
 		{
@@ -317,6 +333,7 @@ namespace SqlServerStandIn
 				string sql = "INSERT INTO " + Translator.Quote(_bulkTable) + " (" + string.Join(", ", names.Select(Translator.Quote)) + ") VALUES ("
 					+ string.Join(", ", Enumerable.Range(0, n).Select(i => "@p" + i)) + ")";
 				bool ownTransaction = _tranCount == 0;
+				Writing();
 				if (ownTransaction) Exec("BEGIN IMMEDIATE", null);
 				try
 				{

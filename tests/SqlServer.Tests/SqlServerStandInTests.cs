@@ -147,7 +147,7 @@ namespace SqlServer.Tests
 		}
 
 		[Fact]
-		public void AnOpenTransactionThatHasNotWrittenLetsAnotherConnectionWrite()
+		public void AnOpenTransactionLetsOtherConnectionsWriteUntilItWritesItself()
 		{
 			using (var conn = Open())
 			using (var other = Open())
@@ -158,7 +158,17 @@ namespace SqlServer.Tests
 				{
 					using (var cmd = new SqlCommand("UPDATE checkvalue SET distance = 2", other) { CommandTimeout = 5 })
 						Assert.Equal(1, cmd.ExecuteNonQuery());
+					using (var cmd = new SqlCommand("SELECT distance FROM checkvalue", conn, tx))
+						Assert.Equal(2.0, (double)cmd.ExecuteScalar());
+					using (var cmd = new SqlCommand("UPDATE checkvalue SET distance = 3", other) { CommandTimeout = 5 })
+						Assert.Equal(1, cmd.ExecuteNonQuery());
+					using (var cmd = new SqlCommand("UPDATE checkvalue SET distance = distance + 1", conn, tx))
+						Assert.Equal(1, cmd.ExecuteNonQuery());
 					tx.Commit();
+				}
+				using (var cmd = new SqlCommand("SELECT distance FROM checkvalue", conn))
+				{
+					Assert.Equal(4.0, (double)cmd.ExecuteScalar());
 				}
 			}
 		}
