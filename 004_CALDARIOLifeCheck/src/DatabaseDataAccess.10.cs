@@ -1112,7 +1112,7 @@ namespace CALDARIO.LifeCheck
                       "UNION SELECT TOP(1) icomponent_id FROM icomponent WHERE team_id = {0} ", teamId) +
 
                    string.Format(
-                      "UNION SELECT TOP(1) id FROM [team] WHERE team_id = {0};", teamId);
+                      "UNION SELECT TOP(1) team_id FROM [team] WHERE team_id = {0};", teamId);
 
             DataTable dt = PopulateTable();
             // Each probe is limited to one row, so the result has at most three rows and only

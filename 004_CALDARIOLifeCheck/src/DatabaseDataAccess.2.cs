@@ -577,7 +577,7 @@ namespace CALDARIO.LifeCheck
         public BuildTemplateParts EnumerateChassisTemplatePartsForPart(int chassistemplateId, int partId)
         {
             // The order by template part id returns parts in the order they were added.
-            _sql = string.Format("SELECT CTP.*, P.* FROM ichassistemplatepart CTP LEFT JOIN ipart P ON CTP.ipart_id = P.ipart_id WHERE ichassistemplate_id = {0} AND CTP.ipart_id = {1} ORDER BY ichassistemplatepart_id", chassistemplateId, partId);
+            _sql = string.Format("SELECT CTP.*, P.* FROM ichassistemplatepart CTP LEFT JOIN ipart P ON CTP.ipart_id = P.ipart_id WHERE CTP.ichassistemplate_id = {0} AND CTP.ipart_id = {1} ORDER BY ichassistemplatepart_id", chassistemplateId, partId);
             DataTable table = PopulateTable();
             BuildTemplateParts parts = new BuildTemplateParts();
             foreach (DataRow row in table.Rows)

@@ -851,7 +851,7 @@ namespace CALDARIO.LifeCheck
 
 		public string EventNameReferenced(EventName eventName)
 		{
-			_sql = "SELECT [ieventallocationchassis_id] FROM [ieventallocationchassis_id] WHERE ievent_id = " + eventName.Id.ToString() + ";";
+			_sql = "SELECT [ieventallocationchassis_id] FROM [ieventallocationchassis] WHERE ievent_id = " + eventName.Id.ToString() + ";";
 			// A non-zero result means the name is still in use. The returned label names what uses
 			// it, and nothing is deleted in that case.
 			if ((int)ExecuteScalar(_sql) != 0 )

@@ -41,7 +41,7 @@ namespace CALDARIO.LifeCheck
 			_sql = string.Format("SELECT * FROM wheelhistory WH " + 
 				"LEFT JOIN icomponent C ON C.icomponent_id = WH.icomponent_id " + 
 				"WHERE C.ipart_id = {0} " +
-				"ORDER BY CH.icomponenthistory_id, C.icomponent_id;", partId);
+				"ORDER BY WH.ichassishistory_id, C.icomponent_id;", partId);
 			return WheelHistories.FromTable(PopulateTable());
 		}
 	}

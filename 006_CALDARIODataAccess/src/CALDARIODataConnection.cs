@@ -38,15 +38,16 @@ namespace CALDARIO.DataAccess
 		}
 
 		/// <summary>
-		/// Gets or sets the connection string; unless one is set, it is built from the server, database and credentials.
+		/// Gets or sets the connection string. It always follows the server, database and credentials; other options
+		/// set or appended to it (e.g. Pooling) are kept.
 		/// </summary>
 		public string ConnectionString
 		{
 			get
 			{
-				if (!string.IsNullOrEmpty(_connectionString)) return _connectionString;
-				var builder = new SqlConnectionStringBuilder { DataSource = ServerName ?? "" };
+				var builder = new SqlConnectionStringBuilder(_connectionString ?? "") { DataSource = ServerName ?? "" };
 				if (!string.IsNullOrEmpty(DatabaseName)) builder.InitialCatalog = DatabaseName;
+				else builder.Remove("Initial Catalog");
 				builder.IntegratedSecurity = UseTrustedConnection;
 				if (!UseTrustedConnection)
 				{
@@ -62,7 +63,16 @@ namespace CALDARIO.DataAccess
 				}
 				return builder.ConnectionString;
 			}
-			set { _connectionString = value; }
+			set
+			{
+				var builder = new SqlConnectionStringBuilder(value ?? "");
+				ServerName = builder.DataSource;
+				DatabaseName = builder.InitialCatalog;
+				UseTrustedConnection = builder.IntegratedSecurity;
+				ServerUserName = builder.UserID;
+				ServerPassword = builder.Password;
+				_connectionString = builder.ConnectionString;
+			}
 		}
 
 		/// <summary>

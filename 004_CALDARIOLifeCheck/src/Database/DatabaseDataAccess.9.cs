@@ -19,7 +19,7 @@ namespace CALDARIO.LifeCheck.Database {
                 " ,C.icomponent_duration_test_new ,C.icomponent_duration_run ,C.icomponent_duration2_run ,C.icomponent_parent_id ,C.icomponent_status  ,icomponent_startcount" +
                 " ,C.icomponent_life_test_new ,C.icomponent_batch_number ,C.icomponent_issue_number ,C.icomponent_life_cfwd ,icomponent_date_added ,P.ipart_number" +
                 " ,PC.ipartclass_name ,PC.ipartclass_id ,C.icomponent_onorder ,C.icomponent_count ,PC.ipartclass_iscomponent ,icomponent_expires" +
-                " ,C.icomponent_weight ,C.icomponent_cost ,C.icomponent_notes 	,IF.ifactor_name, IF.ifactor_minimum, IF.ifactor_maximum, P.ipart_lineitem" +
+                " ,C.icomponent_weight ,C.icomponent_cost ,C.icomponent_notes 	,[IF].ifactor_name, [IF].ifactor_minimum, [IF].ifactor_maximum, P.ipart_lineitem" +
                 " ,C.owner_department_id, C.lock_department_id, C.icomponent_inuse, C.hide_department_id ,C.icomponent_current_direction";
 
         /// <summary>
@@ -28,7 +28,8 @@ namespace CALDARIO.LifeCheck.Database {
         static string baseComponentFrom =
         " FROM dbo.icomponent C " +
         " JOIN dbo.ipart P ON C.ipart_id = P.ipart_id " +
-        " JOIN dbo.ipartclass PC ON PC.ipartclass_id = P.ipartclass_id ";
+        " JOIN dbo.ipartclass PC ON PC.ipartclass_id = P.ipartclass_id " +
+        " LEFT JOIN dbo.ifactor [IF] ON C.ifactor_id = [IF].ifactor_id ";
 
         /// <summary>
         /// The joins unique to the base query without children
@@ -45,12 +46,12 @@ namespace CALDARIO.LifeCheck.Database {
                " ,C.icomponent_duration_test_new ,C.icomponent_duration_run ,C.icomponent_duration2_run ,C.icomponent_parent_id ,C.icomponent_status  ,icomponent_startcount" +
                " ,C.icomponent_life_test_new ,C.icomponent_batch_number ,C.icomponent_issue_number ,C.icomponent_life_cfwd ,icomponent_date_added ,P.ipart_number" +
                " ,PC.ipartclass_name, PC.ipartclass_id ,C.icomponent_onorder ,C.icomponent_count ,PC.ipartclass_iscomponent ,icomponent_expires" +
-               " ,C.icomponent_weight ,C.icomponent_cost ,C.icomponent_notes 	,IF.ifactor_name, IF.ifactor_minimum, IF.ifactor_maximum, P.ipart_lineitem" +
+               " ,C.icomponent_weight ,C.icomponent_cost ,C.icomponent_notes 	,[IF].ifactor_name, [IF].ifactor_minimum, [IF].ifactor_maximum, P.ipart_lineitem" +
                " ,C.owner_department_id, C.lock_department_id, C.icomponent_inuse, C.hide_department_id , C.icomponent_current_direction" +
                " FROM dbo.icomponent C " +
                " JOIN dbo.ipart P ON C.ipart_id = P.ipart_id " +
                " JOIN dbo.ipartclass PC ON P.ipartclass_id = PC.ipartclass_id" +
-               " LEFT JOIN dbo.ifactor IF ON C.ifactor_id = IF.ifactor_id ";
+               " LEFT JOIN dbo.ifactor [IF] ON C.ifactor_id = [IF].ifactor_id ";
 
         /// <summary>
         /// All parts on all chassis, using joins for each parent only
