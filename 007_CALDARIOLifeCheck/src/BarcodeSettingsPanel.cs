@@ -39,24 +39,24 @@ namespace CALDARIO.LifeCheck
                     strDataFields += (strDataFields == "" ? "" : ",") + str;
                 }
 
-                s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeDataFields, strDataFields, false);
+                s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeFields, strDataFields, false);
 
-                s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeIsSequential, rbBarcodeSequential.Checked, false);
+                s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingMethodSequential, rbBarcodeSequential.Checked, false);
 
                 if (rbBarcodeSequential.Checked)
                 {
-                    // Changing the start value clears BarcodeNext, so sequential numbering
+                    // Changing the start value clears BarcodingLast, so sequential numbering
                     // restarts from the new start rather than continuing from the old sequence.
-                    if (tbBarcodeStart.Text != s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeStart, ""))
+                    if (tbBarcodeStart.Text != s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingStart, ""))
                     {
-                        s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeNext, "", false);
-                        s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeStart, tbBarcodeStart.Text, false);
+                        s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingLast, "", false);
+                        s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingStart, tbBarcodeStart.Text, false);
                     }
-                    s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeIsSequential, "Y", false);
+                    s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingMethodSequential, "Y", false);
                 }
                 else
                 {
-                    s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeIsSequential, "N", false);
+                    s.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingMethodSequential, "N", false);
                 }
 
 
@@ -91,7 +91,7 @@ namespace CALDARIO.LifeCheck
                 lbBarcodeDataFields.Items.Add(str);
             }
 
-            string[] barcodeFields = s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeDataFields, "Part Number,Life Code").Split(',');
+            string[] barcodeFields = s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeFields, "Part Number,Life Code").Split(',');
 
             int placeHolderCount = 0;
 
@@ -113,11 +113,11 @@ namespace CALDARIO.LifeCheck
                 lbBarcodeDataFields.Items.Add(Barcode.BARCODE_PlaceHolder + (fillerIdx + 1));
             }
 
-            tbBarcodeStart.Text = s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeStart, "");
+            tbBarcodeStart.Text = s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingStart, "");
 
             // Only "Y" selects sequential mode; any other stored value leaves the designer
             // default, embedded.
-            if (s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeIsSequential, "N") == "Y")
+            if (s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingMethodSequential, "N") == "Y")
                 rbBarcodeSequential.Checked = true;
 
 

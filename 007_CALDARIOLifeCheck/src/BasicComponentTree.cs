@@ -387,8 +387,8 @@ namespace CALDARIO.LifeCheck
             UseAppStyling = true;
 
             // set up the local column names
-            var time1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.time1name, "Time 1");
-            var time2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.time2name, "Time 2");
+            var time1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+            var time2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
 
             Time1LeftColumn = time1 + " Left";
             Time1RunColumn = time1 + " Run";
@@ -436,7 +436,7 @@ namespace CALDARIO.LifeCheck
 
             _lifeCodeColumn.DataType = typeof (string);
 			_lifeCodeColumn.Key = Constants.LifecodeColumn;
-			_lifeCodeColumn.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCodeColumnName, Constants.LifecodeColumn);
+			_lifeCodeColumn.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCodeLabel, Constants.LifecodeColumn);
             _lifeCodeColumn.LayoutInfo.PreferredCellSize = new Size(150, 16);
             _lifeCodeColumn.LayoutInfo.PreferredLabelSize = new Size(150, 0);
 
@@ -1151,8 +1151,8 @@ namespace CALDARIO.LifeCheck
             {
                 return;
             }
-            var limit1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);
-            var time = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit2Name, LifeCheckSettings.DefaultLimit2Name);
+            var limit1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);
+            var time = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);
 
             foreach (CheckName checkname in _checkNames)
             {
@@ -1277,8 +1277,8 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         private void AddCheckColumns()
         {
-            var limit1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);
-            var limit2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit2Name, LifeCheckSettings.DefaultLimit2Name);
+            var limit1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);
+            var limit2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);
 
             foreach (CheckName checkName in _checkNames)
             {
@@ -1738,11 +1738,11 @@ namespace CALDARIO.LifeCheck
 
 						if (days <= 0)
 						{
-							backColor = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ver1latecol, "#FF0000"));
+							backColor = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOutOfLife, "#FF0000"));
 						}
 						else if (days <= 30)
 						{
-							backColor = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ver2amberalertcol, "#FFFFFF"));
+							backColor = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorLowLife, "#FFFFFF"));
 						}
 						else
 						{
@@ -1780,8 +1780,8 @@ namespace CALDARIO.LifeCheck
 			}
 
 			// if there are additional service columns then color code these as well
-		    var limit1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);
-		    var limit2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit2Name, LifeCheckSettings.DefaultLimit2Name);
+		    var limit1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);
+		    var limit2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);
 			for (var count = 0; count < node.Cells.Count; count++)
 			{
 				var tempCell = node.Cells[count];
@@ -1975,28 +1975,28 @@ namespace CALDARIO.LifeCheck
 			}
 			else
 			{
-				var warningLife = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.nearcofadjust, 25);
-				var warningLeft = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.nearlateadjust, 800);
+				var warningLife = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.FullLifeValue, 25);
+				var warningLeft = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, 800);
 
 				if (life == 0 || (life - left) < warningLife) // brand new part or part just added
 				{
-					color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.nocolcoding, "#FFFFFF"));
+					color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorFullLife, "#FFFFFF"));
 				}
 				else if (left < 0)
 				{
-					color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ver1latecol, "#FF0000"));
+					color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOutOfLife, "#FF0000"));
 				}
 				else if (left < warningLeft)
 				{
-					color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ver2amberalertcol, "#FFFFFF"));
+					color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorLowLife, "#FFFFFF"));
 				}
                 else if (life < left * 2)
                 {
-                    color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ver3yellowcurrentcol, "#FFFFFF"));
+                    color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOverHalfLife, "#FFFFFF"));
                 }
                 else if (life >= left * 2)
                 {
-                    color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ver4goodcondcol, "#FFFFFF"));
+                    color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorUnderHalfLife, "#FFFFFF"));
                 }
 			}
             
@@ -2019,8 +2019,8 @@ namespace CALDARIO.LifeCheck
 		{
 		    var settings = GlobalSettings.Instance.LifeCheckSettings;
 		    serviceToNext -= simulatedDistance;
-            var warningHours = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CyclesNearServiceHours, 25) : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.NearServiceHours, 25);
-            var warningLeft = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cyclenearserviceadjust, 800) : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.NearServiceAdjust, 800);
+            var warningHours = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CyclesNearServiceHours, 25) : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueToNext, 25);
+            var warningLeft = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cyclenearserviceadjust, 800) : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueSinceLast, 800);
 
             if (serviceLimit == 0)
             {
@@ -2033,19 +2033,19 @@ namespace CALDARIO.LifeCheck
 		    // runs before the late check.
 		    if (warningLeft > (serviceLimit - serviceToNext))
 		    {
-                color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleservicenocolcoding, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.servicenocolcoding, "#FFFFFF");
+                color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleservicenocolcoding, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorSinceLast, "#FFFFFF");
 		    }
 		    else
 		    {
 		        if (serviceToNext <= 0)
 		        {
-                    color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cyclelate, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.latecolor, "#FFFFFF");
+                    color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cyclelate, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorDue, "#FFFFFF");
 		        }
 		        else
 		        {
 		            if (warningHours >= serviceToNext)
 		            {
-                        color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleserviceamberalertcol, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.serviceamberalertcol, "#FFFFFF");
+                        color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleserviceamberalertcol, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorToNext, "#FFFFFF");
 
                     }
 		            else
@@ -2054,14 +2054,14 @@ namespace CALDARIO.LifeCheck
 		                // is exactly half of serviceLimit.
 		                if (serviceToNext > serviceLimit / 2)
 		                {
-                            color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleserviceyellowcurrentcol, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.serviceyellowcurrentcol, "#FFFFFF");
+                            color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleserviceyellowcurrentcol, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorOverHalf, "#FFFFFF");
 
                         }
 		                else
 		                {
 		                    if (serviceToNext < serviceLimit / 2)
 		                    {
-                                color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleservicegoodcondcol, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.servicegoodcondcol, "#FFFFFF");
+                                color = forComponent.PartType == Part.PARTTYPE.OFFCYCLE || forComponent.PartType == Part.PARTTYPE.ONCYCLE ? settings.GetSetting(LifeCheckSettings.LifeCheckSetting.cycleservicegoodcondcol, "#FFFFFF") : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorUnderHalf, "#FFFFFF");
                             }
 		                }
 		            }

@@ -46,8 +46,8 @@ namespace CALDARIO.LifeCheck
             removeSessionToolStripMenuItem.Visible = GlobalSettings.Instance.LoggedInUser.CanAddSessions;
 
             // Display times
-            string time1Legend = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisTime1Legend, "Time 1");
-            string time2Legend = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisTime2Legend, "Time 2");
+            string time1Legend = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+            string time2Legend = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
             gridChassisHistory.DisplayLayout.Bands[0].Columns["Duration 1"].Header.Caption = time1Legend;
             gridChassisHistory.DisplayLayout.Bands[0].Columns["Duration 2"].Header.Caption = time2Legend;
 
@@ -96,8 +96,8 @@ namespace CALDARIO.LifeCheck
             _allChassis = LocationList.GetChassis(Properties.Settings.Default.ChassisStartDate, Properties.Settings.Default.ChassisBeforeDate.StringToDate(), false, null, 0, false);
             // The legends are re-read on each opening so changed settings appear in the total
             // labels.
-            lblTime1.Text = "Total " + GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisTime1Legend, "Time 1");
-            lblTime2.Text = "Total " + GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisTime2Legend, "Time 2");
+            lblTime1.Text = "Total " + GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+            lblTime2.Text = "Total " + GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
         }
 
         private void comboChassis_SelectionChanged(object sender, EventArgs e)

@@ -37,7 +37,7 @@ namespace CALDARIO.LifeCheck
                 // A lifed component counts as low when its life left, minus the simulated
                 // distance, is above 0 and at most the threshold (800 by default). With 1000 left
                 // and 300 simulated, 700 counts as low; 0 or less counts as out of life instead.
-                double lowLife = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeThreshold, 800);
+                double lowLife = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, 800);
                 return _chassisComponents.Where(c => c.Lifed && ((c.LifeLeft-this.SimulatedDistance) <= lowLife) && ((c.LifeLeft - this.SimulatedDistance) > 0f)).ToList();
             }
         }
@@ -521,7 +521,7 @@ namespace CALDARIO.LifeCheck
                     lifedComponents++;
                     if ((comp.LifeLeft - this.SimulatedDistance) <= 0f)
                         outoflifeComponents++;
-                    else if ((comp.LifeLeft - this.SimulatedDistance) <= GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeThreshold, 800))
+                    else if ((comp.LifeLeft - this.SimulatedDistance) <= GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, 800))
                         lowonlifeComponents++;
                 }
                 else

@@ -73,7 +73,7 @@ namespace CALDARIO.LifeCheck
       }
       // Dropping onto the tree is only ever switched off, by either condition. Nothing in this
       // class turns it back on.
-      if ((GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false) || (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.CHASSIS_BUILD_DISABLED, "N") == "Y"))
+      if ((GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false) || (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y"))
       {
         tvComponents.AllowDrop = false;
       }

@@ -124,13 +124,13 @@ namespace CALDARIO.LifeCheck
 
             if (_colorsAreDirty)
             {
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingMoreThan, this.ucpMoreThanHalfLife.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingLessThan, this.ucpLessThanHalfLife.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingHasRunLessThan, this.ucpHasRunLessThan.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingLifeRemainingLess, this.ucpLifeRemainingLess.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingOutOfLife, this.ucpOutOfLife.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingHasRunLessThanValue, (int)this.nupFullLifeValue.Value, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingOutOfLifeValue, (int)this.nupOutOfLifeValue.Value, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorOverHalfLife, this.ucpMoreThanHalfLife.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorUnderHalfLife, this.ucpLessThanHalfLife.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorFullLife, this.ucpHasRunLessThan.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorLowLife, this.ucpLifeRemainingLess.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorOutOfLife, this.ucpOutOfLife.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.FullLifeValue, (int)this.nupFullLifeValue.Value, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, (int)this.nupOutOfLifeValue.Value, false);
 
                 settings.UpdateSettings();
 
@@ -203,33 +203,33 @@ namespace CALDARIO.LifeCheck
                 // option. If it is hidden, stored wheel values keep whatever they held before.
                 if (ugbWheelColoring.Visible)
                 {
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingMoreThan, this.ucpWheelMoreThanHalf.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingLessThan, this.ucpWheelLessThanHalf.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingHasRunLessThan, this.ucpWheelRunLessThan.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingLifeRemainingLess, this.ucpWheelLifeLessThan.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingOutOfLife, this.ucpWheelOutOfLife.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingHasRunLessThanValue, (int)this.nupWheelFullLife.Value, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingOutOfLifeValue, (int)this.nupWheelOutOfLife.Value, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorOverHalfLife, this.ucpWheelMoreThanHalf.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorUnderHalfLife, this.ucpWheelLessThanHalf.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorFullLife, this.ucpWheelRunLessThan.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorLowLife, this.ucpWheelLifeLessThan.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorOutOfLife, this.ucpWheelOutOfLife.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelFullLifeValue, (int)this.nupWheelFullLife.Value, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelLowLifeValue, (int)this.nupWheelOutOfLife.Value, false);
 
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColourCodingMoreThan, this.ucpWheelServiceMoreThanHalf.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColourCodingLessThan, this.ucpWheelServiceLessThanHalf.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingSinceLastLimit, (int)this.nupWheelServiceSinceLastValue.Value, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingSinceLast, this.ucpWheelServiceSinceLast.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingToNextLimit, (int)this.nupWheelServiceToNextValue.Value, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingToNext, this.ucpWheelServiceToNext.ColorHtml, false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingDue, this.ucpWheelServiceDue.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorOverHalf, this.ucpWheelServiceMoreThanHalf.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorUnderHalf, this.ucpWheelServiceLessThanHalf.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueSinceLast, (int)this.nupWheelServiceSinceLastValue.Value, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorSinceLast, this.ucpWheelServiceSinceLast.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueToNext, (int)this.nupWheelServiceToNextValue.Value, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorToNext, this.ucpWheelServiceToNext.ColorHtml, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorDue, this.ucpWheelServiceDue.ColorHtml, false);
 
                     settings.UpdateSettings();
 
                 }
 
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColourCodingMoreThan, this.ucpServiceMoreThanHalf.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColourCodingLessThan, this.ucpServiceLessThanHalf.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingSinceLastLimit, (int)this.nupServiceSinceLastValue.Value, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingSinceLast, this.ucpServiceSinceLast.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingToNextLimit, (int)this.nupServiceToNextValue.Value, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingToNext, this.ucpServiceToNext.ColorHtml, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingDue, this.ucpServiceDue.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorOverHalf, this.ucpServiceMoreThanHalf.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorUnderHalf, this.ucpServiceLessThanHalf.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueSinceLast, (int)this.nupServiceSinceLastValue.Value, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorSinceLast, this.ucpServiceSinceLast.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueToNext, (int)this.nupServiceToNextValue.Value, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorToNext, this.ucpServiceToNext.ColorHtml, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorDue, this.ucpServiceDue.ColorHtml, false);
 
                 settings.UpdateSettings();
 
@@ -296,16 +296,16 @@ namespace CALDARIO.LifeCheck
 		    // through ColorTranslator.FromHtml.
 		    var settings = GlobalSettings.Instance.LifeCheckSettings;
 
-            ucpMoreThanHalfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingMoreThan, "#FFFFFF"));
-            ucpLessThanHalfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingLessThan, "#FFFFFF"));
-            ucpHasRunLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingHasRunLessThan, "#FFFFFF"));
-			ucpLifeRemainingLess.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingLifeRemainingLess, "#FFFFFF"));
-            ucpOutOfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingOutOfLife, "#FFFFFF"));
+            ucpMoreThanHalfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOverHalfLife, "#FFFFFF"));
+            ucpLessThanHalfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorUnderHalfLife, "#FFFFFF"));
+            ucpHasRunLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorFullLife, "#FFFFFF"));
+			ucpLifeRemainingLess.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorLowLife, "#FFFFFF"));
+            ucpOutOfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOutOfLife, "#FFFFFF"));
             // nupFullLifeValue keeps the default NumericUpDown range of 0 to 100, so a stored
             // value outside that range makes this assignment throw. The out-of-life box allows 0
             // to 9999.
-            nupFullLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingHasRunLessThanValue, (Int32)25);
-            nupOutOfLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingOutOfLifeValue, (Int32)800);
+            nupFullLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.FullLifeValue, (Int32)25);
+            nupOutOfLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, (Int32)800);
 
 		    // A status that is not found shows as white with no strike-out. The closing code does
 		    // not repeat this null check.
@@ -340,43 +340,43 @@ namespace CALDARIO.LifeCheck
                 this.comboCustomStatus.SelectedIndex = 0;
 
             // A service colour that was never stored borrows the matching life colour. For
-            // example, if ServiceColourCodingMoreThan is missing, the stored ColourCodingMoreThan
+            // example, if ServiceColorOverHalf is missing, the stored ColorOverHalfLife
             // colour is shown and is then saved under the service key on the next dirty close.
-            var defaultMore = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingMoreThan, "#FFFFFF");
-            ucpServiceMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColourCodingMoreThan, defaultMore));
-            ucpWheelServiceMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColourCodingMoreThan, defaultMore));
+            var defaultMore = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOverHalfLife, "#FFFFFF");
+            ucpServiceMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorOverHalf, defaultMore));
+            ucpWheelServiceMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorOverHalf, defaultMore));
 
-            var defaultLess = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingLessThan, "#FFFFFF");
-            ucpServiceLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColourCodingLessThan, defaultLess));
-            ucpWheelServiceLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColourCodingLessThan, defaultLess));
+            var defaultLess = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorUnderHalfLife, "#FFFFFF");
+            ucpServiceLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorUnderHalf, defaultLess));
+            ucpWheelServiceLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorUnderHalf, defaultLess));
 
             // Since-last limits default to 20 and to-next limits default to 100. Both since-last
             // boxes keep the 0 to 100 range, so a larger stored value throws here.
-            nupServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingSinceLastLimit, (Int32)20);
-            nupWheelServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingSinceLastLimit, (Int32)20);
-            ucpServiceSinceLast.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingSinceLast, "#FFFFFF"));
-            ucpWheelServiceSinceLast.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingSinceLast, "#FFFFFF"));
+            nupServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueSinceLast, (Int32)20);
+            nupWheelServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueSinceLast, (Int32)20);
+            ucpServiceSinceLast.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorSinceLast, "#FFFFFF"));
+            ucpWheelServiceSinceLast.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorSinceLast, "#FFFFFF"));
 
-            nupServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingToNextLimit, (Int32)100);
-            nupWheelServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingToNextLimit, (Int32)100);
-            ucpServiceToNext.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingToNext, "#FFFFFF"));
-            ucpWheelServiceToNext.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingToNext, "#FFFFFF"));
+            nupServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueToNext, (Int32)100);
+            nupWheelServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueToNext, (Int32)100);
+            ucpServiceToNext.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorToNext, "#FFFFFF"));
+            ucpWheelServiceToNext.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorToNext, "#FFFFFF"));
 
             // Service due, for both general and wheel service, falls back to the stored
             // out-of-life colour rather than to white.
-            var defaultDue = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColourCodingOutOfLife, "#FFFFFF");
-            ucpServiceDue.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorCodingDue, defaultDue));
-            ucpWheelServiceDue.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorCodingDue, defaultDue));
+            var defaultDue = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorOutOfLife, "#FFFFFF");
+            ucpServiceDue.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorDue, defaultDue));
+            ucpWheelServiceDue.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorDue, defaultDue));
 
             if (ugbColorLimits.Visible)
             {
-                ucpWheelMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingMoreThan, "#FFFFFF"));
-                ucpWheelLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingLessThan, "#FFFFFF"));
-                ucpWheelRunLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingHasRunLessThan, "#FFFFFF"));
-                ucpWheelLifeLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingLifeRemainingLess, "#FFFFFF"));
-                ucpWheelOutOfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingOutOfLife, "#FFFFFF"));
-                nupWheelFullLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingHasRunLessThanValue, (Int32)25);
-                nupWheelOutOfLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColourCodingOutOfLifeValue, (Int32)800);
+                ucpWheelMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorOverHalfLife, "#FFFFFF"));
+                ucpWheelLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorUnderHalfLife, "#FFFFFF"));
+                ucpWheelRunLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorFullLife, "#FFFFFF"));
+                ucpWheelLifeLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorLowLife, "#FFFFFF"));
+                ucpWheelOutOfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorOutOfLife, "#FFFFFF"));
+                nupWheelFullLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelFullLifeValue, (Int32)25);
+                nupWheelOutOfLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelLowLifeValue, (Int32)800);
 
             }
 		}

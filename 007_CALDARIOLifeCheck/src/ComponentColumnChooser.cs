@@ -320,8 +320,8 @@ namespace CALDARIO.LifeCheck
 
             // The setting text is the prefix for six captions. A label of "Hours" gives "Hours
             // Left", "Hours Run" and "Hours Limit". When the setting is absent, "Time 1" is used.
-            string time1Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.Limit1TimeLabel, "Time 1");
-            string time2Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.Limit2TimeLabel, "Time 2");
+            string time1Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.DurationLabel1, "Time 1");
+            string time2Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.DurationLabel2, "Time 2");
             cbTime1Left.Text = time1Str + " Left";
             cbTime1Run.Text = time1Str + " Run";
             cbTime1Limit.Text = time1Str + " Limit";
@@ -330,8 +330,8 @@ namespace CALDARIO.LifeCheck
             cbTime2Limit.Text = time2Str + " Limit";
 
             //Replace the label names in the checks
-            string name1Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);
-            string name2Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.Limit2Name, LifeCheckSettings.DefaultLimit2Name);
+            string name1Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);
+            string name2Str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);
 
             // This must be assigned before SetColumnsToDisplay runs, because
             // FindCheckGroupBox(string) searches this list by name.
@@ -371,7 +371,7 @@ namespace CALDARIO.LifeCheck
 
             // This overwrites the caption set from Constants.LifecodeColumn earlier in this
             // method. If it moved above that line, the constant caption would win.
-            cbLifeCode.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.LifeCodeLabelName, "Life Code");
+            cbLifeCode.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.LifeCodeLabel, "Life Code");
 
             InitialiseComponentExtensionsTab();
 

@@ -1496,7 +1496,7 @@ namespace CALDARIO.LifeCheck
         {
             // The configured asset or chassis description names the dialog title, so the wording
             // follows the site's term.
-            string desc = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SettingAssetOrChassisDescription, LifeCheckSettings.DefaultContainerAttribute6);
+            string desc = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute6, LifeCheckSettings.DefaultContainerAttribute6);
 
             FormSingleInput input =
                 new FormSingleInput("New " + desc, "Name : ", "",
@@ -1520,7 +1520,7 @@ namespace CALDARIO.LifeCheck
                 return;
             }
 
-            string desc = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SettingAssetOrChassisDescription, LifeCheckSettings.DefaultContainerAttribute6);
+            string desc = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute6, LifeCheckSettings.DefaultContainerAttribute6);
 
             ChassisType cat = (ChassisType)this.lbChassisTypes.SelectedItem;
 

@@ -65,7 +65,7 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// Writes the policy only if a policy control changed. When passwords are not required,
-        /// only PasswordsRequired is written and the stored length, expiry and character rules are
+        /// only PasswordMandatory is written and the stored length, expiry and character rules are
         /// left as they were.
         /// </summary>
         public override void OnPanelClosing()
@@ -75,30 +75,30 @@ namespace CALDARIO.LifeCheck
             {
                 LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
 
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsRequired, cbPasswordRequired.Checked ? "Y" : "N", false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMandatory, cbPasswordRequired.Checked ? "Y" : "N", false);
 
                 if (cbPasswordRequired.Checked)
                 {
                     settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMinLength, nupPasswordMinLength.Value, false);
 
-                    // This must read the stored PasswordsExpire before it is overwritten below.
+                    // This must read the stored PasswordExpire before it is overwritten below.
                     // Expirations are reset only when expiry goes from off to on, not each time
                     // the panel closes with expiry on.
-                    if (cbPasswordsExpire.Checked && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsExpire, "N") == "N")
+                    if (cbPasswordsExpire.Checked && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpire, "N") == "N")
                     {
                         // We have started Passwords Expiring so reset Expiration dates on all passwords.
                         User.ResetAllPasswordExpirations();
                     }
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsExpire, cbPasswordsExpire.Checked ? "Y" : "N", false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsDaysUntilExpire, nupPasswordsExpireAfterDays.Value, false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpire, cbPasswordsExpire.Checked ? "Y" : "N", false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpiryDays, nupPasswordsExpireAfterDays.Value, false);
 
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMustContainMixedCase, cbPasswordMixedCase.Checked ? "Y": "N", false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMustContainAlphanumeric, cbPasswordAlphanumeric.Checked ? "Y" : "N", false);
-                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMustContainNonAlphanumeric, cbPasswordNonAlphanumeric.Checked ? "Y" : "N", true);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMixedCase, cbPasswordMixedCase.Checked ? "Y": "N", false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordAlphaNumeric, cbPasswordAlphanumeric.Checked ? "Y" : "N", false);
+                    settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordNonAlphaNumeric, cbPasswordNonAlphanumeric.Checked ? "Y" : "N", true);
                 }
                 
                 // The SetSetting calls above are followed by this single UpdateSettings, so it
-                // runs even when only PasswordsRequired changed.
+                // runs even when only PasswordMandatory changed.
                 settings.UpdateSettings();
             }
         }
@@ -570,7 +570,7 @@ namespace CALDARIO.LifeCheck
         {
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
 
-            string s = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsRequired, "N");
+            string s = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMandatory, "N");
             cbPasswordRequired.Checked = (s == "Y");
 
             // When passwords are not required, the policy controls keep their designer values
@@ -580,16 +580,16 @@ namespace CALDARIO.LifeCheck
                 // If no length is stored, 6 is used, not the designer's 8.
                 nupPasswordMinLength.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMinLength, 6);
 
-                cbPasswordsExpire.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsExpire, "N") == "Y");
+                cbPasswordsExpire.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpire, "N") == "Y");
 
                 // The days value is loaded only when expiry is on. Otherwise the control shows the
                 // designer's 60.
                 if (cbPasswordsExpire.Checked)
-                    nupPasswordsExpireAfterDays.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordsDaysUntilExpire, 60);
+                    nupPasswordsExpireAfterDays.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpiryDays, 60);
 
-                cbPasswordMixedCase.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMustContainMixedCase, "N") == "Y");
-                cbPasswordAlphanumeric.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMustContainAlphanumeric, "N") == "Y");
-                cbPasswordNonAlphanumeric.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMustContainNonAlphanumeric, "N") == "Y");
+                cbPasswordMixedCase.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMixedCase, "N") == "Y");
+                cbPasswordAlphanumeric.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordAlphaNumeric, "N") == "Y");
+                cbPasswordNonAlphanumeric.Checked = (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordNonAlphaNumeric, "N") == "Y");
             }
         }
 

@@ -133,11 +133,11 @@ namespace CALDARIO.LifeCheck
 
             // The stored HTML colour replaces the designer's LightGreen. "#C0FFC0" is used only
             // when nothing is stored.
-            ucpClosedFaults.ColorHtml = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ClosedFaultColour, "#C0FFC0");
+            ucpClosedFaults.ColorHtml = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ColorClosedFaults, "#C0FFC0");
             // The setting is stored as "y" or "n". Any other stored value reads as unchecked.
-            cbClosedFaultStrikeout.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ClosedFaultStrikeout, "n") == "y";
+            cbClosedFaultStrikeout.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.StrikoutClosedFaults, "n") == "y";
 
-            tbNonEventFaultPrefix.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.NonEventFaultDefaultPrefix, "F");
+            tbNonEventFaultPrefix.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.NonEventFaultPrefix, "F");
             // This calls the Leave handler to fill the sample number. The handler also writes the
             // prefix back, so opening the panel stores the loaded value, or "F" if none was
             // stored.
@@ -555,19 +555,19 @@ namespace CALDARIO.LifeCheck
         private void ucpClosedFaults_ColorChanged(object sender, EventArgs e)
         {
             // The colour is stored as an HTML colour string every time it changes.
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ClosedFaultColour, ucpClosedFaults.ColorHtml, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorClosedFaults, ucpClosedFaults.ColorHtml, true);
         }
 
         private void cbClosedFaultStrikeout_CheckedChanged(object sender, EventArgs e)
         {
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ClosedFaultStrikeout, cbClosedFaultStrikeout.Checked ? "y" : "n", true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.StrikoutClosedFaults, cbClosedFaultStrikeout.Checked ? "y" : "n", true);
         }
 
         private void tbNonEventFaultPrefix_Leave(object sender, EventArgs e)
         {
             // The prefix is saved when focus leaves the box, not on each keystroke. An empty box
             // is saved as an empty prefix.
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.NonEventFaultDefaultPrefix, tbNonEventFaultPrefix.Text, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.NonEventFaultPrefix, tbNonEventFaultPrefix.Text, true);
 
             // This counter value is used only to build the sample number shown to the user.
             int startIndex = 1;

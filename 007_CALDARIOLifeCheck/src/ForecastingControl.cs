@@ -338,7 +338,7 @@ namespace CALDARIO.LifeCheck
                 e.Layout.Bands[0].Columns["COMPONENTCOUNT"].Header.Caption = "Component Count";
 
             if (e.Layout.Bands[0].Columns.Exists("icomponent_lifecode"))
-                e.Layout.Bands[0].Columns["icomponent_lifecode"].Header.Caption = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCodeName, "Life Code");
+                e.Layout.Bands[0].Columns["icomponent_lifecode"].Header.Caption = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCodeLabel, "Life Code");
 
             e.Layout.Bands[0].Columns["ipart_number"].Width = 150;
             e.Layout.Bands[0].Columns["ipart_description"].Width = 250;

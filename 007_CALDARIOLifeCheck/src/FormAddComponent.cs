@@ -61,8 +61,8 @@ namespace CALDARIO.LifeCheck
         Close();
       }
 
-      lblRaceLimit.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeLimit1Name, LifeCheckSettings.DefaultLimit1Name) + " Limit : ";
-      lblTestLimit.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeLimit2Name, LifeCheckSettings.DefaultLimit2Name) + " Limit : ";
+      lblRaceLimit.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name) + " Limit : ";
+      lblTestLimit.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name) + " Limit : ";
 
       LifeCheckProductKey key = GlobalSettings.Instance.ProductKey;
 
@@ -186,9 +186,9 @@ namespace CALDARIO.LifeCheck
         comboSubSection.Enabled = true;
         comboPartType.Enabled = true;
 
-        // When NewPartIsLifed is "A" or unset, index 1 is selected; otherwise index 0. The items
+        // When DefaultPartType is "A" or unset, index 1 is selected; otherwise index 0. The items
         // at those indices depend on which part types were added above.
-        if ((GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.NewPartIsLifed, "A") == "A") != false)
+        if ((GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultPartType, "A") == "A") != false)
         {
           comboPartType.SelectedIndex = 1;
         }
@@ -237,8 +237,8 @@ namespace CALDARIO.LifeCheck
 
       dtpExpiryDate.Value = DBNull.Value;
 
-      string time1Label = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeLimitTime1Name, "Time 1");
-      string time2Label = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeLimitTime2Name, "Time 2");
+      string time1Label = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+      string time2Label = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
 
       lblTime1Run.Text = time1Label + " Run : ";
       lblTime2Run.Text = time2Label + " Run: ";
@@ -261,8 +261,8 @@ namespace CALDARIO.LifeCheck
       _checkNames = CheckNameList.GetAll(_partToAdd);
 
       // A part with no checks and no earlier instances gets the Service check by default, unless
-      // the AddServiceCheck setting is not "Y".
-      if ((_lastComponentInstance == null) && (_checkNames.Count == 0) && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AddServiceCheck, "Y") == "Y")
+      // the PartAddService setting is not "Y".
+      if ((_lastComponentInstance == null) && (_checkNames.Count == 0) && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartAddService, "Y") == "Y")
       {
          _checkNames.Add(CheckName.Find("Service"));
       }

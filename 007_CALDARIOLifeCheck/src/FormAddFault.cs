@@ -421,7 +421,7 @@ namespace CALDARIO.LifeCheck
 			// prefix, the suffix is "_004".
 			if( comboEventName.SelectedIndex == 0 )
 			{
-				string faultStart = GlobalSettings.Instance.LifeCheckSettings.GetSetting( LifeCheckSettings.LifeCheckSetting.FaultNumberStart, "F" );
+				string faultStart = GlobalSettings.Instance.LifeCheckSettings.GetSetting( LifeCheckSettings.LifeCheckSetting.NonEventFaultPrefix, "F" );
 				faultStart += DateTime.Today.ToString( "yyyyMMdd" );
 				Faults faults = Faults.FindAll( faultStart );
 				tbFaultNumber.Text = faultStart + "_" + (faults.Count + 1).ToString( "D3" );

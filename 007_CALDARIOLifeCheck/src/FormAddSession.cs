@@ -37,8 +37,8 @@ namespace CALDARIO.LifeCheck
             InitializeComponent();
             Text = "Add Session - " + GlobalSettings.Instance.PrimaryContainerName;
             lblDistance.Text = "Distance (" + Settings.Default.DistanceMeasurement + ") :";
-            lblDuration1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.HistoryDurationName1, "Time 1") + " (mins) :";
-            lblDuration2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.HistoryDurationName2, "Time 2") + " (mins) :";
+            lblDuration1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1") + " (mins) :";
+            lblDuration2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2") + " (mins) :";
 
             foreach (Location chassis in LocationList.GetChassis(Settings.Default.ChassisStartDate, Settings.Default.ChassisBeforeDate.StringToDate()))
                 comboChassis.Items.Add(chassis);

@@ -97,10 +97,10 @@ namespace CALDARIO.LifeCheck
 				rdUseExistingAssembly.Checked = true;
 
 			LifeCheckSettings lifeChkSettings = GlobalSettings.Instance.LifeCheckSettings;
-			_limit1Name	= lifeChkSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);		//The name of the first limit to show
+			_limit1Name	= lifeChkSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);		//The name of the first limit to show
 			// Kept for the Life Left column; DisplayAssembly reads the setting again rather than
 			// using these fields.
-			_limit2Name	= lifeChkSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit2Name, LifeCheckSettings.DefaultLimit2Name);		//The name of the second limit to show
+			_limit2Name	= lifeChkSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);		//The name of the second limit to show
 		}
 
 		private void rdAssemblyComponents_CheckChanged(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace CALDARIO.LifeCheck
 			if(rdUseChassisTemplate.Checked && (comboChassisTemplate.Items.Count == 0) || rdUseExistingAssembly.Checked && (comboTemplateLifeCode.SelectedIndex == -1))
 				return;
 
-			string				limit1Name	= GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);	
+			string				limit1Name	= GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);	
 
 			try
 			{
@@ -585,7 +585,7 @@ namespace CALDARIO.LifeCheck
 			Component		swapInComponent		= selectedItem.Tag as Component;
 			Component		swapFromComponent	= node.Tag as Component;
 
-			string			primaryContainerName	= GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Parent2Name, LifeCheckSettings.DEF_PRIMARYCONTAINERNAME);
+			string			primaryContainerName	= GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PrimaryContainerName, LifeCheckSettings.DEF_PRIMARYCONTAINERNAME);
 			Location		swapFromLocation	= swapFromComponent.Location;
 			if ((Settings.Default.UserWarnSwapOffChassis) && (swapInComponent.Location.IsChassis))
 			{

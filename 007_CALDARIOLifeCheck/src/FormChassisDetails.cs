@@ -81,12 +81,12 @@ namespace CALDARIO.LifeCheck
             // Id 0 marks a chassis not yet saved, so it starts with empty details.
             _chassisDetails = _chassis.Id == 0 ? new ChassisDetails() : _chassis.ChassisDetails;
 
-            lblAttribute1.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisAttribute1, LifeCheckSettings.DefaultContainerAttribute1);
-            lblAttribute2.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisAttribute2, LifeCheckSettings.DefaultContainerAttribute2);
-            lblAttribute3.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisAttribute3, LifeCheckSettings.DefaultContainerAttribute3);
-            lblAttribute4.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisAttribute4, LifeCheckSettings.DefaultContainerAttribute4);
-            lblAttribute5.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisAttribute5, LifeCheckSettings.DefaultContainerAttribute5);
-            lblAttribute6.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ChassisAttribute6, LifeCheckSettings.DefaultContainerAttribute6);
+            lblAttribute1.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute1, LifeCheckSettings.DefaultContainerAttribute1);
+            lblAttribute2.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute2, LifeCheckSettings.DefaultContainerAttribute2);
+            lblAttribute3.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute3, LifeCheckSettings.DefaultContainerAttribute3);
+            lblAttribute4.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute4, LifeCheckSettings.DefaultContainerAttribute4);
+            lblAttribute5.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute5, LifeCheckSettings.DefaultContainerAttribute5);
+            lblAttribute6.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute6, LifeCheckSettings.DefaultContainerAttribute6);
 
             tbName.Text = _chassisDetails.Name;
             tbAttribute1.Text = _chassisDetails.Attribute1;
@@ -187,8 +187,8 @@ namespace CALDARIO.LifeCheck
             if (cbUseOdometer.Checked)
             {
                 nupOdometerReading.Text = _chassisDetails.OdometerReading.ToString();
-                lblDuration1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OdometerDuration1, "Time") + " TOTAL";
-                lblDuration2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OdometerDuration2, "Time 2") + " TOTAL";
+                lblDuration1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time") + " TOTAL";
+                lblDuration2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2") + " TOTAL";
                 // Durations are stored as total minutes and split for display. For example, 135
                 // becomes 2 hours and 15 minutes. The minutes boxes allow at most 59, and % 60
                 // always fits that range.

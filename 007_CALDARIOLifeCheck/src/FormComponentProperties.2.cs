@@ -566,8 +566,8 @@ namespace CALDARIO.LifeCheck
         private void bnTechnicalDrawing_Click(object sender, EventArgs e)
         {
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-            int result = _component.Part.ViewTechnicalDrawing(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LC_TechnicalDrawingsFolder, ""),
-                                                              settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LC_TechnicalDrawingsExtension, "pdf"));
+            int result = _component.Part.ViewTechnicalDrawing(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, ""),
+                                                              settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsExtension, "pdf"));
 
             // ViewTechnicalDrawing returns 1 when no file is found and -1 when viewing fails. Any
             // other value is treated as success.

@@ -241,8 +241,8 @@ namespace CALDARIO.LifeCheck {
             using (new CALDARIO.Common.WaitCursor()) {
                 // Set the settings names.
                 LifeCheckSettings settings = CALDARIO.LifeCheck.GlobalSettings.Instance.LifeCheckSettings;
-                _limit1Name = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit1Name, LifeCheckSettings.DefaultLimit1Name);
-                _limit2Name = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.Limit2Name, LifeCheckSettings.DefaultLimit2Name);
+                _limit1Name = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);
+                _limit2Name = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);
                 lblLimit1Limit.Text = _limit1Name + " Limit : ";
                 lblLimit2Limit.Text = _limit2Name + " Limit : ";
 
@@ -281,7 +281,7 @@ namespace CALDARIO.LifeCheck {
                 lblPartImage.Visible = (imageName == "");
 
                 // Show technical drawing button
-                bnTechnicalDrawing.Visible = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.TechnicalDrawingUrl, "") != "";
+                bnTechnicalDrawing.Visible = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, "") != "";
                 bnPartsCatalogue.Visible = false;
 
                 // Show the component extensions tab.
@@ -441,7 +441,7 @@ namespace CALDARIO.LifeCheck {
 
             // Only saved components are restricted, since new ones have Id 0. The setting has to
             // be exactly "Y", and a missing setting defaults to "N".
-            if ((_component.Id != 0) && (GlobalSettings.Instance.LoggedInUser.IsAdministrator == false) && (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OnlyAdministratorCanChangeLifeCodeAfterAssignment, "N") == "Y")) {
+            if ((_component.Id != 0) && (GlobalSettings.Instance.LoggedInUser.IsAdministrator == false) && (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableNonAdministratorLifeCodeChange, "N") == "Y")) {
                 tbLifeCode.Enabled = false;
             }
 
@@ -616,8 +616,8 @@ namespace CALDARIO.LifeCheck {
             ntbWeight.Text = _component.Weight.ToString(CultureInfo.InvariantCulture);
 
             // Set the page headings.
-            string time1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Time1Name, "Time 1");
-            string time2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Time2Name, "Time 2");
+            string time1 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+            string time2 = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
             lblTime1.Text = time1;
             lblTime2.Text = time2;
 

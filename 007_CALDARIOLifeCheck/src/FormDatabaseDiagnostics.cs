@@ -629,7 +629,7 @@ namespace CALDARIO.LifeCheck
 				chassis.Reattach();
 			}
 			// A detach timeout of 0 is stored along with the cancelled detach.
-			GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.DetachTimeOut, 0);			
+			GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, 0);			
 			MessageBox.Show("Detached Database has been Cancelled.  You are now connected to the LOCAL database NON-DETACHED.", "Finished");
 		}
 

@@ -53,7 +53,7 @@ namespace CALDARIO.LifeCheck
 
         private void bnDatabaseBackup_Click(object sender, EventArgs e)
         {
-            string folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.BackupDatabaseFolder, "");
+            string folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlBackupFolder, "");
             if (string.IsNullOrEmpty(folder))
             {
                 MessageBox.Show("A backup folder has not been specified under Administration>Global Settings.  Please specify a backup folder now and retry this operation", "No Backup Folder");
@@ -72,9 +72,9 @@ namespace CALDARIO.LifeCheck
                 // cursor while reading it; finally resets it again on failure.
                 Cursor = Cursors.Default;
                 MessageBox.Show("Your LifeCheck Database was successfully backed-up", "Backup Successful");
-                // DateLastBackup is written only after CreateBackup returns without throwing, so a
+                // SqlLastBackup is written only after CreateBackup returns without throwing, so a
                 // failed backup never updates it.
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.DateLastBackup, DateTime.Today.ToString("yyyyMMdd"), true);
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SqlLastBackup, DateTime.Today.ToString("yyyyMMdd"), true);
             }
             catch (Exception ex)
             {

@@ -56,8 +56,8 @@ namespace CALDARIO.LifeCheck
 			index = comboSessions.FindStringExact(_chassishistory.SessionName);
 			comboSessions.SelectedIndex = (index == -1) ? 0 : index;
 
-			lblTime1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.HistoryDurationName1, "Time 1");
-			lblTime2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.HistoryDurationName2, "Time 2");
+			lblTime1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+			lblTime2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
 
 			// Durations are stored as whole minutes and shown as a time of day on today's date, so
 			// 95 minutes shows as 01:35. Saving reads back TimeOfDay.TotalMinutes, so any whole

@@ -79,63 +79,63 @@ namespace CALDARIO.LifeCheck
 
         private void FormEmailSetupWizard_Load(object sender, System.EventArgs e)
         {
-            tbSenderName.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SenderName, "");
-            tbSenderAddress.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SenderAddress, "");
+            tbSenderName.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSenderName, "");
+            tbSenderAddress.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSenderAddress, "");
 
-            tbSmtpHost.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SmtpHost, "");
-            tbSmtpPort.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SmtpPort, "25");
+            tbSmtpHost.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpHost, "");
+            tbSmtpPort.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPort, "25");
             // The SMTP flags are stored as lowercase "y"/"n" and compared case-sensitively, so a
             // stored "Y" here would read as unticked. A missing setting defaults to authentication
             // required.
-            authCheckBox.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SmtpIsAuthRequired, "y") == "y";
+            authCheckBox.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpAuthentication, "y") == "y";
             // When authentication is off, the credential boxes stay blank rather than showing the
             // stored values.
             if (authCheckBox.Checked)
             {
-                tbSmtpUsername.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SmtpUsername, "");
-                tbSmtpPassword.Text = tbSmtpPasswordConfirm.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SmtpPassword, "");
+                tbSmtpUsername.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpUsername, "");
+                tbSmtpPassword.Text = tbSmtpPasswordConfirm.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPassword, "");
             }
             // A missing SSL setting defaults to enabled.
-            cbEnableSSL.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SmtpIsSSL, "y") == "y";
+            cbEnableSSL.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSSL, "y") == "y";
 
 
 
             //User
-            tbUserSubjectLine.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserSubject, "LifeCheck User Password Reset");
+            tbUserSubjectLine.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordResetSubject, "LifeCheck User Password Reset");
             // The user and offline templates use square-bracket placeholders such as [LINK],
             // [NAME] and [DATE].
-            ufteUserTemplate.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserBody, "Please enter the code below to reset your LifeCheck password.<br/><br/>[LINK]");
+            ufteUserTemplate.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordResetBody, "Please enter the code below to reset your LifeCheck password.<br/><br/>[LINK]");
             // The template HTML flags use uppercase "Y"/"N", unlike the SMTP flags above; reading
             // and writing must use the same case.
-            cbUserIsHtml.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserIsHtml, "Y") == "Y";
+            cbUserIsHtml.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordBodyIsHtml, "Y") == "Y";
 
 
             //Offline
-            tbOfflineSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OfflineSubject, "LifeCheck Report [NAME] Results");
-            ufteOfflineBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OfflineBody, "Please find attached the results of the '[NAME]' report run on [DATE]");
-            cbOfflineIsHtml.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OfflineIsHtml, "Y") == "Y";
+            tbOfflineSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OfflineReportSubject, "LifeCheck Report [NAME] Results");
+            ufteOfflineBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OfflineReportBody, "Please find attached the results of the '[NAME]' report run on [DATE]");
+            cbOfflineIsHtml.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OfflineReportIsHtml, "Y") == "Y";
 
 
 
 
 
             //Web Portal Password 
-            tbWebPortalPasswordSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordSubland, "{{system}} Web Portal Password Reset");
+            tbWebPortalPasswordSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordResetSubject, "{{system}} Web Portal Password Reset");
             // The web portal templates use double-brace placeholders such as {{name}}, {{system}},
             // {{link}} and {{token}}, a different style from the user and offline templates.
-            ufteWebPortalPasswordBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordEailBody, "Dear {{name}}<br/><br/>Your {{system}} web portal password request has been received.<br/><br/>Please follow this {{link}} to reset your password.<br/><br/>LifeCheck Web Portal Administrator<br/>");
+            ufteWebPortalPasswordBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordResetBody, "Dear {{name}}<br/><br/>Your {{system}} web portal password request has been received.<br/><br/>Please follow this {{link}} to reset your password.<br/><br/>LifeCheck Web Portal Administrator<br/>");
 
             //Web Portal Invite
-            tbWebPortalInviteSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteSubland, "{{system}}  Web Portal Invitation");
-            ufteWebPortalInviteBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteEmailBody, "Dear {{name}}<br/><br/>Your {{system}} web portal access has been created.<br/><br/>Please follow this {{link}} to create your login.<br/><br/>LifeCheck Web Portal Administrator<br/>");
+            tbWebPortalInviteSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteSubject, "{{system}}  Web Portal Invitation");
+            ufteWebPortalInviteBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteBody, "Dear {{name}}<br/><br/>Your {{system}} web portal access has been created.<br/><br/>Please follow this {{link}} to create your login.<br/><br/>LifeCheck Web Portal Administrator<br/>");
 
 
 
-            tbWebPortal2FASubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FASubland, "{{system}}  Web Portal Invitation");
-            ufteWebPortal2FABody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FAEmailBody, "Dear {{name}}<br/><br/>Your Two Factor Authentication code for {{system}} is {{token}}.<br/><br/>LifeCheck Web Portal Administrator<br/>");
+            tbWebPortal2FASubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FASubject, "{{system}}  Web Portal Invitation");
+            ufteWebPortal2FABody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FABody, "Dear {{name}}<br/><br/>Your Two Factor Authentication code for {{system}} is {{token}}.<br/><br/>LifeCheck Web Portal Administrator<br/>");
 
-            tbWebPortalUserResetSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetSubland, "{{system}}  Web Portal Team User Reset");
-            ufteWebPortalUserResetBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetEmailBody, "Dear {{name}}<br/><br/>Your {{system}} web portal access has been reset.<br/><br/>Please follow this {{link}} to create your login.<br/><br/>LifeCheck Web Portal Administrator<br/>");
+            tbWebPortalUserResetSubject.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetSubject, "{{system}}  Web Portal Team User Reset");
+            ufteWebPortalUserResetBody.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetBody, "Dear {{name}}<br/><br/>Your {{system}} web portal access has been reset.<br/><br/>Please follow this {{link}} to create your login.<br/><br/>LifeCheck Web Portal Administrator<br/>");
 
 
 
@@ -177,48 +177,48 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         private void SaveSettings()
         {
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SenderName, tbSenderName.Text.TrimEnd());
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SenderAddress, tbSenderAddress.Text.TrimEnd());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSenderName, tbSenderName.Text.TrimEnd());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSenderAddress, tbSenderAddress.Text.TrimEnd());
 
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SmtpHost, tbSmtpHost.Text.TrimEnd());
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SmtpPort, tbSmtpPort.Text.TrimEnd());
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SmtpIsAuthRequired, authCheckBox.Checked ? "y" : "n");
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpHost, tbSmtpHost.Text.TrimEnd());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPort, tbSmtpPort.Text.TrimEnd());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpAuthentication, authCheckBox.Checked ? "y" : "n");
 
             // With authentication off, the stored username and password are left as they were, not
             // cleared.
             if (authCheckBox.Checked)
             {
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SmtpUsername, tbSmtpUsername.Text.TrimEnd());
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpUsername, tbSmtpUsername.Text.TrimEnd());
                 // The confirm box is stored; after the check in bnOk_Click it equals the password
                 // box, but the test-email path saves without that check.
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SmtpPassword, tbSmtpPasswordConfirm.Text.TrimEnd());
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPassword, tbSmtpPasswordConfirm.Text.TrimEnd());
             }
 
             //User
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserSubject, tbUserSubjectLine.Text.TrimEnd());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordResetSubject, tbUserSubjectLine.Text.TrimEnd());
             // Template bodies are stored untrimmed, so trailing line breaks in the editor are
             // kept.
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserBody, ufteUserTemplate.Text.ToString());
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserIsHtml, (cbUserIsHtml.Checked ? "Y" : "N"));
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordResetBody, ufteUserTemplate.Text.ToString());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordBodyIsHtml, (cbUserIsHtml.Checked ? "Y" : "N"));
 
             //Offline
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.OfflineSubject, tbOfflineSubject.Text.TrimEnd());
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.OfflineBody, ufteOfflineBody.Text.ToString());
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.OfflineIsHtml, (cbOfflineIsHtml.Checked ? "Y" : "N"));
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.OfflineReportSubject, tbOfflineSubject.Text.TrimEnd());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.OfflineReportBody, ufteOfflineBody.Text.ToString());
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.OfflineReportIsHtml, (cbOfflineIsHtml.Checked ? "Y" : "N"));
 
             // The web portal subjects and bodies are stored exactly as typed, without trimming.
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordSubland, tbWebPortalPasswordSubject.Text);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordEailBody, ufteWebPortalPasswordBody.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordResetSubject, tbWebPortalPasswordSubject.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalPasswordResetBody, ufteWebPortalPasswordBody.Text);
 
             //Web Portal
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteSubland, tbWebPortalInviteSubject.Text);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteEmailBody, ufteWebPortalInviteBody.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteSubject, tbWebPortalInviteSubject.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalInviteBody, ufteWebPortalInviteBody.Text);
 
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FASubland, tbWebPortal2FASubject.Text);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FAEmailBody, ufteWebPortal2FABody.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FASubject, tbWebPortal2FASubject.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortal2FABody, ufteWebPortal2FABody.Text);
 
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetSubland, tbWebPortalUserResetSubject.Text);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetEmailBody, ufteWebPortalUserResetBody.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetSubject, tbWebPortalUserResetSubject.Text);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalUserResetBody, ufteWebPortalUserResetBody.Text);
 
 
 

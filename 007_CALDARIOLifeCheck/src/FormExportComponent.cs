@@ -425,7 +425,7 @@ namespace CALDARIO.LifeCheck
         private void AddTitles(Infragistics.Documents.Excel.Worksheet worksheet, ref int rowIndex)
         {
             // An unset company name yields a title that starts with " - ".
-            string companyname = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.CompanyName, "");
+            string companyname = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyName, "");
             string titletext = string.Format("{0} - LifeCheck Component Lifing System", companyname);
             AddHeading(worksheet.Rows[rowIndex++].Cells[0], titletext);
 

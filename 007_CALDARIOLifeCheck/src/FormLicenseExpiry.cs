@@ -34,7 +34,7 @@ namespace CALDARIO.LifeCheck
                 MessageBox.Show(this, "The extension key is not valid.", "Licence Expiry");
                 return;
             }
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ProductKey, key.ProductKey, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationKey, key.ProductKey, true);
             DialogResult = DialogResult.OK;
             Close();
         }

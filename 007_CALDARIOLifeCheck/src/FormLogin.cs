@@ -39,7 +39,7 @@ namespace CALDARIO.LifeCheck
                 Environment.Exit(0);
             }
 
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RestrictToAdminUserLogin, "N") ==
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.MaintenanceMode, "N") ==
                 "Y")
             {
                 lblMaintenanceMode.Visible = true;
@@ -48,7 +48,7 @@ namespace CALDARIO.LifeCheck
                 users.Clear();
                 users.Add(listObject);
             }
-            else if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DataAccessMode, 0) != 0)
+            else if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, 0) != 0)
             {
                 lblMaintenanceMode.Visible = true;
                 lblMaintenanceMode.Text = "[ DETACHED MODE ] ";
@@ -68,7 +68,7 @@ namespace CALDARIO.LifeCheck
             int index = comboUsers.FindStringExact(Properties.Settings.Default.LastUser);
             comboUsers.SelectedIndex = index == -1 ? 0 : index;
 
-            string logonImage = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonImage, "");
+            string logonImage = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonLogoImage, "");
             if (!string.IsNullOrEmpty(logonImage))
             {
                 Image image;
@@ -93,7 +93,7 @@ namespace CALDARIO.LifeCheck
                 pbLogonImage.Image = image;
             }
 
-            string backgroundColour = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonImageBackgroundColour, "#FFFFFF");
+            string backgroundColour = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonPanelBackground, "#FFFFFF");
             pbLogonImage.BackColor = ColorTranslator.FromHtml(backgroundColour);
         }
 
@@ -221,7 +221,7 @@ namespace CALDARIO.LifeCheck
         private void bnForgotPassword_Click(object sender, EventArgs e)
         {
             // Check for Password Reminder set up
-            if (string.IsNullOrEmpty(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailConfigurationKey, "")))
+            if (string.IsNullOrEmpty(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSenderAddress, "")))
             {
                 MessageBox.Show(this, "Password reminders are not possible as the email configuration has not been setup.  Please consult your system administrator", "No email", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -223,7 +223,7 @@ namespace CALDARIO.LifeCheck
             }
 
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-            LifeCheck.Properties.Settings.Default.DistanceMeasurement = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DistanceMeasurement, "Kilometers");
+            LifeCheck.Properties.Settings.Default.DistanceMeasurement = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.Units, "Kilometers");
             
             // Apply the Database Settings
             LifeCheck.Properties.Settings.Default.DatabaseServer = db.DatabaseConnection.ServerName;
@@ -259,7 +259,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                String registrationPin = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationPin, "");
+                String registrationPin = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCustomerPin, "");
 
                 if (registrationPin == "")
                 {
@@ -280,7 +280,7 @@ namespace CALDARIO.LifeCheck
             }
 
             // Are there Custom Style Settings
-            String styleSettings = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.StyleSetFileName, "");
+            String styleSettings = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.StyleFile, "");
             if (styleSettings != "" && File.Exists(styleSettings))
             {
                 Infragistics.Win.AppStyling.StyleManager.Load(styleSettings);
@@ -326,7 +326,7 @@ namespace CALDARIO.LifeCheck
 
                     // Do an Auto-Backup (If Enabled)
                     LifeCheckDataAccess dbCheck = new LifeCheckDataAccess();
-                    if (!dbCheck.UseWebAPI && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.EnableAutoBackup, "N") == "Y")
+                    if (!dbCheck.UseWebAPI && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackup, "N") == "Y")
                         PerformAutoBackup();
                 }
                 else
@@ -378,20 +378,20 @@ namespace CALDARIO.LifeCheck
 
             // Is this a 'real' install
             bool development = Environment.MachineName == "DEV2";
-            if (!productKey.IsTrial && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SupressLogUsage, "N") != "Y")
+            if (!productKey.IsTrial && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableUsageLogging, "N") != "Y")
             {
                 Task.Run(() => {
 
-                    String productID = development ? "DEV_PRODUCT_ID" : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CompanyID, "");
-                    String pin = development ? "DEV_REGISTRATION_PIN" : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationPin, "");
+                    String productID = development ? "DEV_PRODUCT_ID" : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyId, "");
+                    String pin = development ? "DEV_REGISTRATION_PIN" : settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCustomerPin, "");
                     String requestedUsers = productKey.LicensedUsers.ToString();
-                    String installationID = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.InstallationID, "");
+                    String installationID = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.InstanceId, "");
                     if (String.IsNullOrEmpty(installationID))
                     {
                         // Generate a random installation number
                         installationID = new Random().Next(100000, 999999).ToString() ?? "";
 
-                        settings.SetSetting(LifeCheckSettings.LifeCheckSetting.InstallationID, installationID, true);
+                        settings.SetSetting(LifeCheckSettings.LifeCheckSetting.InstanceId, installationID, true);
                     }
 
                     LifeCheckDataAccess dataAccess = new LifeCheckDataAccess();
@@ -508,8 +508,8 @@ namespace CALDARIO.LifeCheck
 
         private bool CheckFactoryDatabaseClosed()
         {
-            Boolean goingRacing = (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.GoingToRace, "N") == "Y");
-            Boolean raceFinished = (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.OnSeriesFinished, "N") == "Y");
+            Boolean goingRacing = (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseActive, "N") == "Y");
+            Boolean raceFinished = (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.FactoryDatabaseActive, "N") == "Y");
 
             if (goingRacing)
             {
@@ -526,7 +526,7 @@ namespace CALDARIO.LifeCheck
                 String server = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseServer, "");
                 Boolean azure = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseAzure, "Y") == "Y";
                 Boolean trusted = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseTrustedConnection, "Y") == "Y";
-                String username = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseUser, "");
+                String username = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseUsername, "");
                 String password = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabasePassword, "");
                 String database = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseName, "");
 
@@ -717,17 +717,17 @@ namespace CALDARIO.LifeCheck
         {
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
 
-            String productKeyString = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ProductKey, "");
-            String company = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CompanyName, Properties.Settings.Default.CompanyName); 
-            String code1 = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.Code1, "");
+            String productKeyString = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationKey, "");
+            String company = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyName, Properties.Settings.Default.CompanyName); 
+            String code1 = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationCode1, "");
            
-            if (!Int32.TryParse(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CompanyID, "0"), out int companyId))
+            if (!Int32.TryParse(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyId, "0"), out int companyId))
                 companyId = 0;
 
             if (code1 == "")
             {
                 code1 = LifeCheckProductKey.GenerateCode2();
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.Code1, code1, true);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationCode1, code1, true);
             }
 
             GlobalSettings.Instance.ProductKey = new LifeCheckProductKey(productKeyString, 1, company, companyId, code1);
@@ -744,10 +744,10 @@ namespace CALDARIO.LifeCheck
                 }
                 GlobalSettings.Instance.ProductKey = new LifeCheckProductKey(productKeyString, 1, company, companyId, code1);
 
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ProductKey, productKeyString, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.Code2, code1, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyID, companyId, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyName, company, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationKey, productKeyString, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationCode2, code1, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyId, companyId, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyName, company, false);
                 
 
                 settings.UpdateSettings();
@@ -1185,12 +1185,12 @@ namespace CALDARIO.LifeCheck
                         {
                             String loadFile = Path.Combine(Application.StartupPath, "styles\\" + fm.StyleSelected);
                             Infragistics.Win.AppStyling.StyleManager.Load(loadFile);
-                            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.StyleSetFileName, loadFile, true);
+                            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.StyleFile, loadFile, true);
 
                         }
                         else
                         {
-                            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.StyleSetFileName, "", true);
+                            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.StyleFile, "", true);
                             Infragistics.Win.AppStyling.StyleManager.Reset();
                         }
                     }
@@ -1313,7 +1313,7 @@ namespace CALDARIO.LifeCheck
                 return;
 
             // Are we Auto-Backing Up?
-            String backupLocation = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.BackupPath, "");
+            String backupLocation = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlBackupFolder, "");
             if (String.IsNullOrEmpty(backupLocation))
                 return;
             
@@ -1324,7 +1324,7 @@ namespace CALDARIO.LifeCheck
             // Database Backup
             Boolean performBackup = false;
 
-            String lastBackupDate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LastBackupDate, "");
+            String lastBackupDate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlLastBackup, "");
             if (lastBackupDate == "")
                 performBackup = true;
             else
@@ -1333,7 +1333,7 @@ namespace CALDARIO.LifeCheck
                 if (DateTime.TryParseExact(lastBackupDate, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out dt))
                 {
                     // Calculate the Next Backup Date
-                    performBackup = (DateTime.Today >= dt.AddDays(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.BackupInterval, 7)));
+                    performBackup = (DateTime.Today >= dt.AddDays(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackupDays, 7)));
                 }
             }
 
@@ -1352,7 +1352,7 @@ namespace CALDARIO.LifeCheck
                     MessageBox.Show("Your LifeCheck Database was successfully backed-up", "Backup Successful");
 
                     // Update the db so we don't do it again too soon
-                    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.LastBackupDate, DateTime.Today.ToString("yyyyMMdd"), true);
+                    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.SqlLastBackup, DateTime.Today.ToString("yyyyMMdd"), true);
                 }
                 catch (Exception ex)
                 {
@@ -1870,10 +1870,10 @@ namespace CALDARIO.LifeCheck
             if (title != "")
                 titleBar += " - " + title;
 
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DetachedMode, 0) != 0)
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, 0) != 0)
                 titleBar += "  [ DETACHED MODE ] ";
 
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AtRacingEvent, "N") == "Y")
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseCurrent, "N") == "Y")
                 titleBar += "  [ RACE MODE ] ";
 
             LifeCheckDataAccess dbPanel = new LifeCheckDataAccess();

@@ -479,7 +479,7 @@ namespace CALDARIO.LifeCheck
                 // A component on a chassis is refused when the user lacks chassis build rights or
                 // when direct chassis modification is disabled by setting; the setting defaults to
                 // "N" when absent.
-                if (thisComponent.Location.IsChassis && (GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false || GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DISABLE_DIRECT_CHASSIS_MODIFICATION, "N") == "Y"))
+                if (thisComponent.Location.IsChassis && (GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false || GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y"))
                 {
                     MessageBox.Show("Cannot move component " + thisComponent.PartNumber + " " + thisComponent.LifeCode + " as it is currently on a Chassis" +
                         " and you do not have rights to modify a chassis build", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

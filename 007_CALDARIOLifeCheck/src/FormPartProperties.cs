@@ -320,7 +320,7 @@ namespace CALDARIO.LifeCheck
             bnRotateLeft.Enabled = bnRotateRight.Enabled = imagePath != "";
 
             //technical drawing and part catalogue
-            bnTechnicalDrawing.Visible = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.TechnicalDrawingPath, "") != "";
+            bnTechnicalDrawing.Visible = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, "") != "";
             bnPartsCatalogue.Enabled = !string.IsNullOrEmpty(_part.CatalogName);
             tbPartsCatalogue.Text = _part.CatalogName;
             nupPartCataloguePage.Value = _part.CatalogPage;
@@ -1135,7 +1135,7 @@ namespace CALDARIO.LifeCheck
 
         private void bnSetImage_Click(object sender, EventArgs e)
         {
-            string initialFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartImageRootPath, "");
+            string initialFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartImagesFolder, "");
 
             if (initialFolder != "")
             {
@@ -1187,7 +1187,7 @@ namespace CALDARIO.LifeCheck
         {
             // A return of 1 means no drawing was found, and -1 means the viewer could not be
             // started. Any other value is treated as success.
-            int ret = _part.ViewTechnicalDrawing(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.TechnicalDrawingPath, ""), GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.TechnicalDrawingExtension, "pdf"));
+            int ret = _part.ViewTechnicalDrawing(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, ""), GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsExtension, "pdf"));
 
             if (ret == 1)
             {
@@ -1513,8 +1513,8 @@ namespace CALDARIO.LifeCheck
                             // global defaults, or 5000 when those are unset.
                             if (check == null)
                             {
-                                cv.LifeNew = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultServiceLife1, 5000);
-                                cv.TestNew = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultServiceLifeTest, 5000);
+                                cv.LifeNew = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultRaceService, 5000);
+                                cv.TestNew = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultTestService, 5000);
                             }
                             else
                             {

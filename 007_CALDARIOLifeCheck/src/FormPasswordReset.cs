@@ -69,10 +69,10 @@ namespace CALDARIO.LifeCheck
 
             var lstEmails = new List<string>();
             lstEmails.Add(_selectedUser.Email);
-            string template = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCheckUserResetEmailSubject, "LifeCheck User Password Reset");
-            string body = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCheckUserResetEmailBody,
+            string template = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordResetSubject, "LifeCheck User Password Reset");
+            string body = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordResetBody,
                 "Please enter the code below to reset your LifeCheck password.<br/><br/><H1>[LINK]</H1>");
-            bool HTML = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LifeCheckUserResetEmailFormat, "Y") == "Y";
+            bool HTML = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPasswordBodyIsHtml, "Y") == "Y";
             // The [LINK] placeholder in the configured body or the default body receives the code.
             // A body without it sends no code.
             body = body.Replace("[LINK]", _validationCode);

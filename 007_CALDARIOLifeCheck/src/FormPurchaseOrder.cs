@@ -131,11 +131,11 @@ namespace CALDARIO.LifeCheck
                 }
             }
             comboAuthorizedBy.DataSource = staffNames;
-            comboAuthorizedBy.DropDownStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RestrictAuthorisedByToList, "YES") == "YES" ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown;
+            comboAuthorizedBy.DropDownStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingAuthorisedByList, "YES") == "YES" ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown;
             comboRequestedBy.DataSource = staffNames;
-            comboRequestedBy.DropDownStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RestrictRequestedByToList, "YES") == "YES" ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown;
+            comboRequestedBy.DropDownStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequestedByList, "YES") == "YES" ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown;
             comboRequiredBy.DataSource = staffNames;
-            comboRequiredBy.DropDownStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RestrictRequiredByToList, "YES") == "YES" ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown;
+            comboRequiredBy.DropDownStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequiredByList, "YES") == "YES" ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown;
             tbRaisedBy.Text = _purchaseOrder.CreatedBy;
             comboCostCentres.DataSource = _costcentres;
             if (_purchaseOrder.ID == 0)
@@ -220,7 +220,7 @@ namespace CALDARIO.LifeCheck
             // With auto-numbering off, the number can be typed only while it is still empty, so a
             // saved number cannot be changed. With auto-numbering on, the box is never editable
             // and ValidateForm fills it in on the first save.
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderAutoNumberingEnabled, "NO") == "NO")
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AutoPONumbering, "NO") == "NO")
             {
                 tbPONumber.Enabled = _purchaseOrder.Number == "";
             }
@@ -465,13 +465,13 @@ namespace CALDARIO.LifeCheck
                 MessageBox.Show("You cannot receive on a P.O. before it has been created", "Invalid P.O.");
                 return;
             }
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingPrintOutPath, "") == "")
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, "") == "")
             {
                 MessageBox.Show("Please define an Output Folder for Purchasing Printouts under Administration>Purchasing Settings", "No Output Folder");
                 return;
             }
-            string receiveToTemplate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNTemplatePath, "");
-            string receiveToLayout = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNLayoutPath, "");
+            string receiveToTemplate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrintTemplate, "");
+            string receiveToLayout = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrintLayout, "");
             if (receiveToLayout == "" || receiveToTemplate == "")
             {
                 MessageBox.Show("Please define a GRN Print Template and Print Layout File under Administration>Purchasing Settings before receiving component", "No Template");
@@ -570,15 +570,15 @@ namespace CALDARIO.LifeCheck
         {
             try
             {
-                if (comboAuthorizedBy.Text == "" && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EnforceAuthorisedBy, "YES") == "YES")
+                if (comboAuthorizedBy.Text == "" && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingAuthorisedByMandatory, "YES") == "YES")
                 {
                     throw new Exception("You must specify the name of the user who has authorized the Purchase Order");
                 }
-                if (comboRequestedBy.Text == "" && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EnforceRequestedBy, "YES") == "YES")
+                if (comboRequestedBy.Text == "" && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequestedByMandatory, "YES") == "YES")
                 {
                     throw new Exception("You must specify the name of the user requesting the items on the Purchase Order");
                 }
-                if (comboRequiredBy.Text == "" && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EnforceRequiredBy, "YES") == "YES")
+                if (comboRequiredBy.Text == "" && GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequiredByMandatory, "YES") == "YES")
                 {
                     throw new Exception("You must specify the name of the user requiring the items on the Purchase Order");
                 }
@@ -594,11 +594,11 @@ namespace CALDARIO.LifeCheck
                 }
                 if (add)
                 {
-                    if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderAutoNumberingEnabled, "NO") == "YES")
+                    if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AutoPONumbering, "NO") == "YES")
                     {
                         // The number is allocated on each save attempt of a new order. If the
                         // duplicate check below then fails, that number is used up.
-                        tbPONumber.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderNumberPrefix, "PO#") + PurchaseOrder.AllocatePurchaseOrderNumber().ToString();
+                        tbPONumber.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrefix, "PO#") + PurchaseOrder.AllocatePurchaseOrderNumber().ToString();
                     }
                     else if (tbPONumber.Text == "")
                     {
@@ -661,14 +661,14 @@ namespace CALDARIO.LifeCheck
         }
         private void bnPrint_Click(object sender, EventArgs e)
         {
-            string printOutPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingPrintOutPath, "");
+            string printOutPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, "");
             if (printOutPath == "")
             {
                 MessageBox.Show("Please define an Output Folder for Purchasing Print-outs Administration>Purchasing Settings", "No Output Folder");
                 return;
             }
-            string inputTemplate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrintTemplatePath, "");
-            string layoutFile = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrintLayoutPath, "");
+            string inputTemplate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrintTemplate, "");
+            string layoutFile = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrintLayout, "");
             if (layoutFile == "" || inputTemplate == "")
             {
                 MessageBox.Show("Please define a PO Print Template and Print Layout File under Administration>Purchasing Settings", "No Template");
@@ -762,7 +762,7 @@ namespace CALDARIO.LifeCheck
         }
         private void bnViewPrintouts_Click(object sender, EventArgs e)
         {
-            string printOutPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingPrintOutPath, "");
+            string printOutPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, "");
             if (printOutPath == "")
             {
                 MessageBox.Show("Please define an Output Folder for Purchasing Print-outs Administration>Purchasing Settings", "No Output Folder");
@@ -807,7 +807,7 @@ namespace CALDARIO.LifeCheck
         }
         private void bnViewGRN_Click(object sender, EventArgs e)
         {
-            string printOutPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingPrintOutPath, "");
+            string printOutPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, "");
             if (printOutPath == "")
             {
                 MessageBox.Show("Please define an Output Folder for Purchasing Print-outs Administration>Purchasing Settings", "No Output Folder");

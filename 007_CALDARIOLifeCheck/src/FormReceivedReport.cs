@@ -384,7 +384,7 @@ namespace CALDARIO.LifeCheck
                 ReceivedComponent rc = row.Tag as ReceivedComponent;
                 // The GRN document is expected in the configured repository as "<GRN>.xlsx". With
                 // no setting, the path is the bare file name.
-                string path = System.IO.Path.Combine(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNRepositoryDirectory, string.Empty), rc.GRN + ".xlsx");
+                string path = System.IO.Path.Combine(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, string.Empty), rc.GRN + ".xlsx");
                 // Shows the looked-up path so the user can see where the file was expected.
                 if (!File.Exists(path))
                 {

@@ -29,7 +29,7 @@ namespace CALDARIO.LifeCheck
                 DialogResult = DialogResult.None;
                 return;
             }
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationPin, tbPin.Text.Trim(), true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCustomerPin, tbPin.Text.Trim(), true);
         }
 
         private void InitializeComponent()

@@ -61,7 +61,7 @@ namespace CALDARIO.LifeCheck
 
       // The shared option reads the application-wide setting, while the other option reads the
       // per-user setting. An empty folder falls back to Reports beside the executable.
-      _reportsFolder = rbShowSharedReports.Checked ? GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportFolder) : Properties.Settings.Default.ReportsFolder;
+      _reportsFolder = rbShowSharedReports.Checked ? GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder) : Properties.Settings.Default.ReportsFolder;
       if (_reportsFolder == "")
       {
         _reportsFolder = Path.Combine(Application.StartupPath, "Reports");

@@ -130,7 +130,7 @@ namespace CALDARIO.LifeCheck
 
         private void SetTitles(Worksheet worksheet, ref int rowIndex)
         {
-            string title = String.Format("{0} - LifeCheck Component Lifing System", GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.CompanyName, ""));
+            string title = String.Format("{0} - LifeCheck Component Lifing System", GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyName, ""));
 
             SetCellHeading(worksheet.Rows[rowIndex++].Cells[0], title);  
             // A null second record switches the report to "changes since last session" mode, which

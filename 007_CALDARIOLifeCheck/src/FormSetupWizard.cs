@@ -207,12 +207,12 @@ namespace CALDARIO.LifeCheck
             {
                 var lcs = GlobalSettings.Instance.LifeCheckSettings;
 
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ProductKey, Properties.Settings.Default.ProductKey);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ProductKeyBinary, LifeCheckProductKey.GenerateCode2());
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationKey, Properties.Settings.Default.ProductKey);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationCode1, LifeCheckProductKey.GenerateCode2());
 
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyName, Properties.Settings.Default.CompanyName);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyId, Properties.Settings.Default.CompanyID);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyPIN, Properties.Settings.Default.CompanyPIN);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyName, Properties.Settings.Default.CompanyName);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyId, Properties.Settings.Default.CompanyID);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCustomerPin, Properties.Settings.Default.CompanyPIN);
 
                 lcs.UpdateSettings();
             }

@@ -24,25 +24,25 @@ namespace CALDARIO.LifeCheck {
             // raises TextChanged, so _settingsAreDirty and bnOk.Enabled become true on load as
             // well.
             var primaryContainerName = GlobalSettings.Instance.LifeCheckSettings
-                .GetSetting(LifeCheckSettings.LifeCheckSetting.Terminology_PRIMARYCONTAINERNAME,
+                .GetSetting(LifeCheckSettings.LifeCheckSetting.PrimaryContainerName,
                 LifeCheckSettings.DEF_PRIMARYCONTAINERNAME);
             tbPrimaryContainerName.Text = primaryContainerName;
 
             var lcs = GlobalSettings.Instance.LifeCheckSettings;
-            tbLimit1Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.FIRSTLIMIT_NAME, LifeCheckSettings.DefaultLimit1Name);
-            tbLimit2Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.SECONDLIMIT_NAME, LifeCheckSettings.DefaultLimit2Name);
+            tbLimit1Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name);
+            tbLimit2Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name);
 
             // The duration labels use the THIRDLIMIT and FOURTHLIMIT settings, with literal
             // defaults instead of LifeCheckSettings constants.
-            tbDuration1Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.THIRDLIMIT_NAME, "Time");
-            tbDuration2Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.FOURTHLIMIT_NAME, "Time 2");
+            tbDuration1Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time");
+            tbDuration2Label.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
 
-            tbAttribute1.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME1, LifeCheckSettings.DefaultContainerAttribute1);
-            tbAttribute2.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME2, LifeCheckSettings.DefaultContainerAttribute2);
-            tbAttribute3.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME3, LifeCheckSettings.DefaultContainerAttribute3);
-            tbAttribute4.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME4, LifeCheckSettings.DefaultContainerAttribute4);
-            tbAttribute5.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME5, LifeCheckSettings.DefaultContainerAttribute5);
-            tbAttribute6.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME6, LifeCheckSettings.DefaultContainerAttribute6);
+            tbAttribute1.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute1, LifeCheckSettings.DefaultContainerAttribute1);
+            tbAttribute2.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute2, LifeCheckSettings.DefaultContainerAttribute2);
+            tbAttribute3.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute3, LifeCheckSettings.DefaultContainerAttribute3);
+            tbAttribute4.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute4, LifeCheckSettings.DefaultContainerAttribute4);
+            tbAttribute5.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute5, LifeCheckSettings.DefaultContainerAttribute5);
+            tbAttribute6.Text = lcs.GetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute6, LifeCheckSettings.DefaultContainerAttribute6);
         }
 
         private void TerminologyChanged(object sender, System.EventArgs e) {
@@ -83,17 +83,17 @@ namespace CALDARIO.LifeCheck {
                 var lcs = GlobalSettings.Instance.LifeCheckSettings;
                 // Every label is written, including unchanged ones, so any single edit rewrites
                 // all eleven settings.
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.Terminology_PRIMARYCONTAINERNAME, tbPrimaryContainerName.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.FIRSTLIMIT_NAME, tbLimit1Label.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.SECONDLIMIT_NAME, tbLimit2Label.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.THIRDLIMIT_NAME, tbDuration1Label.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.FOURTHLIMIT_NAME, tbDuration2Label.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME1, tbAttribute1.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME2, tbAttribute2.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME3, tbAttribute3.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME4, tbAttribute4.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME5, tbAttribute5.Text, false);
-                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.CONTAINERNAME6, tbAttribute6.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.PrimaryContainerName, tbPrimaryContainerName.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, tbLimit1Label.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, tbLimit2Label.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, tbDuration1Label.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, tbDuration2Label.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute1, tbAttribute1.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute2, tbAttribute2.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute3, tbAttribute3.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute4, tbAttribute4.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute5, tbAttribute5.Text, false);
+                lcs.SetSetting(LifeCheckSettings.LifeCheckSetting.ContainerAttribute6, tbAttribute6.Text, false);
   
                 // Declining the restart leaves the new labels saved while the running session
                 // keeps the old wording.

@@ -33,7 +33,7 @@ namespace CALDARIO.LifeCheck
         void PopulateComponentAttributes()
         {
             List<string> attributes = new List<string>();
-            string str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebAccessComponentAttributes, string.Empty);
+            string str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebapiComponentAttributes, string.Empty);
             // RemoveEmptyEntries turns an empty or missing setting into no entries. Those cases,
             // and a save with nothing ticked, all show the defaults.
             attributes.AddRange(str.Split(new[] { LifeCheckWebServiceDto.ComponentAttributeDefinitions.CA_delimiter }, StringSplitOptions.RemoveEmptyEntries).ToList());
@@ -62,7 +62,7 @@ namespace CALDARIO.LifeCheck
         {
             CheckNameList checkNames = CheckNameList.GetAll();
 
-            string str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebAccessCheckDates, string.Empty);
+            string str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebapiChecksAttributes, string.Empty);
 
             foreach (CheckName checkName in checkNames)
             {
@@ -95,7 +95,7 @@ namespace CALDARIO.LifeCheck
         {
             ComponentExtensionList extensions = ComponentExtensionList.GetAll();
 
-            string str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebAccessExpansionFields, string.Empty);
+            string str = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebapiComponentExpansionAttributes, string.Empty);
 
             foreach (ComponentExtension extension in extensions)
             {
@@ -121,7 +121,7 @@ namespace CALDARIO.LifeCheck
             }
             // Uses the same delimiter as the split on load, so saved names must not contain it.
             string str = string.Join(LifeCheckWebServiceDto.ComponentAttributeDefinitions.CA_delimiter, attributes);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebAccessComponentAttributes, str, false);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebapiComponentAttributes, str, false);
 
             attributes = new List<string>();
             foreach (UltraListViewItem lvi in lvChecks.CheckedItems)
@@ -129,7 +129,7 @@ namespace CALDARIO.LifeCheck
                 attributes.Add((string)lvi.Tag);
             }
             str = string.Join(LifeCheckWebServiceDto.ComponentAttributeDefinitions.CA_delimiter, attributes);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebAccessCheckDates, str, false);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebapiChecksAttributes, str, false);
 
 
             attributes = new List<string>();
@@ -138,7 +138,7 @@ namespace CALDARIO.LifeCheck
                 attributes.Add((string)lvi.Tag);
             }
             str = string.Join(LifeCheckWebServiceDto.ComponentAttributeDefinitions.CA_delimiter, attributes);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebAccessExpansionFields, str, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebapiComponentExpansionAttributes, str, true);
 
             // All three values are set before this single update.
             GlobalSettings.Instance.LifeCheckSettings.UpdateSettings();

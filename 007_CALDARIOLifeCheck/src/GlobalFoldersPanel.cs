@@ -22,18 +22,18 @@ namespace CALDARIO.LifeCheck
             if (_settingsAreDirty)
             {
                 LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.SharedReportsFolder, tbSharedReports.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, tbSharedReports.Text, false);
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PartImagesFolder, tbPartImageLocation.Text, false);
                 // Stored extensions carry no leading dot, matching the "bmp" and "pdf" defaults:
                 // ".bmp" becomes "bmp". Only one dot is removed, so "..bmp" becomes ".bmp".
                 string s = tbPartImageExtension.Text.StartsWith(".") ? tbPartImageExtension.Text.Substring(1) : tbPartImageExtension.Text;
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PartImageExtension, s, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DocumentsRootFolder, tbDocumentRootFolder.Text, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsRootFolder, tbDrawingsRootFolder.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PartImagesExtension, s, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DocumentsFolder, tbDocumentRootFolder.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, tbDrawingsRootFolder.Text, false);
                 s = tbDrawingsExtension.Text.StartsWith(".") ? tbDrawingsExtension.Text.Substring(1) : tbDrawingsExtension.Text;
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsExtension, s, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetsLocation, tbBuildSheetFolder.Text, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetTemplatesOutput, tbBuildTemplateOutputFolder.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetTemplateFolder, tbBuildSheetFolder.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetOutputFolder, tbBuildTemplateOutputFolder.Text, false);
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.CustomIconsFolder, tbCustomIconsFolder.Text, false);
                 // Stored as "Y" or "N"; on load, only "Y" counts as checked.
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackup, cbAutoSqlBackup.Checked ? "Y" : "N", false);
@@ -68,35 +68,35 @@ namespace CALDARIO.LifeCheck
             string s;
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
             s = System.IO.Path.Combine(Application.StartupPath, "Reports");
-            tbSharedReports.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SharedReportsFolder, s);
+            tbSharedReports.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, s);
             s = System.IO.Path.Combine(Application.StartupPath, "Part_Images");
             tbPartImageLocation.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartImagesFolder, s);
-            tbPartImageExtension.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartImageExtension, "bmp");
+            tbPartImageExtension.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartImagesExtension, "bmp");
             s = System.IO.Path.Combine(Application.StartupPath, "Documents");
-            tbDocumentRootFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DocumentsRootFolder, s);
+            tbDocumentRootFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DocumentsFolder, s);
             // Drawings root and SQL backup folder default to empty rather than to a folder under
             // the startup path.
-            tbDrawingsRootFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsRootFolder, "");
+            tbDrawingsRootFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, "");
             tbDrawingsExtension.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsExtension, "pdf");
             // This path is also the default for the output folder below, so both start at the same
             // folder.
             s = System.IO.Path.Combine(Application.StartupPath, "BuildSheetTemplates");
-            tbBuildSheetFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetsLocation, s);
-            tbBuildTemplateOutputFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetTemplatesOutput, s);
+            tbBuildSheetFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetTemplateFolder, s);
+            tbBuildTemplateOutputFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.BuildSheetOutputFolder, s);
             s = System.IO.Path.Combine(Application.StartupPath, "CustomImages");
             tbCustomIconsFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CustomIconsFolder, s);
             cbAutoSqlBackup.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackup, "N") == "Y";
             tbSqlBackupFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlBackupFolder, "");
             // NumericUpDown throws ArgumentOutOfRangeException if the stored day count falls
             // outside its Minimum and Maximum.
-            nupBackupDays.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackupDays, 7); string l = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LastBackupDate, "");
+            nupBackupDays.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackupDays, 7); string l = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlLastBackup, "");
             if(string.IsNullOrEmpty(l))
             {
                 lblSqlLastBackup.Text = "Last Backup : Never";
             }
             else
             {
-                // LastBackupDate must be eight digits in year, month, day order; ParseExact throws
+                // SqlLastBackup must be eight digits in year, month, day order; ParseExact throws
                 // FormatException on anything else, which stops Initialise here. The label shows
                 // the date in the current culture's short date format.
                 DateTime d = DateTime.ParseExact(l, "yyyyMMdd", CultureInfo.InvariantCulture);

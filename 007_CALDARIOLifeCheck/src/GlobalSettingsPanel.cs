@@ -100,15 +100,15 @@ namespace CALDARIO.LifeCheck
                 var settings = GlobalSettings.Instance.LifeCheckSettings;
                 // Stores the item text, "Kilometers" or "Miles", which Initialise selects back by
                 // the same string.
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GlobalUnits, comboGlobalUnits.SelectedItem.ToString(), false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsHeading, tbGlobalHeading.Text, false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.UserPrefix, tbUserPrefix.Text, false);
-                // The Race box maps to DefaultLimit1, Test to DefaultLimit2 and Check to
-                // DefaultLimit3. Keep this pairing the same as in Initialise.
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1, ntbDefaultRace.FloatValue.ToString(), false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2, ntbDefaultTest.FloatValue.ToString(), false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit3, ntbDefaultCheck.FloatValue.ToString(), false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.MaximumNodes, ntbMaximumNodes.IntValue.ToString(), false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.Units, comboGlobalUnits.SelectedItem.ToString(), false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.Heading, tbGlobalHeading.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PartNumberPrefix, tbUserPrefix.Text, false);
+                // The Race box maps to DefaultLimit1Life, Test to DefaultLimit2Life and Check to
+                // DefaultRaceService. Keep this pairing the same as in Initialise.
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1Life, ntbDefaultRace.FloatValue.ToString(), false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2Life, ntbDefaultTest.FloatValue.ToString(), false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultRaceService, ntbDefaultCheck.FloatValue.ToString(), false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.MaxNodes, ntbMaximumNodes.IntValue.ToString(), false);
                 // Flags are stored as "Y" or "N". On load, only an exact "Y" counts as checked.
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PartAddService, cbPartAddService.Checked ? "Y" : "N", false);
                 // Stores only the first character of the item text: "Standard Part" gives 'S' and
@@ -116,23 +116,23 @@ namespace CALDARIO.LifeCheck
                 // 0, so renaming the items changes the stored codes.
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultPartType, ((string)comboDefaultPartType.SelectedItem)[0], false);
 
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.Auditing, cbEnableAuditing.Checked ? "Y" : "N", false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RequireEventOnAddSession, cbAddSessionRequireEvent.Checked ? "Y" : "N", false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AuditingEnabled, cbEnableAuditing.Checked ? "Y" : "N", false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RequireEventAddSession, cbAddSessionRequireEvent.Checked ? "Y" : "N", false);
 
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GlobalDisableChassisBuilderEditing, cbGlobalDisableChassisEditing.Checked ? "Y" : "N", false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GlobalDisableChassisBuilderRemoveExtras, cbGlobalDisableChassisRemoveExtras.Checked ? "Y" : "N", false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.LogonImageFile, tbLogonImage.Text, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, cbGlobalDisableChassisEditing.Checked ? "Y" : "N", false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisRemoveExtras, cbGlobalDisableChassisRemoveExtras.Checked ? "Y" : "N", false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.LogonLogoImage, tbLogonImage.Text, false);
                 // Saved in HTML colour form and read back with ColorTranslator.FromHtml, for
                 // example "#FFFFFF".
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.LogonPanelBackground, ucpLogonPanelBackground.ColorHtml, false);
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableUsageLogging, cbDisableUsageLogging.Checked ? "Y" : "N", false);
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableLifeCodeChange, cbDisableLifeCodeChange.Checked ? "Y" : "N", false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableNonAdministratorLifeCodeChange, cbDisableLifeCodeChange.Checked ? "Y" : "N", false);
 
                 // Needs a selected item whose ListObject is a BuildTemplate. Initialise binds a
                 // list that starts with an inserted none-template. The combo sits in a hidden
                 // group box but is still saved.
                 var templateId = ((BuildTemplate)comboTemplates.SelectedItem.ListObject).Id;
-                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.TemplateId, templateId, false);
+                settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AllocationChassisTemplateId, templateId, false);
 
                 settings.UpdateSettings();
 
@@ -161,40 +161,40 @@ namespace CALDARIO.LifeCheck
             // The primary container name replaces the designer's "Chassis" wording in the captions
             // below. With a name of "Car", the group reads "Car Builder Settings".
             _primaryContainer = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.PrimaryContainerName, LifeCheckSettings.DEF_PRIMARYCONTAINERNAME);
-            tbGlobalHeading.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsHeading, "LifeCheck");
+            tbGlobalHeading.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Heading, "LifeCheck");
             gbChassisBuilderSettings.Text = string.Format("{0} Builder Settings", _primaryContainer);
             cbGlobalDisableChassisEditing.Text = string.Format("Disable changes to '{0}' outside of '{0} Builder'", _primaryContainer);
-            cbGlobalDisableChassisEditing.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GlobalDisableChassisBuilderEditing, "N") == "Y";
+            cbGlobalDisableChassisEditing.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y";
             cbGlobalDisableChassisRemoveExtras.Text = string.Format("Disable removal of 'Extra Components' in '{0} Builder' unless Admin", _primaryContainer);
-            cbGlobalDisableChassisRemoveExtras.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GlobalDisableChassisBuilderRemoveExtras, "N") == "Y";
+            cbGlobalDisableChassisRemoveExtras.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisRemoveExtras, "N") == "Y";
 
             cbDisableUsageLogging.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableUsageLogging, "N") == "Y";
 
             InitialiseHoldingLocations();
 
-            comboGlobalUnits.SelectedItem = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GlobalUnits, "Kilometers");
+            comboGlobalUnits.SelectedItem = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.Units, "Kilometers");
             // "A" selects index 1 (Assembly). Any other value, including the stored 'S', selects
             // index 0 (Standard Part).
             comboDefaultPartType.SelectedIndex = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultPartType, "A") ==  "A" ? 1 : 0;
-            tbUserPrefix.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.UserPrefix, "");
+            tbUserPrefix.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartNumberPrefix, "");
             cbPartAddService.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PartAddService, "Y") == "Y";
 
-            ntbDefaultRace.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1, "5000");
-            ntbDefaultTest.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2, "10000");
-            ntbDefaultCheck.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit3, "3000");
+            ntbDefaultRace.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1Life, "5000");
+            ntbDefaultTest.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2Life, "10000");
+            ntbDefaultCheck.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultRaceService, "3000");
             // The limit labels take their names from settings. The third limit keeps its fixed
             // designer label.
-            lblDefaultLimit1.Text = "Default " + settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1Name, LifeCheckSettings.DefaultLimit1Name) + " Limit : ";
-            lblDefaultLimit2.Text = "Default " + settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2Name, LifeCheckSettings.DefaultLimit2Name) + " Limit : ";
-            ntbMaximumNodes.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.MaximumNodes, "3000");
+            lblDefaultLimit1.Text = "Default " + settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel1, LifeCheckSettings.DefaultLimit1Name) + " Limit : ";
+            lblDefaultLimit2.Text = "Default " + settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LimitLabel2, LifeCheckSettings.DefaultLimit2Name) + " Limit : ";
+            ntbMaximumNodes.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.MaxNodes, "3000");
 
-            cbEnableAuditing.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.Auditing, "N") == "Y";
-            cbAddSessionRequireEvent.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RequireEventOnAddSession, "N") == "Y";
+            cbEnableAuditing.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AuditingEnabled, "N") == "Y";
+            cbAddSessionRequireEvent.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RequireEventAddSession, "N") == "Y";
 
-            tbLogonImage.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonImageFile, "");
+            tbLogonImage.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonLogoImage, "");
             ucpLogonPanelBackground.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LogonPanelBackground, "#FFFFFF"));
 
-            cbDisableLifeCodeChange.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableLifeCodeChange, "N") == "Y";
+            cbDisableLifeCodeChange.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableNonAdministratorLifeCodeChange, "N") == "Y";
 
             // A none entry is put first so that "no template" can be chosen.
             var allTemplates = BuildTemplates.GetAll(BuildTemplate.TemplateType.None, false);
@@ -206,7 +206,7 @@ namespace CALDARIO.LifeCheck
             comboTemplates.DataBind();
 
             // Matched against each item's Id through ValueMember.
-            var templateId = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TemplateId, 0);
+            var templateId = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationChassisTemplateId, 0);
             comboTemplates.Value = templateId;
         }
         private void GlobalSettings_Changed(object sender, EventArgs e)
@@ -226,7 +226,7 @@ namespace CALDARIO.LifeCheck
             selectImageDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             if (selectImageDialog.ShowDialog() == DialogResult.OK)
             {
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.LogonImageFile, selectImageDialog.FileName, true);
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.LogonLogoImage, selectImageDialog.FileName, true);
                 tbLogonImage.Text = selectImageDialog.FileName;
             }
         }

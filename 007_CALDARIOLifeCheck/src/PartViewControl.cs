@@ -804,7 +804,7 @@ namespace CALDARIO.LifeCheck
           tsmiNewComponent.Enabled = GlobalSettings.Instance.LoggedInUser.CanAddComponents;
           tsmiAddNote.Enabled = true;
           tsmiProperties.Enabled = true;
-          tsmiViewTechnicalDrawing.Enabled = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UseTechDrawingsFileSystem, "") != "";
+          tsmiViewTechnicalDrawing.Enabled = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, "") != "";
           tsmiServiceSheets.Enabled = true;
           tsmiViewServiceSheets.Enabled = true;
           // The owner department can be changed when the part has no owner (0), the user is an
@@ -1059,8 +1059,8 @@ namespace CALDARIO.LifeCheck
         return;
       Part p = tvParts.SelectedNodes[0].Tag as Part;
 
-      int outcome = p.ViewTechnicalDrawing(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UseTechDrawingsFileSystem, ""),
-        GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.TechDrawingType, "pdf"));
+      int outcome = p.ViewTechnicalDrawing(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsFolder, ""),
+        GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DrawingsExtension, "pdf"));
       // 1 means no drawing was found and -1 means opening it failed; other results show nothing.
       if (outcome == 1) MessageBox.Show("No Technical Drawing was found for the selected part", "No Drawing Found");
       else if (outcome == -1) MessageBox.Show("Failed to view the specified Technical Drawings file, please check the application mappings");

@@ -35,38 +35,38 @@ namespace CALDARIO.LifeCheck
 				LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
 				// Flags are stored as "YES" or "NO". Initialise reads a missing value as "YES" and
 				// any other text as unchecked.
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AutoPurchaseOrders, cbAutoPurchaseOrders.Checked ? "YES" : "NO", true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderPrefix, tbPOPrefix.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AutoPONumbering, cbAutoPurchaseOrders.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.POPrefix, tbPOPrefix.Text, true);
 				// The whole-number decimal is stored as plain digits, for example 42 becomes "42",
 				// which Initialise reads back.
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderNext, nupPONext.Value.ToString(), true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PONextNumber, nupPONext.Value.ToString(), true);
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AutoGRN, cbAutoGRN.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AutoGRNNumbering, cbAutoGRN.Checked ? "YES" : "NO", true);
 				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrefix, tbGRNPrefix.Text, true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNNext, nupGRNNext.Value.ToString(), true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNNextNumber, nupGRNNext.Value.ToString(), true);
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.CurrencySymbol, tbCurrencySymbol.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DefaultCurrencySymbol, tbCurrencySymbol.Text, true);
 
-				if (Convert.ToInt32(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderNext, "1")) < (int)nupPONext.Value)
+				if (Convert.ToInt32(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PONextNumber, "1")) < (int)nupPONext.Value)
 				{
-					settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderNext, (int)nupPONext.Value, true);
+					settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PONextNumber, (int)nupPONext.Value, true);
 				}
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.POOutputFolder, tbPOOutputFolder.Text, true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderTemplateFile, tbPOTemplate.Text, true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderTemplateLayout, tbPOPrintLayout.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, tbPOOutputFolder.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.POPrintTemplate, tbPOTemplate.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.POPrintLayout, tbPOPrintLayout.Text, true);
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNTemplateFile, tbGRNTemplate.Text, true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNTemplateLayout, tbGRNPrintLayout.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrintTemplate, tbGRNTemplate.Text, true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrintLayout, tbGRNPrintLayout.Text, true);
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AuthorisedByFromList, cbAuthorisedByList.Checked ? "YES" : "NO", true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AuthorisedByMandatory, cbAuthorisedByMandatory.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingAuthorisedByList, cbAuthorisedByList.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingAuthorisedByMandatory, cbAuthorisedByMandatory.Checked ? "YES" : "NO", true);
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RequestedByFromList, cbRequestedByList.Checked ? "YES" : "NO", true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RequestedByMandatory, cbRequestedByMandatory.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequestedByList, cbRequestedByList.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequestedByMandatory, cbRequestedByMandatory.Checked ? "YES" : "NO", true);
 
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RequiredByFromList, cbRequiredByList.Checked ? "YES" : "NO", true);
-				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RequiredByMandatory, cbRequiredByMandatory.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequiredByList, cbRequiredByList.Checked ? "YES" : "NO", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequiredByMandatory, cbRequiredByMandatory.Checked ? "YES" : "NO", true);
 				
 				// The flag is cleared only after this call, so an exception here leaves the panel
 				// dirty for the next close.
@@ -98,25 +98,25 @@ namespace CALDARIO.LifeCheck
 		private void Initialise()
 		{
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-			tbPOOutputFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.POOutputFolder, "");
-			cbAutoPurchaseOrders.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AutoPurchaseOrders, "YES") == "YES";
-			tbPOPrefix.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderPrefix, "PO#");
+			tbPOOutputFolder.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingOutputFolder, "");
+			cbAutoPurchaseOrders.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AutoPONumbering, "YES") == "YES";
+			tbPOPrefix.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrefix, "PO#");
 			// Convert.ToDecimal uses the current culture and throws on non-numeric text. A value
 			// outside the control's range of 0 to 99999999 makes the Value assignment throw.
-			nupPONext.Value = Convert.ToDecimal(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderNext, "1"));
+			nupPONext.Value = Convert.ToDecimal(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PONextNumber, "1"));
 
-			cbAutoGRN.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AutoGRN, "YES") == "YES";
+			cbAutoGRN.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AutoGRNNumbering, "YES") == "YES";
 			tbGRNPrefix.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrefix, "GRN#");
-			nupGRNNext.Value = Convert.ToDecimal(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNNext, "1"));
+			nupGRNNext.Value = Convert.ToDecimal(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNNextNumber, "1"));
 
 			// MaxLength of 1 limits only typing. A longer stored symbol is shown and saved back
 			// unchanged.
-			tbCurrencySymbol.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.CurrencySymbol, "£");
-			tbPOTemplate.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderTemplateFile, "");
-			tbPOPrintLayout.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchaseOrderTemplateLayout, "");
+			tbCurrencySymbol.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultCurrencySymbol, "£");
+			tbPOTemplate.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrintTemplate, "");
+			tbPOPrintLayout.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.POPrintLayout, "");
 
-			tbGRNTemplate.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNTemplateFile, "");
-			tbGRNPrintLayout.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNTemplateLayout, "");
+			tbGRNTemplate.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrintTemplate, "");
+			tbGRNPrintLayout.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.GRNPrintLayout, "");
 
 			foreach (CostCentre c in CostCentreList.GetAll())
 			{
@@ -154,12 +154,12 @@ namespace CALDARIO.LifeCheck
 				lbCountries.SelectedIndex = 0;
 			}
 
-			cbRequestedByList.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RequestedByFromList, "YES") == "YES";
-			cbRequestedByMandatory.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RequestedByMandatory, "YES") == "YES";
-			cbRequiredByList.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RequiredByFromList, "YES") == "YES";
-			cbRequiredByMandatory.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.RequiredByMandatory, "YES") == "YES";
-			cbAuthorisedByList.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AuthorisedByFromList, "YES") == "YES";
-			cbAuthorisedByMandatory.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AuthorisedByMandatory, "YES") == "YES";
+			cbRequestedByList.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequestedByList, "YES") == "YES";
+			cbRequestedByMandatory.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequestedByMandatory, "YES") == "YES";
+			cbRequiredByList.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequiredByList, "YES") == "YES";
+			cbRequiredByMandatory.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingRequiredByMandatory, "YES") == "YES";
+			cbAuthorisedByList.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingAuthorisedByList, "YES") == "YES";
+			cbAuthorisedByMandatory.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PurchasingAuthorisedByMandatory, "YES") == "YES";
 
 			Departments ds = Departments.GetDepartments(false);
 			// Order matters. The holding and shared entries go after the real departments, and the

@@ -53,9 +53,9 @@ namespace CALDARIO.LifeCheck
             }
 
             LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-            settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ProductKey, key.ProductKey, false);
-            settings.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyName, key.CompanyName, false);
-            settings.SetSetting(LifeCheckSettings.LifeCheckSetting.CompanyID, key.CompanyID, false);
+            settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegistrationKey, key.ProductKey, false);
+            settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyName, key.CompanyName, false);
+            settings.SetSetting(LifeCheckSettings.LifeCheckSetting.RegisteredCompanyId, key.CompanyID, false);
             settings.UpdateSettings();
 
             ProductKey = key;

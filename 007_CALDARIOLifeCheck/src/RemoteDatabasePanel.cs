@@ -49,9 +49,9 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                // This is checked before DETACH_MODE, so a "Y" here shows the race state even when
+                // This is checked before DetachedDepartment, so a "Y" here shows the race state even when
                 // a detach mode is also set.
-                if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DETACHED_DATABASE, "N")=="Y")
+                if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RaceDatabaseCurrent, "N")=="Y")
                 {
                     // Connected to RACE database
                     tbFactoryDatabaseServer.Text = Settings.Default.FactoryDatabaseServer + " [" + Settings.Default.FactoryDatabaseName + "]";
@@ -70,7 +70,7 @@ namespace CALDARIO.LifeCheck
                 }
                 else
                 {
-                    if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DETACH_MODE, 0) != 0)
+                    if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, 0) != 0)
                     {
                         // DETACHED
                         tbFactoryDatabaseServer.Text = Settings.Default.FactoryDatabaseServer + " [" + Settings.Default.FactoryDatabaseName + "]";
@@ -149,10 +149,10 @@ namespace CALDARIO.LifeCheck
 					return;
 				}
 
-				// Reached only after a successful copy, so the race flag and RETURNED_TO_FACTORY
+				// Reached only after a successful copy, so the race flag and FactoryDatabaseActive
 				// are never set for a failed copy.
 				dataAccess.MarkRaceActive(factoryDB, false );
-				dataAccess.SetSetting(LifeCheckSettings.LifeCheckSetting.RETURNED_TO_FACTORY, "Y" );
+				dataAccess.SetSetting(LifeCheckSettings.LifeCheckSetting.FactoryDatabaseActive, "Y" );
 			}
 			catch (Exception)
 			{

@@ -173,30 +173,30 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public RunSheetOptions()
         {
-            LastSaved = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetLastSavedTemplate, string.Empty);
-            DefaultFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDefaultDirectory, Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
-            Template = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetTemplatePath, string.Empty);
-            Sessions = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionsToTry, string.Empty);
-            EventRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventNameRow, 1);
-            EventColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventNameColumn, "B");
-            CircuitRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitNameRow, 2);
-            CircuitColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitNameColumn, "B");
-            ChassisRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisNameRow, 3);
-            ChassisColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisNameColumn, "B");
+            LastSaved = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetLastSaved, string.Empty);
+            DefaultFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDefaultFolder, Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            Template = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetTemplate, string.Empty);
+            Sessions = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessions, string.Empty);
+            EventRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventRow, 1);
+            EventColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventColumn, "B");
+            CircuitRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitRow, 2);
+            CircuitColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitColumn, "B");
+            ChassisRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisRow, 3);
+            ChassisColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisColumn, "B");
             SessionsFirstRow = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionsFirstRow, 8);
             SessionNameColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionNameColumn, "A");
             SessionDistanceColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionDistanceColumn, "");
             SessionLapsColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionLapsColumn, "B");
-            UpdateExistingSheet = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetUpdateExisting, false);
+            UpdateExistingSheet = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetUpdateExistingSheet, false);
             ExistingSheetName = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetExistingSheetName, string.Empty);
             PartNumberColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetPartNumberColumn, "A");
             CommentColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCommentColumn, "B");
             BaseLifecodeColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetBaseLifecodeColumn, "C");
             // "-" means no description column, following the same convention as DistanceAsLaps.
-            DescriptionColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetPartDescriptionColumn, "-");
+            DescriptionColumn = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDescriptionColumn, "-");
             ExportGroups = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetExportGroups, true);
             IgnoreMissingInUpdate = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreMissingInUpdate, true);
-            IgnoreUnrecognisedSessions = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreUnrecognisedSessions, true);
+            IgnoreUnrecognisedSessions = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreUnRecognisedSessions, true);
             // The output file name is not persisted. It starts empty for every new options object.
             OutputFilename = "";
         }
@@ -207,17 +207,17 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public void Save()
         {
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetLastSavedTemplate, LastSaved, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDefaultDirectory, DefaultFolder, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetTemplatePath, Template, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionsToTry, Sessions, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetUpdateExisting, UpdateExistingSheet, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventNameRow, EventRow, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventNameColumn, EventColumn, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitNameRow, CircuitRow, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitNameColumn, CircuitColumn, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisNameRow, ChassisRow, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisNameColumn, ChassisColumn, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetLastSaved, LastSaved, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDefaultFolder, DefaultFolder, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetTemplate, Template, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessions, Sessions, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetUpdateExistingSheet, UpdateExistingSheet, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventRow, EventRow, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetEventColumn, EventColumn, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitRow, CircuitRow, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCircuitColumn, CircuitColumn, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisRow, ChassisRow, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetChassisColumn, ChassisColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionsFirstRow, SessionsFirstRow, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionNameColumn, SessionNameColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetSessionDistanceColumn, SessionDistanceColumn, true);
@@ -226,9 +226,9 @@ namespace CALDARIO.LifeCheck
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetPartNumberColumn, PartNumberColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetCommentColumn, CommentColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetBaseLifecodeColumn, BaseLifecodeColumn, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetPartDescriptionColumn, DescriptionColumn, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDescriptionColumn, DescriptionColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetExportGroups, ExportGroups, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreUnrecognisedSessions, IgnoreUnrecognisedSessions, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreUnRecognisedSessions, IgnoreUnrecognisedSessions, true);
             
         }
     }

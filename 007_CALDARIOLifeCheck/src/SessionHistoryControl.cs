@@ -88,8 +88,8 @@ namespace CALDARIO.LifeCheck
        
         private void SessionHistoryControl_Load(object sender, EventArgs e)
         {
-            lblTime1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Chassis_Duration1, "Time 1");
-            lblTime2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.Chassis_Duration2, "Time 2");
+            lblTime1.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel1, "Time 1");
+            lblTime2.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DurationLabel2, "Time 2");
         }
 
         private void comboChassis_SelectionChanged(object sender, EventArgs e)

@@ -103,7 +103,7 @@ namespace CALDARIO.LifeCheck
             string folder = Path.Combine(Application.StartupPath, "Reports");
             // A configured report folder overrides the default Reports folder under the startup
             // path. The default is only the fallback.
-            folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportSaveFolder, folder);
+            folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, folder);
             if (Directory.Exists(folder) == false) {
                 try {
                     Directory.CreateDirectory(folder);
@@ -184,7 +184,7 @@ namespace CALDARIO.LifeCheck
         {
             //Check that our reports folder exists and if not create it
             string folder = Path.Combine(Application.StartupPath, "Reports");
-            folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportSaveFolder, folder);
+            folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, folder);
             if (Directory.Exists(folder) == false) {
                 try {
                     Directory.CreateDirectory(folder);

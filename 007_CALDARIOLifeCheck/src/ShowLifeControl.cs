@@ -81,10 +81,10 @@ namespace CALDARIO.LifeCheck
             // Values 0 to 3 must stay in this order. FilterResultsByLife tests them by number,
             // panelTime is tied to 2 and 3, and a saved report stores the value, which ShowReport
             // selects again by position.
-            ddlLifeScope.Items.Add(0, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.Race, "Race") + " Limit");
-            ddlLifeScope.Items.Add(1, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.Test, "Test") + " Limit");
-            ddlLifeScope.Items.Add(2, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.TimeRun1, "Time 1") + " Limit");
-            ddlLifeScope.Items.Add(3, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.TimeRun2, "Time 2") + " Limit");
+            ddlLifeScope.Items.Add(0, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.LimitLabel1, "Race") + " Limit");
+            ddlLifeScope.Items.Add(1, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.LimitLabel2, "Test") + " Limit");
+            ddlLifeScope.Items.Add(2, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.DurationLabel1, "Time 1") + " Limit");
+            ddlLifeScope.Items.Add(3, GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.DurationLabel2, "Time 2") + " Limit");
 
             // Service gets the fixed value 4 and is skipped in the loop below, so it appears only
             // once. From 4 upward, unlifed parts are tested as well.
@@ -469,7 +469,7 @@ namespace CALDARIO.LifeCheck
             tvComponents.SimulatedDistance = cbSimulate.Checked ? (int)nupSimulateDistance.Value : 0;
 
             // if a large number of results, prompt user to allow us to continue
-            int warningThreshold = int.Parse(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.ResultWarningThreshold, "3000"));
+            int warningThreshold = int.Parse(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.MaxNodes, "3000"));
             // int.Parse throws FormatException if the stored threshold is not a whole number. The
             // tree draws with the SimulatedDistance set above, which is 0 when simulation is off.
             int totalResults = _selectedComponents.Count;

@@ -402,9 +402,9 @@ namespace CALDARIO.LifeCheck.Code
         private Part ImportCreatePart(UltraGridRow gridRow, int lineNo, Forms.Admin.DataImportOptions options, bool forComponent)
         {
             var mainSettings = GlobalSettings.Instance.LifeCheckSettings;
-            float defLifeNew = mainSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1, 5000);
-            float defLifeTest = mainSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2, 10000);
-            float defService = mainSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultServiceLimit, 5000);
+            float defLifeNew = mainSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1Life, 5000);
+            float defLifeTest = mainSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2Life, 10000);
+            float defService = mainSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultRaceService, 5000);
 
             var partnumber = gridRow.GetCellValue(ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.PartNumber), "").Trim();
             var lifeNew = gridRow.GetCellValue(ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.LifeNewRace), defLifeNew);
@@ -827,7 +827,7 @@ namespace CALDARIO.LifeCheck.Code
 
             var distanceRun = gridRow.GetCellValue(ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.StartDistance), 0.0f);
 
-            var defService = (float) GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultServiceLimit, 3000);
+            var defService = (float) GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultRaceService, 3000);
 
             var serviceNew = gridRow.GetCellValue(ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.ServiceNewRace), defService);
             var serviceDurationNew = gridRow.GetCellValue(ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.ServiceTimeNew), 0);

@@ -46,7 +46,7 @@ namespace CALDARIO.LifeCheck.Forms
             // reflected in the suggested name.
             UpdateRunsheetFilename();
 
-            lblRunSheetName.Text = "Create Run Sheet Named [in " + GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DEFAULT_DOWNLOAD_PATH, String.Empty) + "]";
+            lblRunSheetName.Text = "Create Run Sheet Named [in " + GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDefaultFolder, String.Empty) + "]";
         }
 
         /// <summary>

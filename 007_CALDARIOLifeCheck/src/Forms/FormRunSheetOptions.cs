@@ -168,7 +168,7 @@ namespace CALDARIO.LifeCheck.Forms
 		private void bnBrowseFolder_Click(object sender, System.EventArgs e)
 		{
 			// The browser starts from the stored setting rather than from the text box.
-			folderBrowserDialog1.SelectedPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetExportDefaultFolder, string.Empty);
+			folderBrowserDialog1.SelectedPath = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDefaultFolder, string.Empty);
 
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 			{

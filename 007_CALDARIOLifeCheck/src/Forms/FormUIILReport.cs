@@ -22,7 +22,7 @@ namespace CALDARIO.LifeCheck.Forms {
   }
 
   private void FormUiilReport_Load(object sender, EventArgs e) {
-   tbRevision.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.LastUiilRevision, "0");
+   tbRevision.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_LastRevision, "0");
    comboReportType.Value = 0;
    comboEventName.DataSource = EventNames.GetAll();
    // When ForceEventNameSelection is "Y", the event must come from the list and the first entry is
@@ -44,7 +44,7 @@ namespace CALDARIO.LifeCheck.Forms {
    comboSessions.DataSource = sessions;
    comboSessions.SelectedIndex = 0;
 
-   cbIncludeWheels.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UiilIncludeWheelsInEvent, "Y") == "Y";
+   cbIncludeWheels.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_IncludeWheels, "Y") == "Y";
 
    LocationList chassisList = new LocationList();
     // With explicit selection, the list holds the chassis from LocationList.GetChassis. Otherwise
@@ -72,7 +72,7 @@ namespace CALDARIO.LifeCheck.Forms {
   }
 
   private void cbIncludeWheels_CheckedChanged(object sender, EventArgs e) {
-   GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UiilIncludeWheelsInEvent, cbIncludeWheels.Checked ? "Y" : "N");
+   GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_IncludeWheels, cbIncludeWheels.Checked ? "Y" : "N");
    tvWheelSetsUsed.Enabled = cbIncludeWheels.Checked;
   }
 
@@ -150,7 +150,7 @@ namespace CALDARIO.LifeCheck.Forms {
 
   private void GenerateUiilReport() {
 
-   _uiilSourceFile = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UiilSourceFile, "");
+   _uiilSourceFile = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_SourceFile, "");
    if (_uiilSourceFile == "") {
     throw new Exception("The UIIL Source File has not been defined");
    }
@@ -165,7 +165,7 @@ namespace CALDARIO.LifeCheck.Forms {
     throw new Exception("Cannot write to the UIIL folder " + uiilFolder + ".  Reason: " + ex.Message + "\n\nPlease correct and try again.");
    }
 
-   string templateFile = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UiilTemplateLayoutFile, "");
+   string templateFile = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_TemplateLayout, "");
    if (templateFile == "") {
     throw new Exception("The Template File has not been defined");
    }
@@ -248,9 +248,9 @@ namespace CALDARIO.LifeCheck.Forms {
    // Only a revision updates the last-revision settings; drafts leave them unchanged.
    if (comboReportType.SelectedIndex == 1)  //Only do this if its not a draft
    {
-    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.LastUiilRevision, tbRevision.Text);
-    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.LastUiilDate, DateTime.Today);
-    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.LastUiilBy, GlobalSettings.Instance.LoggedInUser.Name);
+    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_LastRevision, tbRevision.Text);
+    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_LastRevisionDate, DateTime.Today);
+    GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_LastRevisionUser, GlobalSettings.Instance.LoggedInUser.Name);
     GlobalSettings.Instance.LifeCheckSettings.UpdateSettings();
    }
 

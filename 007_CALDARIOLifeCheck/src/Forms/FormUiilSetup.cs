@@ -59,26 +59,26 @@ namespace CALDARIO.LifeCheck.Forms {
             var uiilTemplateLayout = Path.Combine(examplesPath, "Templates\\UIILTemplate.ini");
 
 
-            tbSourceFile.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILTemplate, uiilTemplate);
-            tbTemplateLayout.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILTemplateLayout, uiilTemplateLayout);
+            tbSourceFile.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_SourceFile, uiilTemplate);
+            tbTemplateLayout.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_TemplateLayout, uiilTemplateLayout);
             // The designer default is checked, so a stored false fires CheckedChanged here. The
             // _initialising flag keeps the warning quiet.
-            cbLimitToChassis.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILLimitToChassis, true);
+            cbLimitToChassis.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_LimitToChassis, true);
 
             // Selecting the type fires SelectedIndexChanged, which resets the port to 21 or 22.
             // The stored port must therefore be loaded after this line, or a custom port would be
             // lost.
-            cbFTPType.SelectedItem = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPType, "SFTP");
-            tbFtpSiteName.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPSite, "");
+            cbFTPType.SelectedItem = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Connection, "SFTP");
+            tbFtpSiteName.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_SiteAddress, "");
             // A stored port outside the control's range of 0 to 32767 makes this assignment throw.
-            tbFtpPort.Value = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPPort, 22);
-            tbFtpFolder.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPFolder, "");
-            cbLoginAnonymous.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPAnonymous, false);
+            tbFtpPort.Value = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_SitePort, 22);
+            tbFtpFolder.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_RemoteFolder, "");
+            cbLoginAnonymous.Checked = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Anonymous, false);
             // Set directly because CheckStateChanged fires only when the value changes. The
             // designer already starts the box checked.
             panelFtpCredentials.Enabled = !cbLoginAnonymous.Checked;
-            tbFtpUser.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPUsername, "");
-            var encryptedPassword = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPPassword, "");
+            tbFtpUser.Text = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Username, "");
+            var encryptedPassword = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Password, "");
             // An empty stored value skips decryption and leaves the password box empty.
             if (encryptedPassword != "") {
                 var sa = new SimpleAES();
@@ -140,26 +140,26 @@ namespace CALDARIO.LifeCheck.Forms {
                 }
             }
 
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILTemplateLayout, tbTemplateLayout.Text, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILTemplate, tbSourceFile.Text, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILLimitToChassis, cbLimitToChassis.Checked, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_TemplateLayout, tbTemplateLayout.Text, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_SourceFile, tbSourceFile.Text, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_LimitToChassis, cbLimitToChassis.Checked, true);
             // Index 0 is "FTP" in the item list. Any other index, including -1 for no selection,
             // is saved as "SFTP".
             if (cbFTPType.SelectedIndex == 0) {
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPType, "FTP", true);
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Connection, "FTP", true);
             } else {
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPType, "SFTP", true);
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Connection, "SFTP", true);
             }
             
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPSite, tbFtpSiteName.Text, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPPort, (int)tbFtpPort.Value, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPFolder, tbFtpFolder.Text, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPAnonymous, cbLoginAnonymous.Checked, true);
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPUsername, tbFtpUser.Text, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_SiteAddress, tbFtpSiteName.Text, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_SitePort, (int)tbFtpPort.Value, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_RemoteFolder, tbFtpFolder.Text, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Anonymous, cbLoginAnonymous.Checked, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Username, tbFtpUser.Text, true);
 
             var sa = new SimpleAES();
             // The password is always re-encrypted and stored, even when empty.
-            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIILFTPPassword, sa.EncryptToString(tbFtpPassword.Text), true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Password, sa.EncryptToString(tbFtpPassword.Text), true);
             return true;
         }
 

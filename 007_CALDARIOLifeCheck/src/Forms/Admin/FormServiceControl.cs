@@ -320,7 +320,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             var defaultReportFolder = Path.Combine(Application.StartupPath, "Reports");
             // The reports folder comes from the global setting, defaulting to a Reports folder
             // under the startup path.
-            _reportsFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolderLocation, defaultReportFolder);
+            _reportsFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, defaultReportFolder);
             var di = new DirectoryInfo(_reportsFolder);
             foreach (FileInfo fi in di.GetFiles("*.lcr"))
             {
@@ -421,7 +421,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 
             // Store the Reports Default location from the GlobalSettings. 
             var defaultReportFolder = Path.Combine(Application.StartupPath, "Reports");
-            var reportsFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolderLocation, defaultReportFolder);
+            var reportsFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, defaultReportFolder);
             _serviceConfiguration.ReportsFolder = reportsFolder;
 
             if (cbLocalSystem.Checked)

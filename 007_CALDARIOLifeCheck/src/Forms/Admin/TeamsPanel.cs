@@ -173,20 +173,20 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 
       // Each assignment below raises the control's change handler when the value differs, and that
       // handler writes the value straight back into the settings.
-      cbPasswordsExpire.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpires, "N") == "Y";
+      cbPasswordsExpire.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpire, "N") == "Y";
       // The expiry days are read only when expiry is on; otherwise the control keeps its designer
       // value of 60.
       if (cbPasswordsExpire.Checked)
-        nupPasswordsExpireAfterDays.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpiresAfter, 60);
+        nupPasswordsExpireAfterDays.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpiryDays, 60);
       // NumericUpDown throws if Value falls outside its range. The minimum length control allows 0
       // to 15, and the other two keep the default of 0 to 100, so stored settings must stay within
       // these limits.
-      nupPasswordMinLength.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMinLength, 6);
-      cbPasswordMixedCase.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMixedCase, "N") == "Y";
-      cbPasswordAlphanumeric.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordAlphanumeric, "N") == "Y";
-      cbPasswordNonAlphanumeric.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordNonAlpanumeric, "N") == "Y";
+      nupPasswordMinLength.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordMinLength, 6);
+      cbPasswordMixedCase.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordMixedCase, "N") == "Y";
+      cbPasswordAlphanumeric.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordAlphaNumeric, "N") == "Y";
+      cbPasswordNonAlphanumeric.Checked = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordNonAlphaNumeric, "N") == "Y";
 
-      nupSecurityQuestions.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordSecurityQuestions, 3);
+      nupSecurityQuestions.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalRequiredSecurityQuestions, 3);
 
       tbWebPortalSystemName.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSystemName, "LifeCheck");
       tbWebPortalSiteUrl.Text = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSiteUrl, "");
@@ -202,7 +202,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
       base.OnPanelClosing();
 
       LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-      settings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordSecurityQuestions, nupSecurityQuestions.Value);
+      settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalRequiredSecurityQuestions, nupSecurityQuestions.Value);
       settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSiteUrl, tbWebPortalSiteUrl.Text);
       settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSystemName, tbWebPortalSystemName.Text);
       GlobalSettings.Instance.LifeCheckSettings.UpdateSettings();
@@ -512,34 +512,34 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 
     private void cbPasswordsExpire_CheckedChanged(object sender, EventArgs e)
     {
-      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpires, cbPasswordsExpire.Checked ? "Y" : "N", false);
+      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpire, cbPasswordsExpire.Checked ? "Y" : "N", false);
       nupPasswordsExpireAfterDays.Enabled = cbPasswordsExpire.Checked;
       lblPasswordsExpireAfterDays.Enabled = cbPasswordsExpire.Checked;
     }
 
     private void nupPasswordsExpireAfterDays_ValueChanged(object sender, EventArgs e)
     {
-      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpiresAfter, nupPasswordsExpireAfterDays.Value, false);
+      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpiryDays, nupPasswordsExpireAfterDays.Value, false);
     }
 
     private void nupPasswordMinLength_ValueChanged(object sender, EventArgs e)
     {
-      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMinLength, nupPasswordMinLength.Value, false);
+      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordMinLength, nupPasswordMinLength.Value, false);
     }
 
     private void cbPasswordMixedCase_CheckedChanged(object sender, EventArgs e)
     {
-      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordMixedCase, cbPasswordMixedCase.Checked ? "Y" : "N", false);
+      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordMixedCase, cbPasswordMixedCase.Checked ? "Y" : "N", false);
     }
 
     private void cbPasswordAlphanumeric_CheckedChanged(object sender, EventArgs e)
     {
-      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordAlphanumeric, cbPasswordAlphanumeric.Checked ? "Y" : "N", false);
+      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordAlphaNumeric, cbPasswordAlphanumeric.Checked ? "Y" : "N", false);
     }
 
     private void cbPasswordNonAlphanumeric_CheckedChanged(object sender, EventArgs e)
     {
-      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.PasswordNonAlpanumeric, cbPasswordNonAlphanumeric.Checked ? "Y" : "N", true);
+      GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordNonAlphaNumeric, cbPasswordNonAlphanumeric.Checked ? "Y" : "N", true);
     }
 
     protected override void Dispose(bool disposing)

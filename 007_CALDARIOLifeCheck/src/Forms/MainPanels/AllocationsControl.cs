@@ -118,7 +118,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
     /// </summary>
     private void InitialiseDisplay()
     {
-      string setting = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsHeadingColor, "");
+      string setting = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsHeading1Color, "");
       _allocationHeadingColor = setting == "" ? Color.MediumSlateBlue : ColorTranslator.FromHtml(setting);
 
       _calendarEvents = CalendarEventList.GetAll(dteStartDate.DateTime, dteEndDate.DateTime, false, true);
@@ -165,7 +165,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
 
       // Part text style: 0 gives the name, 1 the description (default), 2 name and description.
       // See PopulateRow.
-      var textStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationPartDisplay, 1);
+      var textStyle = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsItemText, 1);
 
       using(new WaitCursor())
       {
@@ -405,7 +405,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
 
         var eventGroup = band.Groups.Add($"event:{calendarEvent.Id}:Group", calendarEvent.Subject + "  " + collection);
         eventGroup.Tag = calendarEvent;
-        setting = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsEventHeadingColor, "");
+        setting = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsEventsRowColor, "");
         eventGroup.Header.Appearance.BackColor = setting == "" ? Color.SteelBlue : ColorTranslator.FromHtml(setting);
         eventGroup.Header.Appearance.BackColor2 = eventGroup.Header.Appearance.BackColor;
         // Text colour is derived from the background so user-chosen heading colours stay readable.
@@ -416,12 +416,12 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
           var chassisGroup = band.Groups.Add($"event:{calendarEvent.Id}:chassis:{chassis.Id}:Group", chassis.Name);
           chassisGroup.Tag = calendarEvent;
           chassisGroup.RowLayoutGroupInfo.ParentGroup = eventGroup;
-          setting = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsChassisHeadingColor, "");
+          setting = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsChassisRowColor, "");
           chassisGroup.Header.Appearance.BackColor = setting == "" ? Color.SteelBlue : ColorTranslator.FromHtml(setting);
           chassisGroup.Header.Appearance.BackColor2 = chassisGroup.Header.Appearance.BackColor;
           chassisGroup.Header.Appearance.ForeColor = chassisGroup.Header.Appearance.BackColor.GetContrastColor();
 
-          setting = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsSessionHeadingColor, "");
+          setting = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationsSessionRowColor, "");
 
           // In confirm mode each session gets its own group holding an ALLOCATED and a FITTED
           // column. The continue below skips the single-column layout.

@@ -193,7 +193,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
             }
 
             // Only the username is checked. An empty value counts as FTP not configured.
-            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UiilSettingFtpUsername, "") == "")
+            if (GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Username, "") == "")
             {
                 MessageBox.Show("You have not setup the FTP site details.  Please go to 'Administration > Global Settings > UIIL Settings' and enter the details.", "FTP Site Details", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
