@@ -18,7 +18,7 @@ namespace CALDARIO.LifeCheck
         public enum OWNER
         {
             part, component, history, supplier, manufacturer, chassis, fault,
-            NO_PART,
+            NO_PART = part,
             PART = part, Part = part, COMPONENT = component, Component = component, CHASSIS = chassis, Faults = fault
         }
       
