@@ -550,7 +550,7 @@ namespace CALDARIO.LifeCheck
             var settings = GlobalSettings.Instance.LifeCheckSettings;
             if (settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpire, "N") == "Y")
             {
-                if ((DateTime.Today - PasswordLastUpdated.Date).TotalDays > settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpiryDays, 60))
+                if ((DateTime.Today - PasswordLastUpdated.Date).TotalDays > settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpiryDays, 60))
                 {
                     return true;
                 }
@@ -570,7 +570,7 @@ namespace CALDARIO.LifeCheck
             {
                 return 999;
             }
-            var days = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.PasswordExpiryDays, 60);
+            var days = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.TeamPasswordExpiryDays, 60);
             var now = (DateTime.Today - PasswordLastUpdated.Date).TotalDays;
             return (days - (int)now);
         }
