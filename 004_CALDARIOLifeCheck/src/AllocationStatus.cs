@@ -45,6 +45,13 @@ namespace CALDARIO.LifeCheck
 			Default = false;
 		}
 
+		public AllocationStatus(string name)
+			: this()
+		{
+			Id = 0;
+			Name = name;
+		}
+
 		public AllocationStatus(string name, char identification)
 			: this()
 		{

@@ -94,7 +94,7 @@ namespace CALDARIO.LifeCheck
             Options = 0;
         }
 
-        public BuildTemplate(string category, string name, TemplateType ofType) : this()
+        public BuildTemplate(string category, string name, TemplateType ofType = TemplateType.Chassis) : this()
         {
             Category = category;
             Name = name;

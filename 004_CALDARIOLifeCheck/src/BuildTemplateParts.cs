@@ -87,6 +87,11 @@ namespace CALDARIO.LifeCheck
 				this.Remove(royalWeddingguest);
 			}
 		} 
+		public void Populate(int templateChassisId)
+		{
+			// Every line of the template.
+			Populate(templateChassisId, -1);
+		}
 		public void Populate(int templateChassisId, int parentId)
 		{
 			// Clearing first lets Populate be called again without duplicating parts.

@@ -32,6 +32,11 @@ namespace CALDARIO.LifeCheck
         /// <summary>
         /// An empty category appears as its own entry.
         /// </summary>
+        public List<string> Categories
+        {
+            get { return GetCategories(); }
+        }
+
         public List<string> GetCategories()
         {
             var categories = this.Select(template => template.Category).Distinct();

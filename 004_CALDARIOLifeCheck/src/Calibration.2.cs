@@ -120,7 +120,7 @@ namespace CALDARIO.LifeCheck
         /// the last Value and a count from the last TotalValue, so a new reading begins where the
         /// previous one ended.
         /// </summary>
-        public CalibrationValue AddValue(Component forComponent, CalibrationValue lastCalibration)
+        public CalibrationValue AddValue(Component forComponent, CalibrationValue lastCalibration = null)
         {
             var result = new CalibrationValue()
             {
@@ -225,7 +225,7 @@ namespace CALDARIO.LifeCheck
             return this.FirstOrDefault(thisCalibration => thisCalibration.Name == name);
         }
 
-        public static CalibrationList GetPartCalibrations(int partId)
+        public static CalibrationList GetPartCalibrations(int partId = 0)
         {
             return new LifeCheckDataProvider().EnumerateCalibrations(partId);
         }

@@ -225,7 +225,7 @@ namespace CALDARIO.LifeCheck
             return new LifeCheckDataProvider().ChassisHistoryGetForComponent(componentId);
         }
 
-        public static List<string> EventNames(DateTime? sinceDate)
+        public static List<string> EventNames(DateTime? sinceDate = null)
         {
             return new LifeCheckDataProvider().EnumerateChassisHistoryEventNames(sinceDate);
         }

@@ -7,7 +7,7 @@ namespace CALDARIO.LifeCheck
     /// <summary>
     /// Extension values for a component, looked up by extension or by id.
     /// </summary>
-    public class ComponentExtensionValueList : List<ComponentExtensionValue>
+    public class ComponentExtensionValueList : ComponentExtensionValues
     {
         public ComponentExtensionValueList()
             :base()

@@ -85,7 +85,7 @@ namespace CALDARIO.LifeCheck
             return children;
         }
 
-        public static ComponentList GetAll(Part forPart, int parentComponentId = -1,  Location location = null,
+        public static ComponentList GetAll(Part forPart = null, int parentComponentId = -1,  Location location = null,
             int teamId = 0, bool excludeNonTeam = false, bool excludeChassis = false,
             List<string> columns = null, int holdingAreaLocationId = -1)
         {
@@ -377,9 +377,9 @@ namespace CALDARIO.LifeCheck
         /// <summary>
         /// Populate the Component list with components that have left the UK.
         /// </summary>
-        public static (ComponentList,ComponentList) PopulateUIIL()
+        public static ComponentList PopulateUIIL()
         {
-            return new LifeCheckDataProvider().EnumerateComponentsUIIL();
+            return new LifeCheckDataProvider().EnumerateComponentsUIIL().all;
         }
 
 

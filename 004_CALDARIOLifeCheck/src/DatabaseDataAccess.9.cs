@@ -734,6 +734,11 @@ namespace CALDARIO.LifeCheck
             return TableItemEnumerate("isettings", null);
         }
 
+        public void SetSetting(LifeCheckSettings.LifeCheckSetting setting, string value)
+        {
+            SetSetting((int)setting, value);
+        }
+
         /// <summary>
         /// Inserts the setting if its key is absent and updates it otherwise, in a single batch. A
         /// null value is stored as an empty string, so this method never writes NULL.

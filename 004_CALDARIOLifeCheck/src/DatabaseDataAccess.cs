@@ -14,7 +14,7 @@ namespace CALDARIO.LifeCheck
 {
     public partial class DatabaseDataAccess : Database.DatabaseDataAccess
     {
-        public delegate void TrackProgress(ProgressDetails progressDetails);
+        public delegate bool TrackProgress(ProgressDetails progressDetails);
         public event TrackProgress ShowProgress;
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace CALDARIO.LifeCheck
         /// Returns the locations under parentId for this department. The false flag is passed on
         /// unchanged.
         /// </summary>
-        public LocationList Locations(int parentId)
+        public LocationList Locations(int parentId = 0)
         {
             // If id == -1 then this is a 'Shared' department
             if (this.Id == -1)

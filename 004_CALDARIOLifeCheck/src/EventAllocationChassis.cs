@@ -266,12 +266,13 @@ namespace CALDARIO.LifeCheck
         /// Returns null when no chassis row matches, and an empty list when a row exists but holds
         /// nothing for the allocation item.
         /// </summary>
-        public EventAllocationComponents FindAllocation(CalendarEvent calendarEvent, Location chassis, AllocationSession session, AllocationItem allocationItem)
+        public EventAllocationComponent FindAllocation(CalendarEvent calendarEvent, Location chassis, AllocationSession session, AllocationItem allocationItem)
         {
             EventAllocationChassis allocation = Find(calendarEvent, chassis, session);
 			if (allocation != null)
 			{
-				return allocation.AllocationComponents.FindByAllocationItemId(allocationItem.Id);
+				// The planned allocation (option 0) of the item.
+				return allocation.AllocationComponents.FindByAllocationItemId(allocationItem.Id).Primary;
 			}
             return null;
         }

@@ -25,6 +25,12 @@ namespace CALDARIO.LifeCheck
             DriverId = driver == null ? 0: driver.Id;
         }
 
+        public void ConfirmAllocation(int? fittedComponentId = null)
+        {
+            FittedComponentId = fittedComponentId.HasValue ? fittedComponentId.Value : AllocatedComponentId;
+            Update();
+        }
+
         /// <summary>
         /// The forecast is computed by the data layer for the component up to beforeDate.
         /// </summary>

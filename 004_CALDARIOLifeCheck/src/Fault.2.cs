@@ -15,7 +15,7 @@ namespace CALDARIO.LifeCheck
         /// Every filter is passed straight to the data layer, so this class applies none of them
         /// itself.
         /// </summary>
-        public static Faults GetAll(EventName eventName, Location chassis, string team, string chassisType, FaultPriority priority, FaultStatus status, Person createdBy, Person assignedTo, DateTime? afterDate, DateTime? beforeDate,  bool showOpen, bool showClosed, bool showClosedChildren, string partNumber)
+        public static Faults GetAll(EventName eventName, Location chassis, string team, string chassisType, FaultPriority priority, FaultStatus status, Person createdBy, Person assignedTo, DateTime? afterDate, DateTime? beforeDate,  bool showOpen, bool showClosed = true, bool showClosedChildren = true, string partNumber = null)
         {
             LifeCheckDataAccess dataAccess = new LifeCheckDataAccess();
             return dataAccess.EnumerateFaults(eventName, chassis, team, chassisType, priority, status, createdBy, assignedTo, afterDate, beforeDate, showOpen, showClosed, showClosedChildren, partNumber);

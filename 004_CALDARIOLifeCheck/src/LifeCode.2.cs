@@ -57,7 +57,7 @@ namespace CALDARIO.LifeCheck
         /// <param name="forPart"></param>
         /// <param name="incrementfloat"></param>
         /// <returns></returns>
-        public static string GetNextLifeCode(Part forPart, bool incrementfloat)
+        public static string GetNextLifeCode(Part forPart, bool incrementfloat = false)
         {
             return GetNextLifeCode(GetLastLifeCode(forPart), incrementfloat);
         }

@@ -105,6 +105,11 @@ namespace CALDARIO.LifeCheck {
       /// keeps both. In detached mode, only chassis detached to the logged-in department are
       /// listed; otherwise only chassis not detached.
       /// </summary>
+      public static LocationList GetChassis(bool showRetired = false, Team forTeam = null, int includeNoSession = 0, bool uiilOnly = false)
+      {
+          return GetChassis(null, null, showRetired, forTeam, includeNoSession, uiilOnly);
+      }
+
       public static LocationList GetChassis(DateTime? sinceDate, DateTime? beforeDate, bool includeRetired = false, Team forTeam = null, int includeNoSession = 0, bool uiilOnly = false)
       {
           LocationList chassis = new LocationList();

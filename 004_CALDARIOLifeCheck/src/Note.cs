@@ -154,7 +154,7 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         /// <param name="acknowledge">"true" note is acknowledged</param>
         /// <param name="addToChildren">"true" note is also added to the children</param>
-        public void Add(bool acknowledge, bool addToChildren)
+        public void Add(bool acknowledge = false, bool addToChildren = false)
         {
             // Add and Update call each other only on opposite Id checks, so at most one hop
             // happens.
@@ -238,7 +238,7 @@ namespace CALDARIO.LifeCheck
         /// <param name="parentId">the parent id</param>
         /// <param name="categoryId">the note category id</param>
         /// <returns>the list of notes read</returns>
-        public static NoteList GetNotes(Note.OWNER owner, int parentId, int categoryId)
+        public static NoteList GetNotes(Note.OWNER owner, int parentId, int categoryId = 0)
         {
             return new LifeCheckDataProvider().NoteEnumerate(owner, parentId, categoryId);             
         }

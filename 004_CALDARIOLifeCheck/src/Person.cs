@@ -426,7 +426,7 @@ namespace CALDARIO.LifeCheck
         /// Get all people
         /// </summary>
         /// <returns>list of people</returns>
-        public static Personnel GetAll(Group inGroup)
+        public static Personnel GetAll(Group inGroup = null)
         {
             // A null group returns every person.
             return new LifeCheckDataProvider().EnumeratePersonnel(inGroup);

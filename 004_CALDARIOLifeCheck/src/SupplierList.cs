@@ -65,7 +65,7 @@ namespace CALDARIO.LifeCheck
 		#endregion
 
 		#region Static Methods
-		public static SupplierList GetAll(int supplierTypeId)
+		public static SupplierList GetAll(int supplierTypeId = 0)
 		{
 			return new LifeCheckDataProvider().EnumerateSuppliers(supplierTypeId);
 		} // GetAll() method

@@ -57,7 +57,7 @@ namespace CALDARIO.LifeCheck
             get{return _populated;}
         }
 
-        public static PartList GetAll(bool retiredOnly, int locationId, Team forTeam, bool excludeNonCarParts, FindEventArgs.FINDBY findBy, string searchText, Part.PARTTYPE? oftype, int partClassId, int maxRows, bool excludeZero)
+        public static PartList GetAll(bool retiredOnly = false, int locationId = 0, Team forTeam = null, bool excludeNonCarParts = false, FindEventArgs.FINDBY findBy = FindEventArgs.FINDBY.partnumber, string searchText = "", Part.PARTTYPE? oftype = null, int partClassId = 0, int maxRows = 0, bool excludeZero = false)
         {
             return (new LifeCheckDataProvider().EnumerateParts(retiredOnly, locationId, forTeam, excludeNonCarParts, findBy, searchText, oftype, partClassId, maxRows, excludeZero));
         }
@@ -97,7 +97,7 @@ namespace CALDARIO.LifeCheck
             _populated = true;
         }
 
-        public static PartList GetObsolete(Team forTeam)
+        public static PartList GetObsolete(Team forTeam = null)
         {
             return (new LifeCheckDataProvider().EnumerateObsoleteParts(forTeam));
         }
