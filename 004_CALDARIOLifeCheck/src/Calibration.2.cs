@@ -120,7 +120,7 @@ namespace CALDARIO.LifeCheck
         /// the last Value and a count from the last TotalValue, so a new reading begins where the
         /// previous one ended.
         /// </summary>
-        public CalibrationValue AddValue(Component forComponent, CalibrationValue lastCalibration = null)
+        public CalibrationValue AddValue(Component forComponent, CalibrationValue lastCalibration)
         {
             var result = new CalibrationValue()
             {

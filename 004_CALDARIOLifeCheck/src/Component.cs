@@ -1505,11 +1505,6 @@ namespace CALDARIO.LifeCheck
         /// A zero or negative value means leave that limit as it is. Each changed limit is recorded
         /// through a relife with history.
         /// </summary>
-        public void UpdateLimits(float lifeNewRace, float lifeNewTest, float serviceRace, float serviceTest)
-        {
-            UpdateLimits(lifeNewRace, lifeNewTest, GlobalSettings.Instance.CheckNames.Find(CheckName.ServiceCheck), serviceRace, serviceTest);
-        }
-
         public void UpdateLimits(float lifeNewRace, float lifeNewTest, CheckName serviceCheck, float serviceRace, float serviceTest)
         {
             // check that the life new are actually different. If they are,
@@ -2201,16 +2196,6 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         /// <param name="chassisHistoryId">The ID of the chassis history entry to which this relates</param>
         /// <param name="comments">If there are any comments already to attach to the entry (because saved at this time)</param>
-        public ComponentHistory AddComponentHistory()
-        {
-            // Not saved: the caller sets the chassis history and adds it.
-            return new ComponentHistory
-            {
-                ComponentID = this.Id,
-                ParentID = this.ParentId
-            };
-        }
-
         public ComponentHistory AddComponentHistory(int chassisHistoryId, string comments = "")
         {
             // The record is saved here. ParentID takes the component's current ParentId.
