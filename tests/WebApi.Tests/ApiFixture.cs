@@ -36,7 +36,7 @@ namespace WebApi.Tests
 			Hangar.Add();
 			Chassis = new Location(admin.DepartmentId, "Car 1", true);
 			Chassis.Add();
-			Part = new Part { PartNumber = "WA-100", Description = "Web API test part" };
+			Part = new Part { PartNumber = "WA-100", Description = "Web API test part", PartClassID = PartClass.Get("Component").Id };
 			Part.Add();
 			_component = new Lazy<Component>(() =>
 			{

@@ -25,8 +25,9 @@ namespace WebApi.Tests
 			var part = parts.Single(p => (string)p["PartNumber"] == "WA-100");
 			Assert.Equal(_api.Part.ID, (int)part["Id"]);
 			Assert.Equal("Web API test part", (string)part["Description"]);
+			int componentId = _api.Component.Id;
 			var components = (JArray)await ApiFixture.Json(await client.GetAsync("mobileaccess/part/" + _api.Part.ID + "/components"));
-			Assert.Equal(_api.Component.Id, (int)components.Single()["Id"]);
+			Assert.Equal(componentId, (int)components.Single()["Id"]);
 		}
 	}
 
@@ -49,8 +50,9 @@ namespace WebApi.Tests
 
 			Assert.Contains(locations, l => (string)l["Name"] == "Test Hangar");
 			Assert.DoesNotContain(locations, l => (string)l["Name"] == "Car 1");
+			int componentId = _api.Component.Id;
 			var components = (JArray)await ApiFixture.Json(await client.GetAsync("mobileaccess/locations/" + _api.Hangar.Id + "/components"));
-			Assert.Equal(_api.Component.Id, (int)components.Single()["Id"]);
+			Assert.Equal(componentId, (int)components.Single()["Id"]);
 		}
 	}
 
