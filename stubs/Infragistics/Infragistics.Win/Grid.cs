@@ -840,16 +840,18 @@ namespace Infragistics.Win.UltraWinGrid
 				List<UltraGridColumn> columns = band.Columns.OrderBy(c => c.Header.VisiblePosition).ToList();
 				foreach (UltraGridColumn column in columns)
 				{
-					DataGridViewColumn view = column.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+					DataGridViewColumn view = column.DataType == typeof(bool) ? new DataGridViewCheckBoxColumn()
+						: column.Style == ColumnStyle.Image || typeof(Image).IsAssignableFrom(column.DataType) ? new DataGridViewImageColumn()
+						: (DataGridViewColumn)new DataGridViewTextBoxColumn();
 					view.Name = column.Key;
 					view.HeaderText = column.Header.Caption;
 					view.Visible = !column.Hidden;
 					view.ReadOnly = readOnly || column.CellActivation == Activation.NoEdit || column.CellActivation == Activation.Disabled || (column.Property?.IsReadOnly ?? false);
-					view.SortMode = settings.HeaderClickAction == HeaderClickAction.Select ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
+					view.SortMode = settings.HeaderClickAction == HeaderClickAction.Select || view is DataGridViewImageColumn ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
 					if (column.Width > 0 && AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None) view.Width = column.Width;
 					view.Tag = column;
 					view.DefaultCellStyle.Format = column.Format;
-					view.DefaultCellStyle.NullValue = column.NullText ?? string.Empty;
+					view.DefaultCellStyle.NullValue = view is DataGridViewImageColumn ? null : (object)(column.NullText ?? string.Empty);
 					column.CellAppearance.ApplyTo(view.DefaultCellStyle, Font);
 					column.Header.Appearance.ApplyTo(view.HeaderCell.Style, Font);
 					column.ViewColumn = view;
@@ -971,7 +973,8 @@ namespace Infragistics.Win.UltraWinGrid
 			object value = cell.Value;
 			// Values are shown as they are, so the view sorts numbers and dates by value; value lists show their texts.
 			row.Cells[column.Index].Value = column is DataGridViewCheckBoxColumn ? (value is bool b ? (object)b : false)
-				: cell.Column.ValueList is ValueList || value is DBNull ? cell.Text : value;
+				: column is DataGridViewImageColumn ? value as Image
+				: cell.Column.ValueList is ValueList ? cell.Text : value is DBNull ? null : value;
 			cell.Appearance.ApplyTo(row.Cells[column.Index].Style, Font);
 			_showing = old;
 		}
