@@ -14,12 +14,13 @@ namespace CALDARIO.LifeCheck
     /// stored as its int value, with 0 for measurement.
     /// </summary>
     [Serializable]
-    public class Calibration
+    public partial class Calibration
     {
         public enum CALIBRATIONTYPE
         {
             MEASUREMENT=0,
-            COUNT
+            COUNT,
+            Stress_Limited = MEASUREMENT
         }
         
         public int Id { get; set; }
