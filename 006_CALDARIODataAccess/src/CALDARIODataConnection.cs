@@ -44,7 +44,9 @@ namespace CALDARIO.DataAccess
 		{
 			get
 			{
-				if (!string.IsNullOrEmpty(_connectionString)) return _connectionString;
+				// a set string keeps what was added to it (Pooling=false), and the database named since still applies
+				if (!string.IsNullOrEmpty(_connectionString))
+					return string.IsNullOrEmpty(DatabaseName) ? _connectionString : new SqlConnectionStringBuilder(_connectionString) { InitialCatalog = DatabaseName }.ConnectionString;
 				var builder = new SqlConnectionStringBuilder { DataSource = ServerName ?? "" };
 				if (!string.IsNullOrEmpty(DatabaseName)) builder.InitialCatalog = DatabaseName;
 				builder.IntegratedSecurity = UseTrustedConnection;
