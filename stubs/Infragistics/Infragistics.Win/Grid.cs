@@ -711,9 +711,14 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		/// <summary>A document printing the visible columns and rows as a table.</summary>
-		private PrintDocument PrintDocument()
+		private PrintDocument PrintDocument(PrintDocument settings = null)
 		{
 			PrintDocument document = new PrintDocument();
+			if (settings != null)
+			{
+				document.PrinterSettings = settings.PrinterSettings;
+				document.DefaultPageSettings = settings.DefaultPageSettings;
+			}
 			int next = 0;
 			document.BeginPrint += (s, e) => next = 0;
 			document.PrintPage += (s, e) =>
@@ -732,6 +737,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		public void Print() { using (PrintDocument document = PrintDocument()) document.Print(); }
 		public void PrintPreview() { using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = PrintDocument() }) dialog.ShowDialog(this); }
+		/// <summary>Prints with the printer and page settings of the given document.</summary>
+		public void Print(UltraGridLayout layout, PrintDocument settings) { using (PrintDocument document = PrintDocument(settings)) document.Print(); }
+		public void PrintPreview(UltraGridLayout layout, PrintDocument settings) { using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = PrintDocument(settings) }) dialog.ShowDialog(this); }
 
 		public new object DataSource { get => _dataSource; set { _dataSource = value; DataBind(); } }
 		public new string DataMember { get => _dataMember; set { _dataMember = value; if (_dataSource != null) DataBind(); } }

@@ -98,7 +98,16 @@ namespace Infragistics.Win.UltraWinTree
 		public ColumnsCollection Columns { get; }
 		public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
 		public DefaultableBoolean AllowSorting { get; set; }
-		public List<UltraTreeNodeColumn> SortedColumns { get; } = new List<UltraTreeNodeColumn>();
+		public SortedColumnsCollection SortedColumns { get; } = new SortedColumnsCollection();
+	}
+
+	public class SortedColumnsCollection : List<UltraTreeNodeColumn>
+	{
+		public void Add(UltraTreeNodeColumn column, bool ascending)
+		{
+			column.SortType = ascending ? SortType.Ascending : SortType.Descending;
+			Add(column);
+		}
 	}
 
 	public class ColumnSettings
@@ -280,6 +289,7 @@ namespace Infragistics.Win.UltraWinTree
 		public bool Contains(UltraTreeNode node) { return _nodes.Contains(node); }
 		public void Add(UltraTreeNode node) { if (!_nodes.Contains(node)) { _nodes.Add(node); _tree.ShowSelection(); } }
 		public void AddRange(UltraTreeNode[] nodes) { foreach (UltraTreeNode node in nodes) Add(node); }
+		public void AddRange(UltraTreeNode[] nodes, bool clearExisting) { if (clearExisting) _nodes.Clear(); AddRange(nodes); }
 		public void Remove(UltraTreeNode node) { if (_nodes.Remove(node)) _tree.ShowSelection(); }
 		public void Clear() { if (_nodes.Count == 0) return; _nodes.Clear(); _tree.ShowSelection(); }
 		internal void Set(IEnumerable<UltraTreeNode> nodes) { _nodes.Clear(); _nodes.AddRange(nodes); }
@@ -354,6 +364,7 @@ namespace Infragistics.Win.UltraWinTree
 
 		public new TreeNodesCollection Nodes { get; }
 		public SelectedNodesCollection SelectedNodes { get; }
+		public void ExpandAll(ExpandAllType type) { ExpandAll(); }
 		internal string ImageKeyOf(Image image)
 		{
 			ImageList list = ImageList;
