@@ -79,11 +79,13 @@ namespace Infragistics.Win.UltraWinTree
 		internal ColumnsCollection(UltraTreeColumnSet set) { _set = set; }
 		public int Count => _columns.Count;
 		public UltraTreeNodeColumn this[int index] => _columns[index];
-		public UltraTreeNodeColumn this[string key] => _columns.FirstOrDefault(c => c.Key == key) ?? throw new ArgumentException("Key not found: " + key);
-		public bool Exists(string key) { return _columns.Any(c => c.Key == key); }
+		// keys match whatever their case, as the designer's "PartClass" is read as "partclass"
+		public UltraTreeNodeColumn this[string key] => _columns.FirstOrDefault(c => Is(c, key)) ?? throw new ArgumentException("Key not found: " + key);
+		public bool Exists(string key) { return _columns.Any(c => Is(c, key)); }
 		public bool Contains(UltraTreeNodeColumn column) { return _columns.Contains(column); }
 		public int IndexOf(UltraTreeNodeColumn column) { return _columns.IndexOf(column); }
-		public int IndexOf(string key) { return _columns.FindIndex(c => c.Key == key); }
+		public int IndexOf(string key) { return _columns.FindIndex(c => Is(c, key)); }
+		private static bool Is(UltraTreeNodeColumn column, string key) { return string.Equals(column.Key, key, StringComparison.OrdinalIgnoreCase); }
 		public void Add(UltraTreeNodeColumn column) { column.ColumnSet = _set; _columns.Add(column); }
 		public void RemoveAt(int index) { _columns.RemoveAt(index); }
 		public void Clear() { _columns.Clear(); }
