@@ -225,7 +225,7 @@ namespace CALDARIO.LifeCheck
             return this.FirstOrDefault(thisCalibration => thisCalibration.Name == name);
         }
 
-        public static CalibrationList GetPartCalibrations(int partId)
+        public static CalibrationList GetPartCalibrations(int partId = 0)
         {
             return new LifeCheckDataProvider().EnumerateCalibrations(partId);
         }
