@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck;
-using CALDARIO.LifeCheck.Database;
 using Xunit;
 
 namespace Desktop.Tests

@@ -934,7 +934,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PartsView_ShowNonCarParts {
             get {
                 return ((bool)(this["PartsView_ShowNonCarParts"]));
