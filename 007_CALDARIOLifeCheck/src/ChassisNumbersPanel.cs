@@ -218,7 +218,7 @@ namespace CALDARIO.LifeCheck
                 tbDriver.Text = (_selectedChassisDetails.DriverId == 0) ? "-" : _selectedChassisDetails.GetDriver?.Name;
 
                 documentsControl1.LoadDocuments(Document.OWNER.CHASSIS, _selectedChassis.Id, recordChanges: true);
-                notesControl1.LoadNotes(Note.OWNER.CHASSIS, _selectedChassis.Id, recordChanges: true);
+                notesControl1.LoadNotes(Note.OWNER.CHASSIS, _selectedChassis.Id, true);
             }
             else
             {

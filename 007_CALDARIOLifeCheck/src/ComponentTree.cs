@@ -74,6 +74,18 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
+        /// Shows every component of the parts of a part class, optionally limited to a location and a team.
+        /// </summary>
+        public void RefreshTree(PartClass partClass, Location location, int teamId, bool excludeNonTeam)
+        {
+            ComponentList components = new ComponentList();
+            if (partClass != null)
+                foreach (Part part in PartList.GetAll(partClassId: partClass.Id))
+                    components.AddRange(ComponentList.GetAll(part, -1, location, teamId, excludeNonTeam, false, DisplayColumnNames));
+            BuildTree(components, null, false);
+        }
+
+        /// <summary>
         /// Shows the components given; with includeChildren each shows its fitted children below
         /// it.
         /// </summary>

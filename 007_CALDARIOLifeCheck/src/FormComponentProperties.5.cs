@@ -428,7 +428,7 @@ namespace CALDARIO.LifeCheck {
       }
 
       ComponentStatus componentStatus = (ComponentStatus) ddlStatus.SelectedItem.ListObject;
-      _component.UpdateStatus(componentStatus, updateChildren, false);
+      Component.UpdateStatus(new System.Collections.Generic.List<Component> { _component }, componentStatus, updateChildren);
     }
 
 		private void bnExport_Click(object sender, EventArgs e)

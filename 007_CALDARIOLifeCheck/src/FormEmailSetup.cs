@@ -248,7 +248,7 @@ namespace CALDARIO.LifeCheck
                 // the current entries even if the dialog is then cancelled.
                 SaveSettings();
 
-                string result = Notification.SendEmail(new List<string> { formEmail.InputValue }, "LifeCheck Test Email", "This is a test email from LifeCheck to determine if the Email Settings are configured correctly");
+                string result = Notification.SendEmail(new List<string> { formEmail.InputValue }, "LifeCheck Test Email", "This is a test email from LifeCheck to determine if the Email Settings are configured correctly", false).Result;
                 // An empty string from SendEmail means success; any other text is the failure
                 // reason shown to the user.
                 if (result == string.Empty)

@@ -497,7 +497,7 @@ namespace CALDARIO.LifeCheck
                 if (userCount > maxUsers)
                     return;
 
-                if (department.AccessLevel != UserType.RaceDetached)
+                if (!department.IsDetached)
                 {
                     User user = new User(department, department.Name, department.Name);
                     user.Add();

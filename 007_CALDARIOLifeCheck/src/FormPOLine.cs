@@ -307,16 +307,16 @@ namespace CALDARIO.LifeCheck
                                        : rdFindByManufacturer.Checked ? FindEventArgs.FINDBY.FindByManufacturerPartNumber
                                        : FindEventArgs.FINDBY.FindByDescription;
             var parts = PartList.GetAll(
-                bShowInactive: false,
-                iTeamId: 0,
-                team: null,
-                bTeamDefPartsOnly: false,
-                findBy: findBy,
-                strSearch: tbSearchString.Text,
-                partType: null,
-                parentId: 0,
-                notApplicablePartId: 0,
-                bChildrenOnly: false
+                false,
+                0,
+                null,
+                false,
+                findBy,
+                tbSearchString.Text,
+                null,
+                0,
+                0,
+                false
                 );
             foreach (Part part in parts)
             {

@@ -77,7 +77,7 @@ namespace CALDARIO.LifeCheck
             // A body without it sends no code.
             body = body.Replace("[LINK]", _validationCode);
 
-            string r = Notification.SendEmail(lstEmails, template, body, HTML, null);
+            string r = Notification.SendEmail(lstEmails, template, body, HTML, null).Result;
 
             // SendEmail is treated as returning an empty string on success and a failure reason
             // otherwise.

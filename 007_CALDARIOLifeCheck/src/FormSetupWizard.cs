@@ -681,7 +681,7 @@ namespace CALDARIO.LifeCheck
             // department or location throws here, before any import.
             var dept = Department.GetDetails("Admin");
 
-            var loc = dept.Locations(LocationsRetrieveType.Standard)[0];
+            var loc = dept.Locations()[0];
 
             var bt = new BuildTemplate("", "CALDARIO-DEMO", BuildTemplate.TemplateType.Build);
             bt.Add();

@@ -521,7 +521,7 @@ namespace CALDARIO.LifeCheck
         // retired parts are shown.
         if (Properties.Settings.Default.PartsView_ObsoletePartsOnly)
           _parts = PartList.GetObsolete();
-        else _parts = PartList.GetAll(includesretired: Properties.Settings.Default.partsview_showretired, author: 0, team: null, findby: FindEventArgs.FINDBY.FB_PARTNUMBER, partfilter: "", parttypefilter: null, entity: 0, department: 0, onlyParttraceable: !Properties.Settings.Default.partsview_shownoinstances);
+        else _parts = PartList.GetAll(Properties.Settings.Default.partsview_showretired, 0, null, false, FindEventArgs.FINDBY.FB_PARTNUMBER, "", null, 0, 0, !Properties.Settings.Default.partsview_shownoinstances);
       }
       if (all || rdDisplayPartClasses.Checked)
         _partClasses = PartClassList.GetAll();

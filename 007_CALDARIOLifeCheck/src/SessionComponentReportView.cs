@@ -678,7 +678,7 @@ namespace CALDARIO.LifeCheck
             {
                 // In the life code layout cells hold chassis names. The name is looked up among
                 // chassis locations, and the container history panel is shown for it.
-                Location chassis = GlobalSettings.Instance.Locations.FindByName(e.Cell.Text, LocationTypes.Chassis);
+                Location chassis = GlobalSettings.Instance.Locations.FindByName(e.Cell.Text, chassisOnly: true);
                 if (chassis != null)
                 {
                     ((ChassisHistoryControl)((FormMain)GlobalSettings.Instance.GetMainForm).DisplayPanel("Container History")).SelectChassis(chassis);
