@@ -428,6 +428,7 @@ namespace CALDARIO.LifeCheck {
             if (OfflineMode == true) {
                 output.WriteAttributeString(V_OFFLINE_FOLDER, OfflineFolder);
                 output.WriteAttributeString(V_OFFLINE_EMAIL, OfflineEmail);
+                output.WriteAttributeString(V_OFFLINE_LASTRUN, OfflineLastRun.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 // Subject, body and HTML flag come from global settings at save time, not from
                 // this object's Offline properties, so values loaded from the file are replaced on
                 // every save.

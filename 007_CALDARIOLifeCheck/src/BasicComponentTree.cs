@@ -2110,7 +2110,7 @@ namespace CALDARIO.LifeCheck
             if (new UltraWinTreeExporter().ExportTree("LifeCheck", this, _exportGrid, UltraWinTreeExporter.EXPORTTYE.xls, Settings.Default.ExportFolder, filename, title, 
                                                     Properties.Settings.Default.exportexceltemplate,
                                                     Properties.Settings.Default.exportexceltemplaterow,
-                                                    _lifeCodeColumn.Index, hierarchy, true, OfflineMode))
+                                                    _lifeCodeColumn.Index, hierarchy, true, OfflineMode) && OfflineMode == false)
             {
 				MessageBox.Show("Data successfully exported", "Success");
 			}
