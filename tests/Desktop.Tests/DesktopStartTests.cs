@@ -65,35 +65,37 @@ namespace Desktop.Tests
 
 				// the trial's registration dialog is answered as a user would (Enter: Continue Trial); any other dialog is closed and fails the test
 				var dialogs = new List<string>();
-				var timer = new Timer { Interval = 250 };
-				timer.Tick += (s, e) =>
+				using (var timer = new Timer { Interval = 250 })
 				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+					timer.Tick += (s, e) =>
 					{
-						dialogs.Add(form.GetType().Name + ": " + form.Text);
-						if (form is RegistrationForm)
-							form.AcceptButton.PerformClick();
-						else
-							form.Close();
+						foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+						{
+							dialogs.Add(form.GetType().Name + ": " + form.Text);
+							if (form is RegistrationForm)
+								form.AcceptButton.PerformClick();
+							else
+								form.Close();
+						}
+					};
+					timer.Start();
+
+					using (var main = new FormMain())
+					{
+						main.Show();
+						var panel = main.GetPanelBeingDisplayed();
+						Assert.IsType<PartViewControl>(panel);
+						var tree = All(panel).OfType<TreeView>().Single(t => t.Name == "tvParts");
+						var clock = Stopwatch.StartNew();
+						while (!All(tree.Nodes).Any(n => n.Name == "HUB-100") && clock.Elapsed < TimeSpan.FromSeconds(30))
+							Application.DoEvents();
+						timer.Stop();
+
+						Assert.Equal(new[] { "RegistrationForm: LifeCheck Registration" }, dialogs.Distinct());
+						Assert.True(main.Visible);
+						Assert.Contains(All(tree.Nodes), n => n.Name == "HUB-100");
+						Assert.Contains(All(main).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Administrator [Administration] ");
 					}
-				};
-				timer.Start();
-
-				using (var main = new FormMain())
-				{
-					main.Show();
-					var panel = main.GetPanelBeingDisplayed();
-					Assert.IsType<PartViewControl>(panel);
-					var tree = All(panel).OfType<TreeView>().Single(t => t.Name == "tvParts");
-					var clock = Stopwatch.StartNew();
-					while (!All(tree.Nodes).Any(n => n.Name == "HUB-100") && clock.Elapsed < TimeSpan.FromSeconds(30))
-						Application.DoEvents();
-					timer.Stop();
-
-					Assert.Equal(new[] { "RegistrationForm: LifeCheck Registration" }, dialogs.Distinct());
-					Assert.True(main.Visible);
-					Assert.Contains(All(tree.Nodes), n => n.Name == "HUB-100");
-					Assert.Contains(All(main).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Administrator [Administration] ");
 				}
 			}
 			finally
