@@ -73,7 +73,7 @@ BEGIN
 		SET [icalibrationvalue_distance] = ISNULL([icalibrationvalue_distance], 0) + @distance,
 			[icalibrationvalue_factored_distance] = ISNULL([icalibrationvalue_factored_distance], 0) + (@distance * @factor)
 		WHERE [icalibrationvalue_date] <= @sessionDate
-		AND [icomponent_id] IN (SELECT [icomponent_id] FROM [icomponent] WHERE [ilocation_id] = @chassisid AND [icomponent_deleted] = 0)
+		AND [icomponent_id] IN (SELECT [icomponent_id] FROM [icomponent] WHERE [ilocation_id] = @chassisid AND [icomponent_deleted] IS NULL)
 		AND [icalibrationvalue_id] = (SELECT MAX(CV.[icalibrationvalue_id]) FROM [icalibrationvalue] CV
 			WHERE CV.[icomponent_id] = [icalibrationvalue].[icomponent_id]
 			AND CV.[icalibration_id] = [icalibrationvalue].[icalibration_id]
@@ -273,7 +273,7 @@ BEGIN
 	LEFT JOIN [ipartclass] PC ON PC.[ipartclass_id] = P.[ipartclass_id]
 	LEFT JOIN [ilocation] L ON L.[ilocation_id] = C.[ilocation_id]
 	LEFT JOIN [ifactor] F ON F.[ifactor_id] = C.[ifactor_id]
-	WHERE C.[icomponent_detached_department_id] = @nDepartmentID AND C.[icomponent_deleted] = 0
+	WHERE C.[icomponent_detached_department_id] = @nDepartmentID AND C.[icomponent_deleted] IS NULL
 	ORDER BY P.[ipart_number], C.[icomponent_lifecode];
 END
 GO
@@ -294,7 +294,7 @@ BEGIN
 	LEFT JOIN [ipartclass] PC ON PC.[ipartclass_id] = P.[ipartclass_id]
 	LEFT JOIN [ilocation] L ON L.[ilocation_id] = C.[ilocation_id]
 	LEFT JOIN [ifactor] F ON F.[ifactor_id] = C.[ifactor_id]
-	WHERE C.[icomponent_deleted] = 0
+	WHERE C.[icomponent_deleted] IS NULL
 	AND (@singleuse IS NULL OR P.[ipart_singleuse] = @singleuse)
 	AND (@directional IS NULL OR P.[ipart_directional] = @directional)
 	AND C.[icomponent_id] IN (
@@ -341,7 +341,7 @@ BEGIN
 	SELECT C.[icomponent_id]
 		FROM [icomponent] C
 		LEFT JOIN [icomponent] PARENT ON PARENT.[icomponent_id] = C.[icomponent_parent_id]
-		WHERE C.[icomponent_deleted] = 0
+		WHERE C.[icomponent_deleted] IS NULL
 		AND (C.[icomponent_id] = @componentid OR C.[icomponent_id] IN (
 			SELECT C1.[icomponent_id] FROM [icomponent] C1 WHERE C1.[icomponent_parent_id] = @componentid
 			UNION ALL
@@ -413,7 +413,7 @@ BEGIN
 	BEGIN
 		UPDATE [icomponent]
 			SET [icomponent_status] = @status, [icomponent_lastupdated] = GETDATE(), [icomponent_updated] = 1
-			WHERE [icomponent_deleted] = 0 AND [icomponent_id] IN (
+			WHERE [icomponent_deleted] IS NULL AND [icomponent_id] IN (
 			SELECT C1.[icomponent_id] FROM [icomponent] C1 WHERE C1.[icomponent_parent_id] = @component_id
 			UNION ALL
 			SELECT C2.[icomponent_id] FROM [icomponent] C1 INNER JOIN [icomponent] C2 ON C2.[icomponent_parent_id] = C1.[icomponent_id] WHERE C1.[icomponent_parent_id] = @component_id
@@ -429,7 +429,7 @@ BEGIN
 		INSERT INTO [icomponenthistory] ([icomponent_id], [icomponenthistory_parentcomponent_id], [ichassishistory_id], [icomponenthistory_created], [icomponenthistory_comment])
 			SELECT C.[icomponent_id], C.[icomponent_parent_id], @history_id, 1, @note
 			FROM [icomponent] C
-			WHERE C.[icomponent_deleted] = 0 AND C.[icomponent_id] IN (
+			WHERE C.[icomponent_deleted] IS NULL AND C.[icomponent_id] IN (
 			SELECT C1.[icomponent_id] FROM [icomponent] C1 WHERE C1.[icomponent_parent_id] = @component_id
 			UNION ALL
 			SELECT C2.[icomponent_id] FROM [icomponent] C1 INNER JOIN [icomponent] C2 ON C2.[icomponent_parent_id] = C1.[icomponent_id] WHERE C1.[icomponent_parent_id] = @component_id
@@ -736,8 +736,8 @@ BEGIN
 		ISNULL(SUM(CASE WHEN C.[icomponent_life_new] > 0 THEN C.[icomponent_life_new] - C.[icomponent_distance_run] ELSE 0 END), 0) AS [TOTALRACELIFE],
 		ISNULL(SUM(CASE WHEN C.[icomponent_life_test_new] > 0 THEN C.[icomponent_life_test_new] - C.[icomponent_distance_run] ELSE 0 END), 0) AS [TOTALTESTLIFE]
 		FROM [ipart] P
-		LEFT JOIN [icomponent] C ON C.[ipart_id] = P.[ipart_id] AND C.[icomponent_deleted] = 0 AND C.[ilocation_id] <> 0
-		WHERE P.[ipart_deleted] = 0 AND P.[ipart_islifed] = 1 AND (@partID = 0 OR P.[ipart_id] = @partID)
+		LEFT JOIN [icomponent] C ON C.[ipart_id] = P.[ipart_id] AND C.[icomponent_deleted] IS NULL AND C.[ilocation_id] <> 0
+		WHERE P.[ipart_deleted] IS NULL AND P.[ipart_islifed] = 1 AND (@partID = 0 OR P.[ipart_id] = @partID)
 		GROUP BY P.[ipart_id], P.[ipart_number], P.[ipart_description], P.[ipart_quantityoncar]
 		ORDER BY P.[ipart_number];
 END
@@ -808,7 +808,7 @@ BEGIN
 	LEFT JOIN [ipartclass] PC ON PC.[ipartclass_id] = P.[ipartclass_id]
 	LEFT JOIN [ilocation] L ON L.[ilocation_id] = C.[ilocation_id]
 	LEFT JOIN [ifactor] F ON F.[ifactor_id] = C.[ifactor_id]
-	WHERE C.[icomponent_deleted] = 0 AND C.[ilocation_id] <> 0 AND (
+	WHERE C.[icomponent_deleted] IS NULL AND C.[ilocation_id] <> 0 AND (
 		(@type = 0 AND ((C.[icomponent_life_new] > 0 AND C.[icomponent_distance_run] > C.[icomponent_life_new])
 			OR (C.[icomponent_duration_race_new] > 0 AND C.[icomponent_duration_run] > C.[icomponent_duration_race_new])
 			OR (C.[icomponent_expires] < GETDATE())))
@@ -839,7 +839,7 @@ BEGIN
 	LEFT JOIN [ipartclass] PC ON PC.[ipartclass_id] = P.[ipartclass_id]
 	LEFT JOIN [ilocation] L ON L.[ilocation_id] = C.[ilocation_id]
 	LEFT JOIN [ifactor] F ON F.[ifactor_id] = C.[ifactor_id]
-	WHERE C.[icomponent_deleted] = 0 AND C.[ilocation_id] <> 0 AND C.[icomponent_id] IN (
+	WHERE C.[icomponent_deleted] IS NULL AND C.[ilocation_id] <> 0 AND C.[icomponent_id] IN (
 		SELECT CV.[icomponent_id] FROM [icheckvalues] CV
 		WHERE (@type = 0 AND ((CV.[icheckvalues_life_new] > 0 AND CV.[icheckvalues_distance_run] >= CV.[icheckvalues_life_new])
 				OR (CV.[icheckvalues_duration_race_new] > 0 AND CV.[icheckvalues_duration_run] >= CV.[icheckvalues_duration_race_new])))
@@ -860,29 +860,29 @@ BEGIN
 	DECLARE @now datetime;
 	SET @now = GETDATE();
 	SELECT
-		(SELECT COUNT(*) FROM [ipart] WHERE [ipart_deleted] = 0) AS [TotalParts],
+		(SELECT COUNT(*) FROM [ipart] WHERE [ipart_deleted] IS NULL) AS [TotalParts],
 		(SELECT COUNT(*) FROM [ilocation] WHERE [ilocation_ischassis] = 1 AND [ilocation_deleted] = 0 AND [ilocation_retired] = 0) AS [TotalChassis],
 		(SELECT COUNT(*) FROM [ilocation] WHERE [ilocation_ischassis] = 0 AND [ilocation_deleted] = 0) AS [TotalLocations],
 		(SELECT COUNT(*) FROM [icomponent] C INNER JOIN [ipart] P ON P.[ipart_id] = C.[ipart_id]
-			WHERE C.[icomponent_deleted] = 0 AND P.[ipart_islifed] = 1) AS [TotalLifedComponents],
+			WHERE C.[icomponent_deleted] IS NULL AND P.[ipart_islifed] = 1) AS [TotalLifedComponents],
 		(SELECT COUNT(*) FROM [icomponent] C INNER JOIN [ipart] P ON P.[ipart_id] = C.[ipart_id]
-			WHERE C.[icomponent_deleted] = 0 AND P.[ipart_islifed] = 0) AS [TotalNonLifedComponents],
-		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] = 0 AND [ilocation_id] <> 0 AND (
+			WHERE C.[icomponent_deleted] IS NULL AND P.[ipart_islifed] = 0) AS [TotalNonLifedComponents],
+		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] IS NULL AND [ilocation_id] <> 0 AND (
 			([icomponent_life_new] > 0 AND [icomponent_distance_run] > [icomponent_life_new])
 			OR ([icomponent_duration_race_new] > 0 AND [icomponent_duration_run] > [icomponent_duration_race_new])
 			OR ([icomponent_expires] < @now))) AS [ComponentsOutOfLife],
-		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] = 0 AND [ilocation_id] <> 0 AND (
+		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] IS NULL AND [ilocation_id] <> 0 AND (
 			([icomponent_life_new] > 0 AND [icomponent_distance_run] BETWEEN [icomponent_life_new] * 0.9 AND [icomponent_life_new] * 0.99)
 			OR ([icomponent_duration_race_new] > 0 AND [icomponent_duration_run] BETWEEN [icomponent_duration_race_new] * 0.9 AND [icomponent_duration_race_new] * 0.99)
 			OR ([icomponent_duration_test_new] > 0 AND [icomponent_duration_run] BETWEEN [icomponent_duration_test_new] * 0.9 AND [icomponent_duration_test_new] * 0.99))) AS [ComponentsLife10],
-		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] = 0 AND [ilocation_id] <> 0 AND (
+		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] IS NULL AND [ilocation_id] <> 0 AND (
 			([icomponent_life_new] > 0 AND [icomponent_distance_run] BETWEEN [icomponent_life_new] * 0.5 AND [icomponent_life_new] * 0.89)
 			OR ([icomponent_duration_race_new] > 0 AND [icomponent_duration_run] BETWEEN [icomponent_duration_race_new] * 0.5 AND [icomponent_duration_race_new] * 0.89)
 			OR ([icomponent_duration_test_new] > 0 AND [icomponent_duration_run] BETWEEN [icomponent_duration_test_new] * 0.5 AND [icomponent_duration_test_new] * 0.89))) AS [ComponentsLife50],
-		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] = 0 AND [ilocation_id] <> 0 AND (
+		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] IS NULL AND [ilocation_id] <> 0 AND (
 			([icomponent_life_new] > 0 AND [icomponent_distance_run] = 0)
 			OR ([icomponent_duration_race_new] > 0 AND [icomponent_duration_run] = 0))) AS [ComponentsLifeNew],
-		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] = 0 AND [ilocation_id] = 0) AS [ComponentsHolding],
+		(SELECT COUNT(*) FROM [icomponent] WHERE [icomponent_deleted] IS NULL AND [ilocation_id] = 0) AS [ComponentsHolding],
 		(SELECT COUNT(DISTINCT [icomponent_id]) FROM [icheckvalues] WHERE
 			([icheckvalues_life_new] > 0 AND [icheckvalues_distance_run] >= [icheckvalues_life_new])
 			OR ([icheckvalues_duration_race_new] > 0 AND [icheckvalues_duration_run] >= [icheckvalues_duration_race_new])) AS [ServiceDue],
@@ -909,7 +909,7 @@ BEGIN
 	SET NOCOUNT ON;
 	SELECT COUNT(C.[icomponent_id]) AS [ComponentCount], S.[icomponentstatus_name]
 		FROM [icomponentstatus] S
-		INNER JOIN [icomponent] C ON C.[icomponent_status] = S.[icomponentstatus_id] AND C.[icomponent_deleted] = 0
+		INNER JOIN [icomponent] C ON C.[icomponent_status] = S.[icomponentstatus_id] AND C.[icomponent_deleted] IS NULL
 		GROUP BY S.[icomponentstatus_id], S.[icomponentstatus_name]
 		ORDER BY S.[icomponentstatus_id];
 END
