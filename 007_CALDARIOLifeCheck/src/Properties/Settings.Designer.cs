@@ -778,7 +778,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool LifeCheckInitialised {
             get {
                 return ((bool)(this["LifeCheckInitialised"]));
