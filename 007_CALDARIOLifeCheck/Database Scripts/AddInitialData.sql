@@ -33,6 +33,8 @@ INSERT INTO [ipartclass] ([ipartclass_name], [ipartclass_category], [ipartclass_
 INSERT INTO [ipartclass] ([ipartclass_name], [ipartclass_category], [ipartclass_iscomponent]) VALUES (N'Assembly', N'', 1);
 INSERT INTO [ipartclass] ([ipartclass_name], [ipartclass_category], [ipartclass_iscomponent]) VALUES (N'Consumable', N'', 0);
 GO
+-- The check that FormAddComponent gives a new part's first component (setting PartAddService, default Y).
+INSERT INTO [ichecknames] ([ichecknames_name]) VALUES (N'Service');
 INSERT INTO [notecategory] ([customer_id], [notecategory_name]) VALUES (0, N'General');
 INSERT INTO [chassistype] ([customer_id], [chassistype_name]) VALUES (0, N'Race Car');
 GO

@@ -1250,6 +1250,7 @@ namespace CALDARIO.LifeCheck
       if (form.ShowDialog() == DialogResult.OK)
       {
         string selectedPartNumber = form.PartNumber;
+        RefreshDataToDisplay(false);
         RefreshTree();
         foreach (UltraTreeNode node in tvParts.Nodes)
         {

@@ -50,7 +50,7 @@ namespace CALDARIO.LifeCheck.Database {
                " ,C.owner_department_id, C.lock_department_id, C.icomponent_inuse, C.hide_department_id , C.icomponent_current_direction" +
                " FROM dbo.icomponent C " +
                " JOIN dbo.ipart P ON C.ipart_id = P.ipart_id " +
-               " JOIN dbo.ipartclass PC ON P.ipartclass_id = PC.ipartclass_id" +
+               " LEFT JOIN dbo.ipartclass PC ON P.ipartclass_id = PC.ipartclass_id" +
                " LEFT JOIN dbo.ifactor [IF] ON C.ifactor_id = [IF].ifactor_id ";
 
         /// <summary>
