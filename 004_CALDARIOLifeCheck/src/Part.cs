@@ -833,7 +833,7 @@ namespace CALDARIO.LifeCheck
 				_icon = Utility.GetDataColumnValueAsStringFast(row, ord.Icon),
 				_created = Utility.GetDataColumnValueAsBoolFast(row, ord.Created, true),
 				_modified = Utility.GetDataColumnValueAsBoolFast(row, ord.Modified, true),
-				Retired = Utility.GetDataColumnValueAsBoolFast(row, ord.Retired, true),
+				Retired = Utility.GetDataColumnValueAsBoolFast(row, ord.Retired),
 				PartExpires = Utility.GetDataColumnValueAsBoolFast(row, ord.PartExpires, true),
 				CatalogName = Utility.GetDataColumnValueAsStringFast(row, ord.CatalogName),
 				CatalogPage = Utility.GetDataColumnValueAsIntFast(row, ord.CatalogPage),

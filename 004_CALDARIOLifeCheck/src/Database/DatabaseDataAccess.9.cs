@@ -34,7 +34,7 @@ namespace CALDARIO.LifeCheck.Database {
         /// <summary>
         /// The joins unique to the base query without children
         /// </summary>
-        static string baseComponentJoins = " JOIN dbo.iassembly A ON A.icomponent_id = C.parent_component_id AND A.ipart_id = C.parent_part_id AND A.iassembly_to_id IS NULL";
+        static string baseComponentJoins = " LEFT JOIN dbo.iassembly A ON A.icomponent_id = C.parent_component_id AND A.ipart_id = C.parent_part_id AND A.iassembly_to_id IS NULL";
 
         /// <summary>
         /// Common condition
