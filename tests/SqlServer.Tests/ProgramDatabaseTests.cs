@@ -118,6 +118,9 @@ namespace SqlServer.Tests
 			component.Add(GlobalSettings.Instance.LoggedInUser);
 			Assert.NotEqual(0, component.Id);
 
+			// the Parts View's list of a part's components; the part has no class, as the New Part form leaves it
+			Assert.False(Assert.Single(ComponentList.GetAll(part)).Part.IsRetired);
+
 			var read = Component.Find(component.Id);
 			Assert.Equal(part.ID, read.PartId);
 			Assert.Equal("A1", read.LifeCode);

@@ -28,7 +28,7 @@ namespace CALDARIO.LifeCheck.Database {
         static string baseComponentFrom =
         " FROM dbo.icomponent C " +
         " JOIN dbo.ipart P ON C.ipart_id = P.ipart_id " +
-        " JOIN dbo.ipartclass PC ON PC.ipartclass_id = P.ipartclass_id " +
+        " LEFT JOIN dbo.ipartclass PC ON PC.ipartclass_id = P.ipartclass_id " +
         " LEFT JOIN dbo.ifactor [IF] ON C.ifactor_id = [IF].ifactor_id ";
 
         /// <summary>
