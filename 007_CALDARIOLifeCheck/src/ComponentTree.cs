@@ -57,7 +57,7 @@ namespace CALDARIO.LifeCheck
         public void RefreshTree(Location location, List<SubSection> subSections)
         {
             ComponentList components = location == null ? new ComponentList()
-                : location.IsChassis ? ComponentList.PopulateForChassis(location, subSections)
+                : location.IsChassis ? ComponentList.PopulateForChassis(location, subSections ?? new List<SubSection>())
                 : ComponentList.GetAll(null, -1, location, 0, false, false, DisplayColumnNames);
             BuildTree(components, null, true);
         }

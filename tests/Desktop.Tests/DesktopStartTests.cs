@@ -50,6 +50,7 @@ namespace Desktop.Tests
 				settings["DatabaseUser"] = "sa";
 				settings["DatabasePassword"] = "";
 				settings["InitialScreen"] = "Parts View";
+				settings["DisplayStartDate"] = new DateTime(2010, 1, 1);
 				settings["AutoLogon"] = true;
 				settings["AutoLogonUser"] = "admin";
 				settings["AutoLogonPwd"] = new SimpleAES().EncryptToString("LifeCheck1");
@@ -61,7 +62,12 @@ namespace Desktop.Tests
 				da.ResetConnection("127.0.0.1," + server.Port, "LifeCheck", false, false, "sa", "", "", "");
 				da.DatabaseConnection.PrefixIdWithTable = true;
 				GlobalSettings.Instance.LoggedInUser = User.GetDetails("admin");
-				new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" }.Add();
+				var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+				hub.Add();
+				// and a chassis with a hub on it, for the chassis panels
+				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true);
+				car.Add();
+				new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = "H1", LocationId = car.Id }.Add(GlobalSettings.Instance.LoggedInUser);
 
 				// the trial's registration dialog is answered as a user would (Enter: Continue Trial); any other dialog is closed and fails the test
 				var dialogs = new List<string>();
@@ -89,6 +95,14 @@ namespace Desktop.Tests
 						var clock = Stopwatch.StartNew();
 						while (!All(tree.Nodes).Any(n => n.Name == "HUB-100") && clock.Elapsed < TimeSpan.FromSeconds(30))
 							Application.DoEvents();
+						// the chassis panels: the view lists the hub on the car; the history shows its (empty) grid
+						var chassisView = main.DisplayPanel("Container View");
+						var components = All(chassisView).OfType<TreeView>().Single(t => t.Name == "tvComponents");
+						clock.Restart();
+						while (!All(components.Nodes).Any(n => n.Text.Contains("HUB-100")) && clock.Elapsed < TimeSpan.FromSeconds(30))
+							Application.DoEvents();
+						Assert.Contains(All(components.Nodes), n => n.Text.Contains("HUB-100"));
+						main.DisplayPanel("Container History");
 						timer.Stop();
 
 						Assert.Equal(new[] { "RegistrationForm: LifeCheck Registration" }, dialogs.Distinct());

@@ -289,7 +289,15 @@ namespace Infragistics.Win.UltraWinGrid
 				return _bands[index];
 			}
 		}
-		public void Add(UltraGridBand band) { band.Layout = _layout; _bands.Add(band); }
+		public void Add(UltraGridBand band)
+		{
+			band.Layout = _layout;
+			// A designer adds its band after setting the data source, which has bound a default band of that key: it takes that band's place.
+			int index = _bands.FindIndex(b => b.Key == band.Key);
+			if (index < 0) { _bands.Add(band); return; }
+			_bands[index] = band;
+			if (_layout.Grid?.DataSource != null) _layout.Grid.DataBind();
+		}
 		public int IndexOf(UltraGridBand band) { return _bands.IndexOf(band); }
 		public IEnumerator<UltraGridBand> GetEnumerator() { return _bands.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _bands.GetEnumerator(); }
@@ -753,7 +761,9 @@ namespace Infragistics.Win.UltraWinGrid
 			if (_list is IBindingList old) old.ListChanged -= OnListChanged;
 			// A data set without a data member shows its first table.
 			object source = _dataSource is DataSet set && string.IsNullOrEmpty(_dataMember) && set.Tables.Count > 0 ? set.Tables[0] : _dataSource;
-			_list = source == null ? null : ListBindingHelper.GetList(source, source == _dataSource ? _dataMember : null) as IList;
+			// A data member naming an UltraDataSource's root band ("Band 0") shows its rows.
+			string member = _dataSource is UltraWinDataSource.UltraDataSource data && _dataMember == data.Band.Key ? null : _dataMember;
+			_list = source == null ? null : ListBindingHelper.GetList(source, source == _dataSource ? member : null) as IList;
 			if (_list is IBindingList bindingList) bindingList.ListChanged += OnListChanged;
 			UltraGridBand band = DisplayLayout.Bands[0];
 			foreach (UltraGridColumn column in band.Columns) column.Property = null;
