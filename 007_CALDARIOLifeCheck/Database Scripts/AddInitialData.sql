@@ -11,6 +11,12 @@ INSERT INTO [isettings] ([isettings_key], [isettings_value]) VALUES (271, N'LIFE
 GO
 INSERT INTO [idepartment] ([customer_id], [idepartment_name], [idepartment_level], [idepartment_isdetached], [idepartment_isloggedin], [idepartment_password])
 	VALUES (0, N'Administration', 0, 0, 0, N'');
+-- The holding department (level -1, Department.HoldingDepartmentName) that GetHoldingDepartment reads.
+INSERT INTO [idepartment] ([customer_id], [idepartment_name], [idepartment_level], [idepartment_isdetached], [idepartment_isloggedin], [idepartment_password])
+	VALUES (0, N'Holding Area', -1, 0, 0, N'');
+GO
+-- Its location, where used single-use components go (Department Settings lists the holding department's locations).
+INSERT INTO [ilocation] ([idepartment_id], [ilocation_name]) SELECT [idepartment_id], N'Scrap' FROM [idepartment] WHERE [idepartment_level] = -1;
 GO
 -- The first user: login 'admin', password 'LifeCheck1'. user_password is
 -- Utility.EncryptSha256WithSalt('LifeCheck1', user_salt), the form User.CheckPassword compares.

@@ -50,7 +50,6 @@ namespace Desktop.Tests
 				settings["DatabaseUser"] = "sa";
 				settings["DatabasePassword"] = "";
 				settings["InitialScreen"] = "Parts View";
-				settings["DisplayStartDate"] = new DateTime(2010, 1, 1);
 				settings["AutoLogon"] = true;
 				settings["AutoLogonUser"] = "admin";
 				settings["AutoLogonPwd"] = new SimpleAES().EncryptToString("LifeCheck1");
@@ -103,6 +102,9 @@ namespace Desktop.Tests
 							Application.DoEvents();
 						Assert.Contains(All(components.Nodes), n => n.Text.Contains("HUB-100"));
 						main.DisplayPanel("Container History");
+						// the administration panels of teams and department settings
+						main.DisplayPanel("Teams");
+						main.DisplayPanel("Department Settings");
 						timer.Stop();
 
 						Assert.Equal(new[] { "RegistrationForm: LifeCheck Registration" }, dialogs.Distinct());

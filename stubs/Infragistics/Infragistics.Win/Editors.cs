@@ -97,6 +97,9 @@ namespace Infragistics.Win.UltraWinEditors
 			set => base.SelectedItem = value;
 		}
 
+		/// <summary>An index past the end of the list (the callers set 0 on a list that may be empty) selects nothing.</summary>
+		public new int SelectedIndex { get => base.SelectedIndex; set => base.SelectedIndex = value < base.Items.Count ? value : -1; }
+
 		/// <summary>The data value of the chosen item, or the typed text when nothing in the list matches.</summary>
 		public object Value
 		{

@@ -771,7 +771,12 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(_list))
 				{
-					if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) continue;
+					if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[]))
+					{
+						// the first relation's columns make band 1, before any row has children
+						if (_list is ITypedList typed) BindColumns(DisplayLayout.Bands[1], typed.GetItemProperties(new[] { property }));
+						continue;
+					}
 					UltraGridColumn column = band.Columns.Exists(property.Name) ? band.Columns[property.Name] : null;
 					if (column == null)
 					{
@@ -936,7 +941,18 @@ namespace Infragistics.Win.UltraWinGrid
 			InitializeRowsCollection?.Invoke(this, new InitializeRowsCollectionEventArgs(parent.ChildRows));
 			IList list = ChildList(parent);
 			UltraGridBand band = DisplayLayout.Bands[1];
-			foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(list))
+			BindColumns(band, ListBindingHelper.GetListItemProperties(list));
+			for (int i = 0; i < list.Count; i++)
+			{
+				UltraGridRow child = new UltraGridRow(this, band, list[i], i) { ParentRow = parent };
+				parent.ChildRows.Items.Add(child);
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(child, false));
+			}
+		}
+
+		private static void BindColumns(UltraGridBand band, PropertyDescriptorCollection properties)
+		{
+			foreach (PropertyDescriptor property in properties)
 			{
 				if (!band.Columns.Exists(property.Name))
 				{
@@ -945,12 +961,6 @@ namespace Infragistics.Win.UltraWinGrid
 					band.Columns.Insert(column);
 				}
 				band.Columns[property.Name].Property = property;
-			}
-			for (int i = 0; i < list.Count; i++)
-			{
-				UltraGridRow child = new UltraGridRow(this, band, list[i], i) { ParentRow = parent };
-				parent.ChildRows.Items.Add(child);
-				InitializeRow?.Invoke(this, new InitializeRowEventArgs(child, false));
 			}
 		}
 
