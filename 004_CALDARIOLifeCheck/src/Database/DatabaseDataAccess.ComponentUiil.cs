@@ -15,8 +15,8 @@ namespace CALDARIO.LifeCheck.Database
                          "icomponent_lastupdated = GETDATE() WHERE [icomponent_id] = @componentId;";
             SqlParameter[] sqlParams =
             {
-                new SqlParameter("@informed", SqlDbType.DateTime) { Value = informed == DateTime.MinValue ? (object)DBNull.Value : informed },
-                new SqlParameter("@scrapped", SqlDbType.DateTime) { Value = scrapped == DateTime.MinValue ? (object)DBNull.Value : scrapped },
+                new SqlParameter("@informed", SqlDbType.DateTime) { Value = DbDateOrNull(informed) },
+                new SqlParameter("@scrapped", SqlDbType.DateTime) { Value = DbDateOrNull(scrapped) },
                 new SqlParameter("@componentId", SqlDbType.Int) { Value = componentId }
             };
             ExecuteNonQuery(sql, sqlParams);

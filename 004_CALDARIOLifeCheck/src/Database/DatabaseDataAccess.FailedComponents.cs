@@ -25,7 +25,7 @@ namespace CALDARIO.LifeCheck.Database
                 new SqlParameter("@failed", SqlDbType.Bit) { Value = opticalFibreCore.Failed },
                 new SqlParameter("@faildistance", SqlDbType.Float) { Value = opticalFibreCore.FailInternalDistance },
                 new SqlParameter("@failexdistance", SqlDbType.Float) { Value = opticalFibreCore.FailExternalDistance },
-                new SqlParameter("@faildate", SqlDbType.DateTime) { Value = opticalFibreCore.FailDate == DateTime.MinValue ? (object)DBNull.Value : opticalFibreCore.FailDate },
+                new SqlParameter("@faildate", SqlDbType.DateTime) { Value = DbDateOrNull(opticalFibreCore.FailDate) },
                 new SqlParameter("@failuser", SqlDbType.NVarChar, 255) { Value = opticalFibreCore.FailUser ?? string.Empty },
                 new SqlParameter("@notes", SqlDbType.NVarChar, -1) { Value = opticalFibreCore.Notes ?? string.Empty },
                 new SqlParameter("@eventname", SqlDbType.NVarChar, 255) { Value = opticalFibreCore.EventName ?? string.Empty }
