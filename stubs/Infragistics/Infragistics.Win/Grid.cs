@@ -769,23 +769,12 @@ namespace Infragistics.Win.UltraWinGrid
 			foreach (UltraGridColumn column in band.Columns) column.Property = null;
 			if (_list != null)
 			{
-				foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(_list))
-				{
-					if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[]))
-					{
-						// the first relation's columns make band 1, before any row has children
-						if (_list is ITypedList typed) BindColumns(DisplayLayout.Bands[1], typed.GetItemProperties(new[] { property }));
-						continue;
-					}
-					UltraGridColumn column = band.Columns.Exists(property.Name) ? band.Columns[property.Name] : null;
-					if (column == null)
-					{
-						column = new UltraGridColumn(property.Name);
-						column.Header.VisiblePosition = band.Columns.Count;
-						band.Columns.Insert(column);
-					}
-					column.Property = property;
-				}
+				List<PropertyDescriptor> properties = ListBindingHelper.GetListItemProperties(_list).Cast<PropertyDescriptor>().ToList();
+				Func<PropertyDescriptor, bool> isList = p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[]);
+				BindColumns(band, properties.Where(p => !isList(p)));
+				// the first relation's columns make band 1, before any row has children
+				PropertyDescriptor relation = properties.FirstOrDefault(isList);
+				if (relation != null && _list is ITypedList typed) BindColumns(DisplayLayout.Bands[1], typed.GetItemProperties(new[] { relation }).Cast<PropertyDescriptor>());
 			}
 			foreach (UltraGridColumn column in band.Columns)
 				if (column.ValueList == null && column.ValueListId != 0)
@@ -941,7 +930,7 @@ namespace Infragistics.Win.UltraWinGrid
 			InitializeRowsCollection?.Invoke(this, new InitializeRowsCollectionEventArgs(parent.ChildRows));
 			IList list = ChildList(parent);
 			UltraGridBand band = DisplayLayout.Bands[1];
-			BindColumns(band, ListBindingHelper.GetListItemProperties(list));
+			BindColumns(band, ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>());
 			for (int i = 0; i < list.Count; i++)
 			{
 				UltraGridRow child = new UltraGridRow(this, band, list[i], i) { ParentRow = parent };
@@ -950,7 +939,7 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		private static void BindColumns(UltraGridBand band, PropertyDescriptorCollection properties)
+		private static void BindColumns(UltraGridBand band, IEnumerable<PropertyDescriptor> properties)
 		{
 			foreach (PropertyDescriptor property in properties)
 			{
