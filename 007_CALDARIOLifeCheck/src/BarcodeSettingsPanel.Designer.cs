@@ -106,6 +106,7 @@ namespace CALDARIO.LifeCheck
             this.tbBarcodeStart.Name = "tbBarcodeStart";
             this.tbBarcodeStart.Size = new System.Drawing.Size(102, 20);
             this.tbBarcodeStart.TabIndex = 25;
+            this.tbBarcodeStart.TextChanged += new System.EventHandler(this.BarcodeSettings_Changed);
             // 
             // ultraLabel85
             // 
@@ -205,6 +206,7 @@ namespace CALDARIO.LifeCheck
             this.tbBarcodeDelimiter.Size = new System.Drawing.Size(21, 20);
             this.tbBarcodeDelimiter.TabIndex = 13;
             this.tbBarcodeDelimiter.Text = ",";
+            this.tbBarcodeDelimiter.TextChanged += new System.EventHandler(this.BarcodeSettings_Changed);
             // 
             // label4
             // 

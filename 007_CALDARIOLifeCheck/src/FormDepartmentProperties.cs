@@ -129,8 +129,6 @@ namespace CALDARIO.LifeCheck
 			{
 				MessageBox.Show("There is already a Department with this name.  Please enter a different name for the new Department",
 				                "Duplicate Name");
-				// bnOK has DialogResult OK, so resetting it to None keeps the dialog open for a
-				// new name.
 				DialogResult = DialogResult.None;
 			}
 			else
@@ -150,6 +148,7 @@ namespace CALDARIO.LifeCheck
 				{
 					GlobalSettings.Instance.LoggedInDepartment = _department;
 				}
+				DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -258,7 +257,6 @@ namespace CALDARIO.LifeCheck
 			// bnOK
 			// 
 			bnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			bnOK.DialogResult = DialogResult.OK;
 			bnOK.Location = new Point(218, 432);
 			bnOK.Name = "bnOK";
 			bnOK.Size = new Size(90, 28);

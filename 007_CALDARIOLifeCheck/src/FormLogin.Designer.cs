@@ -56,7 +56,6 @@ namespace CALDARIO.LifeCheck
             // 
             // bnLogin
             // 
-            this.bnLogin.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnLogin.Location = new System.Drawing.Point(239, 12);
             this.bnLogin.Name = "bnLogin";
             this.bnLogin.Size = new System.Drawing.Size(75, 23);

@@ -151,6 +151,7 @@ namespace CALDARIO.LifeCheck
             Properties.Settings.Default.LastUserId = user.Id;
 
             GlobalSettings.Instance.LoggedInUser = user;
+            DialogResult = DialogResult.OK;
         }
 
         private void tbOperatorPassword_KeyDown(object sender, KeyEventArgs e)

@@ -70,6 +70,7 @@ namespace CALDARIO.LifeCheck
         private Forms.Admin.DataImportPanel _dataimportPanel = null;
 
         private Forms.Admin.TeamsPanel _teamsPanel = null;
+        private BomImportControlV4 _bomImportControl = null;
 
         private LifeCheckMainPanel _panelBeingDisplayed = null;
 
@@ -1836,6 +1837,16 @@ namespace CALDARIO.LifeCheck
                     }
                     title = "UIIL Submissions";
                     _panelBeingDisplayed = _uiilSubmissionControl;
+                    break;
+                case "BoM Import":
+                    if (_bomImportControl == null)
+                    {
+                        _bomImportControl = new BomImportControlV4();
+                        FormMain_Fill_Panel.Controls.Add(_bomImportControl);
+                        _listMainPanels.Add(_bomImportControl);
+                    }
+                    title = "BoM Import";
+                    _panelBeingDisplayed = _bomImportControl;
                     break;
                 case "Add Miles":
                     break;

@@ -180,7 +180,6 @@ namespace CALDARIO.LifeCheck
       this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
       appearance2.Image = global::CALDARIO.LifeCheck.Properties.Resources.Save_16;
       this.bnOK.Appearance = appearance2;
-      this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.bnOK.Enabled = false;
       this.bnOK.Location = new System.Drawing.Point(381, 609);
       this.bnOK.Name = "bnOK";

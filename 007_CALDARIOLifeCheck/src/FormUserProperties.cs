@@ -87,6 +87,9 @@ namespace CALDARIO.LifeCheck
 
     private void bnSetPassword_Click(object sender, EventArgs e)
     {
+      if( _user == null )
+        return;
+
       new FormSetPassword( _user ).ShowDialog();
     }
 
@@ -136,8 +139,6 @@ namespace CALDARIO.LifeCheck
             {
               if( MessageBox.Show("A user with this logon already exists but is marked as deleted.  Would you like to un-delete this user.", "User Deleted", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2 ) != DialogResult.Yes )
               {
-                // bnOK carries DialogResult.OK, so resetting it to None keeps the dialog open
-                // after a refusal or an error.
                 this.DialogResult = DialogResult.None;
                 return;
               }
@@ -221,6 +222,7 @@ namespace CALDARIO.LifeCheck
       _user.OwnerColor = ucpOwnerColour.Color;
       // Add is called for both new and edited users.
       _user.Add();
+      this.DialogResult = DialogResult.OK;
     }
 
     private void bnCredentialRefresh_Click(object sender, EventArgs e)

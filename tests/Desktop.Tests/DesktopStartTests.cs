@@ -36,7 +36,7 @@ namespace Desktop.Tests
 				Assert.Empty(session.Dialogs);
 				Assert.True(main.Visible);
 				Assert.Contains(All(tree.Nodes), n => n.Name == "HUB-100");
-				Assert.Contains(All(main).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Administrator [Administration] ");
+				Assert.Contains(All(main).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Administrator [Admin] ");
 			}
 		}
 	}

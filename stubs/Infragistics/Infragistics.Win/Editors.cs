@@ -43,8 +43,9 @@ namespace Infragistics.Win.UltraWinEditors
 			Items.Changed += (s, e) => Fill();
 		}
 
-		public new ValueListItemsCollection Items { get; } = new ValueListItemsCollection();
-		public ValueList ValueList => new ValueList();
+		public new ValueListItemsCollection Items => ValueList.ValueListItems;
+		/// <summary>The value list that holds the items (FindByDataValue looks them up).</summary>
+		public ValueList ValueList { get; } = new ValueList();
 		public Appearance Appearance { get; set; } = new Appearance();
 		private ValueListSortStyle _sortStyle;
 		public ValueListSortStyle SortStyle { get => _sortStyle; set { _sortStyle = value; Fill(); } }
