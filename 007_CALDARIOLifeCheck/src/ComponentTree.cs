@@ -49,6 +49,8 @@ namespace CALDARIO.LifeCheck
                     OnTimedRefresh();
             };
             _refreshTimer.Start();
+            ContextMenuStrip = new ContextMenuStrip();
+            ContextMenuStrip.Items.Add("Choose Columns...", null, (s, e) => ChooseColumnsToDisplay());
         }
 
         /// <summary>
@@ -154,8 +156,6 @@ namespace CALDARIO.LifeCheck
             SetNodeValue(node, Constants.DescriptionColumn, component.Part.Description, null);
             UpdateStandardNodeValues(node, component);
             SetIcon(node, component);
-            SetLifeColourCoding(node, component);
-            ColorCodeComponentStatus(node, component);
         }
 
         private bool PassesFilter(Component component)
@@ -191,13 +191,26 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
-        /// Shows the columns given and tells the owner, which keeps the layout.
+        /// Shows the columns given (a list changed in place is looked up afresh).
         /// </summary>
         public void UpdateColumns(ColumnLayoutList columns)
         {
+            columns.ResetHashMap();
             DisplayColumns = columns;
             ResetColumnsToDisplay();
-            OnTreeColumnsChanged?.Invoke(columns);
+        }
+
+        /// <summary>
+        /// Lets the user choose the columns and tells the owner, which keeps the layout and shows
+        /// the components again.
+        /// </summary>
+        public void ChooseColumnsToDisplay()
+        {
+            ComponentColumnChooser chooser = new ComponentColumnChooser(DisplayColumns, DefaultColumns.Clone());
+            if (chooser.ShowDialog() != DialogResult.OK)
+                return;
+            UpdateColumns(chooser.ColumnsToDisplay);
+            OnTreeColumnsChanged?.Invoke(DisplayColumns);
         }
 
         public void AddComponentsToNode(UltraTreeNode parentNode, ComponentList components, UltraProgressBar progress)

@@ -739,6 +739,23 @@ namespace CALDARIO.LifeCheck
             FormReportSave dlg = new FormReportSave(_loadedReport);
             if (dlg.ShowDialog() == DialogResult.OK)
             {
+                // Saved in the shared reports folder, which Load lists and the background service runs
+                string folder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSetting.ReportsFolder, Path.Combine(Application.StartupPath, "Reports"));
+                try
+                {
+                    Directory.CreateDirectory(folder);
+                    // -1: the user would not over-write a report of that name
+                    if (_loadedReport.Save(Path.Combine(folder, _loadedReport.Name + LifeReport.LifeReportExtension)) != 0)
+                    {
+                        return;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Failed to save the report to folder " + folder + ", the error was " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
                 // Report saved ok
                 MessageBox.Show("Report Saved", "Report Saved", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } 

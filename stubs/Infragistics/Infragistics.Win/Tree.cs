@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinTree
 	public class UltraTreeNodeCell
 	{
 		private object _value;
-		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; Appearance.Changed += (s, e) => Node.ShowImage(); }
+		internal UltraTreeNodeCell(UltraTreeNode node, string key) { Node = node; Key = key; Appearance.Changed += (s, e) => { Node.ShowImage(); Node.ShowBackColor(); }; }
 		public UltraTreeNode Node { get; }
 		public string Key { get; }
 		public UltraTreeNodeColumn Column => Node.Columns().FirstOrDefault(c => c.Key == Key);
@@ -170,7 +170,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			Nodes = new TreeNodesCollection(base.Nodes, this);
 			Cells = new CellsCollection(this);
-			Override.NodeAppearance.Changed += (s, e) => ShowImage();
+			Override.NodeAppearance.Changed += (s, e) => { ShowImage(); ShowBackColor(); };
 		}
 		public UltraTreeNode(string key) : this() { Key = key; }
 
@@ -229,6 +229,15 @@ namespace Infragistics.Win.UltraWinTree
 			if (string.IsNullOrEmpty(shown)) shown = Key;
 			if (base.Text != shown) base.Text = shown;
 		}
+
+		/// <summary>The back colour of its first visible cell that has one, or else the node's own.</summary>
+		internal Color BackColorShown()
+		{
+			Color cell = Columns().Where(c => c.Visible).Select(c => Cells[c.Key].Appearance.BackColor).FirstOrDefault(c => !c.IsEmpty);
+			return cell.IsEmpty ? Override.NodeAppearance.BackColor : cell;
+		}
+
+		internal void ShowBackColor() { if (!Selected) BackColor = BackColorShown(); }
 
 		/// <summary>Shows the node's image, or else the image of its first cell that has one.</summary>
 		internal void ShowImage()
@@ -450,7 +459,7 @@ namespace Infragistics.Win.UltraWinTree
 			foreach (UltraTreeNode node in AllNodes(base.Nodes))
 			{
 				bool selected = SelectedNodes.Contains(node);
-				node.BackColor = selected && node != SelectedNode ? SystemColors.Highlight : Color.Empty;
+				node.BackColor = selected ? (node != SelectedNode ? SystemColors.Highlight : Color.Empty) : node.BackColorShown();
 				node.ForeColor = selected && node != SelectedNode ? SystemColors.HighlightText : Color.Empty;
 			}
 			if (SelectedNodes.Count > 0 && !SelectedNodes.Contains(SelectedNode as UltraTreeNode)) SelectedNode = SelectedNodes[SelectedNodes.Count - 1];

@@ -1,0 +1,110 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALDARIO.LifeCheck;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using static Desktop.Tests.DesktopSession;
+
+namespace Desktop.Tests
+{
+	public class LifeReportsTests
+	{
+		/// <summary>A gearbox with 20 of 500 left in a car and a brake disc with 4000 of 5000 left in the store.</summary>
+		internal static void AddComponents()
+		{
+			var user = GlobalSettings.Instance.LoggedInUser;
+			var car = new Location(user.DepartmentId, "Car 1", true);
+			car.Add();
+			var store = new Location(user.DepartmentId, "Store 1");
+			store.Add();
+			var gear = new Part(true) { PartNumber = "GEAR-1", Description = "Gearbox" };
+			gear.Add();
+			var disc = new Part(true) { PartNumber = "DISC-2", Description = "Brake disc" };
+			disc.Add();
+			new Component(true) { PartId = gear.ID, PartNumber = "GEAR-1", LifeCode = "L01", LocationId = car.Id, LifeLimit1New = 500, LifeCarriedForward = 480 }.Add(user);
+			new Component(true) { PartId = disc.ID, PartNumber = "DISC-2", LifeCode = "L02", LocationId = store.Id, LifeLimit1New = 5000, LifeCarriedForward = 1000 }.Add(user);
+		}
+
+		[Fact]
+		public void ShowLifeShowsLifeLeftInColourAndSavesAndLoadsAReport()
+		{
+			using (var session = new DesktopSession())
+			{
+				string reports = Path.Combine(Path.GetTempPath(), "lifereports-" + Guid.NewGuid().ToString("N"));
+				var settings = GlobalSettings.Instance.LifeCheckSettings;
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorLowLife, "#FFC0C0", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ColorOverHalfLife, "#C6FEC6", true);
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, reports, true);
+				AddComponents();
+				var panel = session.Start().DisplayPanel("Show Life");
+				var tree = Find<ComponentTree>(panel, "tvComponents");
+				string lifeLeft = GlobalSettings.Instance.Limit1LeftString;
+
+				// the columns chosen through the tree's column chooser
+				session.Answer<ComponentColumnChooser>(f =>
+				{
+					Find<UltraCheckEditor>(f, "cbLifeLeftRace").Checked = true;
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				tree.ContextMenuStrip.Items[0].PerformClick();
+				Find<Button>(panel, "bnSearch").PerformClick();
+				Assert.True(WaitFor(() => tree.Visible && tree.Nodes.Count == 2));
+				UltraTreeNode gear = tree.Nodes.Single(n => ((Component)n.Tag).LifeCode == "L01"), disc = tree.Nodes.Single(n => n != gear);
+				Assert.Equal(20.0, Convert.ToDouble(gear.Cells[lifeLeft].Value));
+				Assert.Equal(4000.0, Convert.ToDouble(disc.Cells[lifeLeft].Value));
+				Assert.Equal("Gearbox", gear.Cells[Constants.DescriptionColumn].Value);
+				Assert.Equal(ColorTranslator.FromHtml("#FFC0C0"), gear.Cells[lifeLeft].Appearance.BackColor);
+				Assert.Equal(ColorTranslator.FromHtml("#C6FEC6"), disc.Cells[lifeLeft].Appearance.BackColor);
+
+				// saved with a simulated distance: an empty name is refused first (clicked from the
+				// dialog's own loop, where the harness answers the message box it shows)
+				Find<CheckBox>(panel, "cbSimulate").Checked = true;
+				Find<NumericUpDown>(panel, "nupSimulateDistance").Value = 10;
+				session.Answer<FormReportSave>(f => f.BeginInvoke((Action)(() =>
+				{
+					f.AcceptButton.PerformClick();
+					f.Controls.OfType<TextBox>().First().Text = "Low life";
+					f.Controls.OfType<CheckBox>().Single().Checked = true;
+					f.AcceptButton.PerformClick();
+				})));
+				session.Answer("Please enter a report name", DialogResult.OK);
+				session.Answer("Report Saved", DialogResult.OK);
+				Find<Button>(panel, "bnSaveReport").PerformClick();
+				var saved = new LifeReport();
+				saved.Load(Path.Combine(reports, "Low life.lcr"));
+				Assert.True(saved.OfflineMode);
+				Assert.Contains(lifeLeft, saved.DisplayColumns.Names);
+
+				// loaded back through the list of reports
+				Find<CheckBox>(panel, "cbSimulate").Checked = false;
+				session.Answer<FormReportLoad>(f =>
+				{
+					var list = Find<UltraListView>(f, "lvReports");
+					list.SelectedItems.Add(list.Items[0]);
+					Find<Button>(f, "bnOK").PerformClick();
+				});
+				session.Answer<FormSelectLocations>(f => f.DialogResult = DialogResult.OK);
+				Find<Button>(panel, "bnLoadReport").PerformClick();
+				Assert.True(Find<CheckBox>(panel, "cbSimulate").Checked);
+				Assert.Equal(10, Find<NumericUpDown>(panel, "nupSimulateDistance").Value);
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
+		public void ALifeReportRowCarriesItsPartsDescription()
+		{
+			using (new DesktopSession())
+			{
+				AddComponents();
+				var rows = new LifeReport { ComponentStatus = 0 }.RunReport();
+				Assert.Equal(new[] { "Brake disc", "Gearbox" }, rows.Select(c => c.Part.Description).OrderBy(d => d));
+			}
+		}
+	}
+}
