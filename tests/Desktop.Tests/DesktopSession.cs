@@ -94,7 +94,7 @@ namespace Desktop.Tests
 				if (answer.Key != null)
 				{
 					answers.Remove(answer);
-					answer.Value(form);
+					form.BeginInvoke(answer.Value, form); // after this tick, so that a dialog the answer opens is answered too
 				}
 				else if (form is RegistrationForm)
 					form.AcceptButton.PerformClick();
