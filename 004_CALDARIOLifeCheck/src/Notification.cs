@@ -332,7 +332,7 @@ namespace CALDARIO.LifeCheck
         /// <param name="subject"></param>
         /// <param name="body"></param>
         /// <param name="isHtml"></param>
-        /// <returns>null if email was successfully sent, else a string describing error</returns>
+        /// <returns>an empty string if email was successfully sent, else a string describing error</returns>
         public static async Task<string> SendEmail(List<string> recipients, string subject, string body, bool isHtml, List<string> attachments = null)
         {
             // Nothing is sent if any address fails. Only the first bad address is reported.
@@ -346,10 +346,12 @@ namespace CALDARIO.LifeCheck
             var emailMethod = (LifeCheckSettings.EmailSendMethod)GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSendMethod, 0);
             // A stored 0 (SMTP) sends by SMTP. Any value other than the three handled
             // returns the error string below.
+            // Sent off the caller's thread and context: a caller waiting on the result (.Result) would otherwise hold
+            // the thread that the send's completion is posted back to.
             if (emailMethod == LifeCheckSettings.EmailSendMethod.SMTP)
-                return await SendEmailViaSmtp(recipients, subject, body, isHtml, attachments);
+                return await Task.Run(() => SendEmailViaSmtp(recipients, subject, body, isHtml, attachments)).ConfigureAwait(false);
             else if (emailMethod == LifeCheckSettings.EmailSendMethod.SendGrid)
-                return await SendEmailViaSendGrid(recipients, subject, body, isHtml, attachments);
+                return await Task.Run(() => SendEmailViaSendGrid(recipients, subject, body, isHtml, attachments)).ConfigureAwait(false);
             else if (emailMethod == LifeCheckSettings.EmailSendMethod.OAuth2)
                 return SendEmailViaOAuth2(recipients, subject, body, isHtml, attachments);
 

@@ -127,7 +127,7 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
             PartImporter partImporter = new PartImporter(importFileName, ul);
 
             // Check we have all our columns
-            string validationMessage = partImporter.ValidateImportFileHeadings();
+            string validationMessage = partImporter.ValidateImportFileHeadings(offline: true);
             if (!String.IsNullOrEmpty(validationMessage))
             {
                 // Copy file to 'invalids' folder and generate notifications

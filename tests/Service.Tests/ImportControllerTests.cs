@@ -13,7 +13,7 @@ namespace Service.Tests
 	public class ImportControllerTests
 	{
 		[Fact]
-		public void ImportsEachCsvOfTheFolderAndRefusesOneWithAWrongHeading()
+		public void ImportsEachCsvOfTheFolderWithoutAskingAboutUnrecognisedColumnsAndRefusesOneWithAWrongHeading()
 		{
 			var database = new TestDatabase(0);
 			var dataAccess = new LifeCheckDataAccess();
@@ -27,6 +27,7 @@ namespace Service.Tests
 			string folder = Path.Combine(database.DataFolder, "Import");
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "parts.csv"), "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-1,Service test part one,A\r\nSVC-2,Service test part two,A\r\n");
+			File.WriteAllText(Path.Combine(folder, "extra.csv"), "PART NUMBER,DESCRIPTION,TYPE,SECTION\r\nSVC-4,Service test part four,A,Engine\r\n");
 			File.WriteAllText(Path.Combine(folder, "wrong.csv"), "NUMBER,DESCRIPTION\r\nSVC-3,Not imported\r\n");
 
 			var service = new LifeCheckIntegratorService();
@@ -45,9 +46,11 @@ namespace Service.Tests
 			controller.Stop();
 
 			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Processed"), "parts_*.csv"));
+			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Processed"), "extra_*.csv"));
 			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Errors"), "wrong_*.csv"));
 			Assert.NotNull(Part.FindByName("SVC-1"));
 			Assert.NotNull(Part.FindByName("SVC-2"));
+			Assert.NotNull(Part.FindByName("SVC-4"));
 			string refusal = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "Logs"), "wrong_*.log").Single());
 			Assert.Contains("Failed Validation", refusal);
 			Assert.Contains("PART NUMBER", refusal);

@@ -17,7 +17,7 @@ namespace CALDARIO.LifeCheck.Code
 {
     /// <summary>
     /// Sends email by SMTP, through SendGrid or through Microsoft Graph with an OAuth2 client
-    /// credential. The send methods give null when the mail went, else the reason it did not.
+    /// credential. The send methods give an empty string when the mail went, else the reason it did not.
     /// </summary>
     public static class EmailHelper
     {
@@ -78,7 +78,7 @@ namespace CALDARIO.LifeCheck.Code
                         client.Credentials = new NetworkCredential(username, password);
                     await client.SendMailAsync(message).ConfigureAwait(false);
                 }
-                return null;
+                return string.Empty;
             }
             catch (Exception ex)
             {
@@ -96,7 +96,7 @@ namespace CALDARIO.LifeCheck.Code
 
             var response = await new SendGridClient(apiKey).SendEmailAsync(message).ConfigureAwait(false);
             if ((int)response.StatusCode >= 200 && (int)response.StatusCode < 300)
-                return null;
+                return string.Empty;
             return response.StatusCode + ": " + await response.Body.ReadAsStringAsync().ConfigureAwait(false);
         }
 
