@@ -75,6 +75,8 @@ namespace CALDARIO.LifeCheck
 
         private RaceSeries _currentRaceSeries;
 
+        private WebHookEventProcessor _webHookEventProcessor = null;
+
         private readonly List<LifeCheckMainPanel> _listMainPanels = new List<LifeCheckMainPanel>();
 
         public LifeCheckMainPanel GetPanelBeingDisplayed()
@@ -328,6 +330,10 @@ namespace CALDARIO.LifeCheck
                     LifeCheckDataAccess dbCheck = new LifeCheckDataAccess();
                     if (!dbCheck.UseWebAPI && settings.GetSetting(LifeCheckSettings.LifeCheckSetting.SqlAutoBackup, "N") == "Y")
                         PerformAutoBackup();
+
+                    // Send the web hook events (when this computer is the one to, as the processor decides)
+                    _webHookEventProcessor = new WebHookEventProcessor(WebHookEventProcessor.ProcessorRole.LifeCheck);
+                    _webHookEventProcessor.Start();
                 }
                 else
                 {
@@ -1911,6 +1917,8 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         private void CloseAll()
         {
+            _webHookEventProcessor?.Dispose();
+
             if (GlobalSettings.Instance.LoggedInDepartment != null)
                 GlobalSettings.Instance.LoggedInDepartment.SetLoggedIn(false);
 

@@ -164,6 +164,10 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
 				{
 					logOutput.WriteTimestamped("Report Runner Task Failed to Start", true);
 				}
+
+				// send the web hook events (when 'Use Integration Service ONLY' is set, as the processor decides)
+				webHookEventProcessor = new WebHookEventProcessor(WebHookEventProcessor.ProcessorRole.IntegrationService);
+				webHookEventProcessor.Start();
 			}
 			catch (Exception e)
 			{
@@ -217,6 +221,8 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
 				reportRunnerController.Stop();
 			eventLog1.WriteEntry("The Report Runner Task has stopped");
 			LogFile.Instance.WriteTimestamped("The Report Runner Task has stopped", true);
+
+			webHookEventProcessor?.Dispose();
 		}
 
 		// controllers are worker processes running on separate threads
@@ -226,6 +232,9 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
 
 		// report runner controller
 		private ReportRunnerController reportRunnerController;
+
+		// web hook event sender
+		private WebHookEventProcessor webHookEventProcessor;
 
 		/// <summary>
 		/// Returns true whenever Start returns. Failures after that are only seen by OnStart

@@ -23,6 +23,7 @@ namespace SqlServerStandIn
 		readonly HashSet<TSqlFragment> _unwrap = new HashSet<TSqlFragment>();   // INSERT ... (SELECT ...): SQLite takes no brackets there
 		public int SkipFrom = -1, SkipTo = -1;   // a token range left out (SELECT ... INTO name)
 		int _hintsFrom = -1, _hintsTo = -1;      // OPTION (...) query hints, which SQLite has no use for
+		IList<CommonTableExpression> _ctes;       // WITH x AS (...) of the statement
 
 		// Functions registered in SQLite under t_<name>.
 		static readonly HashSet<string> Registered = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -52,6 +53,7 @@ namespace SqlServerStandIn
 			_unwrap.Clear();
 			f.Accept(new Collector(this));
 			_hintsFrom = _hintsTo = -1;
+			_ctes = (f as StatementWithCtesAndXmlNamespaces)?.WithCtesAndXmlNamespaces?.CommonTableExpressions;
 			if (f is StatementWithCtesAndXmlNamespaces st && st.OptimizerHints.Count > 0)
 			{
 				_hintsFrom = st.OptimizerHints[0].FirstTokenIndex;
@@ -318,6 +320,12 @@ namespace SqlServerStandIn
 					return Quote(a.Column.MultiPartIdentifier.Identifiers.Last().Value) + " = " + Sub(a.NewValue);
 				return Sub(c);
 			});
+			// UPDATE of a common table expression over one table (WITH x AS (SELECT TOP n ... FROM t ...) UPDATE x): the rows of t that x selects
+			var cte = _ctes?.FirstOrDefault(c => target[0] != null && c.ExpressionName.Value.Equals(target[0], StringComparison.OrdinalIgnoreCase));
+			if (cte?.QueryExpression is QuerySpecification q && q.FromClause?.TableReferences.Count == 1 && q.FromClause.TableReferences[0] is NamedTableReference t)
+				return "UPDATE " + ObjectName(t.SchemaObject) + " SET " + string.Join(", ", sets) + " WHERE rowid IN (SELECT " + Quote(t.Alias?.Value ?? t.SchemaObject.BaseIdentifier.Value)
+					+ ".rowid " + RenderRange(q.FromClause.FirstTokenIndex, q.LastTokenIndex) + (q.TopRowFilter != null ? " LIMIT (" + Sub(q.TopRowFilter.Expression) + ")" : "") + ")"
+					+ (u.WhereClause != null ? " AND " + Sub(u.WhereClause.SearchCondition) : "") + Returning(u.OutputClause);
 			string table = target[0] != null ? Quote(target[0]) : Sub(u.Target);
 			return "UPDATE " + table + " SET " + string.Join(", ", sets) + RowFilter(target[1] ?? target[0], u.FromClause, u.WhereClause) + Returning(u.OutputClause);
 		}
