@@ -698,7 +698,7 @@ namespace CALDARIO.LifeCheck
             MO_MODEL        = 9,
             MO_PARTNUMBER   = PartNumber,
             Manufacturer    = MfrPartNumber,
-            CompName        = Description,
+            CompName        = PartNumber,
             ClassTitle      = PartClass,
             Ext             = Extension
         }

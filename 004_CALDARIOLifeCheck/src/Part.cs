@@ -834,7 +834,7 @@ namespace CALDARIO.LifeCheck
 				_created = Utility.GetDataColumnValueAsBoolFast(row, ord.Created, true),
 				_modified = Utility.GetDataColumnValueAsBoolFast(row, ord.Modified, true),
 				Retired = Utility.GetDataColumnValueAsBoolFast(row, ord.Retired),
-				PartExpires = Utility.GetDataColumnValueAsBoolFast(row, ord.PartExpires, true),
+				PartExpires = Utility.GetDataColumnValueAsBoolFast(row, ord.PartExpires),
 				CatalogName = Utility.GetDataColumnValueAsStringFast(row, ord.CatalogName),
 				CatalogPage = Utility.GetDataColumnValueAsIntFast(row, ord.CatalogPage),
                 DocumentsFolder = Utility.GetDataColumnValueAsStringFast(row, ord.DocumentsFolder),

@@ -7,8 +7,10 @@ namespace CALDARIO.LifeCheck
 {
     /// <summary>
     /// Lists the documents attached to an owner (part, component, chassis, order, fault...) and lets
-    /// the user add, view and remove them. With recordChanges the changes are saved at once;
-    /// without it they stay in Documents for the owner's form to save.
+    /// the user add, view and remove them. Loaded with recordChanges (as its owners load their
+    /// notes with allowEditing) they may be added and removed, each change saved at once; loaded
+    /// without it they are read only. A control never loaded keeps its designer's AllowEditing and
+    /// holds the changes in Documents for the owner's form to save.
     /// </summary>
     public class DocumentsControl : UserControl
     {
@@ -52,6 +54,7 @@ namespace CALDARIO.LifeCheck
             _owner = owner;
             _ownerId = ownerId;
             _recordChanges = recordChanges;
+            AllowEditing = recordChanges;
             Documents = ownerId == 0 ? new DocumentList() : DocumentList.GetDocuments(owner, ownerId);
             DisplayDocuments();
         }

@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinSchedule
 		public new string Format { get => _format; set { _format = value; CustomFormat = value; base.Format = string.IsNullOrEmpty(value) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom; } }
 		public new object Value
 		{
-			get => _isNull ? null : (object)base.Value;
+			get => _isNull ? DBNull.Value : (object)base.Value;
 			set
 			{
 				if (value == null || value is DBNull) { _isNull = true; base.CustomFormat = " "; base.Format = DateTimePickerFormat.Custom; OnValueChanged(EventArgs.Empty); return; }
