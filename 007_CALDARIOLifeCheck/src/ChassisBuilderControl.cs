@@ -4,12 +4,14 @@ using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck.Forms;
 using CALDARIO.LifeCheck.Properties;
+using Infragistics.Win.UltraWinTree;
 
 namespace CALDARIO.LifeCheck
 {
     /// <summary>
     /// The Build Container panel: a chassis shown against its build template, with the components
-    /// fitted, the slots still empty and the extras that the template does not name.
+    /// fitted, the slots still empty and the extras that the template does not name. Its menu fits a
+    /// component into an empty slot, removes a fitted one and builds a fitted assembly.
     /// </summary>
     public class ChassisBuilderControl : LifeCheckMainPanel
     {
@@ -20,6 +22,10 @@ namespace CALDARIO.LifeCheck
         private Button bnImport;
         private Button bnExtras;
         private Button bnRunSheet;
+        private ContextMenuStrip cmsBuild;
+        private ToolStripMenuItem tsmiSelectComponent;
+        private ToolStripMenuItem tsmiRemoveComponent;
+        private ToolStripMenuItem tsmiBuildAssembly;
         private ComponentList _extraComponents = new ComponentList();
         private bool _loading;
 
@@ -29,6 +35,7 @@ namespace CALDARIO.LifeCheck
         public ChassisBuilderControl()
         {
             InitializeComponent();
+            tvBuild.InitializeDisplay(BasicComponentTree.DISPLAYMODE.chassisbuild, ColumnLayoutList.FromString(Settings.Default.DefaultChassisViewColumns), ColumnLayoutList.FromString(Settings.Default.ChassisBuildColumns));
         }
 
         public override void OnPanelOpening()
@@ -110,6 +117,67 @@ namespace CALDARIO.LifeCheck
             new FormRunSheetCreate(SelectedChassis).ShowDialog(this);
         }
 
+        private UltraTreeNode SelectedNode => tvBuild.SelectedNodes.Count == 1 && tvBuild.SelectedNodes[0].Parent != null ? tvBuild.SelectedNodes[0] : null;
+
+        /// <summary>
+        /// An empty slot offers Select where the tree shows "&lt;Select&gt;" (under the chassis or a fitted
+        /// component); a fitted component offers Remove, and Build Assembly when it is an assembly.
+        /// Nothing is offered on a locked node.
+        /// </summary>
+        private void cmsBuild_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            UltraTreeNode node = SelectedNode;
+            Component fitted = node?.Cells[Constants.LifecodeColumn].Tag as Component;
+            bool open = node != null && !tvBuild.IsNodeLocked(node);
+            tsmiSelectComponent.Enabled = open && fitted == null && node.Tag is BuildTemplatePart && Equals(node.Cells[Constants.LifecodeColumn].Value, "<Select>");
+            tsmiRemoveComponent.Enabled = open && fitted != null;
+            tsmiBuildAssembly.Enabled = open && fitted != null && fitted.Part.IsAssembly;
+        }
+
+        /// <summary>
+        /// Fits the component chosen for the slot's part (or part class) under the slot's parent,
+        /// once the template's checks pass, and keeps it in that slot.
+        /// </summary>
+        private void tsmiSelectComponent_Click(object sender, EventArgs e)
+        {
+            UltraTreeNode node = SelectedNode;
+            BuildTemplatePart templatePart = (BuildTemplatePart)node.Tag;
+            FormSelectComponent select = new FormSelectComponent(SelectedChassis, templatePart.Part, templatePart.PartClass);
+            if (select.ShowDialog(this) != DialogResult.OK || select.SelectedComponent() == null)
+                return;
+            Component component = select.SelectedComponent();
+            string msg;
+            if (tvBuild.ValidateAssembly(component, templatePart, SelectedTemplate.GetBuildTemplateParts(), out msg) == -1)
+            {
+                if (msg != "")
+                    MessageBox.Show(msg, GlobalSettings.Instance.PrimaryContainerName + " Builder", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (!component.Move(SelectedChassis, node.Parent.Cells[Constants.LifecodeColumn].Tag as Component))
+                return;
+            new BuildTemplateComponent(SelectedChassis.Name, SelectedTemplate, templatePart, component).Add();
+            tvBuild.RefreshNode(node, Component.Find(component.Id));
+        }
+
+        /// <summary>
+        /// Takes the fitted component off the chassis to the first location of the logged-in
+        /// department, as the assembly builder removes one, and shows its slot empty.
+        /// </summary>
+        private void tsmiRemoveComponent_Click(object sender, EventArgs e)
+        {
+            UltraTreeNode node = SelectedNode;
+            ((Component)node.Cells[Constants.LifecodeColumn].Tag).Move(GlobalSettings.Instance.LoggedInDepartment.Locations()[0], null);
+            tvBuild.RefreshNode(node, null);
+        }
+
+        private void tsmiBuildAssembly_Click(object sender, EventArgs e)
+        {
+            UltraTreeNode node = SelectedNode;
+            Component assembly = (Component)node.Cells[Constants.LifecodeColumn].Tag;
+            new FormAssemblyBuilder(assembly).ShowDialog(this);
+            tvBuild.RefreshNode(node, Component.Find(assembly.Id));
+        }
+
         private void InitializeComponent()
         {
             this.comboChassis = new ComboBox();
@@ -119,7 +187,16 @@ namespace CALDARIO.LifeCheck
             this.bnImport = new Button();
             this.bnExtras = new Button();
             this.bnRunSheet = new Button();
+            this.cmsBuild = new ContextMenuStrip();
+            this.tsmiSelectComponent = new ToolStripMenuItem("&Select Component...");
+            this.tsmiRemoveComponent = new ToolStripMenuItem("&Remove Component");
+            this.tsmiBuildAssembly = new ToolStripMenuItem("&Build Assembly...");
             this.SuspendLayout();
+            this.cmsBuild.Items.AddRange(new ToolStripItem[] { this.tsmiSelectComponent, this.tsmiRemoveComponent, this.tsmiBuildAssembly });
+            this.cmsBuild.Opening += new System.ComponentModel.CancelEventHandler(this.cmsBuild_Opening);
+            this.tsmiSelectComponent.Click += new EventHandler(this.tsmiSelectComponent_Click);
+            this.tsmiRemoveComponent.Click += new EventHandler(this.tsmiRemoveComponent_Click);
+            this.tsmiBuildAssembly.Click += new EventHandler(this.tsmiBuildAssembly_Click);
             this.comboChassis.DisplayMember = "Name";
             this.comboChassis.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboChassis.Location = new Point(8, 8);
@@ -145,6 +222,7 @@ namespace CALDARIO.LifeCheck
             this.tvBuild.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.tvBuild.Location = new Point(8, 36);
             this.tvBuild.Size = new Size(984, 556);
+            this.tvBuild.ContextMenuStrip = this.cmsBuild;
             this.Controls.AddRange(new Control[] { this.comboChassis, this.comboTemplate, this.bnColumns, this.bnImport, this.bnExtras, this.bnRunSheet, this.tvBuild });
             this.Dock = DockStyle.Fill;
             this.Size = new Size(1000, 600);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinProgressBar;
@@ -10,8 +11,10 @@ namespace CALDARIO.LifeCheck
 {
     /// <summary>
     /// The component tree of the main panels: fills a BasicComponentTree with the components of a
-    /// location, of a part or of a given list, each with its children below it, and tells its
-    /// owner when the selection, the columns or a component change.
+    /// location (below a node of the location), of a part or of a given list, each with its
+    /// children below it, and tells its owner when the selection, the columns or a component
+    /// change. A tree that allows dropping takes components moved onto a location or an assembly
+    /// of it, dragged there or chosen in FormMovePartHere ("Move Parts Here...").
     /// </summary>
     public class ComponentTree : BasicComponentTree
     {
@@ -38,6 +41,7 @@ namespace CALDARIO.LifeCheck
 
         private ComponentTree _sisterTree;
         private FormMovePartHere _movePartHereForm;
+        private Action _refill;
         private readonly Timer _refreshTimer = new Timer { Interval = 5 * 60 * 1000 };
 
         public ComponentTree()
@@ -49,17 +53,31 @@ namespace CALDARIO.LifeCheck
                     OnTimedRefresh();
             };
             _refreshTimer.Start();
+            InitializeMoves();
         }
 
         /// <summary>
-        /// Shows the components at a location (a chassis shows the sub-sections given, or all).
+        /// Shows the components at a location (a chassis shows the sub-sections given, or all) below
+        /// a node of the location; Refresh shows them again.
         /// </summary>
         public void RefreshTree(Location location, List<SubSection> subSections)
         {
             ComponentList components = location == null ? new ComponentList()
                 : location.IsChassis ? ComponentList.PopulateForChassis(location, subSections ?? new List<SubSection>())
                 : ComponentList.GetAll(null, -1, location, 0, false, false, DisplayColumnNames);
-            BuildTree(components, null, true);
+            BuildTree(components, null, true, location);
+            _refill = () => RefreshTree(location, subSections);
+        }
+
+        /// <summary>
+        /// Reads the location shown here and in the sister tree again (as moves made here or in
+        /// FormMovePartHere need) and redraws.
+        /// </summary>
+        public new void Refresh()
+        {
+            _refill?.Invoke();
+            _sisterTree?._refill?.Invoke();
+            base.Refresh();
         }
 
         /// <summary>
@@ -94,7 +112,7 @@ namespace CALDARIO.LifeCheck
             BuildTree(components ?? new ComponentList(), progress, includeChildren);
         }
 
-        private void BuildTree(ComponentList components, UltraProgressBar progress, bool includeChildren)
+        private void BuildTree(ComponentList components, UltraProgressBar progress, bool includeChildren, Location location = null)
         {
             SaveExpandedNodes();
             BeginUpdate();
@@ -109,12 +127,23 @@ namespace CALDARIO.LifeCheck
                     progress.Value = 0;
                 }
 
+                TreeNodesCollection nodes = Nodes;
+                if (location != null)
+                {
+                    UltraTreeNode locationNode = Nodes.Add("L" + location.Id);
+                    locationNode.Tag = location;
+                    locationNode.Cells[Constants.PartNumberColumn].Value = location.Name;
+                    locationNode.Cells[Constants.PartNumberColumn].Appearance.Image = location.IsChassis ? Properties.Resources.chassis_16 : Properties.Resources.location_16;
+                    locationNode.Expanded = true;
+                    nodes = locationNode.Nodes;
+                }
+
                 HashSet<int> ids = new HashSet<int>(components.Select(c => c.Id));
                 foreach (Component component in components)
                 {
                     // A component whose parent is also in the list is added below that parent.
                     if (!includeChildren || component.ParentId == 0 || !ids.Contains(component.ParentId))
-                        AddComponentNode(Nodes, component, components, includeChildren);
+                        AddComponentNode(nodes, component, components, includeChildren);
                     if (progress != null)
                         progress.Value = Math.Min(progress.Value + 1, progress.Maximum);
                 }
@@ -210,8 +239,9 @@ namespace CALDARIO.LifeCheck
 
         public void AddComponents(Location location, ComponentList components, UltraProgressBar progress)
         {
+            UltraTreeNode locationNode = Nodes.FirstOrDefault(n => (n.Tag as Location)?.Id == location?.Id);
             foreach (Component component in components)
-                AddComponentNode(Nodes, component, components, false);
+                AddComponentNode(locationNode?.Nodes ?? Nodes, component, components, false);
             RaiseComponentChangedEvent?.Invoke(this, EventArgs.Empty);
         }
 
@@ -231,6 +261,84 @@ namespace CALDARIO.LifeCheck
                 _movePartHereForm = null;
             }
         }
+
+        #region Moves
+
+        private void InitializeMoves()
+        {
+            if (ContextMenuStrip == null)
+                ContextMenuStrip = new ContextMenuStrip();
+            ToolStripItem moveHere = ContextMenuStrip.Items.Add("Move Parts Here...", null, (s, e) => ShowMovePartHereForm());
+            ContextMenuStrip.Opening += (s, e) => moveHere.Enabled = AllowDrop && DisplayMode != DISPLAYMODE.part && SelectedNodes.Count == 1 && MoveTarget(SelectedNodes[0]) != null;
+            SelectionDragStart += (s, e) =>
+            {
+                ComponentList dragged = new ComponentList();
+                dragged.AddRange(SelectedNodes.Select(n => n.Tag).OfType<Component>());
+                if (dragged.Count > 0)
+                    DoDragDrop(dragged, DragDropEffects.Move);
+            };
+            DragOver += (s, e) => e.Effect = e.Data.GetDataPresent(typeof(ComponentList)) && DropTarget(e) != null ? DragDropEffects.Move : DragDropEffects.None;
+            DragDrop += (s, e) =>
+            {
+                UltraTreeNode target = DropTarget(e);
+                if (target != null && e.Data.GetData(typeof(ComponentList)) is ComponentList dragged)
+                    MoveComponents(dragged, target);
+            };
+        }
+
+        /// <summary>
+        /// A node that components can be moved to: a location, or an assembly (they are fitted
+        /// into it, at its location).
+        /// </summary>
+        private static UltraTreeNode MoveTarget(UltraTreeNode node)
+        {
+            return node?.Tag is Location || (node?.Tag as Component)?.Part.IsAssembly == true ? node : null;
+        }
+
+        private UltraTreeNode DropTarget(DragEventArgs e)
+        {
+            return AllowDrop ? MoveTarget(GetNodeFromPoint(PointToClient(new Point(e.X, e.Y)))) : null;
+        }
+
+        /// <summary>
+        /// Opens FormMovePartHere, which moves the instances chosen in it to the location or
+        /// assembly selected here.
+        /// </summary>
+        private void ShowMovePartHereForm()
+        {
+            if (_movePartHereForm == null)
+            {
+                _movePartHereForm = new FormMovePartHere(this);
+                _movePartHereForm.FormClosed += (s, e) => _movePartHereForm = null;
+                _movePartHereForm.Show(FindForm());
+            }
+            _movePartHereForm.Activate();
+        }
+
+        /// <summary>
+        /// Moves the components dropped onto a node, as FormMovePartHere moves them: one on a
+        /// chassis only for a user who may build chassis while chassis editing is on, one already
+        /// at the target's location not at all. Then this tree and its sister tree show the moves.
+        /// </summary>
+        private void MoveComponents(ComponentList components, UltraTreeNode target)
+        {
+            Location targetLocation = target.Tag as Location ?? ((Component)target.Tag).Location;
+            foreach (Component component in components)
+            {
+                if (component.LocationId == targetLocation.Id)
+                    continue;
+                if (component.Location.IsChassis && (GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false || GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y"))
+                {
+                    MessageBox.Show("Cannot move component " + component.PartNumber + " " + component.LifeCode + " as it is currently on a Chassis" +
+                        " and you do not have rights to modify a chassis build", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    continue;
+                }
+                component.Move(target.Tag as Location, target.Tag as Component);
+            }
+            Refresh();
+        }
+
+        #endregion
 
         protected override void Dispose(bool disposing)
         {

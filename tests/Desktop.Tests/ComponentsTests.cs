@@ -1,9 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck;
+using CALDARIO.LifeCheck.Forms.UserControls;
+using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 using static Desktop.Tests.DesktopSession;
 
@@ -15,11 +21,10 @@ namespace Desktop.Tests
 		/// <summary>Part BRK-200 with components B1 and B2 in the location Stores of the user's department.</summary>
 		static Component[] Brakes(out Location store)
 		{
-			store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores", true);
+			var location = store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores");
 			store.Add();
 			var part = new Part(true) { PartNumber = "BRK-200", Description = "Brake caliper" };
 			part.Add();
-			var location = store;
 			return new[] { "B1", "B2" }.Select(code =>
 			{
 				var c = new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = code, LocationId = location.Id };
@@ -40,6 +45,33 @@ namespace Desktop.Tests
 				finally { if (form.Visible) form.Close(); }
 			})));
 			new FormComponentProperties(component).ShowDialog();
+		}
+
+		/// <summary>A control of a panel written in code (they give their controls no names), by its field.</summary>
+		static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		/// <summary>Raises a control's event as the window system does (Xvfb has no window manager to activate a form).</summary>
+		static void Raise<T>(Control control, string method, T args)
+		{
+			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(T) }, null).Invoke(control, new object[] { args });
+		}
+
+		static IEnumerable<UltraTreeNode> Nodes(UltraTree tree)
+		{
+			return All(((TreeView)tree).Nodes).OfType<UltraTreeNode>();
+		}
+
+		/// <summary>Selects node, opens its tree's menu and clicks the item with text.</summary>
+		static void Menu(UltraTree tree, UltraTreeNode node, string text)
+		{
+			tree.SelectedNodes.Clear();
+			node.Selected = true;
+			tree.ContextMenuStrip.Show(tree, Point.Empty);
+			tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text.Replace("&", "") == text).PerformClick();
+			tree.ContextMenuStrip.Close();
 		}
 
 		[Fact]
@@ -115,6 +147,117 @@ namespace Desktop.Tests
 
 				var saved = Component.Find(brake.Id);
 				Assert.Equal(new[] { "BATCH-7", "BC-0001", "Checked ok" }, new[] { saved.BatchNumber, saved.Barcode, saved.FreeNotes });
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void RelocateMovesComponentsByMovePartsHereAndByDragAndDrop()
+		{
+			using (var session = new DesktopSession())
+			{
+				var brakes = Brakes(out var store);
+				var workshop = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Workshop");
+				workshop.Add();
+				var relocate = session.Start().DisplayPanel("Relocate");
+				Find<SelectLocationControl>(relocate, "selectLocationControl1").SelectLocation(store);
+				Find<SelectLocationControl>(relocate, "selectLocationControl2").SelectLocation(workshop);
+				var top = Find<ComponentTree>(relocate, "tvComponents1");
+				var bottom = Find<ComponentTree>(relocate, "tvComponents2");
+
+				// B1 by Move Parts Here on the workshop
+				Menu(bottom, bottom.Nodes[0], "Move Parts Here...");
+				var move = Application.OpenForms.OfType<FormMovePartHere>().Single();
+				Raise(move, "OnActivated", EventArgs.Empty);
+				var number = Find<TextBox>(move, "tbPartNumber");
+				number.Text = "BRK-200";
+				Raise(number, "OnLeave", EventArgs.Empty);
+				Nodes(Find<ComponentTree>(move, "tvComponents")).Single(n => ((Component)n.Tag).LifeCode == "B1").Selected = true;
+				Find<Button>(move, "bnOk").PerformClick();
+				// B2 dragged from the stores onto the workshop
+				top.SelectedNodes.Clear();
+				Nodes(top).Single(n => (n.Tag as Component)?.LifeCode == "B2").Selected = true;
+				var data = new DataObject(new ComponentList { (Component)top.SelectedNodes[0].Tag });
+				var at = bottom.PointToScreen(new Point(bottom.Nodes[0].Bounds.X + 5, bottom.Nodes[0].Bounds.Y + 5));
+				var drop = new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.None);
+				Raise(bottom, "OnDragOver", drop);
+				Assert.Equal(DragDropEffects.Move, drop.Effect);
+				Raise(bottom, "OnDragDrop", drop);
+
+				Assert.All(brakes, b => Assert.Equal(workshop.Id, Component.Find(b.Id).LocationId));
+				Assert.Equal(new[] { "B1", "B2" }, Nodes(bottom).Select(n => (n.Tag as Component)?.LifeCode).Where(c => c != null).OrderBy(c => c));
+				Assert.Empty(Nodes(top).Where(n => n.Tag is Component));
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void ContainerTemplatesAddParts()
+		{
+			using (var session = new DesktopSession())
+			{
+				Brakes(out _);
+				new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" }.Add();
+				var template = new BuildTemplate("", "Race build", BuildTemplate.TemplateType.Chassis);
+				template.Add();
+				var panel = session.Start().DisplayPanel("Container Templates");
+				session.Answer<FormSelectParts>(select =>
+				{
+					foreach (var partNumber in new[] { "BRK-200", "HUB-100", "NOPE-1" })
+					{
+						Find<TextBox>(select, "tbPartNumber").Text = partNumber;
+						Find<Button>(select, "bnAddPart").PerformClick();
+					}
+					Find<Button>(select, "bnOk").PerformClick();
+				});
+				session.Answer("NOPE-1", DialogResult.OK);
+				Field<Button>(panel, "bnAddParts").PerformClick();
+
+				Assert.Equal(new[] { "BRK-200", "HUB-100" }, Field<ListView>(panel, "lvParts").Items.Cast<ListViewItem>().Select(i => i.Text));
+				Assert.Equal(new[] { "BRK-200", "HUB-100" }, template.GetBuildTemplateParts().Select(p => p.PartName));
+				Assert.Contains("not on file", session.Dialogs.Single());
+			}
+		}
+
+		[Fact]
+		public void BuildContainerFitsAndRemovesComponents()
+		{
+			using (var session = new DesktopSession())
+			{
+				var brakes = Brakes(out var store);
+				var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+				hub.Add();
+				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 7", true);
+				car.Add();
+				var h1 = new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = "H1", LocationId = car.Id };
+				h1.Add(GlobalSettings.Instance.LoggedInUser);
+				var template = new BuildTemplate("", "Race build", BuildTemplate.TemplateType.Chassis);
+				template.Add();
+				foreach (var part in new[] { brakes[0].Part, hub })
+					new BuildTemplatePart { BuildTemplateId = template.Id, PartId = part.ID }.Add();
+
+				var main = session.Start();
+				var panel = main.DisplayPanel("Build Container");
+				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 7");
+				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
+				var tree = Field<ChassisTemplateTree>(panel, "tvBuild");
+				UltraTreeNode Slot(string partNumber) => Nodes(tree).Single(n => (n.Tag as BuildTemplatePart)?.PartName == partNumber);
+				session.Answer<FormSelectComponent>(select =>
+				{
+					var list = Find<UltraListView>(select, "lvComponents");
+					list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => ((Component)i.Tag).LifeCode == "B1"));
+					Find<Button>(select, "bnOk").PerformClick();
+				});
+				Menu(tree, Slot("BRK-200"), "Select Component...");
+				Menu(tree, Slot("HUB-100"), "Remove Component");
+
+				Assert.Equal(car.Id, Component.Find(brakes[0].Id).LocationId);
+				Assert.Equal(store.Id, Component.Find(h1.Id).LocationId);
+				Assert.Equal("B1", (Slot("BRK-200").Cells[Constants.LifecodeColumn].Tag as Component)?.LifeCode);
+				Assert.Equal("<Select>", Slot("HUB-100").Cells[Constants.LifecodeColumn].Value);
+				var view = Find<TreeView>(main.DisplayPanel("Container View"), "tvComponents");
+				Assert.True(WaitFor(() => All(view.Nodes).Any(n => n.Tag is Component)));
+				Assert.Equal(new[] { "B1" }, All(view.Nodes).Select(n => (n.Tag as Component)?.LifeCode).Where(c => c != null));
 				Assert.Empty(session.Dialogs);
 			}
 		}

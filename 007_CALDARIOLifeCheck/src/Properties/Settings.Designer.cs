@@ -169,7 +169,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Life Left")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Life Left")]
         public string ChassisBuilderSelecterColumns {
             get {
                 return ((string)(this["ChassisBuilderSelecterColumns"]));
@@ -382,7 +382,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Life Left")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Life Left")]
         public string DefaultChassisViewColumns {
             get {
                 return ((string)(this["DefaultChassisViewColumns"]));
@@ -400,7 +400,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Location")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Location")]
         public string DefaultComponentEntryFormColumns {
             get {
                 return ((string)(this["DefaultComponentEntryFormColumns"]));
@@ -409,7 +409,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Location")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Location")]
         public string DefaultDbFindFormColumns {
             get {
                 return ((string)(this["DefaultDbFindFormColumns"]));
@@ -427,7 +427,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code")]
         public string DefaultRelocateFormColumns {
             get {
                 return ((string)(this["DefaultRelocateFormColumns"]));
@@ -436,7 +436,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Life Left")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Life Left")]
         public string DefaultShowLifeFormColumns {
             get {
                 return ((string)(this["DefaultShowLifeFormColumns"]));
@@ -445,7 +445,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Location")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Location")]
         public string DefaultViewComponentColumns {
             get {
                 return ((string)(this["DefaultViewComponentColumns"]));
@@ -1486,7 +1486,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number,Life Left")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code,Life Left")]
         public string WheelLifingAvailableViewColumns {
             get {
                 return ((string)(this["WheelLifingAvailableViewColumns"]));
@@ -1495,7 +1495,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Serial Number")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code")]
         public string WheelLifingDefaultViewColumns {
             get {
                 return ((string)(this["WheelLifingDefaultViewColumns"]));

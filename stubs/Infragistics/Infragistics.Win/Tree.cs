@@ -275,8 +275,9 @@ namespace Infragistics.Win.UltraWinTree
 			return node;
 		}
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
-		public void Remove(UltraTreeNode node) { _nodes.Remove(node); }
-		public void Clear() { _nodes.Clear(); }
+		// a node taken out of the tree is no longer selected
+		public void Remove(UltraTreeNode node) { UltraTree tree = _tree ?? ParentNode?.Tree(); _nodes.Remove(node); tree?.DropRemovedSelection(); }
+		public void Clear() { UltraTree tree = _tree ?? ParentNode?.Tree(); _nodes.Clear(); tree?.DropRemovedSelection(); }
 		public IEnumerator<UltraTreeNode> GetEnumerator() { return _nodes.Cast<UltraTreeNode>().GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
@@ -409,6 +410,8 @@ namespace Infragistics.Win.UltraWinTree
 		public new event BeforeCheckEventHandler BeforeCheck;
 		public event CellValueChangedEventHandler CellValueChanged;
 		public event AfterSortChangeEventHandler AfterSortChange;
+		/// <summary>Raised when the user starts dragging the selected nodes (a node dragged unselected is selected first).</summary>
+		public event EventHandler SelectionDragStart;
 
 		public UltraTreeNode GetNodeByKey(string key)
 		{
@@ -440,6 +443,11 @@ namespace Infragistics.Win.UltraWinTree
 			base.OnMouseMove(e);
 			UIElement main = UIElement;
 			main.LastElementEntered = main.ElementFromPoint(e.Location);
+		}
+
+		internal void DropRemovedSelection()
+		{
+			if (SelectedNodes.Any(n => n.TreeView != this)) { SelectedNodes.Set(SelectedNodes.Where(n => n.TreeView == this).ToList()); ShowSelection(); }
 		}
 
 		/// <summary>Marks the selected nodes and raises AfterSelect.</summary>
@@ -485,6 +493,13 @@ namespace Infragistics.Win.UltraWinTree
 			BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, node.Checked ? CheckState.Unchecked : CheckState.Checked);
 			BeforeCheck(this, args);
 			e.Cancel = args.Cancel;
+		}
+
+		protected override void OnItemDrag(ItemDragEventArgs e)
+		{
+			base.OnItemDrag(e);
+			if (e.Item is UltraTreeNode node && !SelectedNodes.Contains(node)) SelectedNode = node;
+			SelectionDragStart?.Invoke(this, EventArgs.Empty);
 		}
 
 		protected override void OnAfterCheck(TreeViewEventArgs e)

@@ -7,8 +7,8 @@ using CALDARIO.Common;
 namespace CALDARIO.LifeCheck.Forms.Admin
 {
     /// <summary>
-    /// The Container Templates panel: lists the chassis build templates with their parts, and
-    /// adds, copies, retires, deletes and exports them.
+    /// The Container Templates panel: lists the chassis build templates with their parts, adds
+    /// parts to them, and adds, copies, retires, deletes and exports them.
     /// </summary>
     public class ChassisTemplatesPanel : LifeCheckMainPanel
     {
@@ -20,6 +20,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         private Button bnRetire;
         private Button bnDelete;
         private Button bnExport;
+        private Button bnAddParts;
 
         private BuildTemplate SelectedTemplate => lbTemplates.SelectedItem as BuildTemplate;
 
@@ -54,7 +55,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         private void DisplayParts()
         {
             BuildTemplate template = SelectedTemplate;
-            bnCopy.Enabled = bnRetire.Enabled = bnDelete.Enabled = bnExport.Enabled = template != null;
+            bnCopy.Enabled = bnRetire.Enabled = bnDelete.Enabled = bnExport.Enabled = bnAddParts.Enabled = template != null;
             lvParts.Items.Clear();
             if (template == null)
                 return;
@@ -80,6 +81,26 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             using (new WaitCursor())
                 SelectedTemplate.CopyTemplate(input.InputValue.Trim());
             RefreshPanel();
+        }
+
+        /// <summary>
+        /// Adds the parts chosen by part number to the top level of the template, one of each; a
+        /// number that is not on file is reported and skipped.
+        /// </summary>
+        private void bnAddParts_Click(object sender, EventArgs e)
+        {
+            FormSelectParts select = new FormSelectParts(null);
+            if (select.ShowDialog(this) != DialogResult.OK)
+                return;
+            foreach (string partNumber in select.PartsSelected)
+            {
+                Part part = Part.FindByName(partNumber);
+                if (part == null)
+                    MessageBox.Show(this, "The part '" + partNumber + "' is not on file.", "Add Parts");
+                else
+                    new BuildTemplatePart { BuildTemplateId = SelectedTemplate.Id, PartId = part.ID }.Add();
+            }
+            DisplayParts();
         }
 
         private void bnRetire_Click(object sender, EventArgs e)
@@ -115,6 +136,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnRetire = new Button();
             this.bnDelete = new Button();
             this.bnExport = new Button();
+            this.bnAddParts = new Button();
             this.SuspendLayout();
             this.lbTemplates.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             this.lbTemplates.DisplayMember = "FullName";
@@ -135,8 +157,8 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.lvParts.Location = new Point(296, 8);
             this.lvParts.Size = new Size(696, 546);
             this.lvParts.View = View.Details;
-            Button[] buttons = { this.bnNew, this.bnCopy, this.bnRetire, this.bnDelete, this.bnExport };
-            string[] texts = { "New...", "Copy...", "Retire", "Delete", "Export..." };
+            Button[] buttons = { this.bnNew, this.bnCopy, this.bnRetire, this.bnDelete, this.bnExport, this.bnAddParts };
+            string[] texts = { "New...", "Copy...", "Retire", "Delete", "Export...", "Add Parts..." };
             for (int i = 0; i < buttons.Length; i++)
             {
                 buttons[i].Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
@@ -149,7 +171,8 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnRetire.Click += new EventHandler(this.bnRetire_Click);
             this.bnDelete.Click += new EventHandler(this.bnDelete_Click);
             this.bnExport.Click += new EventHandler(this.bnExport_Click);
-            this.Controls.AddRange(new Control[] { this.lbTemplates, this.cbShowRetired, this.lvParts, this.bnNew, this.bnCopy, this.bnRetire, this.bnDelete, this.bnExport });
+            this.bnAddParts.Click += new EventHandler(this.bnAddParts_Click);
+            this.Controls.AddRange(new Control[] { this.lbTemplates, this.cbShowRetired, this.lvParts, this.bnNew, this.bnCopy, this.bnRetire, this.bnDelete, this.bnExport, this.bnAddParts });
             this.Dock = DockStyle.Fill;
             this.Size = new Size(1000, 600);
             this.ResumeLayout(false);
