@@ -35,16 +35,20 @@ namespace Desktop.Tests
 
 		/// <summary>
 		/// Shows a component's properties; fill runs once the form is up (posted, so that the dialogs it opens are
-		/// answered), and the form is closed after it if it is still open.
+		/// answered), the form is closed after it if it is still open, and what fill threw is thrown here.
 		/// </summary>
 		static void Properties(DesktopSession session, Component component, Action<FormComponentProperties, UltraTabControl> fill)
 		{
+			Exception failure = null;
 			session.Answer<FormComponentProperties>(form => form.BeginInvoke((Action)(() =>
 			{
 				try { fill(form, Find<UltraTabControl>(form, "ultraTabControl1")); }
+				catch (Exception e) { failure = e; }
 				finally { if (form.Visible) form.Close(); }
 			})));
 			new FormComponentProperties(component).ShowDialog();
+			if (failure != null)
+				throw new Exception("In the component's properties", failure);
 		}
 
 		/// <summary>A control of a panel written in code (they give their controls no names), by its field.</summary>
@@ -119,7 +123,7 @@ namespace Desktop.Tests
 						((Button)link.AcceptButton).PerformClick();
 					});
 					All(form).OfType<Button>().Single(b => b.Text == "Add Link...").PerformClick();
-					Assert.Equal(1, Find<ListView>(form, "lvDocuments").Items.Count);
+					Assert.Equal(1, Field<ListView>(All(form).OfType<DocumentsControl>().Single(), "lvDocuments").Items.Count);
 				});
 
 				Assert.Equal("Pads changed", NoteList.GetNotes(Note.OWNER.Component, brake.Id).Single().Text);

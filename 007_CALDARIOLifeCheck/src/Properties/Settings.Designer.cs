@@ -418,7 +418,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Part Number,Description,Life Code")]
         public string DefaultPartViewFormColumns {
             get {
                 return ((string)(this["DefaultPartViewFormColumns"]));
@@ -1102,7 +1102,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("859, 515")]
         public global::System.Drawing.Size SelectComponent_WindowSize {
             get {
                 return ((global::System.Drawing.Size)(this["SelectComponent_WindowSize"]));
