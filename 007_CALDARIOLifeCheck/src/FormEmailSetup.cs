@@ -183,6 +183,7 @@ namespace CALDARIO.LifeCheck
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpHost, tbSmtpHost.Text.TrimEnd());
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPort, tbSmtpPort.Text.TrimEnd());
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpAuthentication, authCheckBox.Checked ? "y" : "n");
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSSL, cbEnableSSL.Checked ? "y" : "n");
 
             // With authentication off, the stored username and password are left as they were, not
             // cleared.

@@ -117,8 +117,6 @@ namespace CALDARIO.LifeCheck.Forms
                 // types. With types A,B,C and none in use, picking A is combo index 1 but enum
                 // value 0.
                 _selectedNotification = new Notification() { Type = (Notification.NotificationType) Notification.NotificationTypeStrings.IndexOf(comboNotificationType.Text) };
-                // Adding to the bound list makes the new definition show up in the list box.
-                _notifications.Add(_selectedNotification);            
             }
             // The action enum is likewise the position of the chosen text in
             // NotificationActionStrings.
@@ -127,6 +125,10 @@ namespace CALDARIO.LifeCheck.Forms
             _selectedNotification.SubjectLine = tbSubjectLine.Text;
             _selectedNotification.IsHtml = cbIsHtml.Checked;
             _selectedNotification.Update();
+            // Adding to the bound list makes the new definition show up in the list box. It is added
+            // once its fields are read, because the first one added is selected, which shows its fields.
+            if (!_notifications.Contains(_selectedNotification))
+                _notifications.Add(_selectedNotification);
             // ResetBindings makes the list box redraw TypeAsString for items whose fields changed.
             _notifications.ResetBindings();
             MessageBox.Show("Notification Updated", "Success");
@@ -139,6 +141,7 @@ namespace CALDARIO.LifeCheck.Forms
             
             // deselect anything in the list, show empty editing controls...
             _selectedNotification = null;
+            gbNotificationDetails.Enabled = bnUpdate.Enabled = true;
             // For a new definition the type is picked from the combo. Existing ones show their
             // type in a read-only box, because the type cannot change after creation.
             tbNotificationType.Visible = false;

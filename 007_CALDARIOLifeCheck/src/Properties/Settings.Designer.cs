@@ -25,7 +25,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("861, 690")]
         public global::System.Drawing.Size AddFault_WindowSize {
             get {
                 return ((global::System.Drawing.Size)(this["AddFault_WindowSize"]));
@@ -1102,7 +1102,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("875, 554")]
         public global::System.Drawing.Size SelectComponent_WindowSize {
             get {
                 return ((global::System.Drawing.Size)(this["SelectComponent_WindowSize"]));
@@ -1438,7 +1438,7 @@ namespace CALDARIO.LifeCheck.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("700, 500")]
         public global::System.Drawing.Size ViewComponentWindowSize {
             get {
                 return ((global::System.Drawing.Size)(this["ViewComponentWindowSize"]));

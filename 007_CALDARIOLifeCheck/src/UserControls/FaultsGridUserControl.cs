@@ -27,7 +27,7 @@ namespace CALDARIO.LifeCheck.UserControls
 
         public FaultsGridUserControl()
         {
-            gridFaults = new UltraGrid { Dock = DockStyle.Fill };
+            gridFaults = new UltraGrid { Name = "gridFaults", Dock = DockStyle.Fill };
             gridFaults.DoubleClickRow += gridFaults_DoubleClickRow;
             ContextMenuStrip = new ContextMenuStrip();
             gridFaults.ContextMenuStrip = ContextMenuStrip;

@@ -128,7 +128,7 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNode Node { get; }
 		public string Key { get; }
 		public UltraTreeNodeColumn Column => Node.Columns().FirstOrDefault(c => c.Key == Key);
-		public object Value { get => _value; set { _value = value; Node.ShowText(); Node.Tree()?.OnCellValueChanged(this); } }
+		public object Value { get => _value; set { _value = value; Node.Tree()?.ShowCheck(this); Node.ShowText(); Node.Tree()?.OnCellValueChanged(this); } }
 		public string Text
 		{
 			get
@@ -417,6 +417,15 @@ namespace Infragistics.Win.UltraWinTree
 
 		internal void OnCellValueChanged(UltraTreeNodeCell cell) { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(cell, cell.Value)); }
 
+		/// <summary>Where a click edits cells, a node's first visible bool cell is its check box, so the user can tick it.</summary>
+		private UltraTreeNodeColumn CheckColumn(UltraTreeNode node) { return Override.CellClickAction != CellClickAction.EditCell ? null : node.Columns().FirstOrDefault(c => c.Visible && c.DataType == typeof(bool)); }
+		internal void ShowCheck(UltraTreeNodeCell cell)
+		{
+			if (!(cell.Value is bool value) || CheckColumn(cell.Node)?.Key != cell.Key) return;
+			CheckBoxes = true;
+			if (cell.Node.Checked != value) cell.Node.Checked = value;
+		}
+
 		public SelectionBehavior SelectionBehavior { get; set; }
 		public DefaultableBoolean AutoScrollHorizontal { get; set; }
 		public bool UseAppStyling { get; set; }
@@ -490,7 +499,10 @@ namespace Infragistics.Win.UltraWinTree
 		protected override void OnAfterCheck(TreeViewEventArgs e)
 		{
 			base.OnAfterCheck(e);
-			if (e.Node is UltraTreeNode node) AfterCheck?.Invoke(this, new NodeEventArgs(node));
+			if (!(e.Node is UltraTreeNode node)) return;
+			UltraTreeNodeColumn column = CheckColumn(node);
+			if (column != null && !Equals(node.Cells[column.Key].Value, node.Checked)) node.Cells[column.Key].Value = node.Checked;
+			AfterCheck?.Invoke(this, new NodeEventArgs(node));
 		}
 	}
 }
