@@ -715,11 +715,18 @@ namespace CALDARIO.LifeCheck
                 MessageBox.Show("Failed to create the output Purchase Order file [" + outputPath + "].  The error was " + ex.Message, "Print Failed");
                 return;
             }
-            // Starting the saved file opens it in whatever program Windows associates with the
-            // extension.
-            System.Diagnostics.Process p = new System.Diagnostics.Process() { EnableRaisingEvents = false, StartInfo = { FileName = outputPath } };
-            p.Start();
-            // The printed flag is saved only after the file is written and opened.
+            // Starting the saved file opens it in whatever program the system associates with the
+            // extension; where none opens it, the print-out stays in the folder, as View
+            // Print-outs allows.
+            try
+            {
+                System.Diagnostics.Process p = new System.Diagnostics.Process() { EnableRaisingEvents = false, StartInfo = { FileName = outputPath } };
+                p.Start();
+            }
+            catch (System.Exception)
+            {
+            }
+            // The printed flag is saved only after the file is written.
             _purchaseOrder.Printed = true;
             _purchaseOrder.Update();
             tbPrinted.Text = "YES";

@@ -914,9 +914,8 @@ namespace CALDARIO.LifeCheck
 			}
 
 			// Each part in the list gets its own line. The field values set in bnOK_Click go only
-			// on the first line, and every later line is a fresh AddLine() result. One more empty
-			// line is always added to the order after the loop. For an assembly with two selected
-			// components, three lines are returned and four are added to the order.
+			// on the first line, and every later line is a fresh AddLine() result. For an assembly
+			// with two selected components, three lines are returned and added to the order.
 			foreach (Part list in lists)
 			{
 				_purchaseOrderLine.PartID = list.ID;
@@ -930,6 +929,9 @@ namespace CALDARIO.LifeCheck
 				PurchaseOrderLines.Add(_purchaseOrderLine);
 				_purchaseOrderLine = _purchaseOrder.AddLine();
 			}
+			// The fresh line made for a next part is dropped from the order's list once no part
+			// is left, so a save of the order does not add it.
+			_purchaseOrder.Lines.Remove(_purchaseOrderLine);
 		}
 
 		private void bnFind_Click(object sender, EventArgs e)

@@ -10,6 +10,7 @@ using CALDARIO.Common;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Forms;
 using CALDARIO.LifeCheck.UserControls;
+using Infragistics.Documents.Excel;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -201,6 +202,162 @@ namespace Desktop.Tests
 			finally
 			{
 				mail.Kill();
+			}
+		}
+	}
+
+	public class PurchasingTests
+	{
+		/// <summary>A supplier, a cost centre, two lifed parts, the Stores location and the print-out templates, set in Purchasing Settings.</summary>
+		static string Setup(DesktopSession session, out FormMain main)
+		{
+			User user = Shared.Setup();
+			new Supplier("Brakes Ltd").Add();
+			new CostCentre("Race").Add();
+			new Part(true) { PartNumber = "BRK-200", Description = "Brake disc", Lifed = true }.Add();
+			new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub", Lifed = true }.Add();
+			new Location(user.DepartmentId, "Stores").Add();
+			string folder = Path.Combine(Path.GetTempPath(), "purchasing-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			foreach (string print in new[] { "po", "grn" })
+			{
+				var book = new Workbook(WorkbookFormat.Excel2007);
+				book.Worksheets.Add(print);
+				book.Save(Path.Combine(folder, print + ".xlsx"));
+				File.WriteAllText(Path.Combine(folder, print + ".ini"), "[PO]\nNumber=B2\nGRN Number=B3\n[Items]\nFirst Row=A10\nLast Row=A30\nQuantity=A\nPart Number=B\n");
+			}
+			main = session.Start();
+			var settings = main.DisplayPanel("Purchasing Settings");
+			Find<TextBox>(settings, "tbPOOutputFolder").Text = folder;
+			Find<TextBox>(settings, "tbPOTemplate").Text = Path.Combine(folder, "po.xlsx");
+			Find<TextBox>(settings, "tbPOPrintLayout").Text = Path.Combine(folder, "po.ini");
+			Find<TextBox>(settings, "tbGRNTemplate").Text = Path.Combine(folder, "grn.xlsx");
+			Find<TextBox>(settings, "tbGRNPrintLayout").Text = Path.Combine(folder, "grn.ini");
+			var location = Find<UltraComboEditor>(settings, "comboReceiveLocation");
+			location.SelectedIndex = location.FindStringExact("Stores");
+			return folder;
+		}
+
+		/// <summary>PO-1 from Brakes Ltd: two brake discs and a hub.</summary>
+		static PurchaseOrder Order()
+		{
+			var order = new PurchaseOrder { Number = "PO-1", SupplierID = SupplierList.GetAll(0)[0].Id, CostCentre = "Race", RequestedBy = "Alice", RequiredBy = "Alice", AuthorisedBy = "Bob" };
+			order.Add();
+			foreach (var part in new[] { Tuple.Create("BRK-200", 2), Tuple.Create("HUB-100", 1) })
+			{
+				PurchaseOrderLine line = order.AddLine();
+				line.PartID = Part.FindByName(part.Item1).ID;
+				line.OrderedCount = part.Item2;
+				line.Add();
+			}
+			return order;
+		}
+
+		/// <summary>Opens the order from the Purchasing list (View P.O.) and hands its dialog to action.</summary>
+		static void OpenOrder(DesktopSession session, FormMain main, Action<FormPurchaseOrder> action)
+		{
+			var panel = main.DisplayPanel("Purchasing");
+			Find<UltraButton>(panel, "bnSearch").PerformClick();
+			var grid = Find<UltraGrid>(panel, "gridPurchaseOrders");
+			grid.ActiveRow = grid.Rows[0];
+			session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () => action(f)));
+			Find<UltraButton>(panel, "bnViewPurchaseOrder").PerformClick();
+		}
+
+		[Fact]
+		public void ThePurchasingListShowsAnOrderAndItsLines()
+		{
+			using (var session = new DesktopSession())
+			{
+				Setup(session, out FormMain main);
+				Order();
+				var panel = main.DisplayPanel("Purchasing");
+				Find<UltraButton>(panel, "bnSearch").PerformClick();
+				var grid = Find<UltraGrid>(panel, "gridPurchaseOrders");
+				grid.Rows[0].Expanded = true;
+
+				var shown = ((DataGridView)grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToList();
+				Assert.Equal(new object[] { "PO-1", "BRK-200", "HUB-100" }, shown);
+				Assert.Equal("Brakes Ltd", grid.Rows[0].Cells["Supplier"].Value);
+			}
+		}
+
+		[Fact]
+		public void APurchaseOrderKeepsOnlyTheLinesEntered()
+		{
+			using (var session = new DesktopSession())
+			{
+				Setup(session, out FormMain main);
+				var panel = main.DisplayPanel("Purchasing");
+				session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () =>
+				{
+					var supplier = Find<UltraComboEditor>(f, "comboSupplier");
+					supplier.SelectedIndex = supplier.FindStringExact("Brakes Ltd");
+					foreach (string combo in new[] { "comboAuthorizedBy", "comboRequestedBy", "comboRequiredBy" })
+						Find<UltraComboEditor>(f, combo).SelectedIndex = 0;
+					foreach (string partNumber in new[] { "BRK-200", "HUB-100" })
+					{
+						session.Answer<FormPurchaseOrderLine>(l => Shared.Later(l, () =>
+						{
+							if (partNumber == "BRK-200")
+							{
+								// OK with no part number is refused and the line stays open
+								session.Answer("You must specify the Part Number", DialogResult.OK);
+								Find<UltraButton>(l, "bnOK").PerformClick();
+							}
+							Find<TextBox>(l, "tbPartNumber").Text = partNumber;
+							Find<NumericUpDown>(l, "nupQuantity").Value = 2;
+							Find<UltraButton>(l, "bnOK").PerformClick();
+						}));
+						Find<UltraButton>(f, "bnAddLine").PerformClick();
+					}
+					session.Answer("Purchase Order Created", DialogResult.OK);
+					Find<UltraButton>(f, "bnOK").PerformClick();
+				}));
+				Find<UltraButton>(panel, "bnNewPurchaseOrder").PerformClick();
+
+				PurchaseOrder order = PurchaseOrder.GetPurchaseOrder(PurchaseOrderList.Populate()[0].Number);
+				Assert.Equal(new[] { "BRK-200 x2", "HUB-100 x2" }, order.Lines.Select(l => l.Part.PartNumber + " x" + l.OrderedCount));
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
+		public void APrintedOrderIsWrittenAndMarkedPrinted()
+		{
+			using (var session = new DesktopSession())
+			{
+				string folder = Setup(session, out FormMain main);
+				PurchaseOrder order = Order();
+				OpenOrder(session, main, f => Find<UltraButton>(f, "bnPrint").PerformClick());
+
+				Assert.True(PurchaseOrder.GetPurchaseOrder("PO-1").Printed);
+				using (var sheet = new ClosedXML.Excel.XLWorkbook(Path.Combine(folder, "PO-1.xlsx")))
+					Assert.Equal("BRK-200", sheet.Worksheet(1).Cell("B10").GetString());
+			}
+		}
+
+		[Fact]
+		public void ReceivingMakesComponentsInTheReceiveLocationAndTheGRN()
+		{
+			using (var session = new DesktopSession())
+			{
+				string folder = Setup(session, out FormMain main);
+				PurchaseOrder order = Order();
+				OpenOrder(session, main, f =>
+				{
+					session.Answer<FormReceiveComponents>(r => All(r).OfType<Button>().Single(b => b.Text == "Receive").PerformClick());
+					Find<UltraButton>(f, "bnReceiveComponents").PerformClick();
+					Find<UltraButton>(f, "bnViewGRN").PerformClick();
+				});
+
+				var stores = CALDARIO.LifeCheck.Location.FindByName(GlobalSettings.Instance.LoggedInUser.Department.Name, "Stores");
+				Assert.Equal(new[] { "BRK-200", "BRK-200", "HUB-100" }, ComponentList.GetAll(location: stores).Cast<Component>().Select(c => c.PartNumber).OrderBy(p => p));
+				Assert.All(ReceivedComponentList.Populate(order), r => Assert.Equal("GRN#1", r.GRN));
+				using (var sheet = new ClosedXML.Excel.XLWorkbook(Path.Combine(folder, "GRN#1.xlsx")))
+					Assert.Equal("GRN#1", sheet.Worksheet(1).Cell("B3").GetString());
+				// View GRN found the print-out: no "No print-outs found"
+				Assert.DoesNotContain(session.Dialogs, d => d.Contains("No print-outs found"));
 			}
 		}
 	}

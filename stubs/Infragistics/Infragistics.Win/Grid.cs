@@ -260,7 +260,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class UltraGridBand
 	{
-		public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection(this); SortedColumns = new SortedColumnsCollection(this); }
+		public UltraGridBand(string key, int parentIndex) { Key = key; ParentIndex = parentIndex; Columns = new ColumnsCollection(this); SortedColumns = new SortedColumnsCollection(this); }
+		internal int ParentIndex;
 		public SortedColumnsCollection SortedColumns { get; }
 		public GroupsCollection Groups { get; } = new GroupsCollection();
 		public SummariesCollection Summaries { get; } = new SummariesCollection();
@@ -292,8 +293,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public void Add(UltraGridBand band)
 		{
 			band.Layout = _layout;
-			// A designer adds its band after setting the data source, which has bound a default band of that key: it takes that band's place.
-			int index = _bands.FindIndex(b => b.Key == band.Key);
+			// A designer adds its band after setting the data source, which has bound a default band of that key (its root band: band 0): it takes that band's place.
+			int index = band.ParentIndex < 0 && _bands.Count > 0 && _layout.Grid?.DataSource != null ? 0 : _bands.FindIndex(b => b.Key == band.Key);
 			if (index < 0) { _bands.Add(band); return; }
 			_bands[index] = band;
 			if (_layout.Grid?.DataSource != null) _layout.Grid.DataBind();
@@ -620,8 +621,11 @@ namespace Infragistics.Win.UltraWinGrid
 	/// Shows the rows of its data source (a DataTable, a DataSet with a data member, a list or an
 	/// UltraDataSource) in the columns of band 0, keeping the columns set up beforehand by key.
 	/// </summary>
-	public class UltraGrid : DataGridView
+	public class UltraGrid : DataGridView, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		// a designer sets a data source's columns after pointing the grid at it: bound again once they are all set
+		void ISupportInitialize.EndInit() { if (_dataSource != null) DataBind(); }
 		private object _dataSource;
 		private string _dataMember;
 		private IList _list;
