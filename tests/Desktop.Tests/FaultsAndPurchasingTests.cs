@@ -202,14 +202,23 @@ namespace Desktop.Tests
 			finally
 			{
 				mail.Kill();
+				if (Directory.Exists(mailbox))
+					Directory.Delete(mailbox, true);
 			}
 		}
 	}
 
-	public class PurchasingTests
+	public class PurchasingTests : IDisposable
 	{
+		readonly string folder = Path.Combine(Path.GetTempPath(), "purchasing-" + Guid.NewGuid().ToString("N"));
+
+		public void Dispose()
+		{
+			Directory.Delete(folder, true);
+		}
+
 		/// <summary>A supplier, a cost centre, two lifed parts, the Stores location and the print-out templates, set in Purchasing Settings.</summary>
-		static string Setup(DesktopSession session, out FormMain main)
+		FormMain Setup(DesktopSession session)
 		{
 			User user = Shared.Setup();
 			new Supplier("Brakes Ltd").Add();
@@ -217,7 +226,6 @@ namespace Desktop.Tests
 			new Part(true) { PartNumber = "BRK-200", Description = "Brake disc", Lifed = true }.Add();
 			new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub", Lifed = true }.Add();
 			new Location(user.DepartmentId, "Stores").Add();
-			string folder = Path.Combine(Path.GetTempPath(), "purchasing-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			foreach (string print in new[] { "po", "grn" })
 			{
@@ -226,7 +234,7 @@ namespace Desktop.Tests
 				book.Save(Path.Combine(folder, print + ".xlsx"));
 				File.WriteAllText(Path.Combine(folder, print + ".ini"), "[PO]\nNumber=B2\nGRN Number=B3\n[Items]\nFirst Row=A10\nLast Row=A30\nQuantity=A\nPart Number=B\n");
 			}
-			main = session.Start();
+			FormMain main = session.Start();
 			var settings = main.DisplayPanel("Purchasing Settings");
 			Find<TextBox>(settings, "tbPOOutputFolder").Text = folder;
 			Find<TextBox>(settings, "tbPOTemplate").Text = Path.Combine(folder, "po.xlsx");
@@ -235,7 +243,7 @@ namespace Desktop.Tests
 			Find<TextBox>(settings, "tbGRNPrintLayout").Text = Path.Combine(folder, "grn.ini");
 			var location = Find<UltraComboEditor>(settings, "comboReceiveLocation");
 			location.SelectedIndex = location.FindStringExact("Stores");
-			return folder;
+			return main;
 		}
 
 		/// <summary>PO-1 from Brakes Ltd: two brake discs and a hub.</summary>
@@ -269,7 +277,7 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				Setup(session, out FormMain main);
+				FormMain main = Setup(session);
 				Order();
 				var panel = main.DisplayPanel("Purchasing");
 				Find<UltraButton>(panel, "bnSearch").PerformClick();
@@ -287,7 +295,7 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				Setup(session, out FormMain main);
+				FormMain main = Setup(session);
 				var panel = main.DisplayPanel("Purchasing");
 				session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () =>
 				{
@@ -327,7 +335,7 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				string folder = Setup(session, out FormMain main);
+				FormMain main = Setup(session);
 				PurchaseOrder order = Order();
 				OpenOrder(session, main, f => Find<UltraButton>(f, "bnPrint").PerformClick());
 
@@ -342,7 +350,7 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				string folder = Setup(session, out FormMain main);
+				FormMain main = Setup(session);
 				PurchaseOrder order = Order();
 				OpenOrder(session, main, f =>
 				{
