@@ -1,0 +1,372 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using CALDARIO.Common;
+using CALDARIO.LifeCheck;
+using CALDARIO.LifeCheck.Forms;
+using CALDARIO.LifeCheck.UserControls;
+using Infragistics.Documents.Excel;
+using Infragistics.Win.FormattedLinkLabel;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using static Desktop.Tests.DesktopSession;
+
+namespace Desktop.Tests
+{
+	/// <summary>What the fault and purchasing tests share: the user's rights, the people and the running of a nested dialog.</summary>
+	static class Shared
+	{
+		public static User Setup()
+		{
+			User user = GlobalSettings.Instance.LoggedInUser;
+			user.CanAddFaults = user.CanDeleteFaults = user.CanPurchase = true;
+			user.Update();
+			foreach (string name in new[] { "Alice", "Bob" })
+				new Person { Name = name, Email = name.ToLower() + "@example.com", MyNotificationFlags = (int)Person.NotificationsFlags.FaultAssignedMe }.Add();
+			return user;
+		}
+
+		/// <summary>Runs action once the dialog's answer has returned, so a dialog it opens is answered too; then the dialog is closed if it is still open.</summary>
+		public static void Later(Form form, Action action)
+		{
+			form.BeginInvoke(new Action(() => { try { action(); } finally { if (form.Visible) form.Close(); } }));
+		}
+	}
+
+	public class FaultsTests
+	{
+		/// <summary>A chassis with two hubs that ran in yesterday's session of event Round 1.</summary>
+		static void Session(User user)
+		{
+			var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+			hub.Add();
+			var car = new Location(user.DepartmentId, "Car 1", true);
+			car.Add();
+			new ChassisDetails { Name = "Car 1" }.Add();
+			var run = new ChassisHistory("Test day") { ChassisId = car.Id, EventName = "Round 1", SessionName = "FP1", Subsession = 1, Date = DateTime.Today.AddDays(-1) };
+			run.Add();
+			new EventName("Round 1").Add();
+			foreach (string code in new[] { "H1", "H2" })
+			{
+				var hubComponent = new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = code, LocationId = car.Id };
+				hubComponent.Add(user);
+				hubComponent.AddComponentHistory(run.Id, "");
+			}
+		}
+
+		[Fact]
+		public void LeavingFaultTrackingKeepsPanelSwitching()
+		{
+			using (var session = new DesktopSession())
+			{
+				var main = session.Start();
+				foreach (string panel in new[] { "Fault Tracking", "Parts View", "Fault Tracking", "Parts View" })
+					main.DisplayPanel(panel);
+				Assert.IsType<PartViewControl>(main.GetPanelBeingDisplayed());
+				Assert.Contains("\"gridFaults\"", (string)session.Settings["GridSizes"]);
+			}
+		}
+
+		[Fact]
+		public void AFaultIsRaisedOnTheComponentsTickedInThePicker()
+		{
+			using (var session = new DesktopSession())
+			{
+				Session(Shared.Setup());
+				var panel = session.Start().DisplayPanel("Fault Tracking");
+				Size size = Size.Empty;
+				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				{
+					size = f.Size;
+					var eventName = Find<UltraComboEditor>(f, "comboEventName");
+					eventName.SelectedIndex = eventName.FindStringExact("Round 1");
+					session.Answer<FormSelectChassisComponents>(p =>
+					{
+						// the user ticks the second hub's check box
+						All(p).OfType<UltraTree>().Single().Nodes[1].Checked = true;
+						Find<UltraButton>(p, "bnOk").PerformClick();
+					});
+					Find<UltraButton>(f, "bnAddComponent").PerformClick();
+					Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
+					foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
+						Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
+					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
+				}));
+				Find<UltraButton>(panel, "bnNewFault").PerformClick();
+
+				Assert.True(size.Width >= 845 && size.Height >= 651, size.ToString());
+				Fault fault = Faults.FindAll("").Single();
+				Assert.Equal("Cracked hub", fault.Title);
+				Assert.Equal("H2", Component.Find(fault.FaultComponents.Single().ComponentId).LifeCode);
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void TheFirstNotificationIsMadeInTheNotificationsForm()
+		{
+			using (var session = new DesktopSession())
+			{
+				var setup = session.Start().DisplayPanel("Fault Tracking Setup");
+				session.Answer<FormNotifications>(f => Shared.Later(f, () =>
+				{
+					Find<UltraButton>(f, "bnAdd").PerformClick();
+					session.Answer("Must specify a Notification Type", DialogResult.OK);
+					Find<UltraButton>(f, "bnUpdate").PerformClick();
+					var type = Find<ComboBox>(f, "comboNotificationType");
+					type.SelectedIndex = type.FindStringExact("Fault Assigned");
+					Find<TextBox>(f, "tbSubjectLine").Text = "Fault {FAULT_NO} assigned to you";
+					All(f).OfType<UltraFormattedTextEditor>().Single().Value = "{FAULT_TITLE} is now with {FAULT_ASSIGNEE}";
+					session.Answer("Notification Updated", DialogResult.OK);
+					Find<UltraButton>(f, "bnUpdate").PerformClick();
+					Find<UltraButton>(f, "bnOK").PerformClick();
+				}));
+				Find<UltraButton>(setup, "bnNotificationSetup").PerformClick();
+
+				Notification notification = Notifications.GetAll().Cast<Notification>().Single();
+				Assert.Equal(Notification.NotificationType.Reassigned, notification.Type);
+				Assert.Equal("Fault {FAULT_NO} assigned to you", notification.SubjectLine);
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
+		public void AReassignedFaultIsMailedToItsAssigneeThroughAServerWithoutSsl()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			string mailbox = Path.Combine(Path.GetTempPath(), "faults-mail-" + Guid.NewGuid().ToString("N"));
+			var mail = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{port} -c aiosmtpd.handlers.Mailbox \"{mailbox}\"") { UseShellExecute = false });
+			try
+			{
+				using (var session = new DesktopSession())
+				{
+					Shared.Setup();
+					new Notification { Type = Notification.NotificationType.Reassigned, SubjectLine = "Fault {FAULT_NO} assigned to you", Template = "{FAULT_TITLE}" }.Add();
+					Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
+					var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
+					fault.SetCreatedBy(alice);
+					fault.SetAssignedTo(alice);
+					fault.Add();
+					var main = session.Start();
+
+					// the mail server is set through the program's Email Configuration
+					session.Answer<FormEmailSetup>(f =>
+					{
+						Find<CheckBox>(f, "authCheckBox").Checked = false;
+						Find<CheckBox>(f, "cbEnableSSL").Checked = false;
+						Find<TextBox>(f, "tbSenderName").Text = "LifeCheck";
+						Find<TextBox>(f, "tbSenderAddress").Text = "lifecheck@example.com";
+						Find<TextBox>(f, "tbSmtpHost").Text = "127.0.0.1";
+						Find<TextBox>(f, "tbSmtpPort").Text = port.ToString();
+						Find<UltraButton>(f, "bnOk").PerformClick();
+					});
+					All(main).OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+						.Single(i => i.Text == "Email Configuration").PerformClick();
+
+					// reassigned to Bob, then closed
+					var grid = All(main.DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
+					var rows = All(grid).OfType<UltraGrid>().Single();
+					rows.ActiveRow = rows.Rows[0];
+					session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+					{
+						var assign = Find<UltraComboEditor>(f, "comboAssignedTo");
+						assign.SelectedIndex = assign.FindStringExact("Bob");
+						Find<UltraButton>(f, "bnCreate").PerformClick();
+						session.Answer<FormSingleInput>(r => { All(r).OfType<TextBox>().Single().Text = "Not torqued"; r.AcceptButton.PerformClick(); });
+						Find<UltraButton>(f, "bnCloseFault").PerformClick();
+					}));
+					grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+					Assert.True(WaitFor(() => Directory.Exists(Path.Combine(mailbox, "new")) && Directory.GetFiles(Path.Combine(mailbox, "new")).Length > 0));
+
+					Assert.Equal("n", GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSSL, "y"));
+					string sent = File.ReadAllText(Directory.GetFiles(Path.Combine(mailbox, "new")).Single());
+					Assert.Contains("To: bob@example.com", sent);
+					Assert.Contains("Subject: Fault F1 assigned to you", sent);
+					fault = Fault.GetDetails(fault.Id);
+					Assert.Equal("Bob", fault.AssignedToName);
+					Assert.True(fault.IsClosed);
+					Assert.Equal("Not torqued", fault.RootCause);
+				}
+			}
+			finally
+			{
+				mail.Kill();
+				if (Directory.Exists(mailbox))
+					Directory.Delete(mailbox, true);
+			}
+		}
+	}
+
+	public class PurchasingTests : IDisposable
+	{
+		readonly string folder = Path.Combine(Path.GetTempPath(), "purchasing-" + Guid.NewGuid().ToString("N"));
+
+		public void Dispose()
+		{
+			Directory.Delete(folder, true);
+		}
+
+		/// <summary>A supplier, a cost centre, two lifed parts, the Stores location and the print-out templates, set in Purchasing Settings.</summary>
+		FormMain Setup(DesktopSession session)
+		{
+			User user = Shared.Setup();
+			new Supplier("Brakes Ltd").Add();
+			new CostCentre("Race").Add();
+			new Part(true) { PartNumber = "BRK-200", Description = "Brake disc", Lifed = true }.Add();
+			new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub", Lifed = true }.Add();
+			new Location(user.DepartmentId, "Stores").Add();
+			Directory.CreateDirectory(folder);
+			foreach (string print in new[] { "po", "grn" })
+			{
+				var book = new Workbook(WorkbookFormat.Excel2007);
+				book.Worksheets.Add(print);
+				book.Save(Path.Combine(folder, print + ".xlsx"));
+				File.WriteAllText(Path.Combine(folder, print + ".ini"), "[PO]\nNumber=B2\nGRN Number=B3\n[Items]\nFirst Row=A10\nLast Row=A30\nQuantity=A\nPart Number=B\n");
+			}
+			FormMain main = session.Start();
+			var settings = main.DisplayPanel("Purchasing Settings");
+			Find<TextBox>(settings, "tbPOOutputFolder").Text = folder;
+			Find<TextBox>(settings, "tbPOTemplate").Text = Path.Combine(folder, "po.xlsx");
+			Find<TextBox>(settings, "tbPOPrintLayout").Text = Path.Combine(folder, "po.ini");
+			Find<TextBox>(settings, "tbGRNTemplate").Text = Path.Combine(folder, "grn.xlsx");
+			Find<TextBox>(settings, "tbGRNPrintLayout").Text = Path.Combine(folder, "grn.ini");
+			var location = Find<UltraComboEditor>(settings, "comboReceiveLocation");
+			location.SelectedIndex = location.FindStringExact("Stores");
+			return main;
+		}
+
+		/// <summary>PO-1 from Brakes Ltd: two brake discs and a hub.</summary>
+		static PurchaseOrder Order()
+		{
+			var order = new PurchaseOrder { Number = "PO-1", SupplierID = SupplierList.GetAll(0)[0].Id, CostCentre = "Race", RequestedBy = "Alice", RequiredBy = "Alice", AuthorisedBy = "Bob" };
+			order.Add();
+			foreach (var part in new[] { Tuple.Create("BRK-200", 2), Tuple.Create("HUB-100", 1) })
+			{
+				PurchaseOrderLine line = order.AddLine();
+				line.PartID = Part.FindByName(part.Item1).ID;
+				line.OrderedCount = part.Item2;
+				line.Add();
+			}
+			return order;
+		}
+
+		/// <summary>Opens the order from the Purchasing list (View P.O.) and hands its dialog to action.</summary>
+		static void OpenOrder(DesktopSession session, FormMain main, Action<FormPurchaseOrder> action)
+		{
+			var panel = main.DisplayPanel("Purchasing");
+			Find<UltraButton>(panel, "bnSearch").PerformClick();
+			var grid = Find<UltraGrid>(panel, "gridPurchaseOrders");
+			grid.ActiveRow = grid.Rows[0];
+			session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () => action(f)));
+			Find<UltraButton>(panel, "bnViewPurchaseOrder").PerformClick();
+		}
+
+		[Fact]
+		public void ThePurchasingListShowsAnOrderAndItsLines()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				Order();
+				var panel = main.DisplayPanel("Purchasing");
+				Find<UltraButton>(panel, "bnSearch").PerformClick();
+				var grid = Find<UltraGrid>(panel, "gridPurchaseOrders");
+				grid.Rows[0].Expanded = true;
+
+				var shown = ((DataGridView)grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToList();
+				Assert.Equal(new object[] { "PO-1", "BRK-200", "HUB-100" }, shown);
+				Assert.Equal("Brakes Ltd", grid.Rows[0].Cells["Supplier"].Value);
+			}
+		}
+
+		[Fact]
+		public void APurchaseOrderKeepsOnlyTheLinesEntered()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				var panel = main.DisplayPanel("Purchasing");
+				session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () =>
+				{
+					var supplier = Find<UltraComboEditor>(f, "comboSupplier");
+					supplier.SelectedIndex = supplier.FindStringExact("Brakes Ltd");
+					foreach (string combo in new[] { "comboAuthorizedBy", "comboRequestedBy", "comboRequiredBy" })
+						Find<UltraComboEditor>(f, combo).SelectedIndex = 0;
+					foreach (string partNumber in new[] { "BRK-200", "HUB-100" })
+					{
+						session.Answer<FormPurchaseOrderLine>(l => Shared.Later(l, () =>
+						{
+							if (partNumber == "BRK-200")
+							{
+								// OK with no part number is refused and the line stays open
+								session.Answer("You must specify the Part Number", DialogResult.OK);
+								Find<UltraButton>(l, "bnOK").PerformClick();
+							}
+							Find<TextBox>(l, "tbPartNumber").Text = partNumber;
+							Find<NumericUpDown>(l, "nupQuantity").Value = 2;
+							Find<UltraButton>(l, "bnOK").PerformClick();
+						}));
+						Find<UltraButton>(f, "bnAddLine").PerformClick();
+					}
+					session.Answer("Purchase Order Created", DialogResult.OK);
+					Find<UltraButton>(f, "bnOK").PerformClick();
+				}));
+				Find<UltraButton>(panel, "bnNewPurchaseOrder").PerformClick();
+
+				PurchaseOrder order = PurchaseOrder.GetPurchaseOrder(PurchaseOrderList.Populate()[0].Number);
+				Assert.Equal(new[] { "BRK-200 x2", "HUB-100 x2" }, order.Lines.Select(l => l.Part.PartNumber + " x" + l.OrderedCount));
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
+		public void APrintedOrderIsWrittenAndMarkedPrinted()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				PurchaseOrder order = Order();
+				OpenOrder(session, main, f => Find<UltraButton>(f, "bnPrint").PerformClick());
+
+				Assert.True(PurchaseOrder.GetPurchaseOrder("PO-1").Printed);
+				using (var sheet = new ClosedXML.Excel.XLWorkbook(Path.Combine(folder, "PO-1.xlsx")))
+					Assert.Equal("BRK-200", sheet.Worksheet(1).Cell("B10").GetString());
+			}
+		}
+
+		[Fact]
+		public void ReceivingMakesComponentsInTheReceiveLocationAndTheGRN()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				PurchaseOrder order = Order();
+				OpenOrder(session, main, f =>
+				{
+					session.Answer<FormReceiveComponents>(r => All(r).OfType<Button>().Single(b => b.Text == "Receive").PerformClick());
+					Find<UltraButton>(f, "bnReceiveComponents").PerformClick();
+					Find<UltraButton>(f, "bnViewGRN").PerformClick();
+				});
+
+				var stores = CALDARIO.LifeCheck.Location.FindByName(GlobalSettings.Instance.LoggedInUser.Department.Name, "Stores");
+				Assert.Equal(new[] { "BRK-200", "BRK-200", "HUB-100" }, ComponentList.GetAll(location: stores).Cast<Component>().Select(c => c.PartNumber).OrderBy(p => p));
+				Assert.All(ReceivedComponentList.Populate(order), r => Assert.Equal("GRN#1", r.GRN));
+				using (var sheet = new ClosedXML.Excel.XLWorkbook(Path.Combine(folder, "GRN#1.xlsx")))
+					Assert.Equal("GRN#1", sheet.Worksheet(1).Cell("B3").GetString());
+				// View GRN found the print-out: no "No print-outs found"
+				Assert.DoesNotContain(session.Dialogs, d => d.Contains("No print-outs found"));
+			}
+		}
+	}
+}
