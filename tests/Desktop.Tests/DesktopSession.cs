@@ -36,6 +36,7 @@ namespace Desktop.Tests
 			Server = new SqlServerStandIn.Server(folder);
 			Server.Start(0);
 			Settings = (ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("CALDARIO.LifeCheck.Properties.Settings").GetProperty("Default").GetValue(null);
+			Settings.Reset(); // the shipped defaults, not what an earlier session saved
 			Settings["LifeCheckInitialised"] = true;
 			Settings["DatabaseServer"] = "127.0.0.1," + Server.Port;
 			Settings["DatabaseName"] = "LifeCheck";
@@ -160,6 +161,9 @@ namespace Desktop.Tests
 
 		public void Dispose()
 		{
+			// closed as the user exits (FormMain's CloseAll stops what it started, the web hook processor among them)
+			if (Main != null && !Main.IsDisposed)
+				Main.Close();
 			timer.Stop();
 			timer.Dispose();
 			Main?.Dispose();

@@ -18,6 +18,7 @@ namespace Desktop.Tests
 				hub.Add();
 				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true);
 				car.Add();
+				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores").Add();
 				new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = "H1", LocationId = car.Id }.Add(GlobalSettings.Instance.LoggedInUser);
 
 				var main = session.Start();

@@ -43,9 +43,11 @@ namespace Desktop.Tests
 				});
 				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebHookRootUrl, "http://127.0.0.1:" + port + "/", true);
 				new WebHookProcessor(Environment.MachineName, "Desktop.Tests").Add();
+				WebHookEventProcessor.RefreshProcessorState(); // the list has changed since an earlier session read it
 				var hook = new WebHook("Added", "Components added") { Action = WebHookActionType.Add };
 				hook.TriggerUrl = hook.CreateTriggerUrl();
 				hook.Add();
+				WebHookTrigger.RefreshWebHooks(); // an earlier session's components were added with no hooks held
 
 				var main = session.Start();
 				var hub = new Part(true) { PartNumber = "HUB-200", Description = "Wheel hub" };
