@@ -627,6 +627,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private IList _list;
 		private int _updating;
 		private bool _showing;
+		private readonly HashSet<UltraGridRow> _uninitialised = new HashSet<UltraGridRow>();
 
 		public UltraGrid()
 		{
@@ -780,7 +781,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (column.ValueList == null && column.ValueListId != 0)
 					column.ValueList = DisplayLayout.ValueLists.FirstOrDefault(v => v.Id == column.ValueListId);
 			_updating++;
-			InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+			// a grid with no data source has no layout to initialise
+			if (_list != null) InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
 			_updating--;
 			LoadRows();
 		}
@@ -790,7 +792,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
 			{
 				UltraGridRow row = Rows[e.NewIndex];
-				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, true));
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, !_uninitialised.Remove(row)));
 				ShowRow(row);
 			}
 			else if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex == Rows.Count && _list != null && e.NewIndex < _list.Count)
@@ -798,7 +800,8 @@ namespace Infragistics.Win.UltraWinGrid
 				// A row added at the end is shown on its own, so filling a list row by row stays cheap.
 				UltraGridRow row = new UltraGridRow(this, DisplayLayout.Bands[0], _list[e.NewIndex], e.NewIndex);
 				Rows.Items.Add(row);
-				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, false));
+				// it is initialised once its adder has filled it: at its first change or paint
+				_uninitialised.Add(row);
 				if (_updating > 0 || _showing || base.Columns.Count == 0) { RefreshView(); return; }
 				row.ViewRow = base.Rows[base.Rows.Add()];
 				row.ViewRow.Tag = row;
@@ -807,6 +810,7 @@ namespace Infragistics.Win.UltraWinGrid
 			else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
 			{
 				UltraGridRow row = Rows[e.NewIndex];
+				_uninitialised.Remove(row);
 				Rows.Items.RemoveAt(e.NewIndex);
 				for (int i = e.NewIndex; i < Rows.Count; i++) Rows[i].Index = i;
 				if (row.ViewRow?.DataGridView == this) base.Rows.Remove(row.ViewRow);
@@ -814,8 +818,20 @@ namespace Infragistics.Win.UltraWinGrid
 			else if (e.ListChangedType != ListChangedType.ItemChanged) LoadRows();
 		}
 
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			foreach (UltraGridRow row in _uninitialised.ToList())
+			{
+				_uninitialised.Remove(row);
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, false));
+				ShowRow(row);
+			}
+			base.OnPaint(e);
+		}
+
 		private void LoadRows()
 		{
+			_uninitialised.Clear();
 			Rows.Items.Clear();
 			UltraGridBand band = DisplayLayout.Bands[0];
 			if (_list != null)

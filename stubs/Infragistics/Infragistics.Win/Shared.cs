@@ -33,11 +33,12 @@ namespace Infragistics.Win
 		public UIElement LastElementEntered { get; internal set; }
 		public virtual UIElement ElementFromPoint(System.Drawing.Point point) { return this; }
 		public object GetContext() { return _context; }
-		/// <summary>The nearest context of the type, this element's or an ancestor's.</summary>
+		/// <summary>The nearest context or selectable item (a cell element's cell) of the type, this element's or an ancestor's.</summary>
 		public object GetContext(Type type)
 		{
 			for (UIElement element = this; element != null; element = element.Parent)
 				if (type.IsInstanceOfType(element._context)) return element._context;
+				else if (type.IsInstanceOfType(element.SelectableItem)) return element.SelectableItem;
 			return null;
 		}
 		public UIElement GetDescendant(Type type)
