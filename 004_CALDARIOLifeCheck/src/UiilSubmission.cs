@@ -109,8 +109,9 @@ namespace CALDARIO.LifeCheck
 
         public void View()
         {
-            // Opens the file with whatever application the shell associates with it.
-            System.Diagnostics.Process.Start(FileName);
+            // Opens the file with whatever application the shell associates with it; a missing
+            // association is reported, not thrown.
+            FileHelpers.OpenFile(FileName);
         }
 
         /// <summary>
@@ -297,18 +298,20 @@ namespace CALDARIO.LifeCheck
         {
             int port = GlobalSettings.Instance.LifeCheckSettings.GetSetting(
                 LifeCheckSettings.LifeCheckSetting.UIIL_FTP_SitePort, 21);
-            string address = GlobalSettings.Instance.LifeCheckSettings.GetSetting(
+            // The site is stored without its scheme (the UIIL settings refuse one), and the
+            // password encrypted, as SubmitSftp reads them.
+            string address = "ftp://" + GlobalSettings.Instance.LifeCheckSettings.GetSetting(
                                  LifeCheckSettings.LifeCheckSetting.UIIL_FTP_SiteAddress, "")
-                             + ":" + port.ToString();
+                             + ":" + port.ToString() + "/";
             var username = GlobalSettings.Instance.LifeCheckSettings.GetSetting(
                 LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Username, "");
-            var password = GlobalSettings.Instance.LifeCheckSettings.GetSetting(
-                LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Password, "");
+            var password = new SimpleAES().DecryptString(GlobalSettings.Instance.LifeCheckSettings.GetSetting(
+                LifeCheckSettings.LifeCheckSetting.UIIL_FTP_Password, ""));
             var remoteFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(
                 LifeCheckSettings.LifeCheckSetting.UIIL_FTP_RemoteFolder, "");
 
             // Builds the remote path, adding a slash only when one is missing. For example, folder
-            // "in" and FileName "C:\x\a.xlsx" give "in/a.xlsx".
+            // "in" and FileName "C:\x\a.xlsx" give "ftp://site:21/in/a.xlsx".
             if( remoteFolder != "" )
             {
                 if( !remoteFolder.EndsWith( "/" ) )

@@ -16,7 +16,7 @@ namespace Desktop.Tests
 {
 	public class AllocationsTests
 	{
-		static object Scalar(string sql)
+		internal static object Scalar(string sql)
 		{
 			using (var connection = new SqlConnection(CALDARIODataConnection.Instance.ConnectionString))
 			using (var command = new SqlCommand(sql, connection))

@@ -620,7 +620,7 @@ namespace Infragistics.Win.UltraWinGrid
 	/// Shows the rows of its data source (a DataTable, a DataSet with a data member, a list or an
 	/// UltraDataSource) in the columns of band 0, keeping the columns set up beforehand by key.
 	/// </summary>
-	public class UltraGrid : DataGridView
+	public class UltraGrid : DataGridView, ISupportInitialize
 	{
 		private object _dataSource;
 		private string _dataMember;
@@ -752,6 +752,10 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public new object DataSource { get => _dataSource; set { _dataSource = value; DataBind(); } }
 		public new string DataMember { get => _dataMember; set { _dataMember = value; if (_dataSource != null) DataBind(); } }
+
+		// A designer sets the data source before it adds the data source's own columns: they are bound when its initialisation ends.
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { if (_dataSource != null) DataBind(); }
 
 		public void BeginUpdate() { _updating++; }
 		public void EndUpdate() { if (_updating > 0 && --_updating == 0) RefreshView(); }
