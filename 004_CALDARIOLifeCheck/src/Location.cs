@@ -285,7 +285,7 @@ namespace CALDARIO.LifeCheck {
         ComponentStatusInId = Common.Utility.GetDataColumnValueAsIntFast(row, ord.ComponentStatusInID, 0),
         ComponentStatusOutId = Common.Utility.GetDataColumnValueAsIntFast(row, ord.ComponentStatusOutID, 0),
         Options = Common.Utility.GetDataColumnValueAsIntFast(row, ord.Options, 0),
-        Guid = row.IsNull(ord.Guid) ? "" : ((System.Guid) row[ord.Guid]).ToString(),
+        Guid = ord.Guid < 0 || row.IsNull(ord.Guid) ? "" : ((System.Guid) row[ord.Guid]).ToString(),
         AlertDistributionListId = Common.Utility.GetDataColumnValueAsIntFast(row, ord.AlertDistributionListID, 0),
         AlertUserId = Common.Utility.GetDataColumnValueAsIntFast(row, ord.AlertUserID, 0),
         AlertEmailTemplateId = Common.Utility.GetDataColumnValueAsIntFast(row, ord.AlertEmailTemplateID, 6)

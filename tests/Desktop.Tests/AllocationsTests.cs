@@ -16,9 +16,12 @@ namespace Desktop.Tests
 {
 	public class AllocationsTests
 	{
-		internal static object Scalar(string sql)
+		/// <summary>The first value sql selects from the program's database, or from database.</summary>
+		internal static object Scalar(string sql, string database = null)
 		{
-			using (var connection = new SqlConnection(CALDARIODataConnection.Instance.ConnectionString))
+			var builder = new SqlConnectionStringBuilder(CALDARIODataConnection.Instance.ConnectionString);
+			builder.InitialCatalog = database ?? builder.InitialCatalog;
+			using (var connection = new SqlConnection(builder.ConnectionString))
 			using (var command = new SqlCommand(sql, connection))
 			{
 				connection.Open();
