@@ -52,6 +52,8 @@ namespace Desktop.Tests
 			Assert.Equal(0, new DatabaseDataAccess().CreateDatabase());
 			da.ResetConnection("127.0.0.1," + Server.Port, "LifeCheck", false, false, "sa", "", "", "");
 			da.DatabaseConnection.PrefixIdWithTable = true;
+			GlobalSettings.Instance.ResetSettings();
+			GlobalSettings.Instance.RefreshCachedTables();
 			GlobalSettings.Instance.LoggedInUser = User.GetDetails("admin");
 
 			timer.Tick += (s, e) => AnswerDialogs();

@@ -53,41 +53,29 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             // The panel is enabled only in the Stopped and not-installed branches, so credentials
             // can be changed only while the service is not running.
             panelLogonCredentials.Enabled = false;   // Enable if we're stopped
-            if (ServiceController.GetServices().Any(s => s.ServiceName == LifeCheckIntegratorServiceController.LCI_ServiceName))
+            // The service's status as its controller reads it from the service host
+            var status = _serviceController.CheckStatus();
+            if (status != LifeCheckIntegratorServiceController.ServiceStatus.NotPresent)
             {
-                bool wait;
-                int retryCount = 0; // Avoid waiting forever
-                do
+                switch (status)
                 {
-                    wait = false;
-                    // A new controller is created on each pass because a ServiceController keeps
-                    // the status it first read until Refresh is called.
-                    ServiceController sc = new ServiceController(LifeCheckIntegratorServiceController.LCI_ServiceName);
-                    switch (sc.Status)
-                    {
-                        case ServiceControllerStatus.Running:
-                            pbServiceStatus.Image = Resources.svc_active;
-                            bnStart.Enabled = bnRemove.Enabled = false;
-                            bnStop.Enabled = true;
-                            break;
-                        case ServiceControllerStatus.Stopped:
-                            pbServiceStatus.Image = Resources.svc_stopped;
-                            bnStop.Enabled = false;
-                            bnStart.Enabled = bnRemove.Enabled = true;
-                            panelLogonCredentials.Enabled = true;
-                            break;
-                        case ServiceControllerStatus.StartPending:
-                            Thread.Sleep(1000);
-                            wait = true;
-                            retryCount++;
-                            break;
-                        default:        // Suspended, StopPending
-                            bnStart.Enabled = bnRemove.Enabled = true;
-                            bnStop.Enabled = false;
-                            pbServiceStatus.Image = Resources.svc_unavailable;
-                            break;
-                    }
-                } while (wait && retryCount < 10);
+                    case LifeCheckIntegratorServiceController.ServiceStatus.Running:
+                        pbServiceStatus.Image = Resources.svc_active;
+                        bnStart.Enabled = bnRemove.Enabled = false;
+                        bnStop.Enabled = true;
+                        break;
+                    case LifeCheckIntegratorServiceController.ServiceStatus.Stopped:
+                        pbServiceStatus.Image = Resources.svc_stopped;
+                        bnStop.Enabled = false;
+                        bnStart.Enabled = bnRemove.Enabled = true;
+                        panelLogonCredentials.Enabled = true;
+                        break;
+                    default:        // Unavailable
+                        bnStart.Enabled = bnRemove.Enabled = true;
+                        bnStop.Enabled = false;
+                        pbServiceStatus.Image = Resources.svc_unavailable;
+                        break;
+                }
             }
             else
             {

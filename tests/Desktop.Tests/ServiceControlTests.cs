@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALDARIO.LifeCheck;
+using CALDARIO.LifeCheck.Forms.Admin;
+using Xunit;
+using static Desktop.Tests.DesktopSession;
+
+namespace Desktop.Tests
+{
+	public class ServiceControlTests
+	{
+		[Fact]
+		public void IntegrationServiceControlStartsShowsAndStopsTheService()
+		{
+			using (var session = new DesktopSession())
+			{
+				// the installation's folders beside the program (the test host's own folder is not the program's)
+				string folder = AppDomain.CurrentDomain.BaseDirectory, lockFile = Path.Combine(folder, LifeCheckIntegratorServiceController.LCI_ServiceExe + ".lock"), serviceFile = Path.ChangeExtension(lockFile, ".service");
+				File.Delete(serviceFile);
+				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, Path.Combine(folder, "Reports"), true);
+				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores").Add();
+				var form = new FormServiceControl();
+				form.Show(session.Start());
+				Func<string, Button> button = name => Find<Button>(form, name);
+				Assert.True(button("bnStart").Enabled && !button("bnStop").Enabled);
+
+				// an import folder that does not exist is refused; with the installation's one the service starts and shows running
+				Find<TextBox>(form, "tbImportRootFolder").Text = Path.Combine(folder, "NoSuchFolder");
+				session.Answer("The folder specified as the import Root does not exist", DialogResult.OK);
+				button("bnStart").PerformClick();
+				Assert.False(File.Exists(serviceFile));
+				Find<TextBox>(form, "tbImportRootFolder").Text = Path.Combine(folder, "Import");
+				button("bnStart").PerformClick();
+				Assert.True(button("bnStop").Enabled && !button("bnStart").Enabled);
+				string process = "/proc/" + File.ReadAllText(lockFile).Trim() + "/cmdline";
+				Assert.Contains(LifeCheckIntegratorServiceController.LCI_ServiceExe, File.ReadAllText(process));
+
+				// stopped, then removed
+				button("bnStop").PerformClick();
+				Assert.True(button("bnStart").Enabled && button("bnRemove").Enabled && !button("bnStop").Enabled);
+				Assert.True(!File.Exists(process) || File.ReadAllText(process) == "");
+				button("bnRemove").PerformClick();
+				Assert.True(button("bnStart").Enabled && !button("bnRemove").Enabled && !File.Exists(serviceFile));
+				Assert.Single(session.Dialogs);
+			}
+		}
+	}
+}
