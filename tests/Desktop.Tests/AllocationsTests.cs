@@ -80,6 +80,12 @@ namespace Desktop.Tests
 				session.Answer("already been allocated to 'Car 1'", DialogResult.OK);
 				ChooseFromCellMenu(panel, grid, keys[1], "cmsAllocatedOptions", "W1");
 				Assert.Equal(new[] { "W1", "W2" }, keys.Select(k => grid.Rows[0].Cells[k].Text));
+				// the chassis filter shows car 2 alone, then both again
+				var filter = Find<UltraComboEditor>(panel, "comboChassis");
+				filter.SelectedIndex = 2;
+				Assert.Equal(new[] { "W2" }, grid.Rows[0].Cells.Skip(1).Select(c => c.Text));
+				filter.SelectedIndex = 0;
+				Assert.Equal(new[] { "W1", "W2" }, keys.Select(k => grid.Rows[0].Cells[k].Text));
 				Assert.Equal("W1,W2", Scalar("SELECT group_concat(c.icomponent_lifecode) FROM ieventallocationcomponent a JOIN icomponent c ON c.icomponent_id = a.icomponent_allocated_id"));
 
 				// both confirmed as fitted

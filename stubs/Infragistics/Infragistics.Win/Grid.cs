@@ -176,6 +176,8 @@ namespace Infragistics.Win.UltraWinGrid
 		private bool _hidden;
 		private int _width;
 		internal PropertyDescriptor Property;
+		/// <summary>Made by a binding for a field of its data source, not declared by the code.</summary>
+		internal bool Made;
 		internal DataGridViewColumn ViewColumn;
 		internal int ValueListId;
 
@@ -254,6 +256,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public int IndexOf(UltraGridColumn column) { return _columns.IndexOf(column); }
 		public void AddRange(object[] columns) { foreach (UltraGridColumn column in columns.OfType<UltraGridColumn>()) Insert(column); }
 		internal void Insert(UltraGridColumn column) { column.Band = _band; _columns.Add(column); }
+		internal void RemoveMade() { _columns.RemoveAll(c => c.Made); }
 		public IEnumerator<UltraGridColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
 	}
@@ -776,6 +779,9 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				List<PropertyDescriptor> properties = ListBindingHelper.GetListItemProperties(_list).Cast<PropertyDescriptor>().ToList();
 				Func<PropertyDescriptor, bool> isList = p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[]);
+				// a source of another shape makes its own columns, in its order, as the grid reads its fields anew
+				List<string> fields = properties.Where(p => !isList(p) && !(band.Columns.Exists(p.Name) && !band.Columns[p.Name].Made)).Select(p => p.Name).ToList();
+				if (!band.Columns.Where(c => c.Made).Select(c => c.Key).SequenceEqual(fields)) band.Columns.RemoveMade();
 				BindColumns(band, properties.Where(p => !isList(p)));
 				// the first relation's columns make band 1, before any row has children
 				PropertyDescriptor relation = properties.FirstOrDefault(isList);
@@ -965,7 +971,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (!band.Columns.Exists(property.Name))
 				{
-					UltraGridColumn column = new UltraGridColumn(property.Name);
+					UltraGridColumn column = new UltraGridColumn(property.Name) { Made = true };
 					column.Header.VisiblePosition = band.Columns.Count;
 					band.Columns.Insert(column);
 				}
