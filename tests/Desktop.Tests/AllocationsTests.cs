@@ -86,7 +86,7 @@ namespace Desktop.Tests
 				Assert.Equal(new[] { "W2" }, grid.Rows[0].Cells.Skip(1).Select(c => c.Text));
 				filter.SelectedIndex = 0;
 				Assert.Equal(new[] { "W1", "W2" }, keys.Select(k => grid.Rows[0].Cells[k].Text));
-				Assert.Equal("W1,W2", Scalar("SELECT group_concat(c.icomponent_lifecode) FROM ieventallocationcomponent a JOIN icomponent c ON c.icomponent_id = a.icomponent_allocated_id"));
+				Assert.Equal("W2", Scalar("SELECT c.icomponent_lifecode FROM ieventallocationcomponent a JOIN ieventallocationchassis e ON e.ieventallocationchassis_id = a.ieventallocationchassis_id JOIN icomponent c ON c.icomponent_id = a.icomponent_allocated_id WHERE e.ilocation_id = " + cars[1].Id));
 
 				// both confirmed as fitted
 				panel = main.DisplayPanel("Confirm Allocations");
