@@ -176,6 +176,8 @@ namespace Infragistics.Win.UltraWinGrid
 		private bool _hidden;
 		private int _width;
 		internal PropertyDescriptor Property;
+		/// <summary>Made by a binding for a field of its data source, not declared by the code.</summary>
+		internal bool Made;
 		internal DataGridViewColumn ViewColumn;
 		internal int ValueListId;
 
@@ -254,6 +256,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public int IndexOf(UltraGridColumn column) { return _columns.IndexOf(column); }
 		public void AddRange(object[] columns) { foreach (UltraGridColumn column in columns.OfType<UltraGridColumn>()) Insert(column); }
 		internal void Insert(UltraGridColumn column) { column.Band = _band; _columns.Add(column); }
+		internal void RemoveMade() { _columns.RemoveAll(c => c.Made); }
 		public IEnumerator<UltraGridColumn> GetEnumerator() { return _columns.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _columns.GetEnumerator(); }
 	}
@@ -631,6 +634,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private IList _list;
 		private int _updating;
 		private bool _showing;
+		private readonly HashSet<UltraGridRow> _uninitialised = new HashSet<UltraGridRow>();
 
 		public UltraGrid()
 		{
@@ -756,6 +760,10 @@ namespace Infragistics.Win.UltraWinGrid
 		public new object DataSource { get => _dataSource; set { _dataSource = value; DataBind(); } }
 		public new string DataMember { get => _dataMember; set { _dataMember = value; if (_dataSource != null) DataBind(); } }
 
+		// A designer sets the data source before it adds the data source's own columns: they are bound when its initialisation ends.
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { if (_dataSource != null) DataBind(); }
+
 		public void BeginUpdate() { _updating++; }
 		public void EndUpdate() { if (_updating > 0 && --_updating == 0) RefreshView(); }
 
@@ -775,6 +783,9 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				List<PropertyDescriptor> properties = ListBindingHelper.GetListItemProperties(_list).Cast<PropertyDescriptor>().ToList();
 				Func<PropertyDescriptor, bool> isList = p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[]);
+				// a source of another shape makes its own columns, in its order, as the grid reads its fields anew
+				List<string> fields = properties.Where(p => !isList(p) && !(band.Columns.Exists(p.Name) && !band.Columns[p.Name].Made)).Select(p => p.Name).ToList();
+				if (!band.Columns.Where(c => c.Made).Select(c => c.Key).SequenceEqual(fields)) band.Columns.RemoveMade();
 				BindColumns(band, properties.Where(p => !isList(p)));
 				// the first relation's columns make band 1, before any row has children
 				PropertyDescriptor relation = properties.FirstOrDefault(isList);
@@ -784,7 +795,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (column.ValueList == null && column.ValueListId != 0)
 					column.ValueList = DisplayLayout.ValueLists.FirstOrDefault(v => v.Id == column.ValueListId);
 			_updating++;
-			InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+			// a grid with no data source has no layout to initialise
+			if (_list != null) InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
 			_updating--;
 			LoadRows();
 		}
@@ -794,7 +806,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
 			{
 				UltraGridRow row = Rows[e.NewIndex];
-				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, true));
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, !_uninitialised.Remove(row)));
 				ShowRow(row);
 			}
 			else if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex == Rows.Count && _list != null && e.NewIndex < _list.Count)
@@ -802,7 +814,8 @@ namespace Infragistics.Win.UltraWinGrid
 				// A row added at the end is shown on its own, so filling a list row by row stays cheap.
 				UltraGridRow row = new UltraGridRow(this, DisplayLayout.Bands[0], _list[e.NewIndex], e.NewIndex);
 				Rows.Items.Add(row);
-				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, false));
+				// it is initialised once its adder has filled it: at its first change or paint
+				_uninitialised.Add(row);
 				if (_updating > 0 || _showing || base.Columns.Count == 0) { RefreshView(); return; }
 				row.ViewRow = base.Rows[base.Rows.Add()];
 				row.ViewRow.Tag = row;
@@ -811,6 +824,7 @@ namespace Infragistics.Win.UltraWinGrid
 			else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
 			{
 				UltraGridRow row = Rows[e.NewIndex];
+				_uninitialised.Remove(row);
 				Rows.Items.RemoveAt(e.NewIndex);
 				for (int i = e.NewIndex; i < Rows.Count; i++) Rows[i].Index = i;
 				if (row.ViewRow?.DataGridView == this) base.Rows.Remove(row.ViewRow);
@@ -818,8 +832,20 @@ namespace Infragistics.Win.UltraWinGrid
 			else if (e.ListChangedType != ListChangedType.ItemChanged) LoadRows();
 		}
 
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			foreach (UltraGridRow row in _uninitialised.ToList())
+			{
+				_uninitialised.Remove(row);
+				InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, false));
+				ShowRow(row);
+			}
+			base.OnPaint(e);
+		}
+
 		private void LoadRows()
 		{
+			_uninitialised.Clear();
 			Rows.Items.Clear();
 			UltraGridBand band = DisplayLayout.Bands[0];
 			if (_list != null)
@@ -949,7 +975,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (!band.Columns.Exists(property.Name))
 				{
-					UltraGridColumn column = new UltraGridColumn(property.Name);
+					UltraGridColumn column = new UltraGridColumn(property.Name) { Made = true };
 					column.Header.VisiblePosition = band.Columns.Count;
 					band.Columns.Insert(column);
 				}
