@@ -1,0 +1,61 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using CALDARIO.DataAccess;
+using CALDARIO.LifeCheck;
+using Xunit;
+
+namespace LifeCheck.Tests
+{
+	/// <summary>
+	/// The data layer in Web API mode (WebApiUrl set) against the stand-in of the hosted service, which keeps the data
+	/// in the SQL Server stand-in.
+	/// </summary>
+	public class HostedStandInTests : IDisposable
+	{
+		readonly SqlServerStandIn.Server _sql;
+		readonly LifeCheckHostedStandIn.Server _hosted = new LifeCheckHostedStandIn.Server();
+		readonly string _folder = Path.Combine(Path.GetTempPath(), "lifecheck-hosted-" + Guid.NewGuid().ToString("N"));
+
+		public HostedStandInTests()
+		{
+			_sql = new SqlServerStandIn.Server(_folder);
+			_sql.Start(0);
+			CALDARIODataConnection.Instance.WinFormsMode = false;
+			CALDARIODataConnection.Instance.ResetConnection("tcp:127.0.0.1," + _sql.Port, "LifeCheckTest", false, false, "sa", "x");
+			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			{
+				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
+				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateStoredProcedures.sql"), conn);
+			}
+			_hosted.Start(0);
+			CALDARIODataConnection.Instance.ResetConnection("tcp:127.0.0.1," + _sql.Port, "LifeCheckTest", false, false, "sa", "x",
+				"http://127.0.0.1:" + _hosted.Port + "/", "local-hosting-key");
+		}
+
+		public void Dispose()
+		{
+			CALDARIODataConnection.Instance.ResetConnection("", "", false, false, "", "");
+			_hosted.Stop();
+			_sql.Stop();
+			try { Directory.Delete(_folder, true); } catch (IOException) { }
+		}
+
+		[Fact]
+		public void APartAddedInWebApiModeIsReadBackFromTheDatabase()
+		{
+			var provider = new LifeCheckDataProvider();
+			Assert.True(provider.UseWebAPI);
+			int id = provider.PartAdd(new Part { PartNumber = "WEB-100", Description = "Added over the Web API" });
+
+			Part read = provider.PartGetDetails("WEB-100");
+			Assert.Equal(id, read.ID);
+			Assert.Equal("Added over the Web API", read.Description);
+			using (var conn = new SqlConnection(CALDARIODataConnection.Instance.ConnectionString))
+			{
+				conn.Open();
+				Assert.Equal("WEB-100", new SqlCommand("SELECT ipart_number FROM ipart WHERE ipart_id = " + id, conn).ExecuteScalar());
+			}
+		}
+	}
+}
