@@ -760,10 +760,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public new object DataSource { get => _dataSource; set { _dataSource = value; DataBind(); } }
 		public new string DataMember { get => _dataMember; set { _dataMember = value; if (_dataSource != null) DataBind(); } }
 
-		// A designer sets the data source before it adds the data source's own columns: they are bound when its initialisation ends.
-		void ISupportInitialize.BeginInit() { }
-		void ISupportInitialize.EndInit() { if (_dataSource != null) DataBind(); }
-
 		public void BeginUpdate() { _updating++; }
 		public void EndUpdate() { if (_updating > 0 && --_updating == 0) RefreshView(); }
 
