@@ -54,6 +54,7 @@ namespace Desktop.Tests
 			da.ResetConnection("127.0.0.1," + Server.Port, "LifeCheck", false, false, "sa", "", "", "");
 			da.DatabaseConnection.PrefixIdWithTable = true;
 			GlobalSettings.Instance.ResetSettings();
+			_ = GlobalSettings.Instance.LifeCheckSettings; // read now, as the program does at its start (it sets DetachedMode from this database)
 			GlobalSettings.Instance.RefreshCachedTables();
 			GlobalSettings.Instance.LoggedInUser = User.GetDetails("admin");
 
