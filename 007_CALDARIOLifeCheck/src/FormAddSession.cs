@@ -92,8 +92,18 @@ namespace CALDARIO.LifeCheck
                 Comments = tbComments.Text
             };
 
+            // the components with no factor (key 0) run the plain distance; the others the circuit's factor of it
+            Dictionary<int, float> factors = new Dictionary<int, float> { { 0, 1.0f } };
+            Circuit circuit = CircuitList.GetAll().Find(comboCircuit.Text);
+            if (circuit != null)
+                foreach (FactorValue factorValue in FactorValueList.GetAll(circuit.ID))
+                    factors[factorValue.FactorID] = factorValue.Value;
+
             using (new WaitCursor())
-                new LifeCheckDataAccess().RecordSession(session, CheckNameList.GetAll(), new Dictionary<int, float>());
+            {
+                session.Add();
+                new LifeCheckDataAccess().RecordSession(session, CheckNameList.GetAll(), factors);
+            }
 
             Settings.Default.LifeLastChassis = chassis.Name;
             Settings.Default.LastLifedCircuit = comboCircuit.Text;

@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CALDARIO.LifeCheck;
+using Xunit;
+using static Desktop.Tests.DesktopSession;
+
+namespace Desktop.Tests
+{
+	/// <summary>Sessions: two chassis with a hub each (one part with a factor), two circuits, sessions and drivers.</summary>
+	public class SessionsTests
+	{
+		sealed class Sessions : IDisposable
+		{
+			public readonly DesktopSession Session = new DesktopSession();
+			public readonly Location[] Cars = new Location[2];
+			public readonly Component[] Hubs = new Component[2];
+			public readonly Component[] Uprights = new Component[2];
+
+			public Sessions()
+			{
+				var factor = new FactorName("Gear");
+				factor.Add();
+				foreach (string name in new[] { "Silverstone", "Monza" })
+				{
+					var circuit = new Circuit(name, 5.0f);
+					circuit.Add();
+					new FactorValue(circuit.ID, factor.ID) { Value = 1.5f }.Add();
+				}
+				new Session("FP1", 0, 1).Add();
+				new Session("FP2", 0, 2).Add();
+				new Driver("Ann Driver").Add();
+				new Driver("Bob Driver").Add();
+				var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+				hub.Add();
+				var upright = new Part(true) { PartNumber = "UPR-200", Description = "Upright", FactorID = factor.ID };
+				upright.Add();
+				for (int i = 0; i < 2; i++)
+				{
+					Cars[i] = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car " + (i + 1), true);
+					Cars[i].Add();
+					Hubs[i] = new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = "H" + i, LocationId = Cars[i].Id };
+					Hubs[i].Add(GlobalSettings.Instance.LoggedInUser);
+					if (i == 0)   // the part's later components get its checks
+						new CheckValue(CheckName.Find("Service").Id, Hubs[i].Id) { LifeNew = 1000 }.Add();
+					Uprights[i] = new Component(true) { PartId = upright.ID, PartNumber = "UPR-200", LifeCode = "U" + i, LocationId = Cars[i].Id, FactorId = factor.ID };
+					Uprights[i].Add(GlobalSettings.Instance.LoggedInUser);
+				}
+				Session.Start();
+			}
+
+			/// <summary>Add Miles as the user runs it: the chassis, circuit, session and driver chosen, the distance typed, Add pressed.</summary>
+			public void AddMiles(string car, string circuit, string session, string driver, string distance)
+			{
+				FormAddSession form = Session.Main.DisplayAddMilesForm();
+				Field<ComboBox>(form, "comboChassis").SelectedIndex = Field<ComboBox>(form, "comboChassis").FindStringExact(car);
+				Field<ComboBox>(form, "comboEvent").Text = "Round 1";
+				Field<ComboBox>(form, "comboCircuit").Text = circuit;
+				Field<ComboBox>(form, "comboSession").Text = session;
+				Field<ComboBox>(form, "comboDriver").Text = driver;
+				Field<TextBox>(form, "tbDistance").Text = distance;
+				Field<NumericUpDown>(form, "nupStarts").Value = 1;
+				Session.Answer("Add " + distance, DialogResult.Yes);
+				Session.Answer("recorded for " + car, DialogResult.OK);
+				Field<Button>(form, "bnAdd").PerformClick();
+			}
+
+			public void Dispose() { Session.Dispose(); }
+		}
+
+		/// <summary>A form's control by its field name (for forms whose controls have no Name).</summary>
+		static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+		}
+
+		[Fact]
+		public void AddMilesAddsTheDistanceAndAStartToEveryComponentOfTheChassisAndToItsChecks()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+				s.Session.Answer("Please enter the distance run", DialogResult.OK);
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "many");
+
+				Assert.Contains(s.Session.Dialogs, d => d.EndsWith("The session has been recorded for Car 2."));
+				Assert.Contains(s.Session.Dialogs, d => d.EndsWith("Please enter the distance run."));
+				for (int i = 0; i < 2; i++)
+				{
+					float distance = i == 0 ? 100 : 40;
+					Component hub = Component.Find(s.Hubs[i].Id), upright = Component.Find(s.Uprights[i].Id);
+					Assert.Equal(new[] { distance, 1, distance, 1 }, new[] { hub.DistanceRun, hub.StartCount, upright.DistanceRun, upright.StartCount });
+					Assert.Equal(distance * 1.5f, upright.WeightedDistanceRun);   // the circuit's factor of the upright's part
+					Assert.Equal(distance, CheckValues.Populate(hub.Id).Single().DistanceRun);
+					ChassisHistory history = ChassisHistoryList.GetChassisHistory(s.Cars[i], "Round 1", false).Single();
+					Assert.Equal(distance, history.Distance);
+					Assert.Equal(2, history.ComponentHistory.Count);
+				}
+			}
+		}
+
+		[Fact]
+		public void SessionHistoryListsTheSessionsOfAChassisWithTheirComponents()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+
+				var panel = s.Session.Main.DisplayPanel("Session History");
+				var chassis = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboChassis");
+				var sessions = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboSessions");
+				var tree = Find<TreeView>(panel, "tvComponents");
+				foreach (string car in new[] { "Car 1", "Car 2" })
+				{
+					chassis.SelectedIndex = chassis.FindStringExact(car);
+					Assert.Equal(1, sessions.Items.Count);
+					Assert.Contains(car == "Car 1" ? "Round 1 - Silverstone - FP1" : "Round 1 - Monza - FP2", sessions.Text);
+					Assert.Equal(car == "Car 1" ? "100" : "40", Find<Control>(panel, "ntbRun").Text.Split('.')[0]);
+					Assert.Equal(new[] { "HUB-100", "UPR-200" }, All(tree.Nodes).Select(n => n.Text.Split(' ')[0]).OrderBy(t => t));
+				}
+				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car "));
+			}
+		}
+	}
+}
