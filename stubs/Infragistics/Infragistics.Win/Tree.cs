@@ -37,7 +37,14 @@ namespace Infragistics.Win.UltraWinTree
 		public Appearance SelectedNodeAppearance { get; set; } = new Appearance();
 		public CellClickAction CellClickAction { get; set; }
 		public DefaultableBoolean HotTracking { get; set; }
-		public UltraTreeColumnSet ColumnSet { get; set; }
+		private UltraTreeColumnSet _columnSet;
+		internal UltraTree Tree;
+		/// <summary>The column set given, or else the one of the tree's column sets that ColumnSetIndex names.</summary>
+		public UltraTreeColumnSet ColumnSet
+		{
+			get => _columnSet ?? (Tree != null && ColumnSetIndex >= 0 && ColumnSetIndex < Tree.ColumnSettings.ColumnSets.Count ? Tree.ColumnSettings.ColumnSets[ColumnSetIndex] : null);
+			set => _columnSet = value;
+		}
 		public int ColumnSetIndex { get; set; } = -1;
 		public int NodeSpacingBefore { get; set; }
 	}
@@ -376,7 +383,7 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		private Override _override = new Override();
-		public Override Override { get => _override; set { _override = value ?? new Override(); ApplyOverride(); } }
+		public Override Override { get => _override; set { _override = value ?? new Override(); _override.Tree = this; ApplyOverride(); } }
 
 		/// <summary>Shows the tree-wide node style and sort order the override asks for.</summary>
 		internal void ApplyOverride()
