@@ -123,5 +123,38 @@ namespace Desktop.Tests
 				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car "));
 			}
 		}
+
+		[Fact]
+		public void RaceCalendarAddsEditsAndListsEvents()
+		{
+			using (var s = new Sessions())
+			{
+				var panel = s.Session.Main.DisplayPanel("Race Calendar");
+				var calendar = Field<Infragistics.Win.UltraWinSchedule.UltraCalendarInfo>(panel, "_calendarInfo");
+				foreach (string subject in new[] { "Test day", "Round 2" })
+				{
+					s.Session.Answer<FormAddAppointment>(f =>
+					{
+						Find<Control>(f, "txtSubject").Text = subject;
+						Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "comboCircuits").SelectedIndex = 1;
+						f.Save();
+					});
+					Field<Button>(panel, "bnNewEvent").PerformClick();
+				}
+				calendar.SelectedAppointments.Add(calendar.Appointments.Single(a => a.Subject == "Test day"));
+				s.Session.Answer<FormAddAppointment>(f =>
+				{
+					Find<Control>(f, "txtSubject").Text = "Shakedown";
+					f.Save();
+				});
+				Field<Button>(panel, "bnEditEvent").PerformClick();
+
+				Assert.Equal(new[] { "Round 2", "Shakedown" }, calendar.Appointments.Select(a => a.Subject).OrderBy(t => t));
+				var events = CalendarEventList.GetAll(0, DateTime.Today.AddYears(-1), null, false, false);
+				Assert.Equal(new[] { "Round 2", "Shakedown" }, events.Select(e => e.Subject).OrderBy(t => t));
+				Assert.All(events, e => Assert.Equal(CircuitList.GetAll().Find("Silverstone").ID, e.CircuitId));
+				Assert.Empty(s.Session.Dialogs);
+			}
+		}
 	}
 }

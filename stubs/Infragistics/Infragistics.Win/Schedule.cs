@@ -76,7 +76,17 @@ namespace Infragistics.Win.UltraWinSchedule
 		public void ResetAppearance() { _appearance = null; }
 	}
 
-	public class AppointmentsCollection : List<Appointment> { }
+	public class AppointmentsCollection : List<Appointment>
+	{
+		internal UltraCalendarInfo Owner;
+		/// <summary>Adds an appointment; in a calendar bound to a list, a new item of that list stands behind it (its BindingListObject).</summary>
+		public new void Add(Appointment appointment)
+		{
+			base.Add(appointment);
+			if (appointment.BindingListObject == null && ListBindingHelper.GetList(Owner?.DataBindingsForAppointments.DataSource) is System.Collections.IList list)
+				list.Add(appointment.BindingListObject = Activator.CreateInstance(ListBindingHelper.GetListItemType(list)));
+		}
+	}
 
 	public class Day
 	{
@@ -118,8 +128,8 @@ namespace Infragistics.Win.UltraWinSchedule
 
 	public class UltraCalendarInfo : Component
 	{
-		public UltraCalendarInfo() { DataBindingsForAppointments = new AppointmentsDataBinding { Owner = this }; }
-		public AppointmentsCollection Appointments { get; } = new AppointmentsCollection();
+		public UltraCalendarInfo() { DataBindingsForAppointments = new AppointmentsDataBinding { Owner = this }; Appointments = new AppointmentsCollection { Owner = this }; }
+		public AppointmentsCollection Appointments { get; }
 		public AppointmentsDataBinding DataBindingsForAppointments { get; }
 		public Day ActiveDay { get; set; }
 		public List<Appointment> SelectedAppointments { get; } = new List<Appointment>();
