@@ -1198,7 +1198,7 @@ namespace CALDARIO.LifeCheck
                 "LEFT JOIN ipart P ON (C.ipart_id = P.ipart_id) LEFT JOIN ilocation L ON (L.ilocation_id = C.ilocation_id) " +
                 "LEFT JOIN icomponenthistory COH ON C.icomponent_id = COH.icomponent_id " +
                 " WHERE  P.ipart_number IN (" + partNumberString + ")  AND COH.ichassishistory_id IN " +
-                " (   SELECT DISTINCT(ichassishistory_id) FROM ichassishistory CHH WHERE CHH.ichassishistory_date BETWEEN " + AddDateParameter(startDate, false) + " AND " + AddDateParameter(endDate, false) + "  AND (CharIndex('Relife', CHH.ichassishistory_description) = 0)";
+                " (   SELECT DISTINCT(ichassishistory_id) FROM ichassishistory CHH WHERE CHH.ichassishistory_date BETWEEN " + AddDateParameter(startDate, false) + " AND " + AddDateParameter(endDate, false) + "  AND (CharIndex('Relife', CHH.ichassishistory_description) = 0) AND CHH.ilocation_id IS NOT NULL";
 
             // A chassisId of 0 means no chassis filter.
             if (chassisId != 0)
@@ -1231,13 +1231,14 @@ namespace CALDARIO.LifeCheck
             ComponentHistoryList componentHistories = new ComponentHistoryList();
 
             // Each row produces one component and one history entry. A component with several
-            // matching histories therefore appears once for each of them.
+            // matching histories therefore appears once for each of them (AddRange keeps the
+            // repeats that Add drops), so the two lists pair up by index.
             foreach (DataRow row in table.Rows)
             {
                 Component component = Component.FromData(row);
                 ComponentHistory htry = ComponentHistory.FromData(row);
 
-                components.Add(component);
+                components.AddRange(new[] { component });
                 componentHistories.Add(htry);
             }
 

@@ -261,12 +261,12 @@ namespace CALDARIO.LifeCheck
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The "<All>" placeholder maps to 0 for chassis and "" for the others. Chassis is
+            // The "<All>" placeholder maps to 0 for chassis and null (no filter) for the others. Chassis is
             // passed by Id, while circuit, session and driver are passed by Name.
             int chassisID = (comboChassis.SelectedIndex == 0 ? 0 : (comboChassis.SelectedItem.ListObject as Location).Id);
-            string circuit = comboCircuits.SelectedIndex == 0 ? "" : (comboCircuits.SelectedItem.ListObject as Circuit).Name;
-            string session = comboSessions.SelectedIndex == 0 ? "" : (comboSessions.SelectedItem.ListObject as Session).Name;
-            string driver = (comboDrivers.SelectedIndex == 0 ? "" : (comboDrivers.SelectedItem.ListObject as Driver).Name);
+            string circuit = comboCircuits.SelectedIndex == 0 ? null : (comboCircuits.SelectedItem.ListObject as Circuit).Name;
+            string session = comboSessions.SelectedIndex == 0 ? null : (comboSessions.SelectedItem.ListObject as Session).Name;
+            string driver = (comboDrivers.SelectedIndex == 0 ? null : (comboDrivers.SelectedItem.ListObject as Driver).Name);
 
             LifeCheckDataAccess dataAccess = new LifeCheckDataAccess();
             SessionHistory sessionHistory = dataAccess.SessionHistoryReport(_selectedParts, chassisID, circuit, session, driver, (DateTime)uccStartDate.Value, (DateTime)uccEndDate.Value);

@@ -156,5 +156,48 @@ namespace Desktop.Tests
 				Assert.Empty(s.Session.Dialogs);
 			}
 		}
+
+		[Fact]
+		public void SessionReportListsTheSessionsOfTheChosenPartsForAllAndForOneCircuit()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+				s.AddMiles("Car 1", "Monza", "FP2", "Ann Driver", "30");
+
+				var panel = s.Session.Main.DisplayPanel("Session Report");
+				var grid = Find<DataGridView>(panel, "gridResults");
+				Infragistics.Win.Misc.UltraButton Button(Control parent, string name) => (Infragistics.Win.Misc.UltraButton)Find<Control>(parent, name);
+				string[] Search()
+				{
+					Button(panel, "bnSearch").PerformClick();
+					Assert.True(WaitFor(() => grid.Visible));
+					return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex != 1).Select(c => c.FormattedValue))).OrderBy(t => t).ToArray();
+				}
+				s.Session.Answer("requires that you select one or more specific parts", DialogResult.OK);
+				Button(panel, "bnSearch").PerformClick();
+				s.Session.Answer<FormSelectParts>(f =>
+				{
+					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
+					Button(f, "bnAddPart").PerformClick();
+					Button(f, "bnOk").PerformClick();
+				});
+				Button(panel, "bnSelectParts").PerformClick();
+				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
+				var all = Search();
+				Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboCircuits").SelectedIndex = 2;
+				var monza = Search();
+
+				Assert.Equal(new[]
+				{
+					"Car 1|HUB-100|Wheel hub|H0|Monza|FP2|Ann Driver|30",
+					"Car 1|HUB-100|Wheel hub|H0|Silverstone|FP1|Ann Driver|100",
+					"Car 2|HUB-100|Wheel hub|H1|Monza|FP2|Bob Driver|40"
+				}, all);
+				Assert.Equal(new[] { all[0], all[2] }, monza);
+				Assert.Contains(s.Session.Dialogs, d => d.Contains("requires that you select one or more specific parts"));
+			}
+		}
 	}
 }

@@ -439,7 +439,7 @@ namespace CALDARIO.LifeCheck.Database
             // opened here is closed at the end, so every optional filter is appended inside it.
             string query = baseComponentQuery + " LEFT JOIN icomponenthistory COH ON C.icomponent_id = COH.icomponent_id " +
             " WHERE P.ipart_number IN (" + string.Join(",", listParam) + ") " +
-            " AND COH.ichassishistory_id IN ( SELECT DISTINCT(ichassishistory_id) FROM ichassishistory CHH WHERE CHH.ichassishistory_date BETWEEN @startdate AND @enddate AND CHARINDEX('Relife', CHH.ichassishistory_description) = 0";
+            " AND COH.ichassishistory_id IN ( SELECT DISTINCT(ichassishistory_id) FROM ichassishistory CHH WHERE CHH.ichassishistory_date BETWEEN @startdate AND @enddate AND CHARINDEX('Relife', CHH.ichassishistory_description) = 0 AND CHH.ilocation_id IS NOT NULL";
 
             if (chassisId != 0)
             {
@@ -469,10 +469,11 @@ namespace CALDARIO.LifeCheck.Database
             DataTable table = PopulateTable(query, parameters, false, 30);
 
             // Each row yields one Component and one ComponentHistory. A component with several
-            // matching sessions is therefore added once per session.
+            // matching sessions is therefore added once per session (AddRange keeps the repeats
+            // that Add drops), so the two lists pair up by index.
             foreach (DataRow row in table.Rows)
             {
-                componentList.Add(Component.FromData(row));
+                componentList.AddRange(new[] { Component.FromData(row) });
                 componentHistoryList.Add(ComponentHistory.FromData(row));
             }
 

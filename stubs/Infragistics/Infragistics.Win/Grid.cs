@@ -620,8 +620,11 @@ namespace Infragistics.Win.UltraWinGrid
 	/// Shows the rows of its data source (a DataTable, a DataSet with a data member, a list or an
 	/// UltraDataSource) in the columns of band 0, keeping the columns set up beforehand by key.
 	/// </summary>
-	public class UltraGrid : DataGridView
+	public class UltraGrid : DataGridView, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		// a designer sets a data source's columns after pointing the grid at it: bound again once they are all set
+		void ISupportInitialize.EndInit() { if (_dataSource != null) DataBind(); }
 		private object _dataSource;
 		private string _dataMember;
 		private IList _list;
