@@ -671,6 +671,7 @@ namespace CALDARIO.LifeCheck
             List<int> compIds = ComponentGetAllChildren(wheelHistory.Component.Id)
                 .Select(c => c.Id)
                 .ToList();
+            compIds.Add(wheelHistory.Component.Id);   // the children listed are those below it
 
             // After the sort the list is in ascending id order; the parent being first depends on
             // ids growing from parent to child.

@@ -287,7 +287,7 @@ AS
 BEGIN
 	SET NOCOUNT ON;
 	SELECT C.*, P.[ipart_number], P.[ipart_description], P.[ipart_lineitem], P.[ipart_islifed] AS [part_lifed],
-		PC.[ipartclass_id], PC.[ipartclass_name], PC.[ipartclass_iscomponent], L.[ilocation_name],
+		PC.[ipartclass_id], PC.[ipartclass_name], PC.[ipartclass_iscomponent], L.[ilocation_name], L.[ilocation_guid],
 		F.[ifactor_name], F.[ifactor_minimum], F.[ifactor_maximum]
 	FROM [icomponent] C
 	INNER JOIN [ipart] P ON P.[ipart_id] = C.[ipart_id]

@@ -199,5 +199,57 @@ namespace Desktop.Tests
 				Assert.Contains(s.Session.Dialogs, d => d.Contains("requires that you select one or more specific parts"));
 			}
 		}
+
+		[Fact]
+		public void RecordWheelSessionsAddsTheDistanceToTwoWheelSetsAndWheelsHistoryListsThem()
+		{
+			using (var s = new Sessions())
+			{
+				var wheelSet = new Part(true) { PartNumber = "WS-300", Description = "Wheel set", PartType = Part.PARTTYPE.wheelset };
+				wheelSet.Add();
+				var wheel = new Part(true) { PartNumber = "WH-400", Description = "Wheel", PartType = Part.PARTTYPE.wheel };
+				wheel.Add();
+				var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Wheel Store");
+				store.Add();
+				var sets = new Component[2];
+				for (int i = 0; i < 2; i++)
+				{
+					sets[i] = new Component(true) { PartId = wheelSet.ID, PartNumber = "WS-300", LifeCode = "S" + i, LocationId = store.Id };
+					sets[i].Add(GlobalSettings.Instance.LoggedInUser);
+				}
+				var wheel0 = new Component(true) { PartId = wheel.ID, PartNumber = "WH-400", LifeCode = "W0", LocationId = store.Id, ParentId = sets[0].Id };   // the second set has no wheel of its own
+				wheel0.Add(GlobalSettings.Instance.LoggedInUser);
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+
+				var form = new FormRecordWheelSession();
+				form.Show();
+				var events = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboEventName");
+				events.SelectedIndex = events.FindStringExact("Round 1");
+				var chassis = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboChassis");
+				chassis.SelectedIndex = chassis.FindStringExact("Car 1");
+				var sessions = Find<Infragistics.Win.UltraWinListView.UltraListView>(form, "lvSessions");
+				var available = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "tvWheelSetsAvailable");
+				for (int i = 0; i < 2; i++)
+				{
+					sessions.SelectedItems.Add(sessions.Items[0]);
+					available.SelectedNodes.Clear();
+					All(((TreeView)available).Nodes).Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => (n.Tag as Component)?.LifeCode == "S" + i).Selected = true;
+					s.Session.Answer<FormAddWheelLifingSession>(f =>
+					{
+						Find<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "uneDistance").Value = 12m - 4 * i;   // laps of 5 km
+						((Infragistics.Win.Misc.UltraButton)Find<Control>(f, "bnOk")).PerformClick();
+					});
+					((Infragistics.Win.Misc.UltraButton)Find<Control>(form, "bnAdd")).PerformClick();
+				}
+				form.Close();
+
+				Assert.Equal(new[] { 60f, 60f, 40f }, new[] { sets[0], wheel0, sets[1] }.Select(c => Component.Find(c.Id).DistanceRun));
+				var panel = s.Session.Main.DisplayPanel("Wheels History");
+				var tree = Find<TreeView>(panel, "tvResults");
+				Assert.Equal(new[] { "Round 1 - FP1 (0)", "WS-300|S0|60", "WH-400|W0|60", "WS-300|S1|40" },
+					All(tree.Nodes).Select(n => n.Level == 0 ? n.Text : string.Join("|", n.Text.Split(new[] { "  |  " }, StringSplitOptions.None).Where((t, k) => k == 0 || k == 2 || k == 3))));
+				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car 1"));
+			}
+		}
 	}
 }
