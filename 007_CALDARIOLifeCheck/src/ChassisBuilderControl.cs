@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using CALDARIO.Common;
+using CALDARIO.LifeCheck.Code;
 using CALDARIO.LifeCheck.Forms;
 using CALDARIO.LifeCheck.Properties;
+using Syncfusion.XlsIO;
 
 namespace CALDARIO.LifeCheck
 {
@@ -29,6 +33,9 @@ namespace CALDARIO.LifeCheck
         public ChassisBuilderControl()
         {
             InitializeComponent();
+            // the build's columns: those chosen (Columns...), else the chassis view's defaults
+            tvBuild.InitializeDisplay(BasicComponentTree.DISPLAYMODE.chassisbuild, ColumnLayoutList.FromString(Settings.Default.DefaultChassisViewColumns),
+                ColumnLayoutList.FromString(Settings.Default.ChassisBuildColumns));
         }
 
         public override void OnPanelOpening()
@@ -105,9 +112,70 @@ namespace CALDARIO.LifeCheck
             new FormDisplayComponents(_extraComponents).ShowDialog(this);
         }
 
+        /// <summary>
+        /// Writes the run sheet of the build: a new workbook (from the options' template, if any) named in
+        /// FormRunSheetCreate, or the sheet of an existing workbook chosen in FormRunSheetSelectUpdate. The event,
+        /// circuit and chassis go to the cells the run sheet options give, the sessions below them and then the build,
+        /// with a column for each session.
+        /// </summary>
         private void bnRunSheet_Click(object sender, EventArgs e)
         {
-            new FormRunSheetCreate(SelectedChassis).ShowDialog(this);
+            RunSheetOptions options = new RunSheetOptions();
+            List<string> sessions = new List<string>();
+            string fileName, eventName, circuitName;
+            IWorkbook workbook;
+            IWorksheet sheet;
+            int partsRow;
+            try
+            {
+                using ExcelEngine engine = new ExcelEngine();
+                IWorkbooks workbooks = engine.Excel.Workbooks;
+                if (options.UpdateExistingSheet)
+                {
+                    workbook = workbooks.Open(options.Template);
+                    FormRunSheetSelectUpdate form = new FormRunSheetSelectUpdate(workbook, SelectedChassis);
+                    if (form.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    sheet = form.SelectedSheet;
+                    fileName = form.CreateNewFile ? form.OutputFileName : workbook.FullFileName;
+                    eventName = form.EventName;
+                    circuitName = form.Circuit;
+                    partsRow = sheet.UsedRange.LastRow + 1;
+                }
+                else
+                {
+                    FormRunSheetCreate form = new FormRunSheetCreate(SelectedChassis);
+                    if (form.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    workbook = options.Template == "" ? workbooks.Create(1) : workbooks.Open(options.Template);
+                    sheet = workbook.Worksheets[0];
+                    fileName = Path.Combine(options.DefaultFolder, form.RunSheetFileName);
+                    eventName = form.EventName;
+                    circuitName = form.CircuitName;
+                    foreach (string session in options.SessionNames)
+                        for (int i = 1; i <= form.SubSessions; i++)
+                            sessions.Add(form.SubSessions > 1 ? session + " (" + i + ")" : session);
+                    partsRow = options.SessionsFirstRow + sessions.Count;
+                }
+
+                string[,] cells = { { options.EventColumn, eventName }, { options.CircuitColumn, circuitName }, { options.ChassisColumn, SelectedChassis.Name } };
+                int[] rows = { options.EventRow, options.CircuitRow, options.ChassisRow };
+                for (int i = 0; i < rows.Length; i++)
+                    if (rows[i] > 0 && cells[i, 0] != "")
+                        SFExcelHelpers.SetCellValue(sheet, cells[i, 0], rows[i] - 1, cells[i, 1]);
+                for (int i = 0; i < sessions.Count; i++)
+                    SFExcelHelpers.SetCellValue(sheet, options.SessionNameColumn, options.SessionsFirstRow - 1 + i, sessions[i]);
+                if (!new UltraWinTreeExcelExporter().ExportToRunsheet(tvBuild, sheet, partsRow, options.ExportGroups, sessions))
+                    return;
+                workbook.SaveAs(fileName);
+                workbook.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Failed to create the run sheet, the error was : " + ex.Message, "Run Sheet", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            MessageBox.Show(this, "The run sheet has been saved to " + fileName + ".", "Run Sheet");
         }
 
         private void InitializeComponent()

@@ -251,5 +251,46 @@ namespace Desktop.Tests
 				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car 1"));
 			}
 		}
+
+		[Fact]
+		public void RunSheetIsWrittenForAChassisBuiltFromATemplate()
+		{
+			using (var s = new Sessions())
+			{
+				var template = new BuildTemplate("Cars", "Chassis T1");
+				template.Add();
+				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = s.Hubs[0].PartId };
+				slot.Add();
+				new BuildTemplateComponent("Car 1", template, slot, s.Hubs[0]).Add();
+				string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "runsheets-" + Guid.NewGuid().ToString("N"));
+				System.IO.Directory.CreateDirectory(folder);
+				new RunSheetOptions { DefaultFolder = folder, Sessions = "FP1;FP2;" }.Save();
+				object columns = s.Session.Settings["ChassisBuildColumns"];
+				s.Session.Settings["ChassisBuildColumns"] = "Part Number,Comment,Description,Life Code";   // as Columns... keeps them
+				var panel = s.Session.Main.DisplayPanel("Build Container");
+				s.Session.Settings["ChassisBuildColumns"] = columns;
+				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
+				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 1");
+				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormRunSheetCreate>(f =>
+				{
+					var circuits = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "comboCircuits");
+					circuits.SelectedIndex = circuits.FindStringExact("Monza");
+					((Infragistics.Win.Misc.UltraButton)Find<Control>(f, "bnOk")).PerformClick();
+				});
+				s.Session.Answer("The run sheet has been saved to", DialogResult.OK);
+				Field<Button>(panel, "bnRunSheet").PerformClick();
+
+				string file = System.IO.Path.Combine(folder, "Car 1_Monza_runsheet.xlsx");
+				Assert.Contains(s.Session.Dialogs, d => d.Contains("The run sheet has been saved to " + file));
+				var sheet = Infragistics.Documents.Excel.Workbook.Load(file).Worksheets[0];
+				string[] Row(int row) => Enumerable.Range(0, 8).Select(c => sheet.Rows[row].Cells[c].GetText()).ToArray();
+				Assert.Equal("Monza", Row(1)[1]);
+				Assert.Equal("Car 1", Row(2)[1]);
+				Assert.Equal(new[] { "FP1", "FP2" }, new[] { Row(7)[0], Row(8)[0] });
+				Assert.Equal(new[] { "Part Number", "Comment", "Description", "Life Code", "FP1", "FP2", "" }, Row(10).Take(7));
+				Assert.Equal(new[] { "HUB-100", "", "Wheel hub", "H0", "" }, Row(11).Take(5));
+				System.IO.Directory.Delete(folder, true);
+			}
+		}
 	}
 }
