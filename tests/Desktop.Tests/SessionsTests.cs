@@ -1,0 +1,296 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CALDARIO.LifeCheck;
+using Xunit;
+using static Desktop.Tests.DesktopSession;
+
+namespace Desktop.Tests
+{
+	/// <summary>Sessions: two chassis with a hub each (one part with a factor), two circuits, sessions and drivers.</summary>
+	public class SessionsTests
+	{
+		sealed class Sessions : IDisposable
+		{
+			public readonly DesktopSession Session = new DesktopSession();
+			public readonly Location[] Cars = new Location[2];
+			public readonly Component[] Hubs = new Component[2];
+			public readonly Component[] Uprights = new Component[2];
+
+			public Sessions()
+			{
+				var factor = new FactorName("Gear");
+				factor.Add();
+				foreach (string name in new[] { "Silverstone", "Monza" })
+				{
+					var circuit = new Circuit(name, 5.0f);
+					circuit.Add();
+					new FactorValue(circuit.ID, factor.ID) { Value = 1.5f }.Add();
+				}
+				new Session("FP1", 0, 1).Add();
+				new Session("FP2", 0, 2).Add();
+				new Driver("Ann Driver").Add();
+				new Driver("Bob Driver").Add();
+				var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+				hub.Add();
+				var upright = new Part(true) { PartNumber = "UPR-200", Description = "Upright", FactorID = factor.ID };
+				upright.Add();
+				for (int i = 0; i < 2; i++)
+				{
+					Cars[i] = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car " + (i + 1), true);
+					Cars[i].Add();
+					Hubs[i] = new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = "H" + i, LocationId = Cars[i].Id };
+					Hubs[i].Add(GlobalSettings.Instance.LoggedInUser);
+					if (i == 0)   // the part's later components get its checks
+						new CheckValue(CheckName.Find("Service").Id, Hubs[i].Id) { LifeNew = 1000 }.Add();
+					Uprights[i] = new Component(true) { PartId = upright.ID, PartNumber = "UPR-200", LifeCode = "U" + i, LocationId = Cars[i].Id, FactorId = factor.ID };
+					Uprights[i].Add(GlobalSettings.Instance.LoggedInUser);
+				}
+				Session.Start();
+			}
+
+			/// <summary>Add Miles as the user runs it: the chassis, circuit, session and driver chosen, the distance typed, Add pressed.</summary>
+			public void AddMiles(string car, string circuit, string session, string driver, string distance)
+			{
+				FormAddSession form = Session.Main.DisplayAddMilesForm();
+				Field<ComboBox>(form, "comboChassis").SelectedIndex = Field<ComboBox>(form, "comboChassis").FindStringExact(car);
+				Field<ComboBox>(form, "comboEvent").Text = "Round 1";
+				Field<ComboBox>(form, "comboCircuit").Text = circuit;
+				Field<ComboBox>(form, "comboSession").Text = session;
+				Field<ComboBox>(form, "comboDriver").Text = driver;
+				Field<TextBox>(form, "tbDistance").Text = distance;
+				Field<NumericUpDown>(form, "nupStarts").Value = 1;
+				Session.Answer("Add " + distance, DialogResult.Yes);
+				Session.Answer("recorded for " + car, DialogResult.OK);
+				Field<Button>(form, "bnAdd").PerformClick();
+			}
+
+			public void Dispose() { Session.Dispose(); }
+		}
+
+		/// <summary>A form's control by its field name (for forms whose controls have no Name).</summary>
+		static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+		}
+
+		[Fact]
+		public void AddMilesAddsTheDistanceAndAStartToEveryComponentOfTheChassisAndToItsChecks()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+				s.Session.Answer("Please enter the distance run", DialogResult.OK);
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "many");
+
+				Assert.Contains(s.Session.Dialogs, d => d.EndsWith("The session has been recorded for Car 2."));
+				Assert.Contains(s.Session.Dialogs, d => d.EndsWith("Please enter the distance run."));
+				for (int i = 0; i < 2; i++)
+				{
+					float distance = i == 0 ? 100 : 40;
+					Component hub = Component.Find(s.Hubs[i].Id), upright = Component.Find(s.Uprights[i].Id);
+					Assert.Equal(new[] { distance, 1, distance, 1 }, new[] { hub.DistanceRun, hub.StartCount, upright.DistanceRun, upright.StartCount });
+					Assert.Equal(distance * 1.5f, upright.WeightedDistanceRun);   // the circuit's factor of the upright's part
+					Assert.Equal(distance, CheckValues.Populate(hub.Id).Single().DistanceRun);
+					ChassisHistory history = ChassisHistoryList.GetChassisHistory(s.Cars[i], "Round 1", false).Single();
+					Assert.Equal(distance, history.Distance);
+					Assert.Equal(2, history.ComponentHistory.Count);
+				}
+			}
+		}
+
+		[Fact]
+		public void SessionHistoryListsTheSessionsOfAChassisWithTheirComponents()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+
+				var panel = s.Session.Main.DisplayPanel("Session History");
+				var chassis = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboChassis");
+				var sessions = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboSessions");
+				var tree = Find<TreeView>(panel, "tvComponents");
+				foreach (string car in new[] { "Car 1", "Car 2" })
+				{
+					chassis.SelectedIndex = chassis.FindStringExact(car);
+					Assert.Equal(1, sessions.Items.Count);
+					Assert.Contains(car == "Car 1" ? "Round 1 - Silverstone - FP1" : "Round 1 - Monza - FP2", sessions.Text);
+					Assert.Equal(car == "Car 1" ? "100" : "40", Find<Control>(panel, "ntbRun").Text.Split('.')[0]);
+					Assert.Equal(new[] { "HUB-100", "UPR-200" }, All(tree.Nodes).Select(n => n.Text.Split(' ')[0]).OrderBy(t => t));
+				}
+				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car "));
+			}
+		}
+
+		[Fact]
+		public void RaceCalendarAddsEditsAndListsEvents()
+		{
+			using (var s = new Sessions())
+			{
+				var panel = s.Session.Main.DisplayPanel("Race Calendar");
+				var calendar = Field<Infragistics.Win.UltraWinSchedule.UltraCalendarInfo>(panel, "_calendarInfo");
+				foreach (string subject in new[] { "Test day", "Round 2" })
+				{
+					s.Session.Answer<FormAddAppointment>(f =>
+					{
+						Find<Control>(f, "txtSubject").Text = subject;
+						Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "comboCircuits").SelectedIndex = 1;
+						f.Save();
+					});
+					Field<Button>(panel, "bnNewEvent").PerformClick();
+				}
+				calendar.SelectedAppointments.Add(calendar.Appointments.Single(a => a.Subject == "Test day"));
+				s.Session.Answer<FormAddAppointment>(f =>
+				{
+					Find<Control>(f, "txtSubject").Text = "Shakedown";
+					f.Save();
+				});
+				Field<Button>(panel, "bnEditEvent").PerformClick();
+
+				Assert.Equal(new[] { "Round 2", "Shakedown" }, calendar.Appointments.Select(a => a.Subject).OrderBy(t => t));
+				var events = CalendarEventList.GetAll(0, DateTime.Today.AddYears(-1), null, false, false);
+				Assert.Equal(new[] { "Round 2", "Shakedown" }, events.Select(e => e.Subject).OrderBy(t => t));
+				Assert.All(events, e => Assert.Equal(CircuitList.GetAll().Find("Silverstone").ID, e.CircuitId));
+				Assert.Empty(s.Session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void SessionReportListsTheSessionsOfTheChosenPartsForAllAndForOneCircuit()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+				s.AddMiles("Car 1", "Monza", "FP2", "Ann Driver", "30");
+
+				var panel = s.Session.Main.DisplayPanel("Session Report");
+				var grid = Find<DataGridView>(panel, "gridResults");
+				Infragistics.Win.Misc.UltraButton Button(Control parent, string name) => (Infragistics.Win.Misc.UltraButton)Find<Control>(parent, name);
+				string[] Search()
+				{
+					Button(panel, "bnSearch").PerformClick();
+					Assert.True(WaitFor(() => grid.Visible));
+					return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex != 1).Select(c => c.FormattedValue))).OrderBy(t => t).ToArray();
+				}
+				s.Session.Answer("requires that you select one or more specific parts", DialogResult.OK);
+				Button(panel, "bnSearch").PerformClick();
+				s.Session.Answer<FormSelectParts>(f =>
+				{
+					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
+					Button(f, "bnAddPart").PerformClick();
+					Button(f, "bnOk").PerformClick();
+				});
+				Button(panel, "bnSelectParts").PerformClick();
+				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
+				var all = Search();
+				Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboCircuits").SelectedIndex = 2;
+				var monza = Search();
+
+				Assert.Equal(new[]
+				{
+					"Car 1|HUB-100|Wheel hub|H0|Monza|FP2|Ann Driver|30",
+					"Car 1|HUB-100|Wheel hub|H0|Silverstone|FP1|Ann Driver|100",
+					"Car 2|HUB-100|Wheel hub|H1|Monza|FP2|Bob Driver|40"
+				}, all);
+				Assert.Equal(new[] { all[0], all[2] }, monza);
+				Assert.Contains(s.Session.Dialogs, d => d.Contains("requires that you select one or more specific parts"));
+			}
+		}
+
+		[Fact]
+		public void RecordWheelSessionsAddsTheDistanceToTwoWheelSetsAndWheelsHistoryListsThem()
+		{
+			using (var s = new Sessions())
+			{
+				var wheelSet = new Part(true) { PartNumber = "WS-300", Description = "Wheel set", PartType = Part.PARTTYPE.wheelset };
+				wheelSet.Add();
+				var wheel = new Part(true) { PartNumber = "WH-400", Description = "Wheel", PartType = Part.PARTTYPE.wheel };
+				wheel.Add();
+				var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Wheel Store");
+				store.Add();
+				var sets = new Component[2];
+				for (int i = 0; i < 2; i++)
+				{
+					sets[i] = new Component(true) { PartId = wheelSet.ID, PartNumber = "WS-300", LifeCode = "S" + i, LocationId = store.Id };
+					sets[i].Add(GlobalSettings.Instance.LoggedInUser);
+				}
+				var wheel0 = new Component(true) { PartId = wheel.ID, PartNumber = "WH-400", LifeCode = "W0", LocationId = store.Id, ParentId = sets[0].Id };   // the second set has no wheel of its own
+				wheel0.Add(GlobalSettings.Instance.LoggedInUser);
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+
+				var form = new FormRecordWheelSession();
+				form.Show();
+				var events = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboEventName");
+				events.SelectedIndex = events.FindStringExact("Round 1");
+				var chassis = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboChassis");
+				chassis.SelectedIndex = chassis.FindStringExact("Car 1");
+				var sessions = Find<Infragistics.Win.UltraWinListView.UltraListView>(form, "lvSessions");
+				var available = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "tvWheelSetsAvailable");
+				for (int i = 0; i < 2; i++)
+				{
+					sessions.SelectedItems.Add(sessions.Items[0]);
+					available.SelectedNodes.Clear();
+					All(((TreeView)available).Nodes).Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => (n.Tag as Component)?.LifeCode == "S" + i).Selected = true;
+					s.Session.Answer<FormAddWheelLifingSession>(f =>
+					{
+						Find<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "uneDistance").Value = 12m - 4 * i;   // laps of 5 km
+						((Infragistics.Win.Misc.UltraButton)Find<Control>(f, "bnOk")).PerformClick();
+					});
+					((Infragistics.Win.Misc.UltraButton)Find<Control>(form, "bnAdd")).PerformClick();
+				}
+				form.Close();
+
+				Assert.Equal(new[] { 60f, 60f, 40f }, new[] { sets[0], wheel0, sets[1] }.Select(c => Component.Find(c.Id).DistanceRun));
+				var panel = s.Session.Main.DisplayPanel("Wheels History");
+				var tree = Find<TreeView>(panel, "tvResults");
+				Assert.Equal(new[] { "Round 1 - FP1 (0)", "WS-300|S0|60", "WH-400|W0|60", "WS-300|S1|40" },
+					All(tree.Nodes).Select(n => n.Level == 0 ? n.Text : string.Join("|", n.Text.Split(new[] { "  |  " }, StringSplitOptions.None).Where((t, k) => k == 0 || k == 2 || k == 3))));
+				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car 1"));
+			}
+		}
+
+		[Fact]
+		public void RunSheetIsWrittenForAChassisBuiltFromATemplate()
+		{
+			using (var s = new Sessions())
+			{
+				var template = new BuildTemplate("Cars", "Chassis T1");
+				template.Add();
+				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = s.Hubs[0].PartId };
+				slot.Add();
+				new BuildTemplateComponent("Car 1", template, slot, s.Hubs[0]).Add();
+				string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "runsheets-" + Guid.NewGuid().ToString("N"));
+				System.IO.Directory.CreateDirectory(folder);
+				new RunSheetOptions { DefaultFolder = folder, Sessions = "FP1;FP2;" }.Save();
+				object columns = s.Session.Settings["ChassisBuildColumns"];
+				s.Session.Settings["ChassisBuildColumns"] = "Part Number,Comment,Description,Life Code";   // as Columns... keeps them
+				var panel = s.Session.Main.DisplayPanel("Build Container");
+				s.Session.Settings["ChassisBuildColumns"] = columns;
+				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
+				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 1");
+				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormRunSheetCreate>(f =>
+				{
+					var circuits = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "comboCircuits");
+					circuits.SelectedIndex = circuits.FindStringExact("Monza");
+					((Infragistics.Win.Misc.UltraButton)Find<Control>(f, "bnOk")).PerformClick();
+				});
+				s.Session.Answer("The run sheet has been saved to", DialogResult.OK);
+				Field<Button>(panel, "bnRunSheet").PerformClick();
+
+				string file = System.IO.Path.Combine(folder, "Car 1_Monza_runsheet.xlsx");
+				Assert.Contains(s.Session.Dialogs, d => d.Contains("The run sheet has been saved to " + file));
+				var sheet = Infragistics.Documents.Excel.Workbook.Load(file).Worksheets[0];
+				string[] Row(int row) => Enumerable.Range(0, 8).Select(c => sheet.Rows[row].Cells[c].GetText()).ToArray();
+				Assert.Equal("Monza", Row(1)[1]);
+				Assert.Equal("Car 1", Row(2)[1]);
+				Assert.Equal(new[] { "FP1", "FP2" }, new[] { Row(7)[0], Row(8)[0] });
+				Assert.Equal(new[] { "Part Number", "Comment", "Description", "Life Code", "FP1", "FP2", "" }, Row(10).Take(7));
+				Assert.Equal(new[] { "HUB-100", "", "Wheel hub", "H0", "" }, Row(11).Take(5));
+				System.IO.Directory.Delete(folder, true);
+			}
+		}
+	}
+}
