@@ -134,6 +134,16 @@ namespace Desktop.Tests
 			return true;
 		}
 
+		/// <summary>A loopback port free now, for a server a test starts.</summary>
+		public static int FreePort()
+		{
+			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
 		public static IEnumerable<Control> All(Control parent)
 		{
 			foreach (Control c in parent.Controls)

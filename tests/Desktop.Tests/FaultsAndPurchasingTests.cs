@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck;
@@ -141,10 +139,7 @@ namespace Desktop.Tests
 		[Fact]
 		public void AReassignedFaultIsMailedToItsAssigneeThroughAServerWithoutSsl()
 		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
+			int port = FreePort();
 			string mailbox = Path.Combine(Path.GetTempPath(), "faults-mail-" + Guid.NewGuid().ToString("N"));
 			var mail = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{port} -c aiosmtpd.handlers.Mailbox \"{mailbox}\"") { UseShellExecute = false });
 			try

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using CALDARIO.LifeCheck;
 using CALDARIO.LifeCheck.Models;
@@ -17,10 +16,7 @@ namespace Desktop.Tests
 		[Fact]
 		public void AComponentAddedIsPostedToTheWebHookByTheProcessorThatTheProgramStartsAndMarkedSent()
 		{
-			var free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
+			int port = FreePort();
 			using (var session = new DesktopSession())
 			using (var listener = new HttpListener())
 			{
