@@ -1231,14 +1231,15 @@ namespace CALDARIO.LifeCheck
             ComponentHistoryList componentHistories = new ComponentHistoryList();
 
             // Each row produces one component and one history entry. A component with several
-            // matching histories therefore appears once for each of them (AddRange keeps the
-            // repeats that Add drops), so the two lists pair up by index.
+            // matching histories therefore appears once for each of them (added through
+            // List.Add, which keeps the repeats that ComponentList.Add drops), so the two lists
+            // pair up by index.
             foreach (DataRow row in table.Rows)
             {
                 Component component = Component.FromData(row);
                 ComponentHistory htry = ComponentHistory.FromData(row);
 
-                components.AddRange(new[] { component });
+                ((List<Component>)components).Add(component);
                 componentHistories.Add(htry);
             }
 

@@ -338,14 +338,8 @@ namespace CALDARIO.LifeCheck
             Location targetLocation = target.Tag as Location ?? ((Component)target.Tag).Location;
             foreach (Component component in components)
             {
-                if (component.LocationId == targetLocation.Id)
+                if (component.LocationId == targetLocation.Id || FormMovePartHere.RefuseChassisMove(component))
                     continue;
-                if (component.Location.IsChassis && (GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false || GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y"))
-                {
-                    MessageBox.Show("Cannot move component " + component.PartNumber + " " + component.LifeCode + " as it is currently on a Chassis" +
-                        " and you do not have rights to modify a chassis build", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    continue;
-                }
                 component.Move(target.Tag as Location, target.Tag as Component);
             }
             Refresh();

@@ -476,13 +476,8 @@ namespace CALDARIO.LifeCheck
                 UltraTreeNode foundTreeNode = this.tvComponents.SelectedNodes[i];
                 Component thisComponent = foundTreeNode.Tag as Component;
 
-                // A component on a chassis is refused when the user lacks chassis build rights or
-                // when direct chassis modification is disabled by setting; the setting defaults to
-                // "N" when absent.
-                if (thisComponent.Location.IsChassis && (GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false || GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y"))
+                if (RefuseChassisMove(thisComponent))
                 {
-                    MessageBox.Show("Cannot move component " + thisComponent.PartNumber + " " + thisComponent.LifeCode + " as it is currently on a Chassis" +
-                        " and you do not have rights to modify a chassis build", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // A refused component stays selected, so the index must step past it or the
                     // loop would never end.
                     ++i;
@@ -525,6 +520,22 @@ namespace CALDARIO.LifeCheck
             {
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// A component on a chassis is refused, and the user told, when the user lacks chassis
+        /// build rights or when direct chassis modification is disabled by setting; the setting
+        /// defaults to "N" when absent.
+        /// </summary>
+        internal static bool RefuseChassisMove(Component component)
+        {
+            if (component.Location.IsChassis && (GlobalSettings.Instance.LoggedInUser.CanBuildChassis == false || GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DisableChassisEditing, "N") == "Y"))
+            {
+                MessageBox.Show("Cannot move component " + component.PartNumber + " " + component.LifeCode + " as it is currently on a Chassis" +
+                    " and you do not have rights to modify a chassis build", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return true;
+            }
+            return false;
         }
 
         /// <summary>

@@ -103,8 +103,9 @@ namespace CALDARIO.LifeCheck
         /// <summary>True while the lock file's process runs (one that has ended but is not yet reaped is in state Z).</summary>
         private static bool IsRunning()
         {
-            string stat = "/proc/" + ProcessId() + "/stat";
-            return ProcessId() > 0 && File.Exists(stat) && File.ReadAllText(stat).Split(')').Last().Trim()[0] != 'Z';
+            int id = ProcessId();
+            string stat = "/proc/" + id + "/stat";
+            return id > 0 && File.Exists(stat) && File.ReadAllText(stat).Split(')').Last().Trim()[0] != 'Z';
         }
 
         /// <summary>Waits, as the service manager's WaitForStatus does, 30 seconds at most.</summary>

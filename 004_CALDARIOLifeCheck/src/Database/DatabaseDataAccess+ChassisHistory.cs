@@ -469,11 +469,11 @@ namespace CALDARIO.LifeCheck.Database
             DataTable table = PopulateTable(query, parameters, false, 30);
 
             // Each row yields one Component and one ComponentHistory. A component with several
-            // matching sessions is therefore added once per session (AddRange keeps the repeats
-            // that Add drops), so the two lists pair up by index.
+            // matching sessions is therefore added once per session (through List.Add, which
+            // keeps the repeats that ComponentList.Add drops), so the two lists pair up by index.
             foreach (DataRow row in table.Rows)
             {
-                componentList.AddRange(new[] { Component.FromData(row) });
+                ((List<Component>)componentList).Add(Component.FromData(row));
                 componentHistoryList.Add(ComponentHistory.FromData(row));
             }
 
