@@ -96,8 +96,8 @@ namespace CALDARIO.LifeCheck
             Dictionary<int, float> factors = new Dictionary<int, float> { { 0, 1.0f } };
             Circuit circuit = CircuitList.GetAll().Find(comboCircuit.Text);
             if (circuit != null)
-                foreach (FactorValue factorValue in FactorValueList.GetAll(circuit.ID))
-                    factors[factorValue.FactorID] = factorValue.Value;
+                foreach (FactorName factorName in GlobalSettings.Instance.FactorList)
+                    factors[factorName.ID] = (FactorValueList.GetAll(circuit.ID).FindForFactor(factorName.ID) ?? new FactorValue(circuit.ID, factorName.ID)).Value;
 
             using (new WaitCursor())
             {

@@ -169,18 +169,19 @@ namespace Desktop.Tests
 				var top = Find<ComponentTree>(relocate, "tvComponents1");
 				var bottom = Find<ComponentTree>(relocate, "tvComponents2");
 
-				// B1 by Move Parts Here on the workshop
+				// B2 (listed above B1) by Move Parts Here on the workshop
 				Menu(bottom, bottom.Nodes[0], "Move Parts Here...");
 				var move = Application.OpenForms.OfType<FormMovePartHere>().Single();
 				Raise(move, "OnActivated", EventArgs.Empty);
 				var number = Find<TextBox>(move, "tbPartNumber");
 				number.Text = "BRK-200";
 				Raise(number, "OnLeave", EventArgs.Empty);
-				Nodes(Find<ComponentTree>(move, "tvComponents")).Single(n => ((Component)n.Tag).LifeCode == "B1").Selected = true;
+				Nodes(Find<ComponentTree>(move, "tvComponents")).Single(n => ((Component)n.Tag).LifeCode == "B2").Selected = true;
 				Find<Button>(move, "bnOk").PerformClick();
-				// B2 dragged from the stores onto the workshop
+				Assert.Equal(store.Id, Component.Find(brakes[0].Id).LocationId);   // B1, not chosen, stays
+				// B1 dragged from the stores onto the workshop
 				top.SelectedNodes.Clear();
-				Nodes(top).Single(n => (n.Tag as Component)?.LifeCode == "B2").Selected = true;
+				Nodes(top).Single(n => (n.Tag as Component)?.LifeCode == "B1").Selected = true;
 				var data = new DataObject(new ComponentList { (Component)top.SelectedNodes[0].Tag });
 				var at = bottom.PointToScreen(new Point(bottom.Nodes[0].Bounds.X + 5, bottom.Nodes[0].Bounds.Y + 5));
 				var drop = new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.None);

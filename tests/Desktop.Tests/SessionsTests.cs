@@ -21,11 +21,13 @@ namespace Desktop.Tests
 			{
 				var factor = new FactorName("Gear");
 				factor.Add();
+				var tyre = new FactorName("Tyre");
+				tyre.Add();
 				foreach (string name in new[] { "Silverstone", "Monza" })
 				{
 					var circuit = new Circuit(name, 5.0f);
 					circuit.Add();
-					new FactorValue(circuit.ID, factor.ID) { Value = 1.5f }.Add();
+					new FactorValue(circuit.ID, name == "Monza" ? tyre.ID : factor.ID) { Value = 1.5f }.Add();   // Monza stores no Gear
 				}
 				new Session("FP1", 0, 1).Add();
 				new Session("FP2", 0, 2).Add();
@@ -91,7 +93,7 @@ namespace Desktop.Tests
 					float distance = i == 0 ? 100 : 40;
 					Component hub = Component.Find(s.Hubs[i].Id), upright = Component.Find(s.Uprights[i].Id);
 					Assert.Equal(new[] { distance, 1, distance, 1 }, new[] { hub.DistanceRun, hub.StartCount, upright.DistanceRun, upright.StartCount });
-					Assert.Equal(distance * 1.5f, upright.WeightedDistanceRun);   // the circuit's factor of the upright's part
+					Assert.Equal(distance * (i == 0 ? 1.5f : 1), upright.WeightedDistanceRun);   // the circuit's factor of the upright's part, 1 where none is stored
 					Assert.Equal(distance, CheckValues.Populate(hub.Id).Single().DistanceRun);
 					ChassisHistory history = ChassisHistoryList.GetChassisHistory(s.Cars[i], "Round 1", false).Single();
 					Assert.Equal(distance, history.Distance);

@@ -291,8 +291,8 @@ namespace Infragistics.Win.UltraWinTree
 			return node;
 		}
 		public void Insert(int index, UltraTreeNode node) { _nodes.Insert(index, node); node.ShowText(); }
-		// a node taken out of the tree is no longer selected
-		public void Remove(UltraTreeNode node) { UltraTree tree = _tree ?? ParentNode?.Tree(); _nodes.Remove(node); tree?.DropRemovedSelection(); }
+		// a node taken out of the tree is no longer selected, nor is the node TreeView selects in its place
+		public void Remove(UltraTreeNode node) { UltraTree tree = _tree ?? ParentNode?.Tree(); if (tree == null) _nodes.Remove(node); else tree.Remove(() => _nodes.Remove(node)); }
 		public void Clear() { UltraTree tree = _tree ?? ParentNode?.Tree(); _nodes.Clear(); tree?.DropRemovedSelection(); }
 		public IEnumerator<UltraTreeNode> GetEnumerator() { return _nodes.Cast<UltraTreeNode>().GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -468,6 +468,17 @@ namespace Infragistics.Win.UltraWinTree
 			base.OnMouseMove(e);
 			UIElement main = UIElement;
 			main.LastElementEntered = main.ElementFromPoint(e.Location);
+		}
+
+		/// <summary>Takes nodes out: TreeView selects the node after a removed selected one, the library's tree selects none.</summary>
+		internal void Remove(Action remove)
+		{
+			TreeNode active = SelectedNode;
+			_selecting = true;
+			remove();
+			if (SelectedNode != active) SelectedNode = null;
+			_selecting = false;
+			DropRemovedSelection();
 		}
 
 		internal void DropRemovedSelection()
