@@ -8,7 +8,7 @@ using static Desktop.Tests.DesktopSession;
 
 namespace Desktop.Tests
 {
-	/// <summary>The login, users, departments, colour coding, barcode, BoM import and sections screens.</summary>
+	/// <summary>The login, users, departments, colour coding, barcode, BoM import, sections and Web API Configuration screens.</summary>
 	public class AdminTests
 	{
 		/// <summary>Runs action from a timer of its own, after the dialog's message loop has run on.</summary>
@@ -20,6 +20,15 @@ namespace Desktop.Tests
 		}
 
 		static void Click(Control parent, string name) => Find<Button>(parent, name).PerformClick();
+
+		/// <summary>The items of one of FormMain's ribbon menus, as the user opens it.</summary>
+		static ToolStripMenuItem[] Menu(FormMain main, string tab)
+		{
+			var menu = All(main).OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == tab);
+			menu.ShowDropDown();
+			menu.HideDropDown();
+			return menu.DropDownItems.OfType<ToolStripMenuItem>().ToArray();
+		}
 
 		[Fact]
 		public void AWrongPasswordLeavesTheLoginOpenForTheRightOne()
@@ -190,6 +199,68 @@ namespace Desktop.Tests
 				var part = Part.Find(wing.ID);
 				Assert.Equal("Wings", part.SubSection.Name);
 				Assert.Equal("Aero", part.SubSection.ParentSection.Name);
+			}
+		}
+
+		[Fact]
+		public void AUserWithRightsLogsInAndSeesTheirPanelsButNotTheAdministratorsSettings()
+		{
+			using (var session = new DesktopSession())
+			{
+				var jo = new User(Department.GetDetails(Department.AdminDepartmentName), "Jo Smith", "jsmith") { AccessLevel = Department.AccessLevels.Standard, CanAddSessions = true, CanPurchase = true };
+				jo.Add();
+				jo.SetPassword("Secret99");
+				session.Settings["AutoLogon"] = false;
+				session.Settings["LastUser"] = "jsmith";
+				session.Answer<FormLogin>(login => Later(() =>
+				{
+					Find<TextBox>(login, "tbOperatorPassword").Text = "Secret99";
+					Click(login, "bnLogin");
+				}));
+				var main = session.Start();
+				Assert.Empty(session.Dialogs);
+				Assert.Equal("jsmith", GlobalSettings.Instance.LoggedInUser.Login);
+				// the Setup group holds only the user's own two; the Settings group is hidden; Add Miles shows
+				var admin = Menu(main, "Administration");
+				Assert.Equal(new[] { "Department Settings", "My Locations" }, admin.Select(i => i.Text));
+				Assert.Contains("Record Session", Menu(main, "View").Select(i => i.Text));
+				admin[1].PerformClick();
+				Assert.IsType<DepartmentLocationsPanel>(main.GetPanelBeingDisplayed());
+			}
+		}
+
+		[Fact]
+		public void WebApiConfigurationSavesTwoTickedItemsAndShowsThemOnReopening()
+		{
+			using (var session = new DesktopSession())
+			{
+				var main = session.Start(); // the trial does not license it in FormMain's ribbon
+				var ticked = new string[0];
+				foreach (bool tick in new[] { true, false })
+				{
+					session.Answer<FormWebAccessConfiguration>(form => Later(() =>
+					{
+						var items = Find<Infragistics.Win.UltraWinListView.UltraListView>(form, "lvItems");
+						var checks = Find<Infragistics.Win.UltraWinListView.UltraListView>(form, "lvChecks");
+						if (tick)
+						{
+							// as a click on each box
+							((ListView)items).Items.Cast<ListViewItem>().Single(i => i.Text == "Cost").Checked = true;
+							((ListView)checks).Items.Cast<ListViewItem>().Single(i => i.Text == "ServiceNext").Checked = true;
+							Click(form, "bnOk");
+						}
+						else
+						{
+							ticked = items.CheckedItems.Concat(checks.CheckedItems).Select(i => i.Text).ToArray();
+							Click(form, "bnCancel");
+						}
+					}));
+					new FormWebAccessConfiguration().ShowDialog(main);
+				}
+				Assert.Empty(session.Dialogs);
+				Assert.Contains("Cost", ticked);
+				Assert.Contains("ServiceNext", ticked);
+				Assert.Equal("Check|ServiceNext", new LifeCheckSettings().GetSetting(LifeCheckSettings.LifeCheckSetting.WebapiChecksAttributes, ""));
 			}
 		}
 	}

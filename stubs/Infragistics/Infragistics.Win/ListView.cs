@@ -347,7 +347,8 @@ namespace Infragistics.Win.UltraWinListView
 		protected override void OnItemCheck(ItemCheckEventArgs ice)
 		{
 			base.OnItemCheck(ice);
-			if (ice.Index >= 0 && base.Items[ice.Index].Tag is UltraListViewItem item) item.CheckState = ice.NewValue;
+			// the item's CheckState sets the view item's Checked, which raises this again: set it once
+			if (ice.Index >= 0 && base.Items[ice.Index].Tag is UltraListViewItem item && item.CheckState != ice.NewValue) item.CheckState = ice.NewValue;
 		}
 
 		protected override void OnDoubleClick(EventArgs e)

@@ -84,6 +84,13 @@ namespace Infragistics.Win.UltraWinToolbars
 
 	public class OptionSetsCollection : List<OptionSet> { }
 
+	/// <summary>Keys of tools and ribbon groups match whatever their case (the code asks for "Setup" and "BarcodeMode",
+	/// the designer keys "setup" and "BarCodeMode").</summary>
+	internal static class ToolKeys
+	{
+		internal static bool Same(string key, string other) { return string.Equals(key, other, StringComparison.OrdinalIgnoreCase); }
+	}
+
 	public class ToolsCollection : IEnumerable<ToolBase>
 	{
 		private readonly List<ToolBase> _tools = new List<ToolBase>();
@@ -93,9 +100,9 @@ namespace Infragistics.Win.UltraWinToolbars
 		public int Count => _tools.Count;
 		public ToolBase this[int index] => _tools[index];
 		public ToolBase this[string key] => Find(key) ?? throw new ArgumentException("Key not found: " + key);
-		internal ToolBase Find(string key) { return _tools.FirstOrDefault(t => t.Key == key); }
+		internal ToolBase Find(string key) { return _tools.FirstOrDefault(t => ToolKeys.Same(t.Key, key)); }
 		public bool Exists(string key) { return Find(key) != null; }
-		public int IndexOf(string key) { return _tools.FindIndex(t => t.Key == key); }
+		public int IndexOf(string key) { return _tools.FindIndex(t => ToolKeys.Same(t.Key, key)); }
 		public void Add(ToolBase tool) { tool.Owner = this; _tools.Add(tool); }
 		public void AddRange(ToolBase[] tools) { foreach (ToolBase tool in tools) Add(tool); }
 
@@ -130,8 +137,8 @@ namespace Infragistics.Win.UltraWinToolbars
 		private readonly List<RibbonGroup> _groups = new List<RibbonGroup>();
 		private readonly RibbonTab _tab;
 		internal RibbonGroupCollection(RibbonTab tab) { _tab = tab; }
-		public RibbonGroup this[string key] => _groups.FirstOrDefault(g => g.Key == key) ?? throw new ArgumentException("Key not found: " + key);
-		public bool Exists(string key) { return _groups.Any(g => g.Key == key); }
+		public RibbonGroup this[string key] => _groups.FirstOrDefault(g => ToolKeys.Same(g.Key, key)) ?? throw new ArgumentException("Key not found: " + key);
+		public bool Exists(string key) { return _groups.Any(g => ToolKeys.Same(g.Key, key)); }
 		public RibbonGroup Add(string key) { RibbonGroup group = new RibbonGroup(key); AddRange(new[] { group }); return group; }
 		public void AddRange(RibbonGroup[] groups) { foreach (RibbonGroup group in groups) { group.Tab = _tab; _groups.Add(group); } }
 		public IEnumerator<RibbonGroup> GetEnumerator() { return _groups.GetEnumerator(); }
