@@ -6,8 +6,8 @@ using CALDARIO.Common;
 namespace CALDARIO.LifeCheck
 {
     /// <summary>
-    /// There is no parameterless constructor, so each instance starts from a name, a row or another
-    /// ChassisType.
+    /// There is no parameterless constructor, so each instance starts from a name (the JSON reader's
+    /// too), a row or another ChassisType.
     /// </summary>
     public class ChassisType
     {
@@ -26,6 +26,7 @@ namespace CALDARIO.LifeCheck
         /// Method to create a new object, sets the ChassisType Name to the param given
         /// </summary>
         /// <param name="name">Specified value to give the ChassisType Name value</param>
+        [Newtonsoft.Json.JsonConstructor]
         public ChassisType(string name)
         {
             Id = 0; Name = name;

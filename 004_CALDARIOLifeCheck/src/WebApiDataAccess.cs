@@ -812,11 +812,11 @@ namespace CALDARIO.LifeCheck
             string call =
                 "Fault/GetAll?eventname=" + Uri.EscapeDataString(eventname) +
                 "&location=" + Uri.EscapeDataString(chassisname) +
-                "&team=" + Uri.EscapeDataString(team) +
-                "&chassistype=" + Uri.EscapeDataString(chassisType) +
+                "&team=" + Uri.EscapeDataString(team ?? "") +
+                "&chassistype=" + Uri.EscapeDataString(chassisType ?? "") +
                 String.Format("&priorityid={0}&statusid={1}&createdbyid={2}&assignedtoid={3}", priorityId, statusId, createdByPersonId, assignedToPersonId) +
                 String.Format("&since={0}&before={1}&showopen={2}&showclosed={3}&showchlosedchildren={4}", after, before, showOpen, showClosed, showClosedChildren) +
-                "&partnumber=" + Uri.EscapeDataString(partNumber);
+                "&partnumber=" + Uri.EscapeDataString(partNumber ?? "");
             return ExecuteRequest<Faults>(HttpMethod.Get, call);
         }
 

@@ -151,6 +151,9 @@ namespace LifeCheckHostedStandIn
 		/// <summary>The query value name as T.</summary>
 		public T Q<T>(string name) { return (T)Convert(Query[name], typeof(T)); }
 
+		/// <summary>A filter text that the service takes "" (or none) for "any" in: null then, as the database data access reads "any".</summary>
+		public string Any(string name) { return string.IsNullOrEmpty(Query[name]) ? null : Query[name]; }
+
 		/// <summary>The path value as T.</summary>
 		public T P<T>() { return (T)Convert(PathValue, typeof(T)); }
 

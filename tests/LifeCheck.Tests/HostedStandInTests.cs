@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.IO;
 using CALDARIO.DataAccess;
@@ -36,6 +38,7 @@ namespace LifeCheck.Tests
 		public void Dispose()
 		{
 			CALDARIODataConnection.Instance.ResetConnection("", "", false, false, "", "");
+			GlobalSettings.Instance.LoggedInDepartment = null;
 			_hosted.Stop();
 			_sql.Stop();
 			try { Directory.Delete(_folder, true); } catch (IOException) { }
@@ -56,6 +59,46 @@ namespace LifeCheck.Tests
 				conn.Open();
 				Assert.Equal("WEB-100", new SqlCommand("SELECT ipart_number FROM ipart WHERE ipart_id = " + id, conn).ExecuteScalar());
 			}
+		}
+
+		[Fact]
+		public void AChassisTypeAddedInWebApiModeIsListed()
+		{
+			var provider = new LifeCheckDataProvider();
+			int id = provider.ChassisTypeAdd(new ChassisType("GT3"));
+
+			Assert.Contains(provider.EnumerateChassisTypes(), t => t.Id == id && t.Name == "GT3");
+		}
+
+		[Fact]
+		public void FaultsAreListedInWebApiModeWithNoTeamOrChassisTypeFilter()
+		{
+			GlobalSettings.Instance.LoggedInDepartment = new Department("Race"); // whose name each fault's history carries
+			GlobalSettings.Instance.LoggedInDepartment.Add();
+			var priority = new FaultPriority("Low", "#008000");
+			priority.Add();
+			var status = new FaultStatus("Open");
+			status.Add();
+			foreach (string title in new[] { "Leak", "Vibration" })
+				new Fault("F-" + title, new Person(), DateTime.Now, null) { Title = title, FaultPriorityId = priority.Id, FaultStatusId = status.Id }.Add();
+
+			Faults faults = Faults.GetAll(null, null, null, null, null, null, null, null, null, null, true, true, true, "");
+
+			Assert.Equal(new[] { "Leak", "Vibration" }, faults.Select(f => f.Title).OrderBy(t => t));
+		}
+
+		[Fact]
+		public void APartsAndAChassissComponentsAreListedInWebApiMode()
+		{
+			var provider = new LifeCheckDataProvider();
+			var chassis = new Location(0, "Car 1", true);
+			chassis.Add();
+			int partId = provider.PartAdd(new Part { PartNumber = "WEB-200" });
+			var component = new Component { PartId = partId, PartNumber = "WEB-200", LifeCode = "C1", LocationId = chassis.Id };
+			component.Add(null, false);
+
+			Assert.Equal(component.Id, provider.EnumerateComponentsOnChassis(chassis, new List<SubSection>()).Single().Id);
+			Assert.Equal(component.Id, provider.GetPartComponents(partId, 0, false, new List<int>()).Single().Id);
 		}
 	}
 }

@@ -29,14 +29,14 @@ namespace WebApi.Tests
 			Database = new TestDatabase(14341);
 			CALDARIO.LifeCheck.Web.WebDataAccess.ResetConnection(Database.ServerName, TestDatabase.Name, false, TestDatabase.User, TestDatabase.Password);
 
-			// What the routes read: a hangar, a chassis, a part, and (made on first use) one of its components in the hangar.
+			// What the routes read: a hangar, a chassis, an assembly part, and (made on first use) one of its components in the hangar.
 			var admin = User.GetDetails(Login);
 			GlobalSettings.Instance.LoggedInUser = admin;
 			Hangar = new Location(admin.DepartmentId, "Test Hangar");
 			Hangar.Add();
 			Chassis = new Location(admin.DepartmentId, "Car 1", true);
 			Chassis.Add();
-			Part = new Part { PartNumber = "WA-100", Description = "Web API test part", PartClassID = PartClass.Get("Component").Id };
+			Part = new Part { PartNumber = "WA-100", Description = "Web API test part", PartType = Part.PARTTYPE.assembly, PartClassID = PartClass.Get("Component").Id };
 			Part.Add();
 			_component = new Lazy<Component>(() =>
 			{

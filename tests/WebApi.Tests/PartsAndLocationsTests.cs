@@ -53,6 +53,7 @@ namespace WebApi.Tests
 			int componentId = _api.Component.Id;
 			var components = (JArray)await ApiFixture.Json(await client.GetAsync("mobileaccess/locations/" + _api.Hangar.Id + "/components"));
 			Assert.Equal(componentId, (int)components.Single()["Id"]);
+			Assert.Equal("Assembly", (string)components.Single()["PartType"]);
 		}
 	}
 

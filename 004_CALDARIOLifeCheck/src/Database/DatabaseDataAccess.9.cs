@@ -17,7 +17,7 @@ namespace CALDARIO.LifeCheck.Database {
         static string baseComponentSelect = "SELECT C.icomponent_id ,C.team_id, C.icomponent_created ,C.icomponent_lastupdated ,C.ipart_id ,C.icomponent_lifecode ,C.ilocation_id" +
                 " ,C.icomponent_distance_run ,C.icomponent_life_new ,C.icomponent_life_weighted ,C.icomponent_life_weighted_limit ,C.icomponent_duration_race_new" +
                 " ,C.icomponent_duration_test_new ,C.icomponent_duration_run ,C.icomponent_duration2_run ,C.icomponent_parent_id ,C.icomponent_status  ,icomponent_startcount" +
-                " ,C.icomponent_life_test_new ,C.icomponent_batch_number ,C.icomponent_issue_number ,C.icomponent_life_cfwd ,icomponent_date_added ,P.ipart_number ,P.ipart_description ,P.ipart_islifed" +
+                " ,C.icomponent_life_test_new ,C.icomponent_batch_number ,C.icomponent_issue_number ,C.icomponent_life_cfwd ,icomponent_date_added ,P.ipart_number ,P.ipart_description ,P.ipart_islifed ,P.ipart_type" +
                 " ,PC.ipartclass_name ,PC.ipartclass_id ,C.icomponent_onorder ,C.icomponent_count ,PC.ipartclass_iscomponent ,icomponent_expires" +
                 " ,C.icomponent_weight ,C.icomponent_cost ,C.icomponent_notes 	,[IF].ifactor_name, [IF].ifactor_minimum, [IF].ifactor_maximum, P.ipart_lineitem" +
                 " ,C.owner_department_id, C.lock_department_id, C.icomponent_inuse, C.hide_department_id ,C.icomponent_current_direction";
@@ -44,7 +44,7 @@ namespace CALDARIO.LifeCheck.Database {
         static string baseComponentQuery = "SELECT C.icomponent_id ,C.team_id ,C.icomponent_created ,C.icomponent_lastupdated ,C.ipart_id ,C.icomponent_lifecode ,C.ilocation_id" +
                " ,C.icomponent_distance_run ,C.icomponent_life_new ,C.icomponent_life_weighted ,C.icomponent_life_weighted_limit ,C.icomponent_duration_race_new" +
                " ,C.icomponent_duration_test_new ,C.icomponent_duration_run ,C.icomponent_duration2_run ,C.icomponent_parent_id ,C.icomponent_status  ,icomponent_startcount" +
-               " ,C.icomponent_life_test_new ,C.icomponent_batch_number ,C.icomponent_issue_number ,C.icomponent_life_cfwd ,icomponent_date_added ,P.ipart_number" +
+               " ,C.icomponent_life_test_new ,C.icomponent_batch_number ,C.icomponent_issue_number ,C.icomponent_life_cfwd ,icomponent_date_added ,P.ipart_number ,P.ipart_type" +
                " ,PC.ipartclass_name, PC.ipartclass_id ,C.icomponent_onorder ,C.icomponent_count ,PC.ipartclass_iscomponent ,icomponent_expires" +
                " ,C.icomponent_weight ,C.icomponent_cost ,C.icomponent_notes 	,[IF].ifactor_name, [IF].ifactor_minimum, [IF].ifactor_maximum, P.ipart_lineitem" +
                " ,C.owner_department_id, C.lock_department_id, C.icomponent_inuse, C.hide_department_id , C.icomponent_current_direction" +

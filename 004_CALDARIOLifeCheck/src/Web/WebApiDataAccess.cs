@@ -1555,7 +1555,7 @@ namespace CALDARIO.LifeCheck.Web
                 $"?partid={partId}" +
                 $"&partclassid={partclassId}" +
                 $"&includeparentpath={parentPathRequired}" +
-                $"&holdingids={holdingAreaIds}";
+                $"&holdingids={string.Join("|", holdingAreaIds)}";
 
             return ExecuteRequest<ComponentList>(HttpMethod.Get, request);
         }
@@ -1708,7 +1708,7 @@ namespace CALDARIO.LifeCheck.Web
         {
             string request = $"Component/GetOnChassis" +
                 $"?locationid={locationId}" +
-                $"&subsections={subSectionIds}";
+                $"&subsections={string.Join("|", subSectionIds)}";
 
             return ExecuteRequest<ComponentList>(HttpMethod.Get, request);
         }
@@ -1974,7 +1974,7 @@ namespace CALDARIO.LifeCheck.Web
             List<int> chassisToInclude,
             int year)
         {
-            string request = $"Component/UIIL?chassisonly={chassisOnly}&include={chassisToInclude}&year={year}";
+            string request = $"Component/UIIL?chassisonly={chassisOnly}&include={string.Join("|", chassisToInclude)}&year={year}";
             return ExecuteRequest<ComponentList>(HttpMethod.Get, request);
         }
 
