@@ -18,6 +18,10 @@ INSERT INTO [idepartment] ([customer_id], [idepartment_name], [idepartment_level
 GO
 -- Its location, where used single-use components go (Department Settings lists the holding department's locations).
 INSERT INTO [ilocation] ([idepartment_id], [ilocation_name]) SELECT [idepartment_id], N'Scrap' FROM [idepartment] WHERE [idepartment_level] = -1;
+-- The Admin department's two standard locations, as DepartmentAdd gives every new department (Department Settings
+-- and Import Parts take the logged-in department's first location).
+INSERT INTO [ilocation] ([idepartment_id], [ilocation_name], [emailtemplate_id]) SELECT [idepartment_id], N'Location 1', 6 FROM [idepartment] WHERE [idepartment_name] = N'Admin';
+INSERT INTO [ilocation] ([idepartment_id], [ilocation_name], [emailtemplate_id]) SELECT [idepartment_id], N'Location 2', 6 FROM [idepartment] WHERE [idepartment_name] = N'Admin';
 GO
 -- The first user: login 'admin', password 'LifeCheck1'. user_password is
 -- Utility.EncryptSha256WithSalt('LifeCheck1', user_salt), the form User.CheckPassword compares.

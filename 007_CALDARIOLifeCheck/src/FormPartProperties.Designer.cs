@@ -1475,7 +1475,6 @@ namespace CALDARIO.LifeCheck
             this.bnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance36.Image = global::CALDARIO.LifeCheck.Properties.Resources.Save_16;
             this.bnOk.Appearance = appearance36;
-            this.bnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOk.Location = new System.Drawing.Point(668, 521);
             this.bnOk.Name = "bnOk";
             this.bnOk.Size = new System.Drawing.Size(90, 28);

@@ -734,8 +734,6 @@ namespace CALDARIO.LifeCheck
             {
                 err = "The following entries are invalid\n\n" + err + "\n\nPlease correct and re-try";
                 MessageBox.Show(err, "Part Definition Errors", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                // bnOk has DialogResult OK in the designer. Resetting it to None keeps the dialog
-                // open so the user can correct the entries.
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
@@ -887,6 +885,7 @@ namespace CALDARIO.LifeCheck
 
             //final commit occurs here
             _part.Update();
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         /// <summary>

@@ -171,23 +171,34 @@ namespace Desktop.Tests
 					input.AcceptButton.PerformClick();
 				}));
 				Click(panel, "bnAddSubSection");
-				// the part's properties, from Parts View, put it in Aero > Wings
+				// the part's properties, from Parts View: an empty description is refused and the form stays open; then Aero > Wings
 				var tree = Find<TreeView>(main.DisplayPanel("Parts View"), "tvParts");
 				WaitFor(() => All(tree.Nodes).Any(n => n.Name == "WING-1"));
 				((Infragistics.Win.UltraWinTree.UltraTreeNode)All(tree.Nodes).First(n => n.Name == "WING-1")).Selected = true;
+				bool openAfterRefusal = false;
+				session.Answer("'Description' must be specified", DialogResult.OK);
 				session.Answer<FormPartProperties>(form => Later(() =>
 				{
-					var section = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboSections");
-					section.SelectedIndex = section.FindStringExact("Aero");
-					var sub = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboSubSections");
-					sub.SelectedIndex = sub.FindStringExact("Wings");
+					Find<TextBox>(form, "tbDescription").Text = "";
 					Click(form, "bnOk");
+					Later(() =>
+					{
+						openAfterRefusal = form.Visible;
+						Find<TextBox>(form, "tbDescription").Text = "Front wing assembly";
+						var section = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboSections");
+						section.SelectedIndex = section.FindStringExact("Aero");
+						var sub = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboSubSections");
+						sub.SelectedIndex = sub.FindStringExact("Wings");
+						Click(form, "bnOk");
+					});
 				}));
 				tree.ContextMenuStrip.Items.Find("tsmiProperties", true).Single().PerformClick();
 
 				Assert.Equal("The name specified for this Section matches that of an existing Section.  Section names must be unique", refused);
-				Assert.Empty(session.Dialogs);
+				Assert.True(openAfterRefusal);
+				Assert.Contains("'Description' must be specified", Assert.Single(session.Dialogs));
 				var part = Part.Find(wing.ID);
+				Assert.Equal("Front wing assembly", part.Description);
 				Assert.Equal("Wings", part.SubSection.Name);
 				Assert.Equal("Aero", part.SubSection.ParentSection.Name);
 			}

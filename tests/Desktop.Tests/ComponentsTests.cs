@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,7 +16,7 @@ using static Desktop.Tests.DesktopSession;
 
 namespace Desktop.Tests
 {
-	/// <summary>Components found, noted, edited, moved and built, through the desktop program's own forms.</summary>
+	/// <summary>Components found, noted, edited, moved, built and imported, through the desktop program's own forms.</summary>
 	public class ComponentsTests
 	{
 		/// <summary>Part BRK-200 with components B1 and B2 in the location Stores of the user's department.</summary>
@@ -196,6 +197,33 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ImportPartsImportsATwoPartFileIntoTheDepartmentsFirstLocation()
+		{
+			using (var session = new DesktopSession())
+			{
+				string file = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".csv");
+				File.WriteAllText(file, "PART NUMBER,DESCRIPTION,LIFE CODE\r\nIMP-1,Import one,I1\r\nIMP-2,Import two,I2\r\n");
+				session.Start();
+				session.Answer("do you want to import this data now?", DialogResult.Yes);
+				session.Answer("Import Completed", DialogResult.No);
+				session.Answer<FormImportParts>(form => Shared.Later(form, () =>
+				{
+					Find<TextBox>(form, "tbImportFile").Text = file;
+					Find<Button>(form, "bnReadFile").PerformClick();
+					Find<Button>(form, "bnImport").PerformClick();
+					WaitFor(() => session.Dialogs.Count == 2);
+				}));
+				new FormImportParts().ShowDialog();
+				File.Delete(file);
+
+				Assert.Contains("2 Parts were Created, 2 Components were created", session.Dialogs.Last());
+				var location = Location.FindByName("Admin", "Location 1");
+				Assert.Equal(location.Id, Component.Find("IMP-1", "I1").LocationId);
+				Assert.Equal(location.Id, Component.Find("IMP-2", "I2").LocationId);
+			}
+		}
+
+		[Fact]
 		public void ContainerTemplatesAddParts()
 		{
 			using (var session = new DesktopSession())
@@ -228,7 +256,7 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				var brakes = Brakes(out var store);
+				var brakes = Brakes(out _);
 				var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
 				hub.Add();
 				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 7", true);
@@ -256,7 +284,7 @@ namespace Desktop.Tests
 				Menu(tree, Slot("HUB-100"), "Remove Component");
 
 				Assert.Equal(car.Id, Component.Find(brakes[0].Id).LocationId);
-				Assert.Equal(store.Id, Component.Find(h1.Id).LocationId);
+				Assert.Equal(Location.FindByName("Admin", "Location 1").Id, Component.Find(h1.Id).LocationId); // the department's first location
 				Assert.Equal("B1", (Slot("BRK-200").Cells[Constants.LifecodeColumn].Tag as Component)?.LifeCode);
 				Assert.Equal("<Select>", Slot("HUB-100").Cells[Constants.LifecodeColumn].Value);
 				var view = Find<TreeView>(main.DisplayPanel("Container View"), "tvComponents");

@@ -18,7 +18,6 @@ namespace Desktop.Tests
 				hub.Add();
 				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true);
 				car.Add();
-				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores").Add();
 				new Component(true) { PartId = hub.ID, PartNumber = "HUB-100", LifeCode = "H1", LocationId = car.Id }.Add(GlobalSettings.Instance.LoggedInUser);
 
 				var main = session.Start();
@@ -30,9 +29,11 @@ namespace Desktop.Tests
 				var components = Find<TreeView>(main.DisplayPanel("Container View"), "tvComponents");
 				Assert.True(WaitFor(() => All(components.Nodes).Any(n => n.Text.Contains("HUB-100"))));
 				main.DisplayPanel("Container History");
-				// the administration panels of teams and department settings
+				// the administration panels of teams and department settings; leaving the settings saves the department's first location
 				main.DisplayPanel("Teams");
 				main.DisplayPanel("Department Settings");
+				Assert.IsType<PartViewControl>(main.DisplayPanel("Parts View"));
+				Assert.Equal(Location.FindByName("Admin", "Location 1").Id, session.Settings["RemoveLocation"]);
 
 				Assert.Empty(session.Dialogs);
 				Assert.True(main.Visible);

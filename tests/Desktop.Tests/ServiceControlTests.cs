@@ -20,7 +20,7 @@ namespace Desktop.Tests
 				string folder = AppDomain.CurrentDomain.BaseDirectory, lockFile = Path.Combine(folder, LifeCheckIntegratorServiceController.LCI_ServiceExe + ".lock"), serviceFile = Path.ChangeExtension(lockFile, ".service");
 				File.Delete(serviceFile);
 				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, Path.Combine(folder, "Reports"), true);
-				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores").Add();
+				Directory.CreateDirectory(Path.GetDirectoryName(LifeCheckIntegratorServiceController.LCI_ServiceLog)); // the service writes its log where that folder exists
 				var form = new FormServiceControl();
 				form.Show(session.Start());
 				Func<string, Button> button = name => Find<Button>(form, name);
@@ -36,6 +36,10 @@ namespace Desktop.Tests
 				Assert.True(button("bnStop").Enabled && !button("bnStart").Enabled);
 				string process = "/proc/" + File.ReadAllText(lockFile).Trim() + "/cmdline";
 				Assert.Contains(LifeCheckIntegratorServiceController.LCI_ServiceExe, File.ReadAllText(process));
+				// View Log: the service's log has no program associated with it here, which is reported
+				Assert.True(WaitFor(() => File.Exists(LifeCheckIntegratorServiceController.LCI_ServiceLog)));
+				session.Answer("No application is associated", DialogResult.OK);
+				button("bnViewLog").PerformClick();
 
 				// stopped, then removed
 				button("bnStop").PerformClick();
@@ -43,7 +47,8 @@ namespace Desktop.Tests
 				Assert.True(!File.Exists(process) || File.ReadAllText(process) == "");
 				button("bnRemove").PerformClick();
 				Assert.True(button("bnStart").Enabled && !button("bnRemove").Enabled && !File.Exists(serviceFile));
-				Assert.Single(session.Dialogs);
+				Assert.Equal("MessageBoxForm: Open File: No application is associated with this type of file.", session.Dialogs.Last());
+				Assert.Equal(2, session.Dialogs.Count);
 			}
 		}
 	}

@@ -163,7 +163,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         {
             string svcLog = Path.Combine(Application.StartupPath, LifeCheckIntegratorServiceController.LCI_ServiceLog);
             if (File.Exists(svcLog))
-                Process.Start(svcLog);
+                FileHelpers.OpenFile(svcLog);
             else
                 MessageBox.Show("The LifeCheck Integrator Service Log File [" + svcLog + "] could not be found, please ensure that the service started successfully", "No Such File");
         }
