@@ -68,6 +68,7 @@ namespace CALDARIO.LifeCheck
             ExportOptions.ExportMissing = cbMissing.Checked;
             ExportOptions.ExportFlat = cbFlat.Checked;
             ExportOptions.ViewExportedFile = cbView.Checked;
+            DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()
@@ -110,7 +111,6 @@ namespace CALDARIO.LifeCheck
             this.cbView.Location = new Point(88, 134);
             this.cbView.Size = new Size(316, 20);
             this.cbView.Text = "Open the file after export";
-            this.bnOk.DialogResult = DialogResult.OK;
             this.bnOk.Location = new Point(238, 164);
             this.bnOk.Size = new Size(80, 26);
             this.bnOk.Text = "Export";

@@ -124,7 +124,6 @@ namespace CALDARIO.LifeCheck
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = global::CALDARIO.LifeCheck.Properties.Resources.Check_16;
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Location = new System.Drawing.Point(763, 600);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new System.Drawing.Size(90, 28);

@@ -175,8 +175,6 @@ namespace CALDARIO.LifeCheck
                 if (tbPartNumber.Text == "")
                 {
                     MessageBox.Show("You must specify the Part Number being ordered", "Validation Error");
-                    // bnOK has DialogResult.OK set in the designer. Resetting it to None keeps the
-                    // dialog open so the user can correct the input.
                     DialogResult = DialogResult.None;
                     return;
                 }
@@ -187,6 +185,7 @@ namespace CALDARIO.LifeCheck
                     {
                         if (MessageBox.Show("Part Number [" + tbPartNumber.Text + "] does not exist.  Would you like to create a new part definition?", "Confirm Define Part", MessageBoxButtons.YesNo) == DialogResult.No)
                         {
+                            DialogResult = DialogResult.OK;
                             return;
                         }
                         // The new part is only added to the cache after FormDefinePart returns OK
@@ -197,6 +196,7 @@ namespace CALDARIO.LifeCheck
                         FormDefinePart frm = new FormDefinePart(part);
                         if (frm.ShowDialog() != DialogResult.OK)
                         {
+                            DialogResult = DialogResult.OK;
                             return;
                         }
                         part.Add();
@@ -267,6 +267,7 @@ namespace CALDARIO.LifeCheck
             {
                 _poLine.Update();
             }
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

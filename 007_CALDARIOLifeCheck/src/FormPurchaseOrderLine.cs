@@ -172,7 +172,6 @@ namespace CALDARIO.LifeCheck
 			this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			appearance2.Image = global::CALDARIO.LifeCheck.Properties.Resources.Check_16;
 			this.bnOK.Appearance = appearance2;
-			this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.bnOK.Location = new System.Drawing.Point(763, 382);
 			this.bnOK.Name = "bnOK";
 			this.bnOK.Size = new System.Drawing.Size(90, 28);
@@ -840,6 +839,7 @@ namespace CALDARIO.LifeCheck
 			{
 				_purchaseOrderLine.Update();
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void AddMiscLine()
@@ -858,6 +858,7 @@ namespace CALDARIO.LifeCheck
 			{
 				_purchaseOrderLine.Update();
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void AddPartLine()
@@ -869,8 +870,8 @@ namespace CALDARIO.LifeCheck
 
 			if (currentPart == null)
 			{
-				// Answering No, or cancelling FormDefinePart, returns without setting DialogResult
-				// to None, so the dialog still closes with OK and no part line is recorded.
+				// Answering No, or cancelling FormDefinePart, returns with no part line recorded,
+				// and bnOK_Click still closes the dialog with OK.
 				if (MessageBox.Show("Part Number [" + tbPartNumber.Text + "] does not exist.  Would you like to create a new part definition?","Confirm Define Part",MessageBoxButtons.YesNo)==DialogResult.No)
 				{
 					return;
@@ -1030,6 +1031,7 @@ namespace CALDARIO.LifeCheck
 			}
 
 			AddPartLine();
+			this.DialogResult = DialogResult.OK;
 
 			
 		}

@@ -12,7 +12,7 @@ namespace Desktop.Tests
 	public class AdminTests
 	{
 		/// <summary>Runs action from a timer of its own, after the dialog's message loop has run on.</summary>
-		static void Later(Action action)
+		internal static void Later(Action action)
 		{
 			var timer = new Timer { Interval = 300 };
 			timer.Tick += (s, e) => { timer.Dispose(); action(); };

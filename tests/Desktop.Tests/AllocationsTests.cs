@@ -118,11 +118,25 @@ namespace Desktop.Tests
 				var panel = session.Start().DisplayPanel("Allocations Setup");
 				AnswerStatus(session, "Reserved");
 				Find<Button>(panel, "bnAddStatus").PerformClick();
-				AnswerStatus(session, "Reserved");
+				// a second Reserved is refused and the form stays open for another name
+				bool open = false;
 				session.Answer("This name duplicates an existing status", DialogResult.OK);
+				session.Answer<FormAllocationStatus>(f => AdminTests.Later(() =>
+				{
+					Find<TextBox>(f, "tbName").Text = "Reserved";
+					Find<Button>(f, "bnOK").PerformClick();
+					AdminTests.Later(() =>
+					{
+						open = f.Visible;
+						Find<TextBox>(f, "tbName").Text = "Held";
+						Find<Button>(f, "bnOK").PerformClick();
+						if (f.Visible) f.Close();
+					});
+				}));
 				Find<Button>(panel, "bnAddStatus").PerformClick();
 
-				Assert.Equal(new[] { "Reserved" }, Find<ListBox>(panel, "lbStatuses").Items.Cast<AllocationStatus>().Select(s => s.Name));
+				Assert.True(open);
+				Assert.Equal(new[] { "Reserved", "Held" }, Find<ListBox>(panel, "lbStatuses").Items.Cast<AllocationStatus>().Select(s => s.Name));
 				Assert.Equal("Orange", Scalar("SELECT iallocationstatus_color FROM iallocationstatus WHERE iallocationstatus_name = 'Reserved'"));
 				Assert.Single(session.Dialogs);
 			}

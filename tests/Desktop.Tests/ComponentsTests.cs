@@ -225,6 +225,54 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void DataImportImportsASheetAfterATemplateNameThatExistsIsRefused()
+		{
+			using (var session = new DesktopSession())
+			{
+				new BuildTemplate("", "Race car").Add();
+				string file = Path.Combine(Path.GetTempPath(), "data-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+				var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
+				var sheet = book.Worksheets.Add("Parts");
+				string[][] rows = { new[] { "PART NUMBER", "DESCRIPTION", "LIFE CODE" }, new[] { "IMP-1", "Import one", "I1" }, new[] { "IMP-2", "Import two", "I2" } };
+				for (int r = 0; r < rows.Length; r++)
+					for (int c = 0; c < 3; c++)
+						sheet.Rows[r].Cells[c].Value = rows[r][c];
+				book.Save(file);
+				var panel = session.Start().DisplayPanel("Data Import");
+				Find<TextBox>(panel, "tbImportFile").Text = file;
+				session.Answer("was successfully read", DialogResult.OK);
+				Find<Button>(panel, "bnReadFile").PerformClick();
+				session.Answer("successfully validated", DialogResult.OK);
+				Find<Button>(panel, "bnValidateSheet").PerformClick();
+
+				// the import's options: a build template name that exists is refused and they stay open; then a new one
+				bool open = false;
+				session.Answer("The specified build template already exists", DialogResult.OK);
+				session.Answer<CALDARIO.LifeCheck.Forms.Admin.FormDataImportOptions>(f => AdminTests.Later(() =>
+				{
+					Find<CheckBox>(f, "cbCreateTemplate").Checked = true;
+					Find<TextBox>(f, "tbTemplateName").Text = "Race car";
+					Find<Button>(f, "bnOK").PerformClick();
+					AdminTests.Later(() =>
+					{
+						open = f.Visible;
+						Find<TextBox>(f, "tbTemplateName").Text = "Imported car";
+						Find<Button>(f, "bnOK").PerformClick();
+						if (f.Visible) f.Close();
+					});
+				}));
+				session.Answer("Import Completed", DialogResult.No);
+				Find<Button>(panel, "bnImport").PerformClick();
+				Assert.True(WaitFor(() => session.Dialogs.Count == 4));
+				File.Delete(file);
+
+				Assert.True(open);
+				Assert.Contains("2 Parts were Created", session.Dialogs.Last());
+				Assert.Equal(Location.FindByName("Admin", "Location 1").Id, Component.Find("IMP-2", "I2").LocationId);
+			}
+		}
+
+		[Fact]
 		public void ContainerTemplatesAddParts()
 		{
 			using (var session = new DesktopSession())

@@ -292,6 +292,7 @@ namespace Desktop.Tests
 			{
 				FormMain main = Setup(session);
 				var panel = main.DisplayPanel("Purchasing");
+				bool open = false;
 				session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () =>
 				{
 					var supplier = Find<UltraComboEditor>(f, "comboSupplier");
@@ -300,7 +301,7 @@ namespace Desktop.Tests
 						Find<UltraComboEditor>(f, combo).SelectedIndex = 0;
 					foreach (string partNumber in new[] { "BRK-200", "HUB-100" })
 					{
-						session.Answer<FormPurchaseOrderLine>(l => Shared.Later(l, () =>
+						session.Answer<FormPurchaseOrderLine>(l => AdminTests.Later(() =>
 						{
 							if (partNumber == "BRK-200")
 							{
@@ -308,9 +309,15 @@ namespace Desktop.Tests
 								session.Answer("You must specify the Part Number", DialogResult.OK);
 								Find<UltraButton>(l, "bnOK").PerformClick();
 							}
-							Find<TextBox>(l, "tbPartNumber").Text = partNumber;
-							Find<NumericUpDown>(l, "nupQuantity").Value = 2;
-							Find<UltraButton>(l, "bnOK").PerformClick();
+							AdminTests.Later(() =>
+							{
+								if (partNumber == "BRK-200")
+									open = l.Visible;
+								Find<TextBox>(l, "tbPartNumber").Text = partNumber;
+								Find<NumericUpDown>(l, "nupQuantity").Value = 2;
+								Find<UltraButton>(l, "bnOK").PerformClick();
+								if (l.Visible) l.Close();
+							});
 						}));
 						Find<UltraButton>(f, "bnAddLine").PerformClick();
 					}
@@ -320,7 +327,45 @@ namespace Desktop.Tests
 				Find<UltraButton>(panel, "bnNewPurchaseOrder").PerformClick();
 
 				PurchaseOrder order = PurchaseOrder.GetPurchaseOrder(PurchaseOrderList.Populate()[0].Number);
+				Assert.True(open);
 				Assert.Equal(new[] { "BRK-200 x2", "HUB-100 x2" }, order.Lines.Select(l => l.Part.PartNumber + " x" + l.OrderedCount));
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
+		public void ThePurchasingListIsExportedToTheFileChosen()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				Order();
+				var panel = main.DisplayPanel("Purchasing");
+				Find<UltraButton>(panel, "bnSearch").PerformClick();
+				// Export Data to... > Excel: no file is refused and the options stay open; then orders.xlsx
+				string file = Path.Combine(folder, "orders.xlsx");
+				bool open = false;
+				session.Answer("Please choose the file to export to", DialogResult.OK);
+				session.Answer<FormExportOptions>(f => AdminTests.Later(() =>
+				{
+					var name = All(f).OfType<TextBox>().First();
+					name.Text = "";
+					f.AcceptButton.PerformClick();
+					AdminTests.Later(() =>
+					{
+						open = f.Visible;
+						name.Text = file;
+						f.AcceptButton.PerformClick();
+						if (f.Visible) f.Close();
+					});
+				}));
+				session.Answer("The data has been exported", DialogResult.OK);
+				var menu = (ContextMenuStrip)panel.GetType().GetField("cmsPurchaseOrders", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel);
+				((ToolStripMenuItem)menu.Items["exportToolStripMenuItem"]).DropDownItems["tsmiExportExcel"].PerformClick();
+
+				Assert.True(open);
+				using (var book = new ClosedXML.Excel.XLWorkbook(file))
+					Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString() == "PO-1");
 				Assert.Equal(2, session.Dialogs.Count);
 			}
 		}

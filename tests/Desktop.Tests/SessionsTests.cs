@@ -266,7 +266,26 @@ namespace Desktop.Tests
 				new BuildTemplateComponent("Car 1", template, slot, s.Hubs[0]).Add();
 				string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "runsheets-" + Guid.NewGuid().ToString("N"));
 				System.IO.Directory.CreateDirectory(folder);
-				new RunSheetOptions { DefaultFolder = folder, Sessions = "FP1;FP2;" }.Save();
+				// Global Settings > Run Sheet Settings: no session ticked is refused and the form stays open; then FP1 and FP2, into folder
+				bool open = false;
+				s.Session.Answer("You must select at least one session", DialogResult.OK);
+				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormRunSheetOptions>(f => AdminTests.Later(() =>
+				{
+					Find<TextBox>(f, "tbRunsheetDefaultFolder").Text = folder;
+					Find<Button>(f, "bnOk").PerformClick();
+					AdminTests.Later(() =>
+					{
+						open = f.Visible;
+						var sessions = Find<CheckedListBox>(f, "clbSessions");
+						sessions.SetItemChecked(sessions.Items.IndexOf("FP1"), true);
+						sessions.SetItemChecked(sessions.Items.IndexOf("FP2"), true);
+						Find<Button>(f, "bnOk").PerformClick();
+						if (f.Visible) f.Close();
+					});
+				}));
+				Find<Button>(s.Session.Main.DisplayPanel("Global Settings"), "bnRunSheetSettings").PerformClick();
+				Assert.True(open);
+				Assert.Equal("FP1;FP2;", new RunSheetOptions().Sessions);
 				object columns = s.Session.Settings["ChassisBuildColumns"];
 				s.Session.Settings["ChassisBuildColumns"] = "Part Number,Comment,Description,Life Code";   // as Columns... keeps them
 				var panel = s.Session.Main.DisplayPanel("Build Container");

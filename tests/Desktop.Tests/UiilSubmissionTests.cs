@@ -39,7 +39,8 @@ namespace Desktop.Tests
 					new Session("Race", 300, 1).Add();
 					var main = session.Start();
 
-					// UIIL settings: a site given with its scheme is refused, then saved without it
+					// UIIL settings: a site given with its scheme is refused and the form stays open, then saved without it
+					bool open = false;
 					session.Answer<FormUiilSetup>(f => f.BeginInvoke(new Action(() =>
 					{
 						Find<TextBox>(f, "tbSourceFile").Text = Path.Combine(folder, "UIIL.xlsx");
@@ -51,11 +52,16 @@ namespace Desktop.Tests
 						Find<TextBox>(f, "tbFtpPassword").Text = "secret";
 						Find<TextBox>(f, "tbFtpSiteName").Text = "ftp://127.0.0.1";
 						Find<Button>(f, "bnOK").PerformClick();
-						Find<TextBox>(f, "tbFtpSiteName").Text = "127.0.0.1";
-						Find<Button>(f, "bnOK").PerformClick();
+						AdminTests.Later(() =>
+						{
+							open = f.Visible;
+							Find<TextBox>(f, "tbFtpSiteName").Text = "127.0.0.1";
+							Find<Button>(f, "bnOK").PerformClick();
+						});
 					})));
 					session.Answer("You must specify a valid (S)FTP site address", DialogResult.OK);
 					Find<Button>(main.DisplayPanel("Global Settings"), "bnUIIL").PerformClick();
+					Assert.True(open);
 
 					// a revision made from the UIIL Report panel is listed
 					var panel = main.DisplayPanel("UIIL Report");

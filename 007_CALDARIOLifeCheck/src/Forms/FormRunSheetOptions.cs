@@ -225,8 +225,6 @@ namespace CALDARIO.LifeCheck.Forms
 			if (comboSessionDistance.SelectedIndex > 0 && comboSessionLaps.SelectedIndex > 0)
 			{
 				MessageBox.Show("You cannot specify both distance and laps in the run sheet", "Invalid column selection", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				// bnOk carries DialogResult.OK, so resetting it keeps the dialog open after a
-				// failed check.
 				DialogResult = DialogResult.None;
 				return;
 			}
@@ -313,6 +311,7 @@ namespace CALDARIO.LifeCheck.Forms
 			options.IgnoreUnrecognisedSessions = cbIgnoreUnrecognisedSessions.Checked;
 
 			options.Save();
+			DialogResult = DialogResult.OK;
 		}
 
 		#endregion
@@ -448,7 +447,6 @@ namespace CALDARIO.LifeCheck.Forms
 			this.bnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			appearance2.Image = ((object)(resources.GetObject("appearance2.Image")));
 			this.bnOk.Appearance = appearance2;
-			this.bnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.bnOk.Location = new System.Drawing.Point(451, 637);
 			this.bnOk.Name = "bnOk";
 			this.bnOk.Size = new System.Drawing.Size(90, 28);

@@ -114,12 +114,14 @@ namespace CALDARIO.LifeCheck.Forms {
         }
 
         /// <summary>
-        /// bnOK carries DialogResult.OK. Resetting it to None keeps the dialog open when validation
+        /// The dialog closes with OK once the settings are saved; it stays open when validation
         /// fails.
         /// </summary>
         private void bnOK_Click(object sender, EventArgs e) {
             if (!SaveSettings()) {
                 DialogResult = DialogResult.None;
+            } else {
+                DialogResult = DialogResult.OK;
             }
         }
 
@@ -338,7 +340,6 @@ namespace CALDARIO.LifeCheck.Forms {
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance4.Image = resources.GetObject("appearance4.Image");
             this.bnOK.Appearance = appearance4;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Location = new System.Drawing.Point(448, 494);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new System.Drawing.Size(90, 28);

@@ -55,8 +55,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
                 {
                     MessageBox.Show("This name duplicates an existing status.  Status names must be unique", "Duplicate");
 
-                    // OK carries DialogResult.OK, so resetting it keeps the dialog open for
-                    // correction.
+                    // The dialog stays open for correction.
                     this.DialogResult = DialogResult.None;
 
                     return;
@@ -78,6 +77,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 
                 Status.Add();
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         protected override void Dispose(bool disposing)
@@ -121,7 +121,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnOK.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
             appearance2.Image = Resources.add16;
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = DialogResult.OK;
             this.bnOK.Location = new Point(161, 140);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new Size(90, 28);

@@ -120,8 +120,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
                 if (template != null)
                 {
                     MessageBox.Show("The specified build template already exists, please specify a different name.", "Template Exists", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                    // Setting DialogResult to None keeps the dialog open even though bnOK has
-                    // DialogResult.OK, so the user can change the name and press OK again.
+                    // The dialog stays open, so the user can change the name and press OK again.
                     DialogResult = DialogResult.None;
                     return;
                 }
@@ -167,6 +166,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
                 UpdateComponentLimits = cbUpdateComponentLimits.Checked,
                 AddComponentChecks = cbAddComponentChecks.Checked
             };
+            DialogResult = DialogResult.OK;
         }
 
         protected override void Dispose(bool disposing)
@@ -327,7 +327,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnOK.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
             appearance4.Image = resources.GetObject("appearance4.Image");
             this.bnOK.Appearance = appearance4;
-            this.bnOK.DialogResult = DialogResult.OK;
             this.bnOK.Enabled = false;
             this.bnOK.Location = new System.Drawing.Point(442, 273);
             this.bnOK.Name = "bnOK";

@@ -523,7 +523,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance6.Image = resources.GetObject("appearance6.Image");
             this.bnOK.Appearance = appearance6;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Location = new System.Drawing.Point(454, 554);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new System.Drawing.Size(90, 28);

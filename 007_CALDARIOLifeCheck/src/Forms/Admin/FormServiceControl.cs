@@ -366,11 +366,10 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         {
             if (!SaveChanges())
             {
-                // bnOK carries DialogResult.OK. Resetting it to None keeps the dialog open after a
-                // failed save.
                 DialogResult = DialogResult.None;
                 return;
             }
+            DialogResult = DialogResult.OK;
         }
 
         private bool SaveChanges()
