@@ -634,10 +634,10 @@ namespace CALDARIO.LifeCheck
         {
             if (_purchaseOrder.ID == 0)
             {
+                this.DialogResult = DialogResult.OK;
                 return;
             }
-            // An order that has received any goods cannot be deleted. DialogResult.None cancels
-            // the OK result set on the Delete button so the dialog stays open.
+            // An order that has received any goods cannot be deleted, and the dialog stays open.
             foreach (PurchaseOrderLine line in _purchaseOrder.Lines)
             {
                 if (line.ReceivedCount != 0)
@@ -658,6 +658,7 @@ namespace CALDARIO.LifeCheck
                 line.Delete();
             }
             _purchaseOrder.Delete();
+            this.DialogResult = DialogResult.OK;
         }
         private void bnPrint_Click(object sender, EventArgs e)
         {
@@ -1725,7 +1726,6 @@ namespace CALDARIO.LifeCheck
             this.bnDeletePO.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance30.Image = CALDARIO.LifeCheck.Properties.Resources.delete16;
             this.bnDeletePO.Appearance = appearance30;
-            this.bnDeletePO.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnDeletePO.Location = new System.Drawing.Point(779, 557);
             this.bnDeletePO.Name = "bnDeletePO";
             this.bnDeletePO.Size = new System.Drawing.Size(95, 31);

@@ -371,6 +371,39 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void APurchaseOrderIsDeletedOnceTheDeleteIsConfirmed()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				Order();
+				var panel = main.DisplayPanel("Purchasing");
+				Find<UltraButton>(panel, "bnSearch").PerformClick();
+				var grid = Find<UltraGrid>(panel, "gridPurchaseOrders");
+				grid.ActiveRow = grid.Rows[0];
+				// Delete P.O. answered No keeps the order open; answered Yes deletes it
+				bool open = false;
+				session.Answer("Are you sure that you want to delete this Purchase Order?", DialogResult.No);
+				session.Answer("Are you sure that you want to delete this Purchase Order?", DialogResult.Yes);
+				session.Answer<FormPurchaseOrder>(f => AdminTests.Later(() =>
+				{
+					Find<UltraButton>(f, "bnDeletePO").PerformClick();
+					AdminTests.Later(() =>
+					{
+						open = f.Visible && PurchaseOrder.GetPurchaseOrder("PO-1") != null;
+						Find<UltraButton>(f, "bnDeletePO").PerformClick();
+						if (f.Visible) f.Close();
+					});
+				}));
+				Find<UltraButton>(panel, "bnViewPurchaseOrder").PerformClick();
+
+				Assert.True(open);
+				Assert.Null(PurchaseOrder.GetPurchaseOrder("PO-1"));
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
 		public void APrintedOrderIsWrittenAndMarkedPrinted()
 		{
 			using (var session = new DesktopSession())
