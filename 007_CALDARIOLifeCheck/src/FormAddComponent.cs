@@ -852,8 +852,6 @@ namespace CALDARIO.LifeCheck
       {
         text = "The following entries are invalid\n\n" + text + "\n\nPlease correct and re-try";
         MessageBox.Show(text, "Component Errors", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-        // Cancels the close that the button's DialogResult.OK would otherwise cause, so the user
-        // can correct the entries.
         DialogResult = DialogResult.None;
         return;
       }
@@ -939,6 +937,7 @@ namespace CALDARIO.LifeCheck
           formAddAssemblyComponents.ShowDialog();
         }
       }
+      DialogResult = DialogResult.OK;
     }
 
     private void CreatePart()
@@ -2292,7 +2291,6 @@ namespace CALDARIO.LifeCheck
       this.bnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
       appearance28.Image = global::CALDARIO.LifeCheck.Properties.Resources.add16;
       this.bnOk.Appearance = appearance28;
-      this.bnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.bnOk.Location = new System.Drawing.Point(625, 607);
       this.bnOk.Name = "bnOk";
       this.bnOk.Size = new System.Drawing.Size(75, 28);

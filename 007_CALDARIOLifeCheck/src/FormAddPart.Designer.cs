@@ -74,7 +74,6 @@ namespace CALDARIO.LifeCheck
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = ((object)(resources.GetObject("appearance2.Image")));
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Enabled = false;
             this.bnOK.Location = new System.Drawing.Point(120, 288);
             this.bnOK.Name = "bnOK";

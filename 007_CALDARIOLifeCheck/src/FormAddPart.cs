@@ -60,8 +60,6 @@ namespace CALDARIO.LifeCheck
                     MessageBox.Show("Part Number '" + tbPartNumber.Text + "' already exists but has been retired.", "Part Exists");
                 else
                     MessageBox.Show("This Part Number '" + tbPartNumber.Text + "' already Exists", "Part Exists");
-                // bnOK's DialogResult is OK, so the click would close the dialog. None keeps it
-                // open for another number.
                 DialogResult = DialogResult.None;
             }
             else
@@ -70,6 +68,7 @@ namespace CALDARIO.LifeCheck
                     Lifed = cbLifedPart.Checked, SingleUse = cbSingleUse.Checked, PartExpires = cbPartExpires.Checked, Uiil = cbIncludeUiil.Checked };
                 addingPart.SetDirectional(cbDirectional.Checked);
                 addingPart.Add();
+                DialogResult = DialogResult.OK;
             }
         }
 

@@ -217,8 +217,6 @@ namespace CALDARIO.LifeCheck
                 if (LocationList.GetChassis().FindByName(tbName.Text, 0) != null)
                 {
                     MessageBox.Show("The name specified for this Chassis matches that of an existing Chassis.  Chassis names must be unique", "Invalid Chassis Name");
-                    // bnOK has DialogResult OK. Resetting it to None keeps the dialog open so the
-                    // user can correct the name.
                     this.DialogResult = DialogResult.None;
                     return;
                 }
@@ -282,6 +280,7 @@ namespace CALDARIO.LifeCheck
             // Components are reassigned only after the details, including the new TeamId, have
             // been saved.
             if (setTeam) _chassis.SetTeam(team);
+            this.DialogResult = DialogResult.OK;
         }
 
         private void cbRetired_CheckedChanged(object sender, EventArgs e)
@@ -796,7 +795,6 @@ namespace CALDARIO.LifeCheck
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = resources.GetObject("appearance2.Image");
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Location = new System.Drawing.Point(424, 539);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new System.Drawing.Size(90, 28);

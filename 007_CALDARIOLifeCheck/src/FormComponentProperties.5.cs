@@ -350,8 +350,6 @@ namespace CALDARIO.LifeCheck {
       {
         if (MessageBox.Show("Are you certain you want to change the direction of this Component?", "Confirm Direction Change", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.No)
         {
-          // Setting DialogResult to None keeps the form open after a declined or blocked change,
-          // so the user can correct it.
           DialogResult = DialogResult.None;
           return;
         }
@@ -414,7 +412,10 @@ namespace CALDARIO.LifeCheck {
       // When the status is unchanged or none is selected, the method returns here, after the other
       // changes have already been saved.
       if (ddlStatus.SelectedItem == null || _component.Status == (int) ddlStatus.SelectedItem.DataValue)
+      {
+        DialogResult = DialogResult.OK;
         return;
+      }
 
       bool updateChildren = false;
       // Only assemblies are asked whether child components should change status too. For other
@@ -429,6 +430,7 @@ namespace CALDARIO.LifeCheck {
 
       ComponentStatus componentStatus = (ComponentStatus) ddlStatus.SelectedItem.ListObject;
       Component.UpdateStatus(new System.Collections.Generic.List<Component> { _component }, componentStatus, updateChildren);
+      DialogResult = DialogResult.OK;
     }
 
 		private void bnExport_Click(object sender, EventArgs e)

@@ -2466,7 +2466,6 @@ namespace CALDARIO.LifeCheck
             this.bnOk.Anchor = global::System.Windows.Forms.AnchorStyles.Right | global::System.Windows.Forms.AnchorStyles.Bottom;
             appearance154.Image = global::CALDARIO.LifeCheck.Properties.Resources.Save_16;
             this.bnOk.Appearance = appearance154;
-            this.bnOk.DialogResult = global::System.Windows.Forms.DialogResult.OK;
             this.bnOk.Location = new global::System.Drawing.Point(647, 591);
             this.bnOk.Name = "bnOk";
             this.bnOk.Size = new global::System.Drawing.Size(90, 28);

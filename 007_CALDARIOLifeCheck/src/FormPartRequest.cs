@@ -166,9 +166,6 @@ namespace CALDARIO.LifeCheck
 
             if (!success)
             {
-                // bnOK carries DialogResult.OK from the designer, so the form would close on any
-                // click. Resetting to None keeps the dialog open after a failed request, and the
-                // user's input stays in place.
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -331,7 +328,6 @@ namespace CALDARIO.LifeCheck
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = resources.GetObject("appearance2.Image");
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Location = new System.Drawing.Point(630, 365);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new System.Drawing.Size(119, 28);

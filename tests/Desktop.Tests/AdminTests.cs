@@ -12,7 +12,7 @@ namespace Desktop.Tests
 	public class AdminTests
 	{
 		/// <summary>Runs action from a timer of its own, after the dialog's message loop has run on.</summary>
-		static void Later(Action action)
+		internal static void Later(Action action)
 		{
 			var timer = new Timer { Interval = 300 };
 			timer.Tick += (s, e) => { timer.Dispose(); action(); };
@@ -210,6 +210,29 @@ namespace Desktop.Tests
 				Assert.Equal("Front wing assembly", part.Description);
 				Assert.Equal("Wings", part.SubSection.Name);
 				Assert.Equal("Aero", part.SubSection.ParentSection.Name);
+			}
+		}
+
+		[Fact]
+		public void AChassisNamedLikeAnotherIsRefusedAndAddedUnderItsCorrectedName()
+		{
+			using (var session = new DesktopSession())
+			{
+				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true).Add();
+				var panel = session.Start().DisplayPanel("Container Numbers");
+				bool openAfterRefusal = false;
+				session.Answer("Chassis names must be unique", DialogResult.OK);
+				session.Answer<FormChassisDetails>(form => Later(() =>
+				{
+					Find<TextBox>(form, "tbName").Text = "Car 1";
+					Click(form, "bnOK");
+					Later(() => { openAfterRefusal = form.Visible; Find<TextBox>(form, "tbName").Text = "Car 2"; Click(form, "bnOK"); });
+				}));
+				Click(panel, "bnAddChassis");
+
+				Assert.True(openAfterRefusal);
+				Assert.Contains("Chassis names must be unique", Assert.Single(session.Dialogs));
+				Assert.NotNull(LocationList.GetChassis().FindByName("Car 2", 0));
 			}
 		}
 

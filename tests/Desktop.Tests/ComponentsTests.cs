@@ -138,12 +138,21 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				var brake = Brakes(out _)[1];
+				var brakes = Brakes(out _);
+				var brake = brakes[1];
+				brakes[0].Barcode = "BC-0000";
+				brakes[0].Update();
 				session.Start();
-				// the component as Database Find lists it
+				// the component as Database Find lists it; B1's barcode is refused and the form stays open
 				var found = ComponentList.GetAllMatches("BRK-200", "B2", ComponentList.MatchOn.PartNumber, false).Single();
+				session.Answer("Barcodes must be unique", DialogResult.OK);
 				Properties(session, found, (form, tabs) =>
 				{
+					bool closed = false;
+					form.FormClosed += (s, e) => closed = true;
+					Find<TextBox>(form, "tbBarcode").Text = "BC-0000";
+					Find<Button>(form, "bnOk").PerformClick();
+					Assert.False(closed);
 					Find<TextBox>(form, "tbBatchNumber").Text = "BATCH-7";
 					Find<TextBox>(form, "tbBarcode").Text = "BC-0001";
 					Find<TextBox>(form, "tbAdditionalInformation").Text = "Checked ok";
@@ -152,7 +161,46 @@ namespace Desktop.Tests
 
 				var saved = Component.Find(brake.Id);
 				Assert.Equal(new[] { "BATCH-7", "BC-0001", "Checked ok" }, new[] { saved.BatchNumber, saved.Barcode, saved.FreeNotes });
-				Assert.Empty(session.Dialogs);
+				Assert.Contains("Barcodes must be unique", Assert.Single(session.Dialogs));
+			}
+		}
+
+		[Fact]
+		public void NewPartAndNewComponentFromPartsViewEachStayOpenAfterARefusedEntry()
+		{
+			using (var session = new DesktopSession())
+			{
+				new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" }.Add();
+				var tree = Find<UltraTree>(session.Start().DisplayPanel("Parts View"), "tvParts");
+				var open = new List<bool>();
+				// New Part: a number that exists is refused, then HUB-200 is added and selected
+				session.Answer("already Exists", DialogResult.OK);
+				session.Answer<FormAddPart>(form => AdminTests.Later(() =>
+				{
+					Find<TextBox>(form, "tbPartNumber").Text = "HUB-100";
+					Find<TextBox>(form, "tbDescription").Text = "Rear hub";
+					Find<Button>(form, "bnOK").PerformClick();
+					AdminTests.Later(() => { open.Add(form.Visible); Find<TextBox>(form, "tbPartNumber").Text = "HUB-200"; Find<Button>(form, "bnOK").PerformClick(); });
+				}));
+				tree.ContextMenuStrip.Items.Find("tsmiNewPart", true).Single().PerformClick();
+				// New Component on it: a race limit of 0 is refused, then 6000 is taken
+				WaitFor(() => Nodes(tree).Any(n => n.Name == "HUB-200"));
+				Nodes(tree).Single(n => n.Name == "HUB-200").Selected = true;
+				session.Answer("'Race Limit' must be greater than 0", DialogResult.OK);
+				session.Answer("Would you like to update the default life values", DialogResult.No);
+				session.Answer<FormAddComponent>(form => AdminTests.Later(() =>
+				{
+					Find<NumericTextBox>(form, "ntbRaceLimit").Text = "0";
+					Find<Button>(form, "bnOk").PerformClick();
+					AdminTests.Later(() => { open.Add(form.Visible); Find<NumericTextBox>(form, "ntbRaceLimit").Text = "6000"; Find<Button>(form, "bnOk").PerformClick(); });
+				}));
+				tree.ContextMenuStrip.Items.Find("tsmiNewComponent", true).Single().PerformClick();
+
+				Assert.Equal(new[] { true, true }, open);
+				Assert.Equal(3, session.Dialogs.Count);
+				var hub = Part.FindByName("HUB-200");
+				Assert.Equal("Rear hub", hub.Description);
+				Assert.Equal(6000, Assert.Single(hub.Components).LifeLimit1New);
 			}
 		}
 

@@ -178,9 +178,11 @@ namespace CALDARIO.LifeCheck.Forms
                     "Update Build",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
-                // Resetting DialogResult cancels the close that the button's OK result would
-                // cause, so the list stays for another try.
                 DialogResult = DialogResult.None;
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
             }
         }
         /// <summary>
@@ -268,7 +270,6 @@ namespace CALDARIO.LifeCheck.Forms
             bnUpdateBuild.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             appearance2.Image = Properties.Resources.chassis_import_16;
             bnUpdateBuild.Appearance = appearance2;
-            bnUpdateBuild.DialogResult = System.Windows.Forms.DialogResult.OK;
             bnUpdateBuild.Location = new System.Drawing.Point(468, 379);
             bnUpdateBuild.Name = "bnUpdateBuild";
             bnUpdateBuild.Size = new System.Drawing.Size(110, 28);

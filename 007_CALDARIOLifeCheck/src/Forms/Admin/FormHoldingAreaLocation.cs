@@ -119,8 +119,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 				if (_location == null || _location.Id != existingLocation.Id)
 				{
 					MessageBox.Show("A Holding area location with this name already exists. Names must be unique", "Duplicate");
-					// bnOK's DialogResult is OK, so resetting it to None keeps the dialog open to
-					// change the name.
 					DialogResult = DialogResult.None;
 					return;
 				}
@@ -151,6 +149,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
                 _location.RequiresNote = cbRequireNote.Checked;
                 _location.Update();
 			}
+			DialogResult = DialogResult.OK;
 		}
 
 		/// <summary> 
@@ -220,7 +219,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = ((object)(resources.GetObject("appearance4.Image")));
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Enabled = false;
             this.bnOK.Location = new System.Drawing.Point(160, 327);
             this.bnOK.Name = "bnOK";
