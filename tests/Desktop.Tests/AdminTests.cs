@@ -214,6 +214,29 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void AChassisNamedLikeAnotherIsRefusedAndAddedUnderItsCorrectedName()
+		{
+			using (var session = new DesktopSession())
+			{
+				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true).Add();
+				var panel = session.Start().DisplayPanel("Container Numbers");
+				bool openAfterRefusal = false;
+				session.Answer("Chassis names must be unique", DialogResult.OK);
+				session.Answer<FormChassisDetails>(form => Later(() =>
+				{
+					Find<TextBox>(form, "tbName").Text = "Car 1";
+					Click(form, "bnOK");
+					Later(() => { openAfterRefusal = form.Visible; Find<TextBox>(form, "tbName").Text = "Car 2"; Click(form, "bnOK"); });
+				}));
+				Click(panel, "bnAddChassis");
+
+				Assert.True(openAfterRefusal);
+				Assert.Contains("Chassis names must be unique", Assert.Single(session.Dialogs));
+				Assert.NotNull(LocationList.GetChassis().FindByName("Car 2", 0));
+			}
+		}
+
+		[Fact]
 		public void AUserWithRightsLogsInAndSeesTheirPanelsButNotTheAdministratorsSettings()
 		{
 			using (var session = new DesktopSession())
