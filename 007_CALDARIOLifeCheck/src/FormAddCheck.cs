@@ -75,8 +75,6 @@ namespace CALDARIO.LifeCheck
 			// Only the limit for the chosen mode is checked, and only the race limit counts for
 			// distance, so a zero test limit passes.
 			if (rbCheckAfterDistance.Checked && ntbRaceLimit.IntValue == 0 || rbCheckAfterTime.Checked && nupDurationRunHours.Value + nupDurationRunMinutes.Value == 0 || rbCheckAfterInterval.Checked && nupCheckInterval.Value == 0) {
-				// Setting DialogResult to None keeps the dialog open, since bnOK would otherwise
-				// close it with OK.
 				DialogResult = DialogResult.None;
 				MessageBox.Show(@"Please set a value for the selected limit", @"No Limit", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
@@ -127,6 +125,7 @@ namespace CALDARIO.LifeCheck
 				}
 			}
 			MessageBox.Show(checks.Count + @" Check" + (checks.Count > 1 ? "s were" : " was") + @" added to " + compAdded + @" Component" + (compAdded > 1 ? "s" : ""), Resources.Success);
+			DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>
@@ -210,7 +209,6 @@ namespace CALDARIO.LifeCheck
 			this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			appearance2.Image = ((object)(resources.GetObject("appearance2.Image")));
 			this.bnOK.Appearance = appearance2;
-			this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.bnOK.Location = new System.Drawing.Point(307, 531);
 			this.bnOK.Name = "bnOK";
 			this.bnOK.Size = new System.Drawing.Size(90, 28);

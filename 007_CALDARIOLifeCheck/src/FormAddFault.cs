@@ -1043,9 +1043,8 @@ namespace CALDARIO.LifeCheck
 
 		private void bnCreateAndClose_Click( object sender, EventArgs e )
 		{
-			// The button's DialogResult is OK. Setting None on a failed save keeps the form open
-			// so the error can be corrected.
-			if( !SaveChanges() ) DialogResult = DialogResult.None;
+			// A failed save keeps the form open so the error can be corrected.
+			if( SaveChanges() ) DialogResult = DialogResult.OK;
 		}
 
 		private void bnDeleteFault_Click( object sender, EventArgs e )
@@ -1982,7 +1981,6 @@ namespace CALDARIO.LifeCheck
             // 
             this.bnCreateAndClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.bnCreateAndClose.Appearance.Image = global::CALDARIO.LifeCheck.Properties.Resources.add16;
-            this.bnCreateAndClose.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnCreateAndClose.Enabled = false;
             this.bnCreateAndClose.Location = new System.Drawing.Point(622, 611);
             this.bnCreateAndClose.Name = "bnCreateAndClose";

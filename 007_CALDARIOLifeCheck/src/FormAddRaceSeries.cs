@@ -65,6 +65,7 @@ namespace CALDARIO.LifeCheck
             RaceSeries.Password = tbPassword.Text;
             RaceSeries.WebApiUrl = tbWebApiUrl.Text.Trim();
             RaceSeries.WebApiHostingKey = tbHostingKey.Text.Trim();
+            DialogResult = DialogResult.OK;
         }
 
         private static void Place(Label label, string text, Control field, int y)
@@ -111,7 +112,6 @@ namespace CALDARIO.LifeCheck
             this.tbPassword.UseSystemPasswordChar = true;
             Place(this.lblWebApiUrl, "Web API URL :", this.tbWebApiUrl, 176);
             Place(this.lblHostingKey, "Hosting Key :", this.tbHostingKey, 204);
-            this.bnOk.DialogResult = DialogResult.OK;
             this.bnOk.Location = new Point(206, 238);
             this.bnOk.Size = new Size(80, 26);
             this.bnOk.Text = "OK";

@@ -44,8 +44,6 @@ namespace CALDARIO.LifeCheck
 				{
 					MessageBox.Show("The name specified for this Driver matches that of an existing Driver (possibly retired).  Driver names must be unique", "Invalid Driver Name");
 
-					// bnOK has DialogResult OK. Resetting it to None keeps the dialog open so the
-					// name can be corrected.
 					DialogResult = DialogResult.None;
 					return;
 				}
@@ -57,6 +55,7 @@ namespace CALDARIO.LifeCheck
 			_driver.Retired = cbRetired.Checked;
 
 			_driver.Update();
+			DialogResult = DialogResult.OK;
 		}
 
 		#region Windows Form Designer generated code
@@ -128,7 +127,6 @@ namespace CALDARIO.LifeCheck
             this.bnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = ((object)(resources.GetObject("appearance2.Image")));
             this.bnOK.Appearance = appearance2;
-            this.bnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOK.Location = new System.Drawing.Point(163, 132);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new System.Drawing.Size(90, 28);

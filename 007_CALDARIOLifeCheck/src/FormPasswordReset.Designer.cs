@@ -78,7 +78,6 @@ namespace CALDARIO.LifeCheck
             appearanceSetPassword.Image = CALDARIO.LifeCheck.Properties.Resources.add16;
             this.bnSetPassword.Appearance = appearanceSetPassword;
             this.bnSetPassword.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Borderless;
-            this.bnSetPassword.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnSetPassword.Enabled = false;
             this.bnSetPassword.Location = new System.Drawing.Point(200, 105);
             this.bnSetPassword.Name = "bnSetPassword";

@@ -142,8 +142,6 @@ namespace CALDARIO.LifeCheck
                 tbConfirm.Clear();
                 tbPassword.Focus();
 
-                // bnSetPassword has DialogResult OK, so the click would close the dialog.
-                // Resetting it to None keeps the dialog open for another attempt.
                 DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
@@ -156,8 +154,7 @@ namespace CALDARIO.LifeCheck
                 tbConfirm.Clear();
                 tbPassword.Focus();
 
-                // Same as above. The dialog stays open so a password that fails the policy can be
-                // re-entered.
+                // The dialog stays open so a password that fails the policy can be re-entered.
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -165,6 +162,7 @@ namespace CALDARIO.LifeCheck
             _selectedUser.SetPassword(tbPassword.Text);
 
             MessageBox.Show(this, "Your password has been changed");
+            DialogResult = DialogResult.OK;
 
         }
     }

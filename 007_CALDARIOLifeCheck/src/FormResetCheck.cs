@@ -113,6 +113,7 @@ namespace CALDARIO.LifeCheck
 			{
 				MessageBox.Show("'" + _check.Name + "' has been reset for the selected component(s).", "Reset Successful", MessageBoxButtons.OK);
 			}
+			DialogResult = DialogResult.OK;
 		}
 
 		private int ResetChecks(ComponentList components, bool topLevel)
@@ -710,7 +711,6 @@ namespace CALDARIO.LifeCheck
             this.bnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance4.Image = global::CALDARIO.LifeCheck.Properties.Resources.reset_16;
             this.bnOk.Appearance = appearance4;
-            this.bnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOk.Location = new System.Drawing.Point(466, 527);
             this.bnOk.Name = "bnOk";
             this.bnOk.Size = new System.Drawing.Size(90, 28);

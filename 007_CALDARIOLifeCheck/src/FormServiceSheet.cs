@@ -240,8 +240,6 @@ namespace CALDARIO.LifeCheck
                 if (ServiceSheetList.GetAll().Find(tbName.Text) != null)
                 {
                     MessageBox.Show("Service sheet name matches an existing sheet", "Duplicate Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Clearing the result set by the OK button's DialogResult keeps the dialog
-                    // open so the user can pick another name.
                     this.DialogResult = DialogResult.None;
                     return;
                 }
@@ -250,6 +248,7 @@ namespace CALDARIO.LifeCheck
 
                 _servicesheet.Update();
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         #endregion
@@ -429,7 +428,6 @@ namespace CALDARIO.LifeCheck
             this.bnOK.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
             appearance8.Image = resources.GetObject("appearance8.Image");
             this.bnOK.Appearance = appearance8;
-            this.bnOK.DialogResult = DialogResult.OK;
             this.bnOK.Location = new Point(508, 447);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new Size(75, 28);

@@ -58,8 +58,7 @@ namespace CALDARIO.LifeCheck {
 
 
         private void bnOk_Click(object sender, System.EventArgs e) {
-            // When nothing was edited the handler does nothing, and the button's DialogResult of
-            // OK still closes the dialog without writing any setting.
+            // When nothing was edited the dialog closes with OK without writing any setting.
             if (_settingsAreDirty) {
                 // basic validation- limit/duration pairs must be different
                 string err = "";
@@ -74,8 +73,6 @@ namespace CALDARIO.LifeCheck {
                 }
                 if (err != "") {
                     System.Windows.Forms.MessageBox.Show(err, "Validation Error");
-                    // Setting DialogResult to None keeps the dialog open even though bnOk's
-                    // DialogResult is OK, so the user can correct the names without losing edits.
                     this.DialogResult = DialogResult.None;
                     return;
                 }
@@ -106,6 +103,7 @@ namespace CALDARIO.LifeCheck {
                     System.Windows.Forms.Application.Restart();
                 }
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Windows Form Designer generated code
@@ -426,7 +424,6 @@ namespace CALDARIO.LifeCheck {
             this.bnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance7.Image = ((object)(resources.GetObject("appearance7.Image")));
             this.bnOk.Appearance = appearance7;
-            this.bnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnOk.Enabled = false;
             this.bnOk.Location = new System.Drawing.Point(434, 389);
             this.bnOk.Name = "bnOk";

@@ -8,11 +8,11 @@ using static Desktop.Tests.DesktopSession;
 
 namespace Desktop.Tests
 {
-	/// <summary>The login, users, departments, colour coding, barcode, BoM import, sections and Web API Configuration screens.</summary>
+	/// <summary>The login, users, departments, colour coding, barcode, BoM import, sections, checks, service sheets and Web API Configuration screens.</summary>
 	public class AdminTests
 	{
 		/// <summary>Runs action from a timer of its own, after the dialog's message loop has run on.</summary>
-		static void Later(Action action)
+		internal static void Later(Action action)
 		{
 			var timer = new Timer { Interval = 300 };
 			timer.Tick += (s, e) => { timer.Dispose(); action(); };
@@ -210,6 +210,55 @@ namespace Desktop.Tests
 				Assert.Equal("Front wing assembly", part.Description);
 				Assert.Equal("Wings", part.SubSection.Name);
 				Assert.Equal("Aero", part.SubSection.ParentSection.Name);
+			}
+		}
+
+		[Fact]
+		public void ACheckNamedLikeAnotherIsRefusedAndTheCorrectedOneAdded()
+		{
+			using (var session = new DesktopSession())
+			{
+				var panel = session.Start().DisplayPanel("Data Setup");
+				bool openAfterRefusal = false;
+				session.Answer("Check names must be unique", DialogResult.OK);
+				session.Answer<CALDARIO.LifeCheck.Forms.Admin.FormCheckName>(form => Later(() =>
+				{
+					Find<TextBox>(form, "tbName").Text = "Service";
+					Click(form, "bnOK");
+					Later(() => { openAfterRefusal = form.Visible; Find<TextBox>(form, "tbName").Text = "Crack Test"; Click(form, "bnOK"); });
+				}));
+				Click(panel, "bnAddCheck");
+
+				Assert.True(openAfterRefusal);
+				Assert.Single(session.Dialogs);
+				Assert.NotNull(CheckName.Find("Crack Test"));
+				Assert.Contains("Crack Test", Find<ListBox>(panel, "lbCheckNames").Items.Cast<CheckName>().Select(c => c.Name));
+			}
+		}
+
+		[Fact]
+		public void AServiceSheetRenamedLikeAnotherIsRefusedAndTheCorrectedNameSaved()
+		{
+			using (var session = new DesktopSession())
+			{
+				new ServiceSheet("Brakes").Add();
+				new ServiceSheet("Gearbox").Add();
+				var panel = session.Start().DisplayPanel("Data Setup");
+				var sheets = Find<ListBox>(panel, "lbServiceSheets");
+				sheets.SelectedIndex = sheets.FindStringExact("Gearbox");
+				bool openAfterRefusal = false;
+				session.Answer("Service sheet name matches an existing sheet", DialogResult.OK);
+				session.Answer<FormServiceSheet>(form => Later(() =>
+				{
+					Find<TextBox>(form, "tbName").Text = "Brakes";
+					Click(form, "bnOK");
+					Later(() => { openAfterRefusal = form.Visible; Find<TextBox>(form, "tbName").Text = "Gearbox rebuild"; Click(form, "bnOK"); });
+				}));
+				Click(panel, "bnEditServiceSheet");
+
+				Assert.True(openAfterRefusal);
+				Assert.Single(session.Dialogs);
+				Assert.Equal(new[] { "Brakes", "Gearbox rebuild" }, ServiceSheetList.GetAll().Select(s => s.Name).OrderBy(n => n));
 			}
 		}
 

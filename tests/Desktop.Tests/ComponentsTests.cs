@@ -16,7 +16,7 @@ using static Desktop.Tests.DesktopSession;
 
 namespace Desktop.Tests
 {
-	/// <summary>Components found, noted, edited, moved, built and imported, through the desktop program's own forms.</summary>
+	/// <summary>Components found, noted, edited, moved, built and imported, and their checks added and reset, through the desktop program's own forms.</summary>
 	public class ComponentsTests
 	{
 		/// <summary>Part BRK-200 with components B1 and B2 in the location Stores of the user's department.</summary>
@@ -130,6 +130,67 @@ namespace Desktop.Tests
 				Assert.Equal("Pads changed", NoteList.GetNotes(Note.OWNER.Component, brake.Id).Single().Text);
 				Assert.Equal("http://127.0.0.1/brake.pdf", DocumentList.GetDocuments(Document.OWNER.Component, brake.Id).Single().FileName);
 				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void AResetDeclinedLeavesTheResetCheckOpenAndTheConfirmedResetIsRecorded()
+		{
+			using (var session = new DesktopSession())
+			{
+				var brake = Brakes(out _)[0];
+				new CheckValue(CheckName.Find("Service").Id, brake.Id) { LifeNew = 1000 }.Add();
+				session.Start();
+				bool openAfterNo = false;
+				Properties(session, brake, (form, tabs) =>
+				{
+					tabs.SelectedTab = tabs.Tabs["Checks"];
+					session.Answer("Please confirm the reset", DialogResult.No);
+					session.Answer("Please confirm the reset", DialogResult.Yes);
+					session.Answer<FormResetCheck>(reset =>
+					{
+						Find<Button>(reset, "bnOk").PerformClick();
+						AdminTests.Later(() => { openAfterNo = reset.Visible; Find<Button>(reset, "bnOk").PerformClick(); });
+					});
+					Find<Button>(form, "btnService_Reset").PerformClick();
+				});
+
+				Assert.True(openAfterNo);
+				Assert.Equal(2, session.Dialogs.Count);
+				Assert.Single(ComponentHistoryList.GetForComponent(brake.Id), h => h.Description.StartsWith("Service Reset at 0"));
+			}
+		}
+
+		[Fact]
+		public void AddCheckFromPartsViewRefusesNoTickedCheckThenAddsTheTickedOne()
+		{
+			using (var session = new DesktopSession())
+			{
+				var brakes = Brakes(out _);
+				new CheckName("Crack Test").Add();
+				GlobalSettings.Instance.RefreshChecks();
+				var tree = Find<UltraTree>(session.Start().DisplayPanel("Parts View"), "tvParts");
+				WaitFor(() => Nodes(tree).Any(n => n.Name == "BRK-200"));
+				bool openAfterRefusal = false;
+				session.Answer("You have not selected any checks to Add!", DialogResult.OK);
+				session.Answer("Are you sure that you want to add the selected check", DialogResult.Yes);
+				session.Answer("1 Check was added to 2 Components", DialogResult.OK);
+				session.Answer<FormAddCheck>(form =>
+				{
+					Find<Button>(form, "bnOK").PerformClick();
+					AdminTests.Later(() =>
+					{
+						openAfterRefusal = form.Visible;
+						var checks = Find<CheckedListBox>(form, "clbChecks");
+						checks.SetItemChecked(checks.FindString("Crack Test"), true);
+						Find<Button>(form, "bnOK").PerformClick();
+					});
+				});
+				Menu(tree, Nodes(tree).Single(n => n.Name == "BRK-200"), "Add Check");
+
+				Assert.True(openAfterRefusal);
+				Assert.Equal(3, session.Dialogs.Count);
+				Assert.All(brakes, b => Assert.Equal(1000, CheckName.Find("Crack Test").GetValue(b).LifeNew));
 			}
 		}
 

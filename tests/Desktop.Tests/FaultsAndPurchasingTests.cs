@@ -80,31 +80,43 @@ namespace Desktop.Tests
 			{
 				Session(Shared.Setup());
 				var panel = session.Start().DisplayPanel("Fault Tracking");
+				new ChassisHistory("Shakedown") { ChassisId = CALDARIO.LifeCheck.Location.FindByName("Admin", "Car 1").Id, EventName = "Round 2", SessionName = "FP1", Subsession = 1, Date = DateTime.Today }.Add();
 				Size size = Size.Empty;
-				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				bool openAfterRefusal = false;
+				session.Answer<FormAddFault>(f =>
 				{
 					size = f.Size;
-					var eventName = Find<UltraComboEditor>(f, "comboEventName");
-					eventName.SelectedIndex = eventName.FindStringExact("Round 1");
-					session.Answer<FormSelectChassisComponents>(p =>
-					{
-						// the user ticks the second hub's check box
-						All(p).OfType<UltraTree>().Single().Nodes[1].Checked = true;
-						Find<UltraButton>(p, "bnOk").PerformClick();
-					});
-					Find<UltraButton>(f, "bnAddComponent").PerformClick();
 					Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
 					foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
 						Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
+					// Round 2, not added to the event list, has no session: Create Fault & Exit is refused and the form stays open
+					var eventName = Find<UltraComboEditor>(f, "comboEventName");
+					session.Answer("Would you like to add it to the database now?", DialogResult.No);
+					eventName.SelectedIndex = eventName.FindStringExact("Round 2");
+					session.Answer("Please specify an Event Name and Session", DialogResult.OK);
 					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
-				}));
+					AdminTests.Later(() => Shared.Later(f, () =>
+					{
+						openAfterRefusal = f.Visible;
+						eventName.SelectedIndex = eventName.FindStringExact("Round 1");
+						session.Answer<FormSelectChassisComponents>(p =>
+						{
+							// the user ticks the second hub's check box
+							All(p).OfType<UltraTree>().Single().Nodes[1].Checked = true;
+							Find<UltraButton>(p, "bnOk").PerformClick();
+						});
+						Find<UltraButton>(f, "bnAddComponent").PerformClick();
+						Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
+					}));
+				});
 				Find<UltraButton>(panel, "bnNewFault").PerformClick();
 
 				Assert.True(size.Width >= 845 && size.Height >= 651, size.ToString());
+				Assert.True(openAfterRefusal);
 				Fault fault = Faults.FindAll("").Single();
 				Assert.Equal("Cracked hub", fault.Title);
 				Assert.Equal("H2", Component.Find(fault.FaultComponents.Single().ComponentId).LifeCode);
-				Assert.Empty(session.Dialogs);
+				Assert.Equal(2, session.Dialogs.Count);
 			}
 		}
 

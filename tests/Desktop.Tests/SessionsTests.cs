@@ -294,5 +294,34 @@ namespace Desktop.Tests
 				System.IO.Directory.Delete(folder, true);
 			}
 		}
+
+		[Fact]
+		public void ADriverRenamedLikeAnotherIsRefusedAndTheCorrectedNameSaved()
+		{
+			using (var s = new Sessions())
+			{
+				var panel = s.Session.Main.DisplayPanel("Sessions  Drivers");
+				var drivers = Find<ListBox>(panel, "lbDrivers");
+				drivers.SelectedIndex = drivers.FindString("Ann Driver");
+				bool openAfterRefusal = false;
+				s.Session.Answer("Driver names must be unique", DialogResult.OK);
+				s.Session.Answer<FormDriverDetails>(form =>
+				{
+					Find<TextBox>(form, "tbName").Text = "Bob Driver";
+					Find<Button>(form, "bnOK").PerformClick();
+					AdminTests.Later(() =>
+					{
+						openAfterRefusal = form.Visible;
+						Find<TextBox>(form, "tbName").Text = "Ann Smith";
+						Find<Button>(form, "bnOK").PerformClick();
+					});
+				});
+				Find<Button>(panel, "bnEditDriver").PerformClick();
+
+				Assert.True(openAfterRefusal);
+				Assert.Single(s.Session.Dialogs);
+				Assert.Equal(new[] { "Ann Smith", "Bob Driver" }, DriverList.GetAll(true).Select(d => d.Name).OrderBy(n => n));
+			}
+		}
 	}
 }

@@ -183,7 +183,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             {
                 MessageBox.Show("The name specified for this Check matches that of an existing Check.  Check names must be unique", "Duplicate Check");
 
-                // OK carries DialogResult.OK, so resetting it keeps the dialog open.
                 this.DialogResult = DialogResult.None;
 
                 return;
@@ -219,6 +218,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             Check.SubCheck6Id = (int)this.comboRelatedCheck6.SelectedValue;
 
             Check.Update();
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -297,7 +297,6 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             this.bnOK.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
             appearance8.Image = resources.GetObject("appearance8.Image");
             this.bnOK.Appearance = appearance8;
-            this.bnOK.DialogResult = DialogResult.OK;
             this.bnOK.Enabled = false;
             this.bnOK.Location = new Point(159, 478);
             this.bnOK.Name = "bnOK";
