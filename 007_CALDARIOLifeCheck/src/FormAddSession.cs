@@ -96,8 +96,11 @@ namespace CALDARIO.LifeCheck
             Dictionary<int, float> factors = new Dictionary<int, float> { { 0, 1.0f } };
             Circuit circuit = CircuitList.GetAll().Find(comboCircuit.Text);
             if (circuit != null)
+            {
+                FactorValueList factorValues = FactorValueList.GetAll(circuit.ID);
                 foreach (FactorName factorName in GlobalSettings.Instance.FactorList)
-                    factors[factorName.ID] = (FactorValueList.GetAll(circuit.ID).FindForFactor(factorName.ID) ?? new FactorValue(circuit.ID, factorName.ID)).Value;
+                    factors[factorName.ID] = (factorValues.FindForFactor(factorName.ID) ?? new FactorValue(circuit.ID, factorName.ID)).Value;
+            }
 
             using (new WaitCursor())
             {

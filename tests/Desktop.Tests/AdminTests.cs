@@ -11,14 +11,6 @@ namespace Desktop.Tests
 	/// <summary>The login, users, departments, colour coding, barcode, BoM import, sections, checks, service sheets and Web API Configuration screens.</summary>
 	public class AdminTests
 	{
-		/// <summary>Runs action from a timer of its own, after the dialog's message loop has run on.</summary>
-		internal static void Later(Action action)
-		{
-			var timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) => { timer.Dispose(); action(); };
-			timer.Start();
-		}
-
 		static void Click(Control parent, string name) => Find<Button>(parent, name).PerformClick();
 
 		/// <summary>The items of one of FormMain's ribbon menus, as the user opens it.</summary>

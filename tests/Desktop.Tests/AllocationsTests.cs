@@ -121,11 +121,11 @@ namespace Desktop.Tests
 				// a second Reserved is refused and the form stays open for another name
 				bool open = false;
 				session.Answer("This name duplicates an existing status", DialogResult.OK);
-				session.Answer<FormAllocationStatus>(f => AdminTests.Later(() =>
+				session.Answer<FormAllocationStatus>(f => Later(() =>
 				{
 					Find<TextBox>(f, "tbName").Text = "Reserved";
 					Find<Button>(f, "bnOK").PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						open = f.Visible;
 						Find<TextBox>(f, "tbName").Text = "Held";

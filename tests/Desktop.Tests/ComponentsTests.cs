@@ -150,7 +150,7 @@ namespace Desktop.Tests
 					session.Answer<FormResetCheck>(reset =>
 					{
 						Find<Button>(reset, "bnOk").PerformClick();
-						AdminTests.Later(() => { openAfterNo = reset.Visible; Find<Button>(reset, "bnOk").PerformClick(); });
+						Later(() => { openAfterNo = reset.Visible; Find<Button>(reset, "bnOk").PerformClick(); });
 					});
 					Find<Button>(form, "btnService_Reset").PerformClick();
 				});
@@ -178,7 +178,7 @@ namespace Desktop.Tests
 				session.Answer<FormAddCheck>(form =>
 				{
 					Find<Button>(form, "bnOK").PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						openAfterRefusal = form.Visible;
 						var checks = Find<CheckedListBox>(form, "clbChecks");
@@ -236,12 +236,12 @@ namespace Desktop.Tests
 				var open = new List<bool>();
 				// New Part: a number that exists is refused, then HUB-200 is added and selected
 				session.Answer("already Exists", DialogResult.OK);
-				session.Answer<FormAddPart>(form => AdminTests.Later(() =>
+				session.Answer<FormAddPart>(form => Later(() =>
 				{
 					Find<TextBox>(form, "tbPartNumber").Text = "HUB-100";
 					Find<TextBox>(form, "tbDescription").Text = "Rear hub";
 					Find<Button>(form, "bnOK").PerformClick();
-					AdminTests.Later(() => { open.Add(form.Visible); Find<TextBox>(form, "tbPartNumber").Text = "HUB-200"; Find<Button>(form, "bnOK").PerformClick(); });
+					Later(() => { open.Add(form.Visible); Find<TextBox>(form, "tbPartNumber").Text = "HUB-200"; Find<Button>(form, "bnOK").PerformClick(); });
 				}));
 				tree.ContextMenuStrip.Items.Find("tsmiNewPart", true).Single().PerformClick();
 				// New Component on it: a race limit of 0 is refused, then 6000 is taken
@@ -249,11 +249,11 @@ namespace Desktop.Tests
 				Nodes(tree).Single(n => n.Name == "HUB-200").Selected = true;
 				session.Answer("'Race Limit' must be greater than 0", DialogResult.OK);
 				session.Answer("Would you like to update the default life values", DialogResult.No);
-				session.Answer<FormAddComponent>(form => AdminTests.Later(() =>
+				session.Answer<FormAddComponent>(form => Later(() =>
 				{
 					Find<NumericTextBox>(form, "ntbRaceLimit").Text = "0";
 					Find<Button>(form, "bnOk").PerformClick();
-					AdminTests.Later(() => { open.Add(form.Visible); Find<NumericTextBox>(form, "ntbRaceLimit").Text = "6000"; Find<Button>(form, "bnOk").PerformClick(); });
+					Later(() => { open.Add(form.Visible); Find<NumericTextBox>(form, "ntbRaceLimit").Text = "6000"; Find<Button>(form, "bnOk").PerformClick(); });
 				}));
 				tree.ContextMenuStrip.Items.Find("tsmiNewComponent", true).Single().PerformClick();
 
@@ -357,12 +357,12 @@ namespace Desktop.Tests
 				// the import's options: a build template name that exists is refused and they stay open; then a new one
 				bool open = false;
 				session.Answer("The specified build template already exists", DialogResult.OK);
-				session.Answer<CALDARIO.LifeCheck.Forms.Admin.FormDataImportOptions>(f => AdminTests.Later(() =>
+				session.Answer<CALDARIO.LifeCheck.Forms.Admin.FormDataImportOptions>(f => Later(() =>
 				{
 					Find<CheckBox>(f, "cbCreateTemplate").Checked = true;
 					Find<TextBox>(f, "tbTemplateName").Text = "Race car";
 					Find<Button>(f, "bnOK").PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						open = f.Visible;
 						Find<TextBox>(f, "tbTemplateName").Text = "Imported car";

@@ -120,6 +120,15 @@ namespace Desktop.Tests
 			return form.GetType().Name + ": " + form.Text + (message == null ? "" : ": " + message);
 		}
 
+		/// <summary>Runs action from a timer of its own, after the dialog's message loop has run on (a dialog that its
+		/// handler closes is hidden by then; from a BeginInvoke it still shows).</summary>
+		public static void Later(Action action)
+		{
+			var timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) => { timer.Dispose(); action(); };
+			timer.Start();
+		}
+
 		/// <summary>Runs the program's message loop until condition holds (30 seconds at most); false if it never did.</summary>
 		public static bool WaitFor(Func<bool> condition, int seconds = 30)
 		{

@@ -95,7 +95,7 @@ namespace Desktop.Tests
 					eventName.SelectedIndex = eventName.FindStringExact("Round 2");
 					session.Answer("Please specify an Event Name and Session", DialogResult.OK);
 					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
-					AdminTests.Later(() => Shared.Later(f, () =>
+					Later(() => Shared.Later(f, () =>
 					{
 						openAfterRefusal = f.Visible;
 						eventName.SelectedIndex = eventName.FindStringExact("Round 1");
@@ -313,7 +313,7 @@ namespace Desktop.Tests
 						Find<UltraComboEditor>(f, combo).SelectedIndex = 0;
 					foreach (string partNumber in new[] { "BRK-200", "HUB-100" })
 					{
-						session.Answer<FormPurchaseOrderLine>(l => AdminTests.Later(() =>
+						session.Answer<FormPurchaseOrderLine>(l => Later(() =>
 						{
 							if (partNumber == "BRK-200")
 							{
@@ -321,7 +321,7 @@ namespace Desktop.Tests
 								session.Answer("You must specify the Part Number", DialogResult.OK);
 								Find<UltraButton>(l, "bnOK").PerformClick();
 							}
-							AdminTests.Later(() =>
+							Later(() =>
 							{
 								if (partNumber == "BRK-200")
 									open = l.Visible;
@@ -358,12 +358,12 @@ namespace Desktop.Tests
 				string file = Path.Combine(folder, "orders.xlsx");
 				bool open = false;
 				session.Answer("Please choose the file to export to", DialogResult.OK);
-				session.Answer<FormExportOptions>(f => AdminTests.Later(() =>
+				session.Answer<FormExportOptions>(f => Later(() =>
 				{
 					var name = All(f).OfType<TextBox>().First();
 					name.Text = "";
 					f.AcceptButton.PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						open = f.Visible;
 						name.Text = file;
@@ -397,10 +397,10 @@ namespace Desktop.Tests
 				bool open = false;
 				session.Answer("Are you sure that you want to delete this Purchase Order?", DialogResult.No);
 				session.Answer("Are you sure that you want to delete this Purchase Order?", DialogResult.Yes);
-				session.Answer<FormPurchaseOrder>(f => AdminTests.Later(() =>
+				session.Answer<FormPurchaseOrder>(f => Later(() =>
 				{
 					Find<UltraButton>(f, "bnDeletePO").PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						open = f.Visible && PurchaseOrder.GetPurchaseOrder("PO-1") != null;
 						Find<UltraButton>(f, "bnDeletePO").PerformClick();

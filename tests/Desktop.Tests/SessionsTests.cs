@@ -269,11 +269,11 @@ namespace Desktop.Tests
 				// Global Settings > Run Sheet Settings: no session ticked is refused and the form stays open; then FP1 and FP2, into folder
 				bool open = false;
 				s.Session.Answer("You must select at least one session", DialogResult.OK);
-				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormRunSheetOptions>(f => AdminTests.Later(() =>
+				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormRunSheetOptions>(f => Later(() =>
 				{
 					Find<TextBox>(f, "tbRunsheetDefaultFolder").Text = folder;
 					Find<Button>(f, "bnOk").PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						open = f.Visible;
 						var sessions = Find<CheckedListBox>(f, "clbSessions");
@@ -328,7 +328,7 @@ namespace Desktop.Tests
 				{
 					Find<TextBox>(form, "tbName").Text = "Bob Driver";
 					Find<Button>(form, "bnOK").PerformClick();
-					AdminTests.Later(() =>
+					Later(() =>
 					{
 						openAfterRefusal = form.Visible;
 						Find<TextBox>(form, "tbName").Text = "Ann Smith";

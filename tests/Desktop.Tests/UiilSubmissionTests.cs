@@ -52,7 +52,7 @@ namespace Desktop.Tests
 						Find<TextBox>(f, "tbFtpPassword").Text = "secret";
 						Find<TextBox>(f, "tbFtpSiteName").Text = "ftp://127.0.0.1";
 						Find<Button>(f, "bnOK").PerformClick();
-						AdminTests.Later(() =>
+						Later(() =>
 						{
 							open = f.Visible;
 							Find<TextBox>(f, "tbFtpSiteName").Text = "127.0.0.1";
