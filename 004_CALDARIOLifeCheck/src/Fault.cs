@@ -37,16 +37,24 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public List<string> Changes { get; set; }
 
+        [Newtonsoft.Json.JsonProperty]
         public int Id { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public int CustomerId { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public int ChassisHistoryId { get; private set; }
         public int ChassisId { get; set; }
+        [Newtonsoft.Json.JsonProperty]
         public string FaultNumber { get; private set; }
         public DateTime CreatedOn { get; set; }
+        [Newtonsoft.Json.JsonProperty]
         public int CreatorId { get; private set; }
 
+        [Newtonsoft.Json.JsonProperty]
         public string CreatorName { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public string ResponsibleName { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public string AssignedToName { get; private set; }
 
         public string ChassisAttribute1 { get; set; }
@@ -56,10 +64,13 @@ namespace CALDARIO.LifeCheck
         public string ChassisAttribute5 { get; set; }
         public string ChassisAttribute6 { get; set; }
 
+        [Newtonsoft.Json.JsonProperty]
         public bool Closed { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public DateTime ClosedOn { get; private set; }
         public bool IsClosed => Closed;
 
+        [Newtonsoft.Json.JsonProperty]
         public string RootCause { get; private set; }
 
         public int ParentId
@@ -153,6 +164,7 @@ namespace CALDARIO.LifeCheck
             }
         }
 
+        [Newtonsoft.Json.JsonProperty]
         public int AssignedToId
         {
             get { return _assignedToId; }

@@ -8,7 +8,9 @@ namespace CALDARIO.LifeCheck
     public class Upissue
     {
         public int Id { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public int OriginalPartId { get; private set; }
+        [Newtonsoft.Json.JsonProperty]
         public int NewPartId { get; private set; }
         public string LifeCode { get; set; }
         public DateTime DateTime { get; set; }

@@ -88,6 +88,23 @@ namespace LifeCheck.Tests
 		}
 
 		[Fact]
+		public void FaultsAddedInWebApiModeKeepTheirNumbersAndIds()
+		{
+			var provider = new LifeCheckDataProvider();
+			var ids = new List<int>();
+			foreach (string title in new[] { "Leak", "Vibration" })
+			{
+				// numbered as New Fault numbers a fault of no event: the day's faults found, plus one
+				string number = "F20261214_" + (Faults.FindAll("F20261214").Count + 1).ToString("D3");
+				ids.Add(provider.FaultAdd(new Fault(number, new Person(), DateTime.Now, null) { Title = title }));
+			}
+
+			Faults faults = Faults.FindAll("F20261214");
+			Assert.Equal(new[] { "F20261214_001", "F20261214_002" }, faults.Select(f => f.FaultNumber));
+			Assert.Equal(ids, faults.Select(f => f.Id));
+		}
+
+		[Fact]
 		public void APartsAndAChassissComponentsAreListedInWebApiMode()
 		{
 			var provider = new LifeCheckDataProvider();
