@@ -853,8 +853,7 @@ namespace CALDARIO.LifeCheck
 
 		private void bnCloseFault_Click(object sender, EventArgs e)
 		{
-			// The button's DialogResult is OK. Setting None after re-opening keeps the form open
-			// for further edits.
+			// Re-opening keeps the form open for further edits; closing closes it with OK.
 			if( theFault.IsClosed )
 			{
 				theFault.Close( false, "" );
@@ -872,7 +871,11 @@ namespace CALDARIO.LifeCheck
 				//	Confirm close fault and root cause
 				if( _childFaults.Count > 0 )
 					if( MessageBox.Show( "This Fault has Child Faults which must also be closed.  Do you want to proceed?",
-							"Close child faults", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2 ) == DialogResult.No ) return;
+							"Close child faults", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2 ) == DialogResult.No )
+					{
+						DialogResult = DialogResult.OK;
+						return;
+					}
 
 				FormSingleInput form = new FormSingleInput( "Confirm Close Fault", "Root Cause : " );
 				form.Multiline = true;
@@ -881,13 +884,18 @@ namespace CALDARIO.LifeCheck
 				{
 					// Pending edits are saved before closing. A validation failure abandons the
 					// close.
-					if( !SaveChanges() ) return;
+					if( !SaveChanges() )
+					{
+						DialogResult = DialogResult.OK;
+						return;
+					}
 
 					CloseFault( theFault, form.InputValue );
 
 					// If there are child faults which are still open then list these as well
 					foreach( Fault fault in _childFaults ) CloseFault( fault, form.InputValue );
 				}
+				DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -1280,7 +1288,6 @@ namespace CALDARIO.LifeCheck
             // bnCloseFault
             // 
             this.bnCloseFault.Appearance.Image = global::CALDARIO.LifeCheck.Properties.Resources.fault_close_32;
-            this.bnCloseFault.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bnCloseFault.Enabled = false;
             this.bnCloseFault.Location = new System.Drawing.Point(705, 28);
             this.bnCloseFault.Name = "bnCloseFault";

@@ -182,8 +182,10 @@ namespace Desktop.Tests
 						.Single(i => i.Text == "Email Configuration").PerformClick();
 
 					// reassigned to Bob, then closed
-					var grid = All(main.DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
+					var panel = main.DisplayPanel("Fault Tracking");
+					var grid = All(panel).OfType<FaultsGridUserControl>().Single();
 					var rows = All(grid).OfType<UltraGrid>().Single();
+					var properties = grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties");
 					rows.ActiveRow = rows.Rows[0];
 					session.Answer<FormAddFault>(f => Shared.Later(f, () =>
 					{
@@ -193,17 +195,31 @@ namespace Desktop.Tests
 						session.Answer<FormSingleInput>(r => { All(r).OfType<TextBox>().Single().Text = "Not torqued"; r.AcceptButton.PerformClick(); });
 						Find<UltraButton>(f, "bnCloseFault").PerformClick();
 					}));
-					grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+					properties.PerformClick();
 					Assert.True(WaitFor(() => Directory.Exists(Path.Combine(mailbox, "new")) && Directory.GetFiles(Path.Combine(mailbox, "new")).Length > 0));
+					Assert.Equal(0, rows.Rows.Count); // closed with OK: the open list is refreshed
+					fault = Fault.GetDetails(fault.Id);
+					Assert.Equal("Bob", fault.AssignedToName);
+					Assert.True(fault.IsClosed);
+					Assert.Equal("Not torqued", fault.RootCause);
+
+					// re-opened from the closed list, the window stays open
+					Find<UltraRadioButton>(panel, "rbClosedFaults").Checked = true;
+					rows.ActiveRow = rows.Rows[0];
+					bool openAfterReopen = false, reopened = false;
+					session.Answer<FormAddFault>(f =>
+					{
+						Find<UltraButton>(f, "bnCloseFault").PerformClick();
+						Later(() => Shared.Later(f, () => { openAfterReopen = f.Visible; reopened = !Fault.GetDetails(fault.Id).IsClosed; }));
+					});
+					properties.PerformClick();
+					Assert.True(openAfterReopen);
+					Assert.True(reopened);
 
 					Assert.Equal("n", GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSSL, "y"));
 					string sent = File.ReadAllText(Directory.GetFiles(Path.Combine(mailbox, "new")).Single());
 					Assert.Contains("To: bob@example.com", sent);
 					Assert.Contains("Subject: Fault F1 assigned to you", sent);
-					fault = Fault.GetDetails(fault.Id);
-					Assert.Equal("Bob", fault.AssignedToName);
-					Assert.True(fault.IsClosed);
-					Assert.Equal("Not torqued", fault.RootCause);
 				}
 			}
 			finally
