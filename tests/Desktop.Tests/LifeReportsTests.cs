@@ -97,6 +97,39 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ShowLifeListsTheComponentsOfTwoLocationsChosenOfADepartment()
+		{
+			using (var session = new DesktopSession())
+			{
+				AddComponents();
+				var user = GlobalSettings.Instance.LoggedInUser;
+				var store = new Location(user.DepartmentId, "Store 2");
+				store.Add();
+				var pad = new Part(true) { PartNumber = "PAD-3", Description = "Brake pad" };
+				pad.Add();
+				new Component(true) { PartId = pad.ID, PartNumber = "PAD-3", LifeCode = "L03", LocationId = store.Id, LifeLimit1New = 100 }.Add(user);
+				var panel = session.Start().DisplayPanel("Show Life");
+				var tree = Find<ComponentTree>(panel, "tvComponents");
+
+				// everything unticked, then Store 1 and Store 2 of the department ticked (its Location 1 and 2 not)
+				session.Answer<FormSelectLocations>(f =>
+				{
+					var root = Find<UltraTree>(f, "tvDepartments").Nodes[0];
+					root.CheckedState = CheckState.Unchecked;
+					var department = root.Nodes.Single(n => n.Tag is Department);
+					department.Nodes.Single(n => n.Text == "Store 1").CheckedState = CheckState.Checked;
+					department.Nodes.Single(n => n.Text == "Store 2").CheckedState = CheckState.Checked;
+					f.AcceptButton.PerformClick();
+				});
+				Find<Button>(panel, "bnLocationSelect").PerformClick();
+				Assert.Equal(@"Admin\Store 1;Admin\Store 2", Find<TextBox>(panel, "tbSelectedLocations").Text);
+				Find<Button>(panel, "bnSearch").PerformClick();
+				Assert.True(WaitFor(() => tree.Visible));
+				Assert.Equal(new[] { "L02", "L03" }, tree.Nodes.Select(n => ((Component)n.Tag).LifeCode).OrderBy(c => c));
+			}
+		}
+
+		[Fact]
 		public void ALifeReportRowCarriesItsPartsDescription()
 		{
 			using (new DesktopSession())

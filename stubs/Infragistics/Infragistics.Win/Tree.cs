@@ -182,7 +182,8 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNode(string key) : this() { Key = key; }
 
 		public string Key { get => Name; set => Name = value; }
-		public new string Text { get => _text ?? string.Empty; set { _text = value; ShowText(); } }
+		// a node given no text shows its key, and reads it as its text
+		public new string Text { get => _text ?? Key ?? string.Empty; set { _text = value; ShowText(); } }
 		public new TreeNodesCollection Nodes { get; }
 		public new UltraTreeNode Parent => base.Parent as UltraTreeNode;
 		public CellsCollection Cells { get; }
@@ -190,10 +191,22 @@ namespace Infragistics.Win.UltraWinTree
 		public bool HasNodes => base.Nodes.Count > 0;
 		public bool Visible { get; set; } = true;
 
+		internal bool Indeterminate;
+		/// <summary>The state a change of CheckedState goes to while the tree raises its check events.</summary>
+		internal CheckState? NewState;
+		/// <summary>Checked, unchecked or indeterminate (shown unchecked); a change raises BeforeCheck and AfterCheck.</summary>
 		public CheckState CheckedState
 		{
-			get => Checked ? CheckState.Checked : CheckState.Unchecked;
-			set => Checked = value == CheckState.Checked;
+			get => Indeterminate ? CheckState.Indeterminate : Checked ? CheckState.Checked : CheckState.Unchecked;
+			set
+			{
+				if (value == CheckedState) return;
+				UltraTree tree = Tree();
+				if (tree == null) { Indeterminate = value == CheckState.Indeterminate; Checked = value == CheckState.Checked; return; }
+				NewState = value;
+				if (Checked != (value == CheckState.Checked)) Checked = !Checked; else tree.RaiseCheck(this);
+				NewState = null;
+			}
 		}
 
 		public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
@@ -526,9 +539,17 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			base.OnBeforeCheck(e);
 			if (BeforeCheck == null || !(e.Node is UltraTreeNode node)) return;
-			BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, node.Checked ? CheckState.Unchecked : CheckState.Checked);
+			BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, node.NewState ?? (node.Checked ? CheckState.Unchecked : CheckState.Checked));
 			BeforeCheck(this, args);
 			e.Cancel = args.Cancel;
+		}
+
+		/// <summary>Raises the check events of a change between unchecked and indeterminate, which TreeNode.Checked does not see.</summary>
+		internal void RaiseCheck(UltraTreeNode node)
+		{
+			TreeViewCancelEventArgs e = new TreeViewCancelEventArgs(node, false, TreeViewAction.Unknown);
+			OnBeforeCheck(e);
+			if (!e.Cancel) OnAfterCheck(new TreeViewEventArgs(node, TreeViewAction.Unknown));
 		}
 
 		protected override void OnItemDrag(ItemDragEventArgs e)
@@ -542,6 +563,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			base.OnAfterCheck(e);
 			if (!(e.Node is UltraTreeNode node)) return;
+			node.Indeterminate = node.NewState == CheckState.Indeterminate;
 			UltraTreeNodeColumn column = CheckColumn(node);
 			if (column != null && !Equals(node.Cells[column.Key].Value, node.Checked)) node.Cells[column.Key].Value = node.Checked;
 			AfterCheck?.Invoke(this, new NodeEventArgs(node));
