@@ -15,8 +15,8 @@ namespace CALDARIO.LifeCheck
         {
             Text = "Select Locations";
             selectLocationsControl = AddField(null, new SelectLocationsControl { ShowHoldingAreaLocations = includeHolding }, 360);
-            selectLocationsControl.Populate();
-            selectLocationsControl.RestoreSelections(selectedItems);
+            // the control fills its tree as it loads; the selection is restored after that
+            selectLocationsControl.Load += (s, e) => selectLocationsControl.RestoreSelections(selectedItems);
             if (includeSelectAll)
             {
                 Button bnSelectAll = AddField(null, new Button { Text = "Select All" });

@@ -112,9 +112,12 @@ namespace Desktop.Tests
 				var tree = Find<ComponentTree>(panel, "tvComponents");
 
 				// everything unticked, then Store 1 and Store 2 of the department ticked (its Location 1 and 2 not)
+				int roots = 0;
 				session.Answer<FormSelectLocations>(f =>
 				{
-					var root = Find<UltraTree>(f, "tvDepartments").Nodes[0];
+					var nodes = Find<UltraTree>(f, "tvDepartments").Nodes;
+					roots = nodes.Count;
+					var root = nodes[0];
 					root.CheckedState = CheckState.Unchecked;
 					var department = root.Nodes.Single(n => n.Tag is Department);
 					department.Nodes.Single(n => n.Text == "Store 1").CheckedState = CheckState.Checked;
@@ -122,6 +125,7 @@ namespace Desktop.Tests
 					f.AcceptButton.PerformClick();
 				});
 				Find<Button>(panel, "bnLocationSelect").PerformClick();
+				Assert.Equal(1, roots);
 				Assert.Equal(@"Admin\Store 1;Admin\Store 2", Find<TextBox>(panel, "tbSelectedLocations").Text);
 				Find<Button>(panel, "bnSearch").PerformClick();
 				Assert.True(WaitFor(() => tree.Visible));
