@@ -174,7 +174,8 @@ namespace Desktop.Tests
 				Click(panel, "bnAddSubSection");
 				// the part's properties, from Parts View: an empty description is refused and the form stays open; then Aero > Wings
 				var tree = Find<TreeView>(main.DisplayPanel("Parts View"), "tvParts");
-				WaitFor(() => All(tree.Nodes).Any(n => n.Name == "WING-1"));
+				WaitFor(() => tree.Visible && All(tree.Nodes).Any(n => n.Name == "WING-1"));
+				((Infragistics.Win.UltraWinTree.UltraTree)tree).SelectedNodes.Clear();
 				((Infragistics.Win.UltraWinTree.UltraTreeNode)All(tree.Nodes).First(n => n.Name == "WING-1")).Selected = true;
 				bool openAfterRefusal = false;
 				session.Answer("'Description' must be specified", DialogResult.OK);

@@ -170,7 +170,7 @@ namespace Desktop.Tests
 				new CheckName("Crack Test").Add();
 				GlobalSettings.Instance.RefreshChecks();
 				var tree = Find<UltraTree>(session.Start().DisplayPanel("Parts View"), "tvParts");
-				WaitFor(() => Nodes(tree).Any(n => n.Name == "BRK-200"));
+				WaitFor(() => tree.Visible && Nodes(tree).Any(n => n.Name == "BRK-200"));
 				bool openAfterRefusal = false;
 				session.Answer("You have not selected any checks to Add!", DialogResult.OK);
 				session.Answer("Are you sure that you want to add the selected check", DialogResult.Yes);
@@ -245,7 +245,8 @@ namespace Desktop.Tests
 				}));
 				tree.ContextMenuStrip.Items.Find("tsmiNewPart", true).Single().PerformClick();
 				// New Component on it: a race limit of 0 is refused, then 6000 is taken
-				WaitFor(() => Nodes(tree).Any(n => n.Name == "HUB-200"));
+				WaitFor(() => tree.Visible && Nodes(tree).Any(n => n.Name == "HUB-200"));   // the tree refills in the background and shows when done
+				tree.SelectedNodes.Clear();
 				Nodes(tree).Single(n => n.Name == "HUB-200").Selected = true;
 				session.Answer("'Race Limit' must be greater than 0", DialogResult.OK);
 				session.Answer("Would you like to update the default life values", DialogResult.No);
