@@ -81,7 +81,7 @@ namespace CALDARIO.LifeCheck
             {
                 if (_parentId != value)
                 {
-                    Changes.Add($"'Parent Fault' {(_parentId == 0 ? "Cleared" : "Set")}");
+                    Changes.Add($"'Parent Fault' {(value == 0 ? "Cleared" : "Set")}");
                     _parentId = value;
                 }
             }
@@ -403,6 +403,15 @@ namespace CALDARIO.LifeCheck
 
             Changes.Add($"'{propertyName}' Changed to '{value}'");
             field = value;
+        }
+
+        /// <summary>
+        /// A fault read from JSON starts with no pending changes, as one read by FromData does.
+        /// </summary>
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext context)
+        {
+            Changes = new List<string>();
         }
 
         #endregion

@@ -40,6 +40,7 @@ namespace CALDARIO.LifeCheck
         /// Initializes a new fault component linked to the supplied fault.
         /// </summary>
         /// <param name="faultId">The fault this damage is attached to.</param>
+        [JsonConstructor]
         public FaultComponent(int faultId, int componentId)
         {
             // Id 0 marks a link not yet stored; Add sets it from the provider.

@@ -617,7 +617,7 @@ CREATE PROCEDURE [dbo].[usp_fault_bypart]
 AS
 BEGIN
 	SET NOCOUNT ON;
-	SELECT P.[ipart_number], P.[ipart_description], COUNT(DISTINCT F.[fault_id]) AS [FaultCount], P.[ipart_id]
+	SELECT P.[ipart_number], P.[ipart_description], COUNT(DISTINCT F.[fault_id]) AS [FaultCount]
 		FROM [fault] F
 		INNER JOIN [faultcomponent] FC ON FC.[fault_id] = F.[fault_id]
 		INNER JOIN [icomponent] C ON C.[icomponent_id] = FC.[icomponent_id]

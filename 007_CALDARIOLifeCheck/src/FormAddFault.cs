@@ -858,7 +858,7 @@ namespace CALDARIO.LifeCheck
 			{
 				theFault.Close( false, "" );
 				lblFaultClosedMsg.Visible = false;
-				lblReadOnly.Visible = false;
+				lblReadOnly.Visible = transparentLabel1.Visible = false;
 				bnCreate.Enabled = bnCreateAndClose.Enabled = true;
 				utpcGeneral.Enabled = utpcNotes.Enabled = utpcDocuments.Enabled = true;
 				comboEventName.Enabled = tbTitle.Enabled = true;

@@ -117,7 +117,8 @@ namespace CALDARIO.LifeCheck
             // non-zero.
             this._maxY = e.MarginBounds.Height;
 
-            using (Graphics graphics = e.Graphics)
+            // The page's Graphics belongs to the print controller, which ends the page on it.
+            Graphics graphics = e.Graphics;
             {
                 // The action sheet is fixed in size and always returns true, so it is assumed to
                 // fit on the first page.

@@ -835,7 +835,7 @@ namespace LifeCheckHostedStandIn
 			{ "GET 591/Fault/ByPart/{}", c => c.Db.FaultsByPart(c.P<bool>()) },
 			{ "GET 591/Fault/ByAttribute5", c => c.Db.GetDistinctChassisAttribute5() },
 			{ "GET 591/Fault/ByAttribute6", c => c.Db.GetDistinctChassisAttribute6() },
-			{ "GET 591/FaultComponent/GetAll", c => c.Db.EnumerateFaultComponents(0) },
+			{ "GET 591/FaultComponent/GetAll/{}", c => c.Db.EnumerateFaultComponents(c.P<int>()) },
 			{ "POST 591/FaultComponent/Add", c => c.Db.FaultComponentAdd(c.B<FaultComponent>()) },
 			{ "DELETE 591/FaultComponent/Delete", c => c.Db.FaultComponentDelete(c.B<FaultComponent>()) },
 			{ "GET 591/FaultComponent/Get/{}", c => c.Db.FaultComponentGetDetails(c.P<int>()) },

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -158,13 +159,14 @@ namespace Desktop.Tests
 			{
 				using (var session = new DesktopSession())
 				{
-					Shared.Setup();
+					Session(Shared.Setup());
 					new Notification { Type = Notification.NotificationType.Reassigned, SubjectLine = "Fault {FAULT_NO} assigned to you", Template = "{FAULT_TITLE}" }.Add();
 					Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
 					var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
 					fault.SetCreatedBy(alice);
 					fault.SetAssignedTo(alice);
 					fault.Add();
+					fault.AddComponent(Component.Find("HUB-100", "H1"));
 					var main = session.Start();
 
 					// the mail server is set through the program's Email Configuration
@@ -203,18 +205,35 @@ namespace Desktop.Tests
 					Assert.True(fault.IsClosed);
 					Assert.Equal("Not torqued", fault.RootCause);
 
+					// the dashboard counts a part's closed faults only once Include Completed Faults is ticked
+					var other = new Fault("F2", alice, DateTime.Today, null) { Title = "Worn bearing", FaultPriorityId = fault.FaultPriorityId, FaultStatusId = fault.FaultStatusId };
+					other.Add();
+					other.AddComponent(Component.Find("HUB-100", "H2"));
+					var dashboard = main.DisplayPanel("Fault Tracking Dashboard");
+					var byPart = Find<UltraGrid>(dashboard, "gridFaultsByPart");
+					Func<string> listed = () => string.Join(";", ((DataTable)byPart.DataSource).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+					Assert.Equal("HUB-100 Wheel hub 1", listed());
+					Find<CheckBox>(dashboard, "cbIncludeCompletedFaults").Checked = true;
+					Find<UltraButton>(dashboard, "bnRefresh").PerformClick();
+					Assert.Equal("HUB-100 Wheel hub 2", listed());
+					main.DisplayPanel("Fault Tracking");
+
 					// re-opened from the closed list, the window stays open
 					Find<UltraRadioButton>(panel, "rbClosedFaults").Checked = true;
 					rows.ActiveRow = rows.Rows[0];
-					bool openAfterReopen = false, reopened = false;
+					bool openAfterReopen = false, reopened = false, overlaidWhenClosed = false, overlaidAfterReopen = true;
 					session.Answer<FormAddFault>(f =>
 					{
+						var overlay = Find<TransparentLabel>(f, "transparentLabel1");
+						overlaidWhenClosed = overlay.Visible;
 						Find<UltraButton>(f, "bnCloseFault").PerformClick();
-						Later(() => Shared.Later(f, () => { openAfterReopen = f.Visible; reopened = !Fault.GetDetails(fault.Id).IsClosed; }));
+						Later(() => Shared.Later(f, () => { openAfterReopen = f.Visible; reopened = !Fault.GetDetails(fault.Id).IsClosed; overlaidAfterReopen = overlay.Visible; }));
 					});
 					properties.PerformClick();
 					Assert.True(openAfterReopen);
 					Assert.True(reopened);
+					Assert.True(overlaidWhenClosed); // the read-only overlay covers the General page of a closed fault
+					Assert.False(overlaidAfterReopen);
 
 					Assert.Equal("n", GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSSL, "y"));
 					string sent = File.ReadAllText(Directory.GetFiles(Path.Combine(mailbox, "new")).Single());

@@ -102,6 +102,16 @@ namespace LifeCheck.Tests
 			Faults faults = Faults.FindAll("F20261214");
 			Assert.Equal(new[] { "F20261214_001", "F20261214_002" }, faults.Select(f => f.FaultNumber));
 			Assert.Equal(ids, faults.Select(f => f.Id));
+			// a component linked to a fault is read back by the fault's id
+			provider.FaultComponentAdd(new FaultComponent(ids[0], 7));
+			Assert.Equal(7, Assert.Single(faults[0].FaultComponents).ComponentId);
+
+			// a fault read back starts with no pending changes, so a title-only edit writes only the title's line
+			GlobalSettings.Instance.LoggedInDepartment = new Department("Race"); // whose name each fault's history carries
+			GlobalSettings.Instance.LoggedInDepartment.Add();
+			faults[0].Title = "Loose bolt";
+			faults[0].Update();
+			Assert.Equal("Fault Updated, Change(s) - 'Title' Changed to 'Loose bolt'", Assert.Single(FaultHistoryList.GetAll(faults[0])).Description);
 		}
 
 		[Fact]

@@ -2594,7 +2594,7 @@ namespace CALDARIO.LifeCheck.Web
 
         public FaultComponents EnumerateFaultComponents(int faultId)
         {
-            return GetAll<FaultComponents>();
+            return GetAll<FaultComponents>(faultId);
         }
 
         public int FaultComponentAdd(FaultComponent item)

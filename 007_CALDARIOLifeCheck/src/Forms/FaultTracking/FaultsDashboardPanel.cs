@@ -164,7 +164,7 @@ namespace CALDARIO.LifeCheck.Forms.FaultTracking {
             }
 
             // Set up the faults by part grid;
-            DataTable dtFaultsByPart = Faults.GetFaultsPerPart(true);
+            DataTable dtFaultsByPart = Faults.GetFaultsPerPart(cbIncludeCompletedFaults.Checked);
             // Columns are renamed by position, so the query must return at least three columns,
             // with the part number first. The double-click handler and InitializeLayout both
             // depend on this order.
