@@ -433,6 +433,8 @@ namespace CALDARIO.LifeCheck
             // insert.
             FaultHistory history = new FaultHistory(Id, FaultHistory.FaultHistoryAction.created, "Fault Created - " + Title);
             history.Add();
+            // What the setters recorded while the fault was built is part of its creation.
+            Changes.Clear();
         }
 
         public void Update()

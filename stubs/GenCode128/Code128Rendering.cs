@@ -13,7 +13,7 @@ namespace GenCode128
 		{
 			var hints = new Dictionary<EncodeHintType, object> { { EncodeHintType.MARGIN, addQuietZone ? 10 : 0 } };
 			var matrix = new Code128Writer().encode(inputData, BarcodeFormat.CODE_128, 0, 0, hints);
-			int height = 30 * barWeight;
+			int height = 15 * barWeight;
 			var image = new Bitmap(matrix.Width * barWeight, height);
 			using (var g = Graphics.FromImage(image))
 			{

@@ -205,16 +205,23 @@ namespace Desktop.Tests
 					Assert.True(fault.IsClosed);
 					Assert.Equal("Not torqued", fault.RootCause);
 
-					// the dashboard counts a part's closed faults only once Include Completed Faults is ticked
-					var other = new Fault("F2", alice, DateTime.Today, null) { Title = "Worn bearing", FaultPriorityId = fault.FaultPriorityId, FaultStatusId = fault.FaultStatusId };
-					other.Add();
-					other.AddComponent(Component.Find("HUB-100", "H2"));
+					// the dashboard counts a part's closed faults only once Include Completed Faults is ticked, also with no fault open
 					var dashboard = main.DisplayPanel("Fault Tracking Dashboard");
 					var byPart = Find<UltraGrid>(dashboard, "gridFaultsByPart");
 					Func<string> listed = () => string.Join(";", ((DataTable)byPart.DataSource).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+					var completed = Find<CheckBox>(dashboard, "cbIncludeCompletedFaults");
+					var refresh = Find<UltraButton>(dashboard, "bnRefresh");
+					completed.Checked = true;
+					refresh.PerformClick();
 					Assert.Equal("HUB-100 Wheel hub 1", listed());
-					Find<CheckBox>(dashboard, "cbIncludeCompletedFaults").Checked = true;
-					Find<UltraButton>(dashboard, "bnRefresh").PerformClick();
+					var other = new Fault("F2", alice, DateTime.Today, null) { Title = "Worn bearing", FaultPriorityId = fault.FaultPriorityId, FaultStatusId = fault.FaultStatusId };
+					other.Add();
+					other.AddComponent(Component.Find("HUB-100", "H2"));
+					completed.Checked = false;
+					refresh.PerformClick();
+					Assert.Equal("HUB-100 Wheel hub 1", listed());
+					completed.Checked = true;
+					refresh.PerformClick();
 					Assert.Equal("HUB-100 Wheel hub 2", listed());
 					main.DisplayPanel("Fault Tracking");
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck;
 using SqlServerStandIn;
@@ -93,6 +94,21 @@ namespace LifeCheck.Tests
 			Assert.Equal(880f, after.LifeLeft);
 			Assert.Equal(180f, after.WeightedDistanceRun);
 			Assert.Equal(180f, ComponentHistoryList.GetForComponent(componentId).FactoredDistanceRecorded());
+		}
+
+		[Fact]
+		public void ANewFaultsFirstUpdateRecordsOnlyWhatWasChangedAfterItWasCreated()
+		{
+			GlobalSettings.Instance.LoggedInDepartment = new Department("Race"); // whose name each fault's history carries
+			GlobalSettings.Instance.LoggedInDepartment.Add();
+			var fault = new Fault("F-1", new Person(), DateTime.Now, null) { Title = "Leak", Description = "Oil under the car" };
+			fault.Add();
+
+			fault.Title = "Oil leak";
+			fault.Update();
+
+			Assert.Equal(new[] { "Fault Created - Leak", "Fault Updated, Change(s) - 'Title' Changed to 'Oil leak'" },
+				FaultHistoryList.GetAll(fault).Select(h => h.Description).OrderBy(d => d));
 		}
 	}
 }

@@ -132,6 +132,16 @@ namespace CALDARIO.LifeCheck.Forms.FaultTracking {
                 panelFaultStatus.Height = 160 + ydiff;
             }
 
+            // Set up the faults by part grid;
+            DataTable dtFaultsByPart = Faults.GetFaultsPerPart(cbIncludeCompletedFaults.Checked);
+            // Columns are renamed by position, so the query must return at least three columns,
+            // with the part number first. The double-click handler and InitializeLayout both
+            // depend on this order.
+            dtFaultsByPart.Columns[0].ColumnName = "Part Number";
+            dtFaultsByPart.Columns[1].ColumnName = "Description";
+            dtFaultsByPart.Columns[2].ColumnName = "# of Faults";
+            gridFaultsByPart.DataSource = dtFaultsByPart;
+
             // Set up the charts
             if (objStats.OpenFaults == 0) {
                 chartFaultsByAttribute5.DataSource = null;
@@ -162,16 +172,6 @@ namespace CALDARIO.LifeCheck.Forms.FaultTracking {
                 this.chartFaultsByAttribute6.Visible = true;
                 chartFaultsByAttribute6.DataSource = objStats.OpenByAttribute6;
             }
-
-            // Set up the faults by part grid;
-            DataTable dtFaultsByPart = Faults.GetFaultsPerPart(cbIncludeCompletedFaults.Checked);
-            // Columns are renamed by position, so the query must return at least three columns,
-            // with the part number first. The double-click handler and InitializeLayout both
-            // depend on this order.
-            dtFaultsByPart.Columns[0].ColumnName = "Part Number";
-            dtFaultsByPart.Columns[1].ColumnName = "Description";
-            dtFaultsByPart.Columns[2].ColumnName = "# of Faults";
-            gridFaultsByPart.DataSource = dtFaultsByPart;
         }
         
 
