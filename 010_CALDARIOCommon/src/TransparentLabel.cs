@@ -23,7 +23,8 @@ namespace CALDARIO.Common
             base.OnPaintBackground(e);
             if (Parent == null) return;
 
-            for (int i = Parent.Controls.Count - 1; i > Parent.Controls.GetChildIndex(this); i--)
+            int ownIndex = Parent.Controls.GetChildIndex(this);
+            for (int i = Parent.Controls.Count - 1; i > ownIndex; i--)
             {
                 Control control = Parent.Controls[i];
                 if (!control.Visible || control.Width == 0 || control.Height == 0 || !control.Bounds.IntersectsWith(Bounds)) continue;
