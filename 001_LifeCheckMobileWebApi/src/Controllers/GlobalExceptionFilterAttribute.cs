@@ -18,7 +18,7 @@ namespace LifeCheckMobileWebApi.Controllers
                 }
             HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.InternalServerError)
                 {
-                    Content = new StringContent("An error occurred. Please try again later.  The Internal Error returned was " + actionExecutedContext.Exception.Message),
+                    Content = new StringContent("An error occurred. Please try again later."),
                     ReasonPhrase = "Internal Server Error"
                 };
 
