@@ -104,7 +104,7 @@ namespace CALDARIO.LifeCheck
             HashSet<int> matchedSourceIds = [];
 
             // Paths found only in the target produce no matches, and their targets are dropped.
-            foreach(string path in sourceByPath.Keys.Union(targetByPath.Keys).ToList())
+            foreach(string path in sourceByPath.Keys.Union(targetByPath.Keys, StringComparer.OrdinalIgnoreCase).ToList())
             {
                 List<AllocationItem> sourceGroup = sourceByPath.ContainsKey(path)
                     ? sourceByPath[path]
