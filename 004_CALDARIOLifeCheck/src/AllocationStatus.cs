@@ -88,6 +88,7 @@ namespace CALDARIO.LifeCheck
 			DisplayColor = other.DisplayColor;
 			Identifier = other.Identifier;
 			CheckId = other.CheckId;
+			Default = other.Default;
 		}
 
 
