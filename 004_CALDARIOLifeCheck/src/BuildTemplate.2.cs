@@ -97,12 +97,12 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
-        /// The copy keeps only the name. Category, Type and Retired stay at their defaults, so a
-        /// copied Assembly template becomes a Chassis template.
+        /// The copy takes the new name and keeps the source's Category and Type. Retired stays at
+        /// its default.
         /// </summary>
         public BuildTemplate CopyTemplate(string newName)
         {
-            BuildTemplate newTemplate = new BuildTemplate() { Name = newName };
+            BuildTemplate newTemplate = new BuildTemplate() { Name = newName, Category = this.Category, Type = this.Type };
             newTemplate.Add();
             BuildTemplateParts parts = new BuildTemplateParts();
             parts.Populate(this.Id, 0);
