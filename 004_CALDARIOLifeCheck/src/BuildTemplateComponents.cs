@@ -199,16 +199,18 @@ namespace CALDARIO.LifeCheck
                 retval.Add(new BuildTemplateComponent(dataRow));
             }
 
-            // ToDictionary throws ArgumentException if two rows share a ChassisTemplatePartId or a
-            // ComponentId, so FromTable fails on such data. Both maps reflect the list only as
+            // When rows share a ChassisTemplatePartId the last one is kept, and when they share a
+            // ComponentId the first one is kept, as the Find methods do. Both maps reflect the list only as
             // loaded. Add, Remove and Delete do not update them.
             retval._mapByChassisTemplatePartId = retval
                 .Where(c => c != null)
-                .ToDictionary(c => c.ChassisTemplatePartId, c => c);
+                .GroupBy(c => c.ChassisTemplatePartId)
+                .ToDictionary(g => g.Key, g => g.Last());
 
             retval._mapByComponentId = retval
                 .Where(c => c != null)
-                .ToDictionary(c => c.ComponentId, c => c);
+                .GroupBy(c => c.ComponentId)
+                .ToDictionary(g => g.Key, g => g.First());
             return retval;
         }
 
