@@ -89,14 +89,15 @@ namespace CALDARIO.LifeCheck
         {
             // The index only advances when nothing was removed, because RemoveAt shifts the next
             // item into slot i. The recursive call can remove earlier items too, which is why the
-            // parent at i is removed only afterwards and by index.
+            // scan starts again from the first item after each removal.
             for (int i = 0; i < Count;)
             {
                 BuildTemplatePart ctp = this[i];
                 if (ctp.ParentId == parentId)
                 {
-                    RemoveChildren(ctp.Id);
                     RemoveAt(i);
+                    RemoveChildren(ctp.Id);
+                    i = 0;
                 }
                 else
                     i++;
