@@ -91,9 +91,14 @@ namespace CALDARIO.LifeCheckDal
             Dictionary<string, int> columns = new Dictionary<string, int>();
             // When the root column set has no columns, the first column set is used, as in
             // AddColumnHeaders. Keys are header texts, so two columns with the same text throw.
+            int sheetColumnIndex = 0;
             foreach (UltraTreeNodeColumn column in (tvResults.ColumnSettings.RootColumnSet.Columns.Count == 0 ? tvResults.ColumnSettings.ColumnSets[0] : tvResults.ColumnSettings.RootColumnSet).Columns)
             {
-                columns.Add(column.Text, column.Index);
+                if (column.Visible == true)
+                {
+                    columns.Add(column.Text, sheetColumnIndex);
+                    sheetColumnIndex++;
+                }
             }
 
             //Data rows
@@ -468,7 +473,6 @@ namespace CALDARIO.LifeCheckDal
                         //Limit 1 checks
                         if (cv.LifeNew != 0)
                         {
-                            SetCellValue(worksheet, columns, rowIndex, GlobalSettings.Instance.Limit1NewString, null);
                             SetCellValue(worksheet, columns, rowIndex, string.Format("{0}>{1} Interval", checkName.Name, limit1), cv.LifeNew);
                             SetCellValue(worksheet, columns, rowIndex, string.Format("{0}>{1} To Next", checkName.Name, limit1), cv.LifeLeft);
                             // Since last is interval minus to next. For example, 5000 - 1200 =
