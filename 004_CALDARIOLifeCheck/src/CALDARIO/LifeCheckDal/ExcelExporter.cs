@@ -110,11 +110,13 @@ namespace CALDARIO.LifeCheckDal
             // create dictionary of column names and indexes
             Dictionary<string,int>	columns = new Dictionary<string,int>();
             // Uses the same column set as the header row: the root set, or the first set when the
-            // root has no columns. Keys are captions and values are the tree column Index. Two
-            // columns with the same caption make Add throw.
+            // root has no columns. Keys are captions of visible columns and values are their
+            // header positions. Two visible columns with the same caption make Add throw.
+            int visibleIndex = 0;
             foreach(UltraTreeNodeColumn column in (tvResults.ColumnSettings.RootColumnSet.Columns.Count == 0) ? tvResults.ColumnSettings.ColumnSets[0].Columns : tvResults.ColumnSettings.RootColumnSet.Columns)
             {
-                columns.Add(column.Text, column.Index);
+                if (column.Visible)
+                    columns.Add(column.Text, visibleIndex++);
             }
 
             LogFile.Instance.TimeAction("ExcelExporter.ExportComponents ADD DATA", null);
@@ -322,7 +324,7 @@ namespace CALDARIO.LifeCheckDal
                 // Time left is the limit minus the time run, in minutes: a limit of 600 and a run
                 // of 450 gives "02:30".
                 TimeSpan t = TimeSpan.FromMinutes(component.Duration1New - component.Duration1Run);
-                SetCellValue(worksheet, columns, rowIndex, _time1LeftColumn, String.Format("{0:00}:{1:00}", (int)t.TotalHours, t.Minutes));
+                SetCellValue(worksheet, columns, rowIndex, _time1LeftColumn, String.Format("{0}{1:00}:{2:00}", (t < TimeSpan.Zero) ? "-" : "", Math.Abs((int)t.TotalHours), Math.Abs(t.Minutes)));
             }
 
             if (component.Duration2New == 0)
@@ -332,7 +334,7 @@ namespace CALDARIO.LifeCheckDal
             else
             {
                 TimeSpan t = TimeSpan.FromMinutes(component.Duration2New - component.Duration2Run);
-                SetCellValue(worksheet, columns, rowIndex, _time2LeftColumn, String.Format("{0:00}:{1:00}", (int)t.TotalHours, t.Minutes));
+                SetCellValue(worksheet, columns, rowIndex, _time2LeftColumn, String.Format("{0}{1:00}:{2:00}", (t < TimeSpan.Zero) ? "-" : "", Math.Abs((int)t.TotalHours), Math.Abs(t.Minutes)));
             }
 
             // Grouped components show their count, for example "ABC (x3)".
