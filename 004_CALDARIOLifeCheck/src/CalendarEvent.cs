@@ -372,6 +372,7 @@ namespace CALDARIO.LifeCheck
 			StartDateTime = other.StartDateTime;
 			EndDateTime = other.EndDateTime;
 			Category = other.Category;
+			ChassisHistoryId = other.ChassisHistoryId;
 			_circuit_id = other.CircuitId;
 			_session_id = other.SessionID;
 			_department_id = other.DepartmentID;
