@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 using Newtonsoft.Json;
 using CALDARIO.Common;
@@ -197,12 +198,12 @@ namespace CALDARIO.LifeCheck
             if (xCalibrationElement.Attribute("minimum") != null)
             {
                 limits.MinimumSet = true;
-                limits.Minimum = float.Parse(xCalibrationElement.Attribute("minimum").Value);
+                limits.Minimum = XmlConvert.ToSingle(xCalibrationElement.Attribute("minimum").Value);
             }
             if (xCalibrationElement.Attribute("maximum") != null)
             {
                 limits.MaximumSet = true;
-                limits.Maximum = float.Parse(xCalibrationElement.Attribute("maximum").Value);
+                limits.Maximum = XmlConvert.ToSingle(xCalibrationElement.Attribute("maximum").Value);
             }
         }
 
