@@ -161,8 +161,7 @@ namespace CALDARIO.LifeCheck
 
             checkElm.SetAttributeValue("name", CheckName.Name);
             checkElm.SetAttributeValue("id", this.Id.ToString());
-            // Written as a child element, not an attribute, while FromXml reads "cid" as an
-            // attribute.
+            // Written as a child element, which is how FromXml reads "cid".
             checkElm.SetElementValue("cid", this.ComponentId);
             checkElm.SetAttributeValue("ln", this.LifeNew);
             checkElm.SetAttributeValue("tn", this.TestNew);
@@ -187,7 +186,7 @@ namespace CALDARIO.LifeCheck
         {
             this.Id = CaldarioXml.GetAttributeInt(xElement, "id", 0);
             this.InternalCheckName = xElement.Attribute("name") == null ? "" : xElement.Attribute("name").Value;
-            this.ComponentId = CaldarioXml.GetAttributeInt(xElement, "cid", 0);
+            this.ComponentId = xElement.Element("cid") != null ? (int)xElement.Element("cid") : CaldarioXml.GetAttributeInt(xElement, "cid", 0);
             this.LifeNew = CaldarioXml.GetAttributeFloat(xElement, "ln", 0);
             this.TestNew = CaldarioXml.GetAttributeFloat(xElement, "tn", 0);
             this.DistanceRun = CaldarioXml.GetAttributeFloat(xElement, "dr", 0);
