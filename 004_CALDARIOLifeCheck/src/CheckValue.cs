@@ -163,7 +163,7 @@ namespace CALDARIO.LifeCheck
             Id = CALDARIO.Common.CaldarioXml.GetAttributeInt(xElement, "id");
             InternalCheckName = xElement.Attribute("name") == null ? "" : xElement.Attribute("name").Value;
 
-            ComponentId = CALDARIO.Common.CaldarioXml.GetAttributeInt(xElement, "cid");
+            ComponentId = xElement.Element("cid") != null ? (int)xElement.Element("cid") : CALDARIO.Common.CaldarioXml.GetAttributeInt(xElement, "cid");
             LifeNew = CALDARIO.Common.CaldarioXml.GetAttributeFloat(xElement, "ln");
             TestNew = CALDARIO.Common.CaldarioXml.GetAttributeFloat(xElement, "tn");
             DistanceRun = CALDARIO.Common.CaldarioXml.GetAttributeFloat(xElement, "dr");
