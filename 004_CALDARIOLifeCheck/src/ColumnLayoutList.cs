@@ -198,9 +198,16 @@ namespace CALDARIO.LifeCheck
             {
                 copy.Add(new ColumnLayout(col));
             }
-            // Share hashmaps as they are identical
+            // Share the name set as it is identical; the map points at the copied items
             copy._columnNameSet = this._columnNameSet;
-            copy._columnLayoutMap = this._columnLayoutMap;
+            copy._columnLayoutMap = this._columnLayoutMap?.ToDictionary(
+                kv => kv.Key,
+                kv =>
+                {
+                    int i = this.FindIndex(c => ReferenceEquals(c, kv.Value));
+                    return i >= 0 ? copy[i] : new ColumnLayout(kv.Value);
+                },
+                StringComparer.OrdinalIgnoreCase);
             return copy;
         }
     }
