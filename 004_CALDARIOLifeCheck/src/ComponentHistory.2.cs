@@ -260,8 +260,8 @@ namespace CALDARIO.LifeCheck
     }
 
     /// <summary>
-    /// Keeps at most one record per ID through Add; records read from XML with no "id" all share ID
-    /// 0, so only the first is kept.
+    /// Keeps at most one record per non-zero ID through Add; records with ID 0, such as unsaved
+    /// records or those read from XML with no "id", are all kept.
     /// </summary>
     public class ComponentHistoryList : List<ComponentHistory>
     {
@@ -300,7 +300,7 @@ namespace CALDARIO.LifeCheck
 
         public int Add(ComponentHistory componentHistory)
         {
-            if (Find(componentHistory.ID) == null)
+            if (componentHistory.ID == 0 || Find(componentHistory.ID) == null)
             {
                 base.Add(componentHistory);
             }
