@@ -209,13 +209,14 @@ namespace CALDARIO.LifeCheck
             // With id 0 the defaults from this() are kept and no lookup is made.
             if (id != 0)
             {
-                // The loaded record supplies the listed fields; ParentID, Created and Modified
+                // The loaded record supplies the listed fields; Created and Modified
                 // keep their defaults.
                 ComponentHistory ch = new LifeCheckDataProvider().ComponentHistoryFind(id);
 
                 ID = id;
                 ChassisHistoryID = ch.ChassisHistoryID;
                 ComponentID = ch.ComponentID;
+                ParentID = ch.ParentID;
                 FactorID = ch.FactorID;
                 FactorValue = ch.FactorValue;
                 Comment = ch.Comment;
