@@ -238,7 +238,7 @@ namespace CALDARIO.LifeCheck
             LogFile.Instance.TimeAction("ComponentList.GetAllForLife MergeExtendedData");
 
             // Now merge the extension data.
-            if (cv.Count != 0 || exTable.Rows.Count != 0)
+            if (cv.Count != 0 || cex.Count != 0 || exTable.Rows.Count != 0)
             {
                 bool needNotes = displayColumnNames.Contains(Constants.LastNoteColumn);
                 bool needFirstUsedOn = displayColumnNames.Contains(Constants.FirstUsedOnColumn);
