@@ -590,12 +590,14 @@ namespace CALDARIO.LifeCheck.Database
         /// <summary>
         /// Empties every component-related table and then icomponent, all in one batch. Rows that
         /// refer to components are removed before the components themselves. Documents and notes
-        /// are removed only for type 1; other types are kept.
+        /// are removed only for type 1; other types are kept. Event allocation rows are removed
+        /// where a component is allocated, as ComponentSoftDelete does for one component.
         /// </summary>
         private void ComponentHardDeleteAll(SqlConnection conn)
         {
             var sb = new System.Text.StringBuilder();
             sb.Append("DELETE FROM faultcomponent;");
+            sb.Append("DELETE FROM ieventallocationcomponent WHERE icomponent_allocated_id IS NOT NULL; ");
             sb.Append("DELETE FROM icalibrationvalue; ");
             sb.Append("DELETE FROM icalibrationlimit; ");
             sb.Append("DELETE FROM icomponentextensionvalue; ");
