@@ -675,8 +675,8 @@ namespace CALDARIO.LifeCheck.Database
                     // Parent, area, owner and responsible person go through SetNullableParameter,
                     // matching the columns FaultAdd writes with DbIntOrNull.
                     SetNullableParameter(cmd, "@fault_parent_id", item.ParentId);
-                    cmd.Parameters.AddWithValue("@fault_title", item.Title);
-                    cmd.Parameters.AddWithValue("@fault_description", item.Description);
+                    cmd.Parameters.AddWithValue("@fault_title", (object)PrepareSqlStringParameter(item.Title, 255) ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@fault_description", (object)PrepareSqlStringParameter(item.Description, 5000) ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@faultstatus_id", item.FaultStatusId);
                     cmd.Parameters.AddWithValue("@faultpriority_id", item.FaultPriorityId);
                     SetNullableParameter(cmd, "@faultarea_id", item.FaultAreaId);
