@@ -432,8 +432,8 @@ namespace CALDARIO.LifeCheck.Database
                     cmd.Parameters.AddWithValue("@purchaseorder_id", partRequest.PurchaseOrderID);
                     cmd.Parameters.AddWithValue("@quantity", partRequest.Quantity);
                     cmd.Parameters.AddWithValue("@status", (int)partRequest.Status);
-                    cmd.Parameters.AddWithValue("@notes", partRequest.Notes);
-                    cmd.Parameters.AddWithValue("@description", partRequest.ServiceDescription);
+                    cmd.Parameters.AddWithValue("@notes", partRequest.Notes ?? string.Empty);
+                    cmd.Parameters.AddWithValue("@description", partRequest.ServiceDescription ?? string.Empty);
                     cmd.Parameters.AddWithValue("@partrequest_id", partRequest.ID);
                     cmd.ExecuteNonQuery();
                 }
