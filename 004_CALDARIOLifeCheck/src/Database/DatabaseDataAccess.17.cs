@@ -624,6 +624,7 @@ namespace CALDARIO.LifeCheck.Database
                     CalibrationUpdate((Calibration)row);
                     break;
 
+                case "icountry":
                 case "iCountry":
                     CountryUpdate((Country)row);
                     break;
@@ -654,9 +655,11 @@ namespace CALDARIO.LifeCheck.Database
         /// </summary>
         public void DeleteRow(string tableName, int rowId)
         {
-            // The key column is always the table name followed by "_id"; for example, "ipart"
-            // deletes by ipart_id.
-            string sql = $"DELETE FROM {QuoteIdentifier(tableName)} WHERE {QuoteIdentifier(tableName + "_id")} = {rowId}";
+            // The key column is the table name followed by "_id", except ievents (ievent_id);
+            // for example, "ipart" deletes by ipart_id and "audit" by audit_id.
+            string idField = tableName == "ievents" ? "ievent_id" :
+                tableName + "_id";
+            string sql = $"DELETE FROM {QuoteIdentifier(tableName)} WHERE {QuoteIdentifier(idField)} = {rowId}";
             ExecuteNonQuery(sql);
         }
         /// <summary>
@@ -772,6 +775,7 @@ namespace CALDARIO.LifeCheck.Database
                     id = CalibrationAdd((Calibration)row);
                     break;
 
+                case "icountry":
                 case "iCountry":
                     id = CountryAdd((Country)row);
                     break;
@@ -931,6 +935,7 @@ namespace CALDARIO.LifeCheck.Database
             {
                 // Any failure in the steps above is reported through progress and returns -1.
                 // Nothing is rethrown.
+                _dbConnection.DatabaseName = databaseName;
                 string message = string.Format("Failed to create the LifeCheck Database.  Reason: {0}",
                                                excption.Message);
                 TryShowProgress(new ProgressDetails(ProgressDetails.eState.errorOccured, message));
