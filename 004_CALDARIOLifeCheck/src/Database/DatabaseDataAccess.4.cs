@@ -612,6 +612,9 @@ namespace CALDARIO.LifeCheck.Database
         {
             // Delete value from database
             TableItemDelete("ifactorvalues", factorValue.ID);
+
+            RecordDetachedAction(DetachedUpdate.TABLE.factorvalue, factorValue.ID, DetachedUpdate.ACTION.delete);
+
             return 0;
         }
 
@@ -847,6 +850,9 @@ namespace CALDARIO.LifeCheck.Database
         public int NoteDelete(Note note)
         {
             base.TableItemDelete("inote", note.Id);
+
+            RecordDetachedAction(DetachedUpdate.TABLE.note, note.Id, DetachedUpdate.ACTION.delete);
+
             return 0;
         }
 
