@@ -651,10 +651,10 @@ namespace CALDARIO.LifeCheck.Database
 			if (team.Name != oldName)
 			{
 				// Runs only when the name differs from oldName. Each logon in the team is rebuilt
-				// as the new name, a slash, and the rightmost part PARSENAME returns once slashes
-				// are turned into dots. This runs before the team row is updated, and both
+				// as the new name, a slash, and everything after the first slash of the old logon.
+				// This runs before the team row is updated, and both
 				// statements take the name from team.
-				string sql = @"UPDATE teamuser SET logon = @newName + '/' + PARSENAME(REPLACE(logon, '/', '.'), 1) WHERE team_id = @teamId;";
+				string sql = @"UPDATE teamuser SET logon = @newName + '/' + SUBSTRING(logon, CHARINDEX('/', logon) + 1, LEN(logon)) WHERE team_id = @teamId;";
 				var parms = new List<SqlParameter>
 				{
 					new SqlParameter("@newName", SqlDbType.NVarChar, 255) { Value = team.Name },
