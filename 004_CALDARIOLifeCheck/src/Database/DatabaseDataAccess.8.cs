@@ -274,7 +274,8 @@ namespace CALDARIO.LifeCheck.Database
 				// earliest. Sessions tied on that date all rank 1 and all come through. Rows with
 				// an empty or NULL session name never match <> ''.
 				string query = "SELECT * FROM (" +
-					"SELECT CH.ichassishistory_id, CH.ichassishistory_date, CH.ilocation_id, COH.icomponent_id, RANK()  OVER (PARTITION BY COH.icomponent_id ORDER BY CH.ichassishistory_date) AS FirstForEach " +
+					"SELECT U.*, RANK()  OVER (PARTITION BY U.icomponent_id ORDER BY U.ichassishistory_date) AS FirstForEach FROM (" +
+					"SELECT CH.ichassishistory_id, CH.ichassishistory_date, CH.ilocation_id, COH.icomponent_id " +
 					" FROM ichassishistory CH " +
 					" LEFT JOIN icomponenthistory COH ON COH.ichassishistory_id = CH.ichassishistory_id " +
 					" LEFT JOIN icomponent C ON C.icomponent_id = COH.icomponent_id " +
@@ -294,7 +295,7 @@ namespace CALDARIO.LifeCheck.Database
 					query += (where == "" ? "WHERE " : where + " AND ") + "CH.ichassishistory_sessionname <> ''";
 				}
 				query += " UNION " +
-					" SELECT CH.ichassishistory_id, CH.ichassishistory_date, CH.ilocation_id, WH.icomponent_id, RANK()  OVER (PARTITION BY WH.icomponent_id ORDER BY CH.ichassishistory_date) AS FirstForEach " +
+					" SELECT CH.ichassishistory_id, CH.ichassishistory_date, CH.ilocation_id, WH.icomponent_id " +
 					" FROM ichassishistory CH " +
 					" LEFT JOIN wheelhistory WH ON WH.ichassishistory_id = CH.ichassishistory_id " +
 					" LEFT JOIN icomponent C ON C.icomponent_id = WH.icomponent_id " +
@@ -307,7 +308,7 @@ namespace CALDARIO.LifeCheck.Database
 						" LEFT JOIN idepartment D ON D.idepartment_id = L.idepartment_id ";
 				}
 				query += where + " AND CH.ichassishistory_sessionname <> ''";
-				query += ") Subquery WHERE [Subquery].[FirstForEach] = 1 ORDER BY icomponent_id;";
+				query += ") U) Subquery WHERE [Subquery].[FirstForEach] = 1 ORDER BY icomponent_id;";
 
 
 				// Each first-use row produces two field rows: the date, and the location name.
