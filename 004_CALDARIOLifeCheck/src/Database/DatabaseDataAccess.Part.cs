@@ -335,7 +335,7 @@ namespace CALDARIO.LifeCheck.Database
                 cmd.Parameters.AddWithValue("@lowstock2", part.LowStock2);
                 cmd.Parameters.AddWithValue("@minstock", part.MinStock);
                 cmd.Parameters.AddWithValue("@leaddays", part.LeadDays);
-                cmd.Parameters.AddWithValue("@lastlifecode", part.LastLifeCode);
+                cmd.Parameters.AddWithValue("@lastlifecode", DbStringOrNull(part.LastLifeCode));
                 cmd.Parameters.AddWithValue("@manufacturernumber",
                                             PrepareSqlStringParameter(part.ManufacturerNumber.Trim(), 255));
                 cmd.Parameters.AddWithValue("@quantityoncar", part.CountOnCar);
@@ -352,8 +352,8 @@ namespace CALDARIO.LifeCheck.Database
                 cmd.Parameters.AddWithValue("@cost", part.Cost);
                 cmd.Parameters.AddWithValue("@defaultduration1", part.DefaultDuration1);
                 cmd.Parameters.AddWithValue("@defaultduration2", part.DefaultDuration2);
-                cmd.Parameters.AddWithValue("@owner_department_id", part.OwnerDepartmentId);
-                cmd.Parameters.AddWithValue("@ipart_documents", part.DocumentsFolder);
+                cmd.Parameters.AddWithValue("@owner_department_id", DbIntOrNull(part.OwnerDepartmentId));
+                cmd.Parameters.AddWithValue("@ipart_documents", DbStringOrNull(part.DocumentsFolder));
                 cmd.Parameters.AddWithValue("@catalogname", part.CatalogName.Trim());
                 cmd.Parameters.AddWithValue("@catalogpage", part.CatalogPage);
 
