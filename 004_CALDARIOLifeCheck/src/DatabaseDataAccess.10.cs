@@ -601,12 +601,13 @@ namespace CALDARIO.LifeCheck
 
         public void WheelSetRemoveSession(WheelHistory wheelHistory, CheckNameList checks)
         {
-            // The set is the wheel component plus its direct children, the same components whose
+            // The set is the wheel component plus all its descendants, the same components whose
             // totals were raised when the session was added.
             ComponentList components = new ComponentList();
             CALDARIO.LifeCheck.Component component = wheelHistory.Component;
             components.Add(component);
-            components.AddRange(component.ChildComponents);
+            foreach (var child in ComponentGetAllChildren(component.Id))
+                components.Add(child);
 
             using (SqlConnection conn = CreateOpenConnection())
             {
@@ -620,9 +621,11 @@ namespace CALDARIO.LifeCheck
                             "DELETE FROM wheelhistory WHERE ichassishistory_id = {0} AND icomponent_id = {1};",
                             wheelHistory.ChassisHistoryId, comp.Id);
 
-                        // This delete goes through ExecuteNonQuery on the shared _sql, not through
-                        // conn and trans, so a rollback on this connection may not undo it.
-                        ExecuteNonQuery();
+                        // This delete runs on conn and trans, so a rollback undoes it.
+                        using (SqlCommand delCmd = new SqlCommand(_sql, conn, trans))
+                        {
+                            delCmd.ExecuteNonQuery();
+                        }
 
                         // Weighted life is reduced by the plain distance, matching
                         // WheelSetAddSession, which also adds the unweighted distance to weighted
