@@ -133,7 +133,7 @@ namespace CALDARIO.LifeCheck
 
             TeamUser teamUser = da.TeamUserGet(teamUserId);
 
-            if (teamUser == null || teamUser.ForgotPasswordToken != token)
+            if (teamUser == null || teamUser.InviteToken != token)
             {
                 ret = 0;
             }
@@ -141,7 +141,7 @@ namespace CALDARIO.LifeCheck
             {
                 // The expiry is compared with local time. An expiry equal to the current moment
                 // counts as expired and returns -1.
-                if (teamUser.ForgotPasswordExpiry > DateTime.Now)
+                if (teamUser.InviteExpiry > DateTime.Now)
                 {
                     ret = 1;
                 }
@@ -1060,16 +1060,9 @@ namespace CALDARIO.LifeCheck
         {
             _sql = "UPDATE partcalibration SET ";
 
-            // Only one limit column is changed per call. When both limits are set, the minimum
-            // takes precedence and the maximum is not written.
-            if (item.MinimumSet)
-            {
-                _sql = _sql + string.Format("limit_min = {0}", item.Minimum);
-            }
-            else if (item.MaximumSet)
-            {
-                _sql = _sql + string.Format("limit_max = {0}", item.Maximum);
-            }
+            // Both limit columns are written. A limit that has not been set is stored as NULL.
+            _sql = _sql + (item.MinimumSet ? string.Format("limit_min = {0}", item.Minimum) : "limit_min = NULL");
+            _sql = _sql + (item.MaximumSet ? string.Format(", limit_max = {0}", item.Maximum) : ", limit_max = NULL");
 
             _sql = _sql + string.Format(" WHERE id = {0};", item.Id);
 
