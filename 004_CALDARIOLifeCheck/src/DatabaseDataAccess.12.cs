@@ -265,7 +265,7 @@ namespace CALDARIO.LifeCheck
 				"LEFT JOIN icomponenthistory COH ON CH.ichassishistory_id = COH.ichassishistory_id " +
 				"LEFT JOIN icomponent C ON COH.icomponent_id = C.icomponent_id " +
 				"WHERE CH.ichassishistory_description LIKE @checkname + ' Reset%' AND C.ipart_id = @partId " +
-				"AND CH.ichassishistory_date BETWEEN @fromDate AND @toDate ";
+				"AND CH.ichassishistory_date >= @fromDate AND CH.ichassishistory_date < @toDate ";
 
 			if (teamId != 0) _sql += " AND C.team_id = @teamId ";
 
@@ -280,7 +280,7 @@ namespace CALDARIO.LifeCheck
 						command.Parameters.AddWithValue("@checkname", checkname ?? string.Empty);
 						command.Parameters.AddWithValue("@partId", partId);
 						command.Parameters.AddWithValue("@fromDate", fromDate.Date);
-						command.Parameters.AddWithValue("@toDate", toDate.Date);
+						command.Parameters.AddWithValue("@toDate", toDate.Date.AddDays(1));
 						if (teamId != 0) command.Parameters.AddWithValue("@teamId", teamId);
 						new SqlDataAdapter(command).Fill(currentData);
 					}
