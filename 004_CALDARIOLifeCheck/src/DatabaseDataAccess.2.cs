@@ -38,7 +38,7 @@ namespace CALDARIO.LifeCheck
                     using (SqlCommand cmd = new SqlCommand(_sql, conn))
                     {
                         cmd.Parameters.AddWithValue("@sessionname", sessionName);
-                        cmd.Parameters.AddWithValue("@sessiondate", onDate);
+                        cmd.Parameters.AddWithValue("@sessiondate", onDate.Date);
                         cmd.Parameters.AddWithValue("@locationid", chassisId);
 
                         SqlDataReader reader = cmd.ExecuteReader();
