@@ -432,9 +432,8 @@ namespace CALDARIO.LifeCheck
                     using (SqlCommand cmd = new SqlCommand(_sql, conn))
                     {
                         cmd.Parameters.AddWithValue("@component_id", componentId);
-                        // The distance is summed from newDate onward, not from lastResetDate, so
-                        // the reset date looked up above has no effect on the result.
-                        cmd.Parameters.AddWithValue("@lastresetdate", newDate);
+                        // The distance is summed from the last reset date looked up above.
+                        cmd.Parameters.AddWithValue("@lastresetdate", lastResetDate);
                         object ret = cmd.ExecuteScalar();
                         // When no history rows match, SUM returns NULL and the distance run
                         // becomes 0.
@@ -514,8 +513,8 @@ namespace CALDARIO.LifeCheck
                     // The default of 1 January 2010 counts all wheel history from that date when
                     // no reset is found.
                     DateTime lastResetDate = new DateTime(2010, 1, 1);
-                    if (ret != null)
-                        lastResetDate = DateTime.Parse((string)ret);
+                    if (ret != null && ret != System.DBNull.Value)
+                        lastResetDate = Convert.ToDateTime(ret);
 
                     //  Recalculate distance run
                     _sql = "SELECT SUM(distance) As NewDistance "
@@ -532,7 +531,7 @@ namespace CALDARIO.LifeCheck
 
                     //  Now update the icheckvalues table with the new distance
                     _sql = string.Format("UPDATE icheckvalues SET icheckvalues_distance_run = {0} " +
-                                         "WHERE icomponent_id = {1} AND ichecktype_id = {2};", fTotalDistance, componentId, checkId);
+                                         "WHERE icomponent_id = {1} AND ichecktype_id = {2};", fTotalDistance.ToString(System.Globalization.CultureInfo.InvariantCulture), componentId, checkId);
                     ExecuteNonQuery();
 
                     txn.Commit();
