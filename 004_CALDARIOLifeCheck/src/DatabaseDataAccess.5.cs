@@ -132,10 +132,9 @@ namespace CALDARIO.LifeCheck
             else if (!string.IsNullOrEmpty(chassisname))
             {
                 sql.Append(" JOIN ichassishistory CH ON CH.ichassishistory_id = F.ichassishistory_id ");
-                // This is a LEFT JOIN with the name test inside its ON clause, so the name only
-                // decides whether L columns are filled; faults are not removed from the result by
-                // it. Only the inner join to chassis history narrows the rows.
-                sql.Append(" LEFT JOIN ilocation L ON L.ilocation_id = CH.ilocation_id OR L.ilocation_id = F.ilocation_id");
+                // This is an inner join with the name test inside its ON clause, so only faults
+                // whose history or fault location carries the given chassis name are kept.
+                sql.Append(" JOIN ilocation L ON (L.ilocation_id = CH.ilocation_id OR L.ilocation_id = F.ilocation_id)");
                 sql.Append(" AND L.ilocation_name = @chassisname ");
             }
             sql.Append(" JOIN [faultpriority] FPR ON [FPR].[faultpriority_id] = [F].[faultpriority_id]");
