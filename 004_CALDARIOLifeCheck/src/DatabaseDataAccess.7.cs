@@ -345,7 +345,7 @@ namespace CALDARIO.LifeCheck
 
             public PartList EnumeratePartsToSynchronize()
             {
-                _sql = "SELECT * FROM ipart WHERE ipart_deleted IS NULL AND ipart_retired = 0 AND ipart_created = 1 OR ipart_updated = 1";
+                _sql = "SELECT * FROM ipart WHERE ipart_deleted IS NULL AND ipart_retired = 0 AND (ipart_created = 1 OR ipart_updated = 1)";
                 return PartList.FromTable(PopulateTable());
             }
 
