@@ -74,6 +74,7 @@ namespace CALDARIO.LifeCheck
 
         public Audits EnumerateComponentAudits()
         {
+            _sql = "SELECT * FROM audit WHERE action BETWEEN " + ((int)Audit.AuditAction.newcomponent).ToString() + " AND " + ((int)Audit.AuditAction.componentdeleted).ToString();
             DataTable dt = PopulateTable();
             Audits audits = new Audits();
             audits.AddRange(from DataRow dataRow in dt.Rows select new Audit(dataRow));
