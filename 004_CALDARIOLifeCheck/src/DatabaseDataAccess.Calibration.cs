@@ -90,10 +90,9 @@ namespace CALDARIO.LifeCheck
                                               "AND icomponent_id IN (SELECT icomponent_id FROM icomponent WHERE ipart_id = {1});",
                                               calibration.Id, partId);
             ExecuteNonQuery();
-            // Every partcalibration row for the part is deleted here, not only the row for this
-            // calibration.
-            _sql = string.Format( "DELETE FROM partcalibration WHERE ipart_id = {0};", partId);
-            ExecuteNonQuery();
+            // Only the partcalibration row linking this calibration to the part is deleted here.
+            _sql = string.Format( "DELETE FROM partcalibration WHERE ipart_id = {0} AND icalibration_id = @calibrationid;", partId);
+            ExecuteNonQuery(_sql, new[] { new SqlParameter("@calibrationid", SqlDbType.Int) { Value = calibration.Id } });
         }
 
         public Calibration CalibrationGetDetails(int id)
@@ -223,12 +222,17 @@ namespace CALDARIO.LifeCheck
                     {
                         sql += (sql == "" ? " WHERE " : " AND ");
                         // The newest value per component is taken as the highest value id, not the
-                        // latest date. The MAX is worked out over the whole table, before the
-                        // other filters are applied.
-                        sql += "icalibrationvalue_id IN (SELECT MAX(icalibrationvalue_id) FROM icalibrationvalue GROUP BY icomponent_id)";
+                        // latest date. The MAX is worked out within the calibration filter, before
+                        // the component filter is applied.
+                        sql += "icalibrationvalue_id IN (SELECT MAX(icalibrationvalue_id) FROM icalibrationvalue" +
+                               (calibrationId != 0 ? " WHERE icalibration_id = @calibrationid" : "") +
+                               " GROUP BY icomponent_id)";
                     }
                     _sql = "SELECT * FROM icalibrationvalue " + sql + " ORDER BY icalibrationvalue_date";
-                    SqlDataAdapter adapter = new SqlDataAdapter(new SqlCommand(_sql, sqlConnect));
+                    SqlCommand command = new SqlCommand(_sql, sqlConnect);
+                    if (lastonly && calibrationId != 0)
+                        command.Parameters.Add(new SqlParameter("@calibrationid", SqlDbType.Int) { Value = calibrationId });
+                    SqlDataAdapter adapter = new SqlDataAdapter(command);
                     adapter.Fill(dt);
                 }
                 catch (SqlException ex) { HandleSqlError(ex); }
