@@ -116,9 +116,8 @@ namespace CALDARIO.LifeCheck
                         SetNullableParameter(cmd, "@component_fitted_id", item.FittedComponentId);
                         SetNullableParameter(cmd, "@driver_id", item.DriverId);
                         SetNullableParameter(cmd, "@status_id", item.AllocationStatusId);
-                        // The notes are passed unchanged here, whereas the update trims them to
-                        // 512 characters.
-                        cmd.Parameters.AddWithValue("@notes", item.Notes);
+                        // The notes are trimmed to 512 characters, as in the update.
+                        cmd.Parameters.AddWithValue("@notes", (object)PrepareSqlStringParameter(item.Notes, 512) ?? DBNull.Value);
                         cmd.ExecuteNonQuery();
                     }
                     using (SqlCommand cmd = new SqlCommand("SELECT @@IDENTITY", connection))
