@@ -703,6 +703,7 @@ namespace CALDARIO.LifeCheck
             }
             catch(Exception e)
             {
+                _dbConnection.DatabaseName = databaseName;
                 string message = string.Format("Failed to create the LifeCheck Database.  Reason: {0}", e.Message);
                 TryShowProgress(new ProgressDetails(ProgressDetails.eState.Failed, message));
                 return -1;
