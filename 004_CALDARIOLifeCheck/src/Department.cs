@@ -130,6 +130,7 @@ namespace CALDARIO.LifeCheck
         private void Clone(Department other)
         {
             this.Id = other.Id;
+            this.CustomerId = other.CustomerId;
             this.Name = other.Name;
             this.DepartmentRights = other.DepartmentRights;
             this.IsDetached = other.IsDetached;
@@ -410,7 +411,7 @@ namespace CALDARIO.LifeCheck
             }
             if (includeChassis)
             {
-                result.Add(Department.ChassisDepartment);
+                ((List<Department>)result).Add(Department.ChassisDepartment);
             }
             if (includeHolding)
             {
