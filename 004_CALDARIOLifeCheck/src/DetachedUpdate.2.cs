@@ -197,9 +197,9 @@ namespace CALDARIO.LifeCheck {
             }
             catch (Exception e)
             {
-                // On failure the object is still returned, partly filled, after the message is
-                // shown; Populate adds it to the list anyway.
+                // On failure the message is shown and the exception is passed on to the caller.
                 MessageBox.Show("Exception occured creating a DetachedUpdate Object, please check database schema.  The message was " + e.Message);
+                throw;
             }
         }
 
