@@ -144,11 +144,11 @@ namespace CALDARIO.LifeCheck
             }
         }
         /// <summary>
-        /// The provider is called only when DepartmentId is non-zero. The return value is always 0.
+        /// The provider is called only when Id is non-zero. The return value is always 0.
         /// </summary>
         public int Delete()
         {
-            if (this.DepartmentId != 0) new LifeCheckDataProvider().DocumentDelete(this);
+            if (this.Id != 0) new LifeCheckDataProvider().DocumentDelete(this);
 
             return 0;
         }
