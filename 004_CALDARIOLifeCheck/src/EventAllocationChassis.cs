@@ -179,7 +179,7 @@ namespace CALDARIO.LifeCheck
             ac.AllocationStatusId = allocationStatusId;
             ac.Add();
 
-            AllocationComponents.Add(ac);
+            _allocationComponents?.Add(ac);
 
             return ac;
         }
