@@ -69,11 +69,11 @@ namespace CALDARIO.LifeCheck
 			get { return _parentId; }
 			set
 			{
-				// Only an actual change is recorded. The wording uses the old value, so setting a
-				// parent on a fault that had none records "Cleared".
+				// Only an actual change is recorded. The wording uses the new value, so setting a
+				// parent records "Set" and removing it records "Cleared".
 				if (_parentId != value)
 				{
-					Changes.Add("'Parent Fault' " + (_parentId == 0 ? "Cleared" : "Set"));
+					Changes.Add("'Parent Fault' " + (value == 0 ? "Cleared" : "Set"));
 					_parentId = value;
 				}
 			}
@@ -245,9 +245,10 @@ namespace CALDARIO.LifeCheck
 						FaultStatus newStatus = FaultStatus.GetDetails(value);
 						Changes.Add("'Status' Changed from '" + FaultStatus.Name + "' to '" + newStatus.Name + "'");
 					}
-					// Unlike the priority, the cached status is not cleared here, so the
-					// FaultStatus getter may still return the old status afterwards.
+					// As with the priority, the cached status is cleared so the next read loads
+					// the new one.
 					_statusId = value;
+					_faultStatus = null;
 				}
 			}
 		}
@@ -269,6 +270,7 @@ namespace CALDARIO.LifeCheck
 					string newPersonStr = newPerson == null ? "<Unassigned>" : newPerson.Name;
 					Changes.Add("'Assignee' Changed from '" + oldPersonStr + "' to '" + newPersonStr + "'");
 					_assignedToId = value;
+					_assignedPerson = null;
 				}
 			}
 		}
@@ -519,6 +521,8 @@ namespace CALDARIO.LifeCheck
 			_priorityId = other.FaultPriorityId;
 			_statusId = other.FaultStatusId;
 			_creatorId = other.CreatorId;
+			_creatorName = other.CreatorName;
+			_assignedToName = other.AssignedToName;
 			_assignedToId = other.AssignedToId;
 			_createdOn = other.CreatedOn;
 			_closed = other._closed;
@@ -530,9 +534,9 @@ namespace CALDARIO.LifeCheck
 			ChassisAttribute4 = other.ChassisAttribute4;
 			ChassisAttribute5 = other.ChassisAttribute5;
 			ChassisAttribute6 = other.ChassisAttribute6;
-			// Shares the same list rather than copying it, so changes made through either fault
-			// appear in both, and an Update on either clears both.
-			Changes = other.Changes;
+			// Copies the list rather than sharing it, so changes made through either fault
+			// stay separate.
+			Changes = other.Changes == null ? null : new List<string>(other.Changes);
 		}
 
 		/// <summary>
@@ -551,6 +555,7 @@ namespace CALDARIO.LifeCheck
 
 			FaultHistory fh = new FaultHistory(Id, FaultHistory.FaultHistoryAction.created, "Fault Created - " + Title);
 			fh.Add();
+			Changes.Clear();
 		}
 
 		/// <summary>
