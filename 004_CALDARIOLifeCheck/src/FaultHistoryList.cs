@@ -48,8 +48,10 @@ namespace CALDARIO.LifeCheck
             var faultHistoryList = new FaultHistoryList();
             foreach (DataRow row in table.Rows)
             {
-                // FromData can return null, and that null is added to the list.
-                faultHistoryList.Add(FaultHistory.FromData(row));
+                // FromData can return null; such rows are not added to the list.
+                var faultHistory = FaultHistory.FromData(row);
+                if (faultHistory != null)
+                    faultHistoryList.Add(faultHistory);
             }
             return faultHistoryList;
         }
