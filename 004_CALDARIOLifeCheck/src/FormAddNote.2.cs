@@ -18,6 +18,7 @@ namespace CALDARIO.LifeCheck
         private List<int> _parentIds;
         private string _defaultCategory;
         private string _title;
+        private NoteCategory _typedCategory;
 
         private System.ComponentModel.IContainer components;
         private Label lblItemName;
@@ -157,8 +158,8 @@ namespace CALDARIO.LifeCheck
         }
         
         /// <summary>
-        /// A typed category that exactly matches an existing name, ignoring case, sets no category,
-        /// so the note keeps its current CategoryId.
+        /// A typed category that exactly matches an existing name, ignoring case, uses that category;
+        /// a new typed name is saved once and reused for each note.
         /// </summary>
         private void SaveChanges(Note note)
         {
@@ -169,10 +170,20 @@ namespace CALDARIO.LifeCheck
             if (comboNoteCategorys.SelectedIndex == -1)
             {
                 // User has typed category in.
-                if ((comboNoteCategorys.Text != string.Empty) && (comboNoteCategorys.FindStringExact(comboNoteCategorys.Text) == -1))
+                int index = comboNoteCategorys.FindStringExact(comboNoteCategorys.Text);
+                if (_typedCategory != null)
+                {
+                    nc = _typedCategory;
+                }
+                else if ((comboNoteCategorys.Text != string.Empty) && (index == -1))
                 {
                     // Save the new category.
                     nc = new NoteCategory(comboNoteCategorys.Text);
+                    _typedCategory = nc;
+                }
+                else if (index > 0)
+                {
+                    nc = (NoteCategory)comboNoteCategorys.Items[index];
                 }
             }
             else if (comboNoteCategorys.SelectedIndex > 0)
