@@ -15,6 +15,7 @@ namespace CALDARIO.LifeCheck
         private List<int> _parentIds;
         private string _defaultCategory;
         private string _title;
+        private NoteCategory _typedCategory;
 
         /// <summary>
         /// The Note being Added, or Edited.
@@ -211,7 +212,7 @@ namespace CALDARIO.LifeCheck
             if (comboNoteCategorys.SelectedIndex == -1)
             {
                 if (comboNoteCategorys.Text != string.Empty && comboNoteCategorys.FindStringExact(comboNoteCategorys.Text) == -1)
-                    category = new NoteCategory(comboNoteCategorys.Text);
+                    category = _typedCategory ?? (_typedCategory = new NoteCategory(comboNoteCategorys.Text));
             }
             else if (comboNoteCategorys.SelectedIndex > 0)  //SelectedIndex will be 0 for blank category.
             {
@@ -227,6 +228,10 @@ namespace CALDARIO.LifeCheck
                     category.Add();
 
                 note.CategoryId = category.Id;
+            }
+            else if (comboNoteCategorys.SelectedIndex == 0)
+            {
+                note.CategoryId = 0;
             }
         }
 
