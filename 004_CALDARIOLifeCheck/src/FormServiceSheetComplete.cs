@@ -49,6 +49,7 @@ namespace CALDARIO.LifeCheck
             _forObject = forObject;
             _forComponent = forComponent;
             tbDistanceRun.Text = _forComponent.DistanceRun.ToString() + " " + GlobalSettings.Instance.DistanceUnits;
+            bnExport.Enabled = false;
 
             if (_forObject is CheckName)
             {
