@@ -127,7 +127,7 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// In web mode no server call is made and an empty table comes back. The database branch
-        /// returns PopulateTable().
+        /// returns the table read by DatabaseDataAccess.
         /// </summary>
         public DataTable EnumerateEventSessions(EventName forEvent)
         {
@@ -135,8 +135,7 @@ namespace CALDARIO.LifeCheck
             {
                 return new DataTable();
             }
-            new DatabaseDataAccess().EnumerateEventSessions(forEvent);
-            return PopulateTable();
+            return new DatabaseDataAccess().EnumerateEventSessions(forEvent);
         }
 
         /// <summary>
@@ -1369,12 +1368,12 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
-        /// Wheelset components are sent to the wheel recalculation, and the early return stops the
+        /// Wheel and wheelset components are sent to the wheel recalculation, and the early return stops the
         /// general recalculation from also running.
         /// </summary>
         public void CheckRecalculate(CheckName check, Component component)
         {
-            if ((component.PartType == Part.PARTTYPE.wheelset) || (component.PartType == Part.PARTTYPE.wheelset))
+            if ((component.PartType == Part.PARTTYPE.wheel) || (component.PartType == Part.PARTTYPE.wheelset))
             {
                 if (UseWebAPI)
                 {
@@ -1411,7 +1410,7 @@ namespace CALDARIO.LifeCheck
         {
             // The wheel/wheelset flag is worked out once here and passed to both back ends, so
             // they can treat wheel resets apart from other resets.
-            bool WheelOrWheelset = (component.PartType == Part.PARTTYPE.wheelset) || (component.PartType == Part.PARTTYPE.wheelset);
+            bool WheelOrWheelset = (component.PartType == Part.PARTTYPE.wheel) || (component.PartType == Part.PARTTYPE.wheelset);
                         
             if (UseWebAPI)
             {
@@ -2477,7 +2476,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                new DatabaseDataAccess().CountryAdd(country);
+                new DatabaseDataAccess().CountryUpdate(country);
             }
         }
 
