@@ -117,8 +117,10 @@ namespace CALDARIO.LifeCheck
             GetLayoutPosition(SECTION_ITEMS, KEY_COMMENTSTART, ref fn, ref _firstItemColumn);
             GetLayoutPosition(SECTION_ITEMS, KEY_COMMENTEND, ref fn, ref _lastItemColumn);
 
-            GetInteger(SECTION_PO, KEY_PAGEDEPTH, 40);
-            GetLayoutPosition(SECTION_PO, KEY_LASTCOLUMN, ref fn, ref _lastColumn);
+            _pageDepth = GetInteger(SECTION_PO, KEY_PAGEDEPTH, 40);
+            int lastColumn = 0;
+            if (GetLayoutPosition(SECTION_PO, KEY_LASTCOLUMN, ref fn, ref lastColumn))
+                _lastColumn = lastColumn;
         }
 
         //
@@ -677,7 +679,7 @@ namespace CALDARIO.LifeCheck
             WorksheetMergedCellsRegion mergedCellRegion = null;
             // Clears any merged regions already in the range, so the new region does not overlap
             // them.
-            for(int col=firstColumn; col<lastColumn; col++)
+            for(int col=firstColumn; col<=lastColumn; col++)
             {
                 if (worksheet.Rows[row].Cells[col].AssociatedMergedCellsRegion != null)
                 {
