@@ -92,10 +92,11 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public static LocationList GetTeamLocations(Department department, int teamId)
         {
-            // BuildTree appends children into the shared Location objects' ChildLocations. Those
-            // collections are not cleared first, so they can build up across calls, and the
-            // RemoveAt below changes the shared objects as well.
-            var results = GlobalSettings.Instance.Locations.BuildTree(null, null);
+            // The tree is built from copies, so the RemoveAt below leaves the shared Location
+            // objects untouched.
+            var copies = new LocationList();
+            copies.Clone(GlobalSettings.Instance.Locations);
+            var results = copies.BuildTree(null, null);
 
             // Manual index loop because items are removed while scanning; pos only advances when
             // nothing was removed.
@@ -232,8 +233,7 @@ namespace CALDARIO.LifeCheck
             var departmentName = pathItems[0];
             var results = new LocationList();
 
-            // The body does not use the loop variable, so the same matches are added once per
-            // location in the global list.
+            // The body does not use the loop variable, so it runs once and then stops.
             foreach (var location in GlobalSettings.Instance.Locations)
             {
                 // A single segment is tried as a chassis name first, then as a department name.
@@ -248,7 +248,7 @@ namespace CALDARIO.LifeCheck
                     {
                         var department = GlobalSettings.Instance.Departments.Find(departmentName);
                         if (department != null)
-                            results.AddRange(GlobalSettings.Instance.Locations.GetAll(department.Id));
+                            results.AddRange(GlobalSettings.Instance.Locations.Where(loc => loc.DepartmentId == department.Id));
                     }
                 }
                 else
@@ -258,9 +258,9 @@ namespace CALDARIO.LifeCheck
                     {
                         var locations = GlobalSettings.Instance.Locations.GetAll(department.Id);
                         string searchLocationName = pathItems[1];
-                        // Looked up by name across all locations; the department's list in
-                        // locations is not used to narrow the search.
-                        var nextMatch = (from loc in GlobalSettings.Instance.Locations where loc.Name == searchLocationName select loc).FirstOrDefault();
+                        // Looked up by name among the named department's locations and the shared
+                        // ones; the department's own location is preferred.
+                        var nextMatch = (from loc in GlobalSettings.Instance.Locations where loc.Name == searchLocationName && (loc.DepartmentId == department.Id || loc.DepartmentId == 0) orderby loc.DepartmentId == department.Id descending select loc).FirstOrDefault();
                         if (nextMatch != null)
                         {
                             // A three-part path adds nothing to the results.
@@ -278,6 +278,7 @@ namespace CALDARIO.LifeCheck
                         }
                     }
                 }
+                break;
             }
 
             return results;
@@ -374,6 +375,8 @@ namespace CALDARIO.LifeCheck
             LocationList Locations = new LocationList();
             var parentLocations = this.Where(l => l.ParentId == 0).ToList();
             var childLocations = this.Where(l => l.ParentId != 0).ToList();
+            foreach (Location location in this)
+                location.ChildLocations.Clear();
             Locations.AddRange(parentLocations);
             foreach (Location childLocation in childLocations)
             {
