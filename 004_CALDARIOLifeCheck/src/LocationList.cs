@@ -159,7 +159,10 @@ namespace CALDARIO.LifeCheck {
           }
           Department department = GlobalSettings.Instance.Departments.Find(name1);
           if (department != null)
-            path.AddRange((IEnumerable<Location>) GlobalSettings.Instance.Locations.GetAll(department.Id));
+          {
+            foreach (Location location4 in GlobalSettings.Instance.Locations.Where<Location>((Func<Location, bool>) (loc => loc.DepartmentId == department.Id)))
+              path.Add(location4);
+          }
         }
         else
         {
@@ -175,7 +178,10 @@ namespace CALDARIO.LifeCheck {
                 if (location3.ChildLocations.Count == 0)
                   path.Add(location3);
                 else
-                  path.AddRange((IEnumerable<Location>) location3.ChildLocations);
+                {
+                  foreach (Location childLocation in location3.ChildLocations)
+                    path.Add(childLocation);
+                }
               }
             }
           }
