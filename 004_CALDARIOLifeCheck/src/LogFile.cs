@@ -179,8 +179,12 @@ namespace CALDARIO.LifeCheck
         /// <returns></returns>
         public static string GetLogFileText()
         {
-            _fileName = Path.Combine(Application.StartupPath, Application.ProductName) + ".txt";
-            return File.ReadAllText(_fileName);
+            var path = string.IsNullOrEmpty(_fileName)
+                ? Path.Combine(Application.StartupPath, Application.ProductName) + ".txt"
+                : _fileName;
+            using (var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(fileStream))
+                return reader.ReadToEnd();
         }
 
 
