@@ -140,7 +140,7 @@ namespace CALDARIO.LifeCheck
         public Note(Note other)
         {
             this.Id = other.Id;
-            this.Text = other.Text;
+            this.Text = other.RtfText;
             this.Date = other.Date;
             this.DepartmentId = other.DepartmentId;
             this.UserId = other.UserId;
