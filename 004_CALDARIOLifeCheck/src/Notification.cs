@@ -237,15 +237,15 @@ namespace CALDARIO.LifeCheck
         void DoSubstitutions(Fault forFault, out string formattedSubjectLine, out string formattedText)
         {
             var substitutions = new Dictionary<string, string>() {
-                { "{FAULT_NO}", WebUtility.HtmlEncode(forFault.FaultNumber) },
-                { "{FAULT_PRIORITY}", WebUtility.HtmlEncode(forFault.FaultPriority.Name) },
-                { "{FAULT_STATUS}", WebUtility.HtmlEncode(forFault.FaultStatus.Name) },
-                { "{FAULT_ASSIGNEE}", WebUtility.HtmlEncode(forFault.AssignedToId == 0 ? "<Unassigned>" : forFault.AssignedToName) },
-                { "{FAULT_TITLE}", WebUtility.HtmlEncode(forFault.Title) },
-                { "{FAULT_TEXT}", WebUtility.HtmlEncode(forFault.Description) },
-                { "{FAULT_CREATED}", WebUtility.HtmlEncode(forFault.CreatorName) },
-                { "{FAULT_CONTAINER}", WebUtility.HtmlEncode(forFault.Chassis?.Name ?? "") },
-                { "{FAULT_LASTHISTORY}", WebUtility.HtmlEncode(forFault.LastFaultHistory?.Description ?? "") }
+                { "{FAULT_NO}", EncodeForTemplate(forFault.FaultNumber) },
+                { "{FAULT_PRIORITY}", EncodeForTemplate(forFault.FaultPriority.Name) },
+                { "{FAULT_STATUS}", EncodeForTemplate(forFault.FaultStatus.Name) },
+                { "{FAULT_ASSIGNEE}", EncodeForTemplate(forFault.AssignedToId == 0 ? "<Unassigned>" : forFault.AssignedToName) },
+                { "{FAULT_TITLE}", EncodeForTemplate(forFault.Title) },
+                { "{FAULT_TEXT}", EncodeForTemplate(forFault.Description) },
+                { "{FAULT_CREATED}", EncodeForTemplate(forFault.CreatorName) },
+                { "{FAULT_CONTAINER}", EncodeForTemplate(forFault.Chassis?.Name ?? "") },
+                { "{FAULT_LASTHISTORY}", EncodeForTemplate(forFault.LastFaultHistory?.Description ?? "") }
                 };
 
             if (Template.Contains("{FAULT_COMPONENTS}") || SubjectLine.Contains("{FAULT_COMPONENTS}"))
