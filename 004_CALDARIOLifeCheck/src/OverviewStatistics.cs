@@ -88,6 +88,8 @@ namespace CALDARIO.LifeCheck
                 result.TotalLocations = Utility.GetDataColumnValueAsInt(row, "TotalLocations");
                 result.TotalLifedComponents = Utility.GetDataColumnValueAsInt(row, "TotalLifedComponents");
                 result.TotalNonLifedComponents = Utility.GetDataColumnValueAsInt(row, "TotalNonLifedComponents");
+                result.TotalTemplates = Utility.GetDataColumnValueAsInt(row, "TotalTemplates");
+                result.TotalPartClasses = Utility.GetDataColumnValueAsInt(row, "TotalPartClasses");
 				result.ComponentsOutOfLife = Utility.GetDataColumnValueAsInt(row, "ComponentsOutOfLife");
                 result.ComponentsLife10 = Utility.GetDataColumnValueAsInt(row, "ComponentsLife10");
                 result.ComponentsLife50 = Utility.GetDataColumnValueAsInt(row, "ComponentsLife50");
