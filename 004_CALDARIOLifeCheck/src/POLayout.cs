@@ -119,7 +119,7 @@ namespace CALDARIO.LifeCheck
             GetLayoutPosition(SECTION_ITEMS, KEY_COMMENTSTART, ref section, ref _firstItemColumn);
             GetLayoutPosition(SECTION_ITEMS, KEY_COMMENTEND, ref section, ref _lastItemColumn);
 
-            GetInteger(SECTION_PO, KEY_PAGEDEPTH, _pageDepth);
+            _pageDepth = GetInteger(SECTION_PO, KEY_PAGEDEPTH, _pageDepth);
             GetLayoutPosition(SECTION_PO, KEY_LASTCOLUMN, ref section, ref _lastColumn);
         }
 
@@ -607,13 +607,13 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// Merges columns firstColumn to lastColumn on one row and writes the text once. Any
-        /// existing merges touching firstColumn to lastColumn - 1 are removed first, because the
+        /// existing merges touching firstColumn to lastColumn are removed first, because the
         /// new region must not overlap an existing one.
         /// </summary>
         public void AddItem(Worksheet worksheet, int row, int firstColumn, int lastColumn, string value)
         {
 
-            for (int column = firstColumn; column < lastColumn; column++)
+            for (int column = firstColumn; column <= lastColumn; column++)
             {
                 if (worksheet.Rows[row].Cells[column].AssociatedMergedCellsRegion != null)
                 {
