@@ -542,28 +542,28 @@ namespace CALDARIO.LifeCheck
             changes += "Mfr Part Number, ";
           }
 
-          // On update, -1 is not turned into 0, so a -1 in the file is stored as -1 here.
+          // On update, -1 is turned into 0, as on create.
           if ( (int) life1 != 0 && part.DefaultLifeLimit1 != life1 )
           {
-            part.DefaultLifeLimit1 = life1;
+            part.DefaultLifeLimit1 = life1 == -1f ? 0 : life1;
             changes                += "Life Limit 1, ";
           }
 
           if ( (int) life2 != 0 && life2 != part.DefaultLifeTest )
           {
-            part.DefaultLifeTest = life2;
+            part.DefaultLifeTest = life2 == -1f ? 0 : life2;
             changes              += "Life Limit 2, ";
           }
 
           if ( (int) service1 != 0 && service1 != part.DefaultServiceLimit1 )
           {
-            part.DefaultServiceLimit1 = service1;
+            part.DefaultServiceLimit1 = service1 == -1f ? 0 : service1;
             changes                   += "Service Limit 1, ";
           }
 
           if ( (int) service2 != 0 && service2 != part.DefaultServiceLimit2 )
           {
-            part.DefaultServiceLimit2 = service2;
+            part.DefaultServiceLimit2 = service2 == -1f ? 0 : service2;
             changes                   += "Service Limit 2, ";
           }
 
@@ -581,25 +581,24 @@ namespace CALDARIO.LifeCheck
           // Stock Limits
           if ( lowStock1 != 0 && lowStock1 != part.LowStock1 )
           {
-            part.LowStock1 = lowStock1;
+            part.LowStock1 = ( lowStock1 == -1 ) ? 0 : lowStock1;
             changes        += "Low Stock 1, ";
           }
 
           if ( lowStock2 != 0 && lowStock2 != part.LowStock2 )
           {
-            part.LowStock2 = lowStock2;
+            part.LowStock2 = ( lowStock2 == -1 ) ? 0 : lowStock2;
             changes        += "Low Stock 2, ";
           }
 
           if ( minStock != 0 && minStock != part.MinStock )
           {
-            part.MinStock = minStock;
+            part.MinStock = ( minStock == -1 ) ? 0 : minStock;
             changes       += "Min Stock, ";
           }
 
-          // Unlike the other fields, UIIL is always compared, so a missing UIIL column sets the
-          // flag to false on every updated part.
-          if ( uiil != part.Uiil ) 
+          // UIIL is only compared when the column is present and the cell is not blank.
+          if ( ColumnMappings.ContainsKey( "UIIL" ) && lvi.SubItems[ ColumnMappings[ "UIIL" ] ].Text.Trim() != "" && uiil != part.Uiil ) 
           {
             part.Uiil = uiil;
             changes += "UIIL Flag";
@@ -1238,10 +1237,9 @@ namespace CALDARIO.LifeCheck
       // numbers shown later, which are ListView indices.
       if ( key != "" )
       {
-        // The array is sized to the number of mapped columns, while fields.Length-1 entries are
-        // written into it. This depends on every data line having the header's column count and on
-        // no heading being blank or skipped.
-        var cols = new UltraListViewSubItem[ ColumnMappings.Count ]; // Partnumber is the key
+        // The array is sized to hold the fields.Length-1 entries written into it. This depends on
+        // every data line having the header's column count.
+        var cols = new UltraListViewSubItem[ fields.Length - 1 ]; // Partnumber is the key
         for ( var n = 1; n < fields.Length; n++ )
           cols[ n - 1 ] = new UltraListViewSubItem { Value = fields[ n ] };
 
