@@ -646,7 +646,7 @@ namespace CALDARIO.LifeCheck
         foreach (PurchaseOrderLine line in this.Lines)
         {
           line.Paid = pay;
-          line.AmountPaid = this.TotalValue("");
+          line.AmountPaid = pay ? line.UnitCost * line.OrderedCount : 0.00m;
           line.Update();
         }
         _paid = pay;
