@@ -94,8 +94,9 @@ namespace CALDARIO.LifeCheck
 
       // DISTINCT is tried first so TOP lands after it, where T-SQL requires it. Only the first
       // SELECT is changed, and the original text keeps its casing.
-      Match m = reDistinct.Match(sql);
-      if (m.Success) return sql.Insert(m.Index + m.Length, $"TOP ({topN}) ");
+      int firstSelect = reSelect.Match(sql).Index;
+      Match m = reDistinct.Match(sql, firstSelect);
+      if (m.Success && m.Index == firstSelect) return sql.Insert(m.Index + m.Length, $"TOP ({topN}) ");
 
       m = reSelect.Match(sql);
       if (m.Success) return sql.Insert(m.Index + m.Length, $"TOP ({topN}) ");
