@@ -868,7 +868,7 @@ namespace CALDARIO.LifeCheck
 		{
 			try
 			{
-				Id = Utility.GetDataColumnValueAsInt(dataRow, "iservicesheetquestion_id", 0);
+				Id = Utility.GetDataColumnValueAsInt(dataRow, "iservicesheetanswer_id", 0);
 				ServiceSheetCompletedId = Utility.GetDataColumnValueAsInt(dataRow, "iservicesheetcompleted_id", 0);
 				ServiceSheetQuestionId = Utility.GetDataColumnValueAsInt(dataRow, "iservicesheetquestion_id", 0);
 				Answer = Utility.GetDataColumnValueAsString(dataRow, "iservicesheetanswer_answer");
