@@ -143,9 +143,16 @@ namespace CALDARIO.LifeCheck
     public class SpecificationNamesList : List<SpecificationNames>
     {
         #region Constructors
-        public SpecificationNamesList() : base()
+        public SpecificationNamesList() : this(true)
         {
-            Populate();
+        }
+        private SpecificationNamesList(bool populate) : base()
+        {
+            if (populate)
+            {
+                foreach (SpecificationNames s in Populate())
+                    Add(s);
+            }
         }
         #endregion
 
@@ -194,7 +201,7 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public static SpecificationNamesList FromTable(DataTable table)
         {
-            SpecificationNamesList thisList = new SpecificationNamesList();
+            SpecificationNamesList thisList = new SpecificationNamesList(false);
             foreach (DataRow row in table.Rows)
             {
                 thisList.Add(new SpecificationNames(row));
