@@ -12,9 +12,16 @@ namespace CALDARIO.LifeCheck
         public SpecificationNamesList()
             : base()
         {
-            // Populate returns a new list, so this instance gains nothing from the call apart from
-            // the database query.
-            Populate();
+            // Populate returns a new list, so its entries are copied into this instance.
+            foreach (SpecificationNames SpecificationNames in Populate())
+            {
+                Add(SpecificationNames);
+            }
+        }
+
+        private SpecificationNamesList(int capacity)
+            : base(capacity)
+        {
         }
 
         public new int Add(SpecificationNames SpecificationNames)
@@ -57,8 +64,8 @@ namespace CALDARIO.LifeCheck
 
         public static SpecificationNamesList FromTable(DataTable table)
         {
-            // FromTable builds through the constructor, so each call also runs that query.
-            SpecificationNamesList sl = new SpecificationNamesList();
+            // FromTable builds through the capacity constructor, so it runs no query.
+            SpecificationNamesList sl = new SpecificationNamesList(table.Rows.Count);
             foreach (DataRow r in table.Rows)
             {
                 sl.Add(new SpecificationNames(r));
