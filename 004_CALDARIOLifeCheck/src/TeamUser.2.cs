@@ -266,8 +266,9 @@ namespace CALDARIO.LifeCheck
 		/// <param name="other">The to duplicate from</param>
 		public TeamUser(TeamUser other) 
 		{
-			// TeamId is not copied, so a duplicate has TeamId 0.
+			// Every stored field is copied from the other instance.
 			this.Id = other.Id;
+			this.TeamId = other.TeamId;
 			this.Administrator = other.Administrator;
 			this.Name = other.Name;
 			this.Logon = other.Logon;
@@ -275,6 +276,7 @@ namespace CALDARIO.LifeCheck
 			this.Telephone = other.Telephone;
 			this.Salt = other.Salt;
 			this.Password = other.Password;
+			this.PasswordLastUpdated = other.PasswordLastUpdated;
 			this.ForgotPasswordSent = other.ForgotPasswordSent;
 			this.ForgotPasswordExpiry = other.ForgotPasswordExpiry;
 			this.ForgotPasswordToken = other.ForgotPasswordToken;
@@ -525,8 +527,8 @@ namespace CALDARIO.LifeCheck
 			mail.Body = bodyHtml;
 			mail.IsBodyHtml = true;
 
-			// The client is configured and disposed here, and this method returns an empty string
-			// once the block ends.
+			// The client is configured, sends the message and is disposed here, and this method
+			// returns an empty string once the block ends.
 			using (SmtpClient client = new SmtpClient(smptServer, smtpPort))
 			{
 				// This sets the TLS protocols for the whole process through the static
@@ -550,6 +552,7 @@ namespace CALDARIO.LifeCheck
 					// Don't seem to need this anymore, but set anyway for safety...
 					client.TargetName = "STARTTLS/" + smptServer;
 				}
+				client.Send(mail);
 			}
 			return string.Empty;
 		}
