@@ -535,6 +535,8 @@ namespace CALDARIO.LifeCheck
                     smtp.EnableSsl = true;
                     smtp.TargetName = "STARTTLS/" + emailSmtpHost;
                 }
+
+                smtp.Send(mail);
             }
             #endregion
 
