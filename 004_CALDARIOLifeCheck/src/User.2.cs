@@ -475,13 +475,13 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// Compares against the cached list, so it only notices tokens changed elsewhere after
-        /// RefreshUsers. It throws if the user is no longer in the list.
+        /// RefreshUsers. It returns false if the user is no longer in the list.
         /// </summary>
         public bool ValidateLoginToken()
         {
             // This user may have been logged out by another machine/session
             var additionalDetails = User.GetDetails(Id);
-            return (additionalDetails.LoginToken == LoginToken);
+            return (additionalDetails != null && additionalDetails.LoginToken == LoginToken);
         }
     }
 }
