@@ -750,7 +750,7 @@ namespace CALDARIO.LifeCheck
             // Compares against the cached list, so the result reflects the token as of the last
             // RefreshUsers.
             var found = GetDetails(this.Id);
-            return found.LoginToken == this.LoginToken;
+            return found != null && found.LoginToken == this.LoginToken;
         }
 
     }
