@@ -241,7 +241,7 @@ namespace CALDARIO.LifeCheck
         public BuildTemplate GetBuildTemplateForChassis(string name)
         {
             name = Uri.EscapeDataString(name);
-            string call = "BuildTemplate/GetForChassis?chassisname=" + System.Web.HttpUtility.UrlEncode(name);
+            string call = "BuildTemplate/GetForChassis?chassisname=" + name;
             return ExecuteRequest<BuildTemplate>(HttpMethod.Get, call);
         }
 
@@ -277,7 +277,7 @@ namespace CALDARIO.LifeCheck
 
         public void TemplatePartSetComment(int templatePartId, string comment)
         {
-            string call = string.Format("BuildTemplatePart/SetComment?templatepartid={0}&comment={1}", templatePartId, comment);
+            string call = string.Format("BuildTemplatePart/SetComment?templatepartid={0}&comment={1}", templatePartId, Uri.EscapeDataString(comment ?? ""));
             ExecuteRequest<int>(HttpMethod.Put, call);
         }
 
@@ -680,7 +680,7 @@ namespace CALDARIO.LifeCheck
         {
             string call = string.Format("Component/GetUpdated?since={0:yyyy-MM-dd}", sinceDate);
             var csv = ExecuteRequest<string>(HttpMethod.Get, call);
-            return csv.Split('|').Select(int.Parse).ToList();
+            return (csv ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
         }
 
         public DateTime? ComponentGetFirstUseDate(int componentId, Part.PARTTYPE parttype)
