@@ -171,6 +171,7 @@ namespace CALDARIO.LifeCheck
                 ChassisHistoryId = wheelHist.ChassisHistoryId;
                 ParentComponentId = wheelHist.ParentComponentId;
                 ComponentId = wheelHist.ComponentId;
+                ParentId = wheelHist.ParentId;
                 DistanceRun = wheelHist.DistanceRun;
                 Cycles = wheelHist.Cycles;
 			}
@@ -186,6 +187,7 @@ namespace CALDARIO.LifeCheck
             ChassisHistoryId = other.ChassisHistoryId;
             ParentComponentId = other.ParentComponentId;
             ComponentId = other.ComponentId;
+            ParentId = other.ParentId;
             DistanceRun = other.DistanceRun;
             Cycles = other.Cycles;
 		}
