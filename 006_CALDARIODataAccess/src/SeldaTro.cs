@@ -721,7 +721,7 @@ namespace CALDARIO.DataAccess
 		{
 			parameter.IsNullable = true;
 
-			if ((int)value == 0)
+			if (value == 0)
 			{
 				parameter.Value = null;
 			}
@@ -804,8 +804,9 @@ namespace CALDARIO.DataAccess
 				return cmd.ExecuteScalar();
 				}
 			}
-			catch (SqlException)
+			catch (SqlException exception)
 			{
+				HandleSqlError(exception, sql);
 				return null;
 			}
 			finally
