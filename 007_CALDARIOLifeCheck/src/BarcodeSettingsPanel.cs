@@ -106,11 +106,12 @@ namespace CALDARIO.LifeCheck
                 lbBarcodeFields.Items.Add(str);
             }
 
-            // Tops the available list up to five placeholders in total. For example, with two
-            // placeholders already used, PlaceHolder3 to PlaceHolder5 are added.
-            for (int fillerIdx = placeHolderCount; fillerIdx < 5; fillerIdx++)
+            // Tops the available list up to five placeholders in total. Each of PlaceHolder1 to
+            // PlaceHolder5 that is not already selected is added.
+            for (int fillerIdx = 0; fillerIdx < 5; fillerIdx++)
             {
-                lbBarcodeDataFields.Items.Add(Barcode.BARCODE_PlaceHolder + (fillerIdx + 1));
+                if (!lbBarcodeFields.Items.Contains(Barcode.BARCODE_PlaceHolder + (fillerIdx + 1)))
+                    lbBarcodeDataFields.Items.Add(Barcode.BARCODE_PlaceHolder + (fillerIdx + 1));
             }
 
             tbBarcodeStart.Text = s.GetSetting(LifeCheckSettings.LifeCheckSetting.BarcodingStart, "");
@@ -207,15 +208,14 @@ namespace CALDARIO.LifeCheck
         {
             IProgressCallback pCB = e.Argument as IProgressCallback;
 
-            ComponentList cl = ComponentList.GetAll(null, -1, null, 0, false, false, null, -1);
-
-
-            pCB.Begin(0, cl.Count);
-
             e.Result = "";
 
             try
             {
+                ComponentList cl = ComponentList.GetAll(null, -1, null, 0, false, false, null, -1);
+
+                pCB.Begin(0, cl.Count);
+
                 string bc = tbBarcodeStart.Text;
 
                 foreach (Component c in cl)
@@ -245,9 +245,8 @@ namespace CALDARIO.LifeCheck
             {
                 // End runs on both success and failure so the progress display always finishes.
                 pCB.End();
+                mre.Set();
             }
-
-            mre.Set();
         }
 
         private void backgroundWorkerUpdate_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -256,7 +255,11 @@ namespace CALDARIO.LifeCheck
 
         private void backgroundWorkerUpdate_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            MessageBox.Show("All Components have had their barcode updated.", Properties.Resources.Success);
+            string err = e.Result as string;
+            if (!string.IsNullOrEmpty(err))
+                MessageBox.Show("Updating component barcodes failed: " + err, "Update Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show("All Components have had their barcode updated.", Properties.Resources.Success);
         }
 
         private void rbBarcodeSequential_CheckedChanged(object sender, EventArgs e)
