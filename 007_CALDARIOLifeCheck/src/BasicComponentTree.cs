@@ -368,6 +368,7 @@ namespace CALDARIO.LifeCheck
 		{
             DisplayMode = displayMode;
             OfflineMode = offlineMode;
+            _displayCheckBoxes = displayCheckboxes;
 
             _checkNames = CheckNameList.GetAll();
 
@@ -1264,7 +1265,7 @@ namespace CALDARIO.LifeCheck
 						        SetNodeValue(node, column.ColumnName, val.Value, null);
 						        break;
 					        default:
-						        SetNodeValue(node, column.ColumnName, "", null);
+						        SetNodeValue(node, column.ColumnName, val.Value, null);
 						        break;
 				        }
 					}
@@ -2392,7 +2393,13 @@ namespace CALDARIO.LifeCheck
                     node = node.NextVisibleNode;
                 }
 
-                UltraTreeNode found = SearchNodes(node, e);
+                UltraTreeNode found = null;
+                while (node != null && found == null)
+                {
+                    found = SearchNodes(node, e);
+                    node = NextNodeAfterSubtree(node);
+                }
+
                 if (found != null)
                 {
                     ActiveNode = found;
@@ -2459,6 +2466,22 @@ namespace CALDARIO.LifeCheck
                 {
                     return found;
                 }
+            }
+
+            return null;
+        }
+
+        private UltraTreeNode NextNodeAfterSubtree(UltraTreeNode node)
+        {
+            while (node != null)
+            {
+                var siblings = node.Parent == null ? Nodes : node.Parent.Nodes;
+                if (node.Index + 1 < siblings.Count)
+                {
+                    return siblings[node.Index + 1];
+                }
+
+                node = node.Parent;
             }
 
             return null;
