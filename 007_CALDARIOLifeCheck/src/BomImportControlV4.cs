@@ -155,6 +155,7 @@ namespace CALDARIO.LifeCheck
             {
                 headingsRow = sheet.Rows[(int)nupHeadingsRow.Value - 1];
             }
+            if (headingsRow == null) return;
 
             foreach (var cell in headingsRow.Cells)
             {
@@ -298,33 +299,39 @@ namespace CALDARIO.LifeCheck
             row.Appearance.BackColor = checkValue ? CheckedRowColor : DefaultRowColor;
             int column = -1;
             var col1 = comboLevel1.SelectedItem.DisplayText;
-            if (row.Cells[comboLevel1.SelectedItem.DisplayText].Value != null &&
+            if (comboLevel1.SelectedIndex > 0 &&
+                row.Cells[comboLevel1.SelectedItem.DisplayText].Value != null &&
                 row.Cells[comboLevel1.SelectedItem.DisplayText].Value is string &&
                 (string)row.Cells[comboLevel1.SelectedItem.DisplayText].Value != "")
-                column = row.Cells[comboLevel2.SelectedItem.DisplayText].Column.Index;
+                column = comboLevel2.SelectedIndex - 1;
             else
             if (comboLevel2.SelectedIndex > 0 &&
                 row.Cells[comboLevel2.SelectedItem.DisplayText].Value != null &&
                 row.Cells[comboLevel2.SelectedItem.DisplayText].Value is string &&
                 (string)row.Cells[comboLevel2.SelectedItem.DisplayText].Value != "")
-                column = row.Cells[comboLevel3.SelectedItem.DisplayText].Column.Index;
+                column = comboLevel3.SelectedIndex - 1;
             else
-            if (row.Cells[comboLevel3.SelectedItem.DisplayText].Value != null &&
+            if (comboLevel3.SelectedIndex > 0 &&
+                row.Cells[comboLevel3.SelectedItem.DisplayText].Value != null &&
                 row.Cells[comboLevel3.SelectedItem.DisplayText].Value is string &&
                 (string)row.Cells[comboLevel3.SelectedItem.DisplayText].Value != "")
-                column = row.Cells[comboLevel4.SelectedItem.DisplayText].Column.Index;
+                column = comboLevel4.SelectedIndex - 1;
             else
-            if (row.Cells[comboLevel4.SelectedItem.DisplayText].Value != null &&
+            if (comboLevel4.SelectedIndex > 0 &&
+                row.Cells[comboLevel4.SelectedItem.DisplayText].Value != null &&
                 row.Cells[comboLevel4.SelectedItem.DisplayText].Value is string &&
                 (string)row.Cells[comboLevel4.SelectedItem.DisplayText].Value != "")
-                column = row.Cells[comboLevel5.SelectedItem.DisplayText].Column.Index;
+                column = comboLevel5.SelectedIndex - 1;
             else
-            if (row.Cells[comboLevel5.SelectedItem.DisplayText].Value != null &&
+            if (comboLevel5.SelectedIndex > 0 &&
+                row.Cells[comboLevel5.SelectedItem.DisplayText].Value != null &&
                 row.Cells[comboLevel5.SelectedItem.DisplayText].Value is string &&
                 (string)row.Cells[comboLevel5.SelectedItem.DisplayText].Value != "")
-                column = row.Cells[comboLevel6.SelectedItem.DisplayText].Column.Index;
+                column = comboLevel6.SelectedIndex - 1;
             else
                 return row.Index + 1;
+            // The next level is "<select>", so no row can be a child of this one.
+            if (column < 0) return row.Index + 1;
 
             int index = row.Index + 1;
             while (index < gridBomSheet.Rows.Count)
@@ -593,16 +600,16 @@ namespace CALDARIO.LifeCheck
                 {
                     if (BuildTemplate.Find(tbChassisTemplate.Text) != null)
                         lbImported.Items.Add("A Chassis Template of this name already exists");
-                    // The new template is added before the log check below, so it stays stored
-                    // even when that check stops the import.
+                    // The new template is added after the log check below, so it is not stored
+                    // when that check stops the import.
                     newTemplate = new BuildTemplate("", tbChassisTemplate.Text, BuildTemplate.TemplateType.Chassis);
-                    newTemplate.Add();
                 }
                 else if ((int)optTemplate.Value == 2)
                     newTemplate = comboChassisTemplates.SelectedItem.ListObject as BuildTemplate;
 
                 // Any issues need logging so don't import
                 if (lbImported.Items.Count != 0) return false;
+                if ((int)optTemplate.Value == 1) newTemplate.Add();
 
                 upImporting.Visible = true;
                 upBomContents.Visible = false;
@@ -649,7 +656,7 @@ namespace CALDARIO.LifeCheck
                                 lbImported.Items.Add(string.Format("BoM Level Invalid at row {0} - Row will be skipped", i));
                                 continue;
                             }
-                            description = GetDescription(row, descriptionColIdx, -1);
+                            if (descriptionColIdx != -1) description = GetDescription(row, descriptionColIdx, -1);
                         }
                         else  if (level9FieldIndex != -1 &&
                             row.Cells[level9FieldIndex].Value != null &&
@@ -715,7 +722,8 @@ namespace CALDARIO.LifeCheck
                             level = 2;
                             description = GetDescription(row, descriptionColIdx, level2FieldIndex);
                         }
-                        else if (row.Cells[level1FieldIndex].Value != null &&
+                        else if (level1FieldIndex != -1 &&
+                            row.Cells[level1FieldIndex].Value != null &&
                             row.Cells[level1FieldIndex].Value is string &&
                             (string)row.Cells[level1FieldIndex].Value != "")
                         {
@@ -869,7 +877,7 @@ namespace CALDARIO.LifeCheck
                         currentParent = part;
                         currentLevel = level;
 
-                        if (newTemplate != null)
+                        if (newTemplate != null && level > 0)
                         {
                             var build = new BuildTemplatePart();
                             builds[level - 1] = build;
