@@ -94,6 +94,7 @@ namespace CALDARIO.LifeCheck
             // components are kept for the status counts.
             _chassisComponents = ComponentList.GetAll(null, -1, _chassis, 0, false, false, this.DisplayColumnNames);         // include non-lifed components for statistics purposes
             _chassisComponents.PreloadParts(_parts);
+            _extraComponents.Clear();
 
             // BuildTree exceptions are swallowed, so the tree may be partly built. EndUpdate still
             // runs so that drawing resumes.
@@ -304,7 +305,10 @@ namespace CALDARIO.LifeCheck
                                 part.ParentId = templatePart.Id;
                             }
                         }
-                        _chassisTemplateParts.AddRange(assemblyParts);
+                        if (_chassisTemplateParts.GetAll(templatePart.Id).Count == 0)
+                        {
+                            _chassisTemplateParts.AddRange(assemblyParts);
+                        }
                     }
                 }
 
@@ -318,7 +322,7 @@ namespace CALDARIO.LifeCheck
             }
             catch (Exception e)
             {
-                MessageBox.Show("Exception caught in AddNode, Template Part is " + templatePart.Part.PartNumber + "  Exception is " + e.Message);
+                MessageBox.Show("Exception caught in AddNode, Template Part is " + (templatePart.Part != null ? templatePart.Part.PartNumber : templatePart.Id.ToString()) + "  Exception is " + e.Message);
             }
 
             return newNode;
