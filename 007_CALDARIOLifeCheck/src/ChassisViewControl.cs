@@ -37,6 +37,7 @@ namespace CALDARIO.LifeCheck
 		private Infragistics.Win.Misc.UltraButton bnDatabaseFind;
     private Infragistics.Win.UltraWinToolTip.UltraToolTipManager ultraToolTipManager1;
 		private int _selectedChassisIdx = -1;
+		private object _selectedChassisID = null;
     #endregion
 		
 		#region Constructor/Destructor
@@ -50,9 +51,10 @@ namespace CALDARIO.LifeCheck
 		public override void OnPanelClosing ()
 		{
       tvComponents.CloseFindForm();
-			// The position is kept, not the chassis ID. OnPanelOpening reapplies it to a freshly
+			// The chassis ID is kept. OnPanelOpening looks it up again in a freshly
 			// fetched list.
 			_selectedChassisIdx = comboChassis.SelectedIndex;
+			_selectedChassisID = comboChassis.SelectedItem != null ? (object)((Location)comboChassis.SelectedItem.ListObject).Id : null;
 			ColumnLayoutList columns = tvComponents.GetLayout();
 			Settings.Default.ChassisViewColumns = columns.ToString();
 		}
@@ -66,10 +68,18 @@ namespace CALDARIO.LifeCheck
       comboChassis.ValueMember   = "ID";
       if (locs.Count != 0)
       {
- 				// -1 means the panel has not been closed yet, so the first chassis is shown.
+ 				// If no chassis was kept, or it is no longer in the list, the first chassis is shown.
  				// Setting the index raises SelectionChanged, which loads the tree, totals and lock
  				// state.
- 				comboChassis.SelectedIndex = _selectedChassisIdx == -1 ? 0 : _selectedChassisIdx;
+ 				int idx = 0;
+ 				for (int i = 0; i < locs.Count; i++)
+ 				{
+ 					if (_selectedChassisID != null && object.Equals(locs[i].Id, _selectedChassisID))
+ 					{
+ 						idx = i;
+ 					}
+ 				}
+ 				comboChassis.SelectedIndex = idx;
       }
       // Dropping onto the tree is only ever switched off, by either condition. Nothing in this
       // class turns it back on.
