@@ -617,30 +617,30 @@ namespace CALDARIO.LifeCheck.Code
                         updateFields.Add("Mfr Part Number");
                     }
 
-                    if ((int) lifeNew != 0 && part.DefaultLifeLimit1 != lifeNew)
+                    if ((int) lifeNew != 0 && part.DefaultLifeLimit1 != (lifeNew == -1 ? 0 : lifeNew))
                     {
-                        part.DefaultLifeLimit1 = lifeNew;
+                        part.DefaultLifeLimit1 = lifeNew == -1 ? 0 : lifeNew;
                         updateFields.Add("Life Limit 1");
                         updateLimits = true;
                     }
 
-                    if ((int) testNew != 0 && testNew != part.DefaultLifeTest)
+                    if ((int) testNew != 0 && (testNew == -1 ? 0 : testNew) != part.DefaultLifeTest)
                     {
-                        part.DefaultLifeTest = testNew;
+                        part.DefaultLifeTest = testNew == -1 ? 0 : testNew;
                         updateFields.Add("Life Limit 2");
                         updateLimits = true;
                     }
 
-                    if ((int) serviceNew != 0 && serviceNew != part.DefaultServiceLimit1)
+                    if ((int) serviceNew != 0 && (serviceNew == -1 ? 0 : serviceNew) != part.DefaultServiceLimit1)
                     {
-                        part.DefaultServiceLimit1 = serviceNew;
+                        part.DefaultServiceLimit1 = serviceNew == -1 ? 0 : serviceNew;
                         updateFields.Add("Service Limit 1");
                         updateLimits = true;
                     }
 
-                    if ((int) serviceTest != 0 && serviceTest != part.DefaultServiceLimit2)
+                    if ((int) serviceTest != 0 && (serviceTest == -1 ? 0 : serviceTest) != part.DefaultServiceLimit2)
                     {
-                        part.DefaultServiceLimit2 = serviceTest;
+                        part.DefaultServiceLimit2 = serviceTest == -1 ? 0 : serviceTest;
                         updateFields.Add("Service Limit 2");
                         updateLimits = true;
                     }
@@ -649,9 +649,9 @@ namespace CALDARIO.LifeCheck.Code
                     // components, so new and old limits stay apart.
                     if (options.UpdateComponentLimits && !forComponent && updateLimits)
                         foreach (Component c in part.Components)
-                            c.UpdateLimits(lifeNew, testNew, serviceNew, serviceTest);
+                            c.UpdateLimits(lifeNew == -1 ? 0 : lifeNew, testNew == -1 ? 0 : testNew, serviceNew == -1 ? 0 : serviceNew, serviceTest == -1 ? 0 : serviceTest);
 
-                    if (partType != "")
+                    if (partType != "" && WorksheetColumnMappings.Any(c => c.Name == ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.Type)))
                     {
                         // Only A, P and S are compared here, and S maps to Service in this branch
                         // even though it means Sundry on create.
@@ -682,7 +682,7 @@ namespace CALDARIO.LifeCheck.Code
                         updateFields.Add("Min Stock");
                     }
 
-                    if (uiil != part.Uiil)
+                    if (WorksheetColumnMappings.Any(c => c.Name == ImportColumns.GetColumnName(ImportColumns.COLUMNNAME.Uiil)) && uiil != part.Uiil)
                     {
                         part.Uiil = uiil;
                         updateFields.Add("UIIL Flag");
