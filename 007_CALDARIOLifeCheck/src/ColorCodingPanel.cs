@@ -257,7 +257,7 @@ namespace CALDARIO.LifeCheck
 		private void Initialise()
 		{
             // Detached mode and non-administrator users both get a read-only panel. Only direct
-            // children of the three listed group boxes are changed. Colour pickers use ReadOnly,
+            // children of the five listed group boxes are changed. Colour pickers use ReadOnly,
             // while checkboxes and numeric boxes are disabled.
             if (GlobalSettings.Instance.DetachedMode || !GlobalSettings.Instance.LoggedInUser.IsAdministrator)
 			{
@@ -272,6 +272,26 @@ namespace CALDARIO.LifeCheck
 				}
 
 				foreach (var control in ugbColorLimits.Controls)
+				{
+					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
+						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
+					else if (control is CheckBox)
+						((CheckBox)control).Enabled = false;
+					else if (control is NumericUpDown)
+						((NumericUpDown)control).Enabled = false;
+				}
+
+				foreach (var control in ultraGroupBox1.Controls)
+				{
+					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
+						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
+					else if (control is CheckBox)
+						((CheckBox)control).Enabled = false;
+					else if (control is NumericUpDown)
+						((NumericUpDown)control).Enabled = false;
+				}
+
+				foreach (var control in ugbWheelService.Controls)
 				{
 					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
 						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
@@ -368,7 +388,7 @@ namespace CALDARIO.LifeCheck
             ucpServiceDue.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorDue, defaultDue));
             ucpWheelServiceDue.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorDue, defaultDue));
 
-            if (ugbColorLimits.Visible)
+            if (GlobalSettings.Instance.ProductKey.IsOptionSet(LifeCheckProductKey.LIFECHECKOPTIONS.WHEELS))
             {
                 ucpWheelMoreThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorOverHalfLife, "#FFFFFF"));
                 ucpWheelLessThanHalf.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorUnderHalfLife, "#FFFFFF"));
@@ -409,6 +429,8 @@ namespace CALDARIO.LifeCheck
 		/// </summary>
 		private void ucpCustomStatusColour_ColorChanged(object sender, EventArgs e)
 		{
+			if (comboCustomStatus.SelectedItem == null)
+				return;
 			ComponentStatus cs = (ComponentStatus)comboCustomStatus.SelectedItem.ListObject;
 			// The comparison skips the write when the picker was only refreshed from the selected
 			// status, for example after a selection change.
@@ -425,6 +447,8 @@ namespace CALDARIO.LifeCheck
 		/// </summary>
 		private void cbCustomStatusStrikeout_CheckedChanged(object sender, EventArgs e)
 		{
+			if (comboCustomStatus.SelectedItem == null)
+				return;
 			ComponentStatus cs = (ComponentStatus)comboCustomStatus.SelectedItem.ListObject;
 			if (cs.StrikeOut != cbCustomStatusStrikeout.Checked)
 			{
