@@ -285,6 +285,8 @@ namespace CALDARIO.LifeCheck {
 
             UltraTreeNode startNode;
             if(tvComponents.SelectedNodes.Count == 0) {
+                if(tvComponents.Nodes.Count == 0)
+                    return;
                 startNode = tvComponents.Nodes[0];
             } else {
                 startNode = tvComponents.SelectedNodes[0];
