@@ -138,6 +138,7 @@ namespace CALDARIO.LifeCheck
             switch ((int)e.Result)
             {
                 case 0:
+                    Success = true;
                     MessageBox.Show("The LifeCheck database was successfuly created.", "Success",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
