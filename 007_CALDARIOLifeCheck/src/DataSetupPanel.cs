@@ -293,6 +293,7 @@ namespace CALDARIO.LifeCheck
 
             this._subsectionList.Add(subsection);
             this._sectionList.Add(section);
+            this.lbSections.SelectedItem = section;
         }
 
         private void bnDeleteSection_Click(object sender, EventArgs e)
@@ -978,6 +979,10 @@ namespace CALDARIO.LifeCheck
         {
             // Ensure that the component extension we are about to delete is not in use
             ComponentExtension ce = this.lbComponentExtensions.SelectedItem as ComponentExtension;
+            if (ce == null)
+            {
+                return;
+            }
             int inUseBy = ce.InUse();
             // Confirmation is asked only when the field is in use. For example, a field used by 3
             // components prompts with "3 components", while an unused field (0) is deleted without
@@ -1032,6 +1037,11 @@ namespace CALDARIO.LifeCheck
 
         private void bnDeleteServiceSheet_Click(object sender, EventArgs e)
         {
+            if (this.lbServiceSheets.SelectedItem == null)
+            {
+                return;
+            }
+
             // Only an explicit No aborts. A YesNo box offers no Cancel, so Yes is the only other
             // answer. Past entries made on the sheet are kept.
             if (MessageBox.Show("Please confirm that you want to delete this service sheet.  All previously entries for this sheet will be retained.", "Confirm Delete",
