@@ -336,7 +336,9 @@ namespace CALDARIO.LifeCheck
 
         private void bnAddSharedLocationChild_Click(object sender, EventArgs e)
         {
-            // This relies on the Add Child button being enabled only while a node is selected.
+            // A child can only be added under a selected node.
+            if (tvSharedLocations.SelectedNodes.Count == 0) return;
+
             UltraTreeNode node = tvSharedLocations.SelectedNodes[0];
 
             Location selectedLocation = (Location)node.Tag;
@@ -359,9 +361,8 @@ namespace CALDARIO.LifeCheck
 
             GlobalSettings.Instance.RefreshCachedTables();
 
-            // This reloads departments, users, the password policy and the locations, not just the
-            // tree.
-            Initialise();
+            // This reloads only the locations tree.
+            InitialiseSharedLocations();
         }
 
         private void bnEditSharedLocation_Click(object sender, EventArgs e)
