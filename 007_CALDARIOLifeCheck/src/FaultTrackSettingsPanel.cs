@@ -489,7 +489,7 @@ namespace CALDARIO.LifeCheck
                 return;
 
             FaultStatus status = (FaultStatus)lbFaultStatus.SelectedItem;
-            if (FaultPriority.IsReferenced(status.Id))
+            if (FaultStatus.IsReferenced(status.Id))
             {
                 MessageBox.Show("You cannot delete this Fault Status as it is referenced by 1 or more faults", "Error");
                 return;
