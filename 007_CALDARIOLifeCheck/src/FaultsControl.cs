@@ -259,6 +259,7 @@ namespace CALDARIO.LifeCheck
 
         private void tsiNewFault_Click(object sender, EventArgs e)
         {
+            if (!GlobalSettings.Instance.LoggedInUser.CanAddFaults) return;
             bnNewFault_Click(sender, e);
 		}
 
