@@ -64,8 +64,8 @@ namespace CALDARIO.LifeCheck
             // part filter.
             if ((int) optsetPartFilter.Value == 1)
             {
-                // Tag is only replaced when a part is matched, so it holds the last matched part.
-                // It is null if none was ever matched, and then the search runs unfiltered.
+                // Tag holds the matched part and is cleared when the entered text matches none.
+                // It is null if no part is matched, and then the search runs unfiltered.
                 selectedPart = tbPartNumber.Tag as Part;
             }
 
@@ -305,7 +305,10 @@ namespace CALDARIO.LifeCheck
                 tbPartNumber.Tag = part;
             }
             else
+            {
                 tbDescription.Text = "";
+                tbPartNumber.Tag = null;
+            }
         }
 
         #endregion
@@ -397,7 +400,7 @@ namespace CALDARIO.LifeCheck
             if (row == null)
                 return;
 
-            if ((int) optsetForecastingType.Value == 0)
+            if (!(row.ListObject is Infragistics.Win.UltraWinDataSource.UltraDataRow))
             {
                 // Part rows carry no object, so the part is looked up again by the text in the
                 // part number cell.
