@@ -749,7 +749,7 @@ namespace CALDARIO.LifeCheck
                     // An end time earlier than the start time is taken as the next day. For
                     // example, a start of 23:30 with an end of 00:00 gives -1410 minutes, so the
                     // end date moves forward one day.
-                    if( elapsedTime < 0 )
+                    if( elapsedTime < 0 && false == this._isInitializing )
                     {
                         DateTime dt = (DateTime)dtpEndTime.Value;
                         dtpEndTime.Value = dt.AddDays( 1 );
