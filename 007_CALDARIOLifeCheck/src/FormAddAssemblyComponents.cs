@@ -113,9 +113,9 @@ namespace CALDARIO.LifeCheck
 		}
 
 		/// <summary>
-		/// Rebuilds the grid from scratch for the current source. Join blocks until the worker has
-		/// added every row, so the cursor reset and the column visibility below only run on a full
-		/// grid.
+		/// Rebuilds the grid from scratch for the current source. Every row is added on the UI
+		/// thread before the cursor reset and the column visibility below, so they only run on a
+		/// full grid.
 		/// </summary>
 		private void PopulateGrid()
 		{
@@ -123,14 +123,12 @@ namespace CALDARIO.LifeCheck
 
 			Cursor.Current = Cursors.WaitCursor;
 
-			Thread t;
 			if (rdUseChassisTemplate.Checked)
 			{
 				if (comboChassisTemplate.Items.Count == 0)
 					return;
 
-				t = new Thread(PopulateGridFromChassisTemplateAsync);
-				t.Start();
+				PopulateGridFromChassisTemplateAsync();
 			}
 			else
 			{
@@ -139,11 +137,8 @@ namespace CALDARIO.LifeCheck
 
 				Component comp = comboTemplateLifeCode.SelectedItem as Component;
 
-				t = new Thread(PopulateGridFromExistingAssemblyAsync);
-				t.Start(comp);
+				PopulateGridFromExistingAssemblyAsync(comp);
 			}
-
-			t.Join();
 
 			Cursor.Current = Cursors.Default;
 
@@ -346,16 +341,29 @@ namespace CALDARIO.LifeCheck
 
 			ultraActivityIndicator1.Start();
 
+			SetOptionsEnabled(false);
 			bool created = false;
 			await Task.Run(() =>
 			{
 				created = CreateComponents();
 			});
+			SetOptionsEnabled(true);
 
 			if (created)
 				DialogResult = DialogResult.OK;
 			Cursor.Current = Cursors.Default;
 			ultraActivityIndicator1.Visible = false;
+		}
+
+		private void SetOptionsEnabled(bool enabled)
+		{
+			bnOk.Enabled = enabled;
+			cbTemporaryLifeCodes.Enabled = enabled;
+			rdUseExistingAssembly.Enabled = enabled;
+			rdUseChassisTemplate.Enabled = enabled && _listChassisTemplates.Count > 0;
+			comboTemplateLifeCode.Enabled = enabled;
+			comboChassisTemplate.Enabled = enabled;
+			gridComponents.Enabled = enabled;
 		}
 
 		/// <summary>
@@ -520,7 +528,7 @@ namespace CALDARIO.LifeCheck
 					int parentId = _parentComponent.Id;
 					if (childComponent.ParentId != _parentComponent.Id)
 					{
-						// Walks up to the source parent's row, stopping at the first unticked row.
+						// Walks up to the source parent's row, skipping unticked rows.
 						// The most recent new component with the parent's part number is taken as
 						// the new parent.
 						for (int index2 = index; index2 >= 0; index2--)
@@ -528,7 +536,7 @@ namespace CALDARIO.LifeCheck
 							UltraDataRow aboveRow = dsSubComponents.Rows[index2];
 
 							if (!(bool)aboveRow["Create"])
-								break;
+								continue;
 
 							Component parentComponent = aboveRow.Tag as Component;
 							if (parentComponent.Id == childComponent.ParentId)
@@ -572,12 +580,12 @@ namespace CALDARIO.LifeCheck
 					BuildTemplatePart childTemplatePart = row.Tag as BuildTemplatePart;
 
 					// The newest existing component of the part is only used for its Part. When
-					// the part has none, AddComponent is called first.
+					// the part has none, the template entry's Part is used directly.
 					Component lastComponent = childTemplatePart.Part.Components.Count == 0 ? null : childTemplatePart.Part.Components[childTemplatePart.Part.Components.Count - 1];
 					Component childComponent;
 					if (lastComponent == null)
 					{
-						childComponent = childTemplatePart.Part.AddComponent(_parentComponent.Location, "");
+						childComponent = new Component(childTemplatePart.Part, _parentComponent.Location, "");
 					}
 					else
 					{
@@ -609,7 +617,7 @@ namespace CALDARIO.LifeCheck
 						// Search backwards through the list of new Components looking for a component with the same Part as this parent.
 						for (int index2 = newComponents.Count - 1; index2 >= 0; index2--)
 						{
-							if (newComponents[index2].PartNumber == childTemplatePart.Part.PartNumber)
+							if (newComponents[index2].PartNumber == childTemplatePart.ParentChassisTemplatePart.Part?.PartNumber)
 							{
 								parentId = newComponents[index2].Id;
 								break;
@@ -621,7 +629,7 @@ namespace CALDARIO.LifeCheck
 							UltraDataRow aboveRow = dsSubComponents.Rows[index2];
 
 							if (!(bool)aboveRow["Create"])
-								break;
+								continue;
 
 							BuildTemplatePart parentTemplatePart = aboveRow.Tag as BuildTemplatePart;
 							if (parentTemplatePart.Id == childTemplatePart.ParentId)
