@@ -447,7 +447,7 @@ namespace CALDARIO.LifeCheck
         Location = new System.Drawing.Point(_fieldX + xColumnOffset, currentLabelY),
         Name = "nup" + checkName.Name + "_HoursLimit",
         Size = new System.Drawing.Size(_fieldWidth, 20),
-        Minimum = 1,
+        Minimum = 0,
         Maximum = 9999,
         Value = _checkDurationLimit / 60
       };
@@ -619,6 +619,7 @@ namespace CALDARIO.LifeCheck
       {
         ultraTabControl1.Enabled = true;
         cbSingleUse.Enabled = cbIncludeUiil.Enabled = cbPartExpires.Enabled = cbDirectional.Enabled = true;
+        cbNonLifedPart.Enabled = uceUnitPrice.Enabled = tbFirstLifeCode.Enabled = panelRepeat.Visible = true;
 
         if (selectedPartType == (int)Part.PARTTYPE.SUNDRY)
         {
