@@ -25,7 +25,7 @@ namespace CALDARIO.LifeCheck
                 comboPartType.Items.Add((int)Part.PARTTYPE.Subassembly, Part.PartTypeToString(Part.PARTTYPE.Subassembly));
             }
             comboPartType.Items.Add((int)Part.PARTTYPE.Module, Part.PartTypeToString(Part.PARTTYPE.Module));
-            comboPartType.Items.Add((int)Part.PARTTYPE.Section, Part.PartTypeToString(Part.PARTTYPE.Section));
+            comboPartType.Items.Add((int)Part.PARTTYPE.UtilitySW, Part.PartTypeToString(Part.PARTTYPE.UtilitySW));
             // Index 1 is Assembly in the designer's order: Section, Assembly, Standard Part,
             // Sundry.
             comboPartType.SelectedIndex = 1;
