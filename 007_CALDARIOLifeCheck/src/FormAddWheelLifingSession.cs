@@ -102,8 +102,8 @@ namespace CALDARIO.LifeCheck
                 tbSessionRemaining.Text = CALDARIO.Common.Utility.FormatDouble(_session.Distance - _distanceRecorded, _decimalPlaces);
                 max = (decimal)(_session.Distance - _distanceRecorded);
                 // In distance mode the editor is capped at the remaining distance and prefilled
-                // with it, e.g. session 10.0, recorded 3.5 gives max and value 6.5. Laps mode sets
-                // no cap, so MaxValue from an earlier distance-mode pass stays in place.
+                // with it, e.g. session 10.0, recorded 3.5 gives max and value 6.5. Laps mode caps
+                // the editor at the remaining laps instead.
                 uneDistance.MaxValue = max;
                 uneDistance.Value = max;
             }
@@ -116,15 +116,16 @@ namespace CALDARIO.LifeCheck
                 // With no matching circuit the lap count falls back to 0, which disables Add
                 // through uneDistance_ValueChanged.
                 decimal val = _selectedCircuit == null ? 0 : (decimal)((_session.Distance - _distanceRecorded) / _selectedCircuit.LapDistance);
+                uneDistance.MaxValue = val;
                 uneDistance.Value = val;
             }
         }
 
         private void uneDistance_ValueChanged(object sender, EventArgs e)
         {
-            // Add stays disabled until the amount is above zero; Close does not validate, so it
-            // works regardless.
-            this.bnOk.Enabled = (decimal)uneDistance.Value > 0;
+            // Add stays disabled until the amount is above zero and, in laps mode, a circuit is
+            // known; Close does not validate, so it works regardless.
+            this.bnOk.Enabled = (decimal)uneDistance.Value > 0 && (rdDistance.Checked || _selectedCircuit != null);
         }
 
         private void bnOk_Click(object sender, EventArgs e)
