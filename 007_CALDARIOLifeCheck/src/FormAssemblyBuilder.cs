@@ -208,7 +208,7 @@ namespace CALDARIO.LifeCheck
 			// ChildComponents is read again on each call, and matched items are removed from this
 			// list as the loop goes. Whatever is left after the loop is shown as an extra part
 			// with a red cross.
-			ComponentList	childComponentsOnAssembly	= _assemblyToBuild.ChildComponents;
+			ComponentList	childComponentsOnAssembly	= (parentNode.Tag as Component) == null ? new ComponentList() : (parentNode.Tag as Component).ChildComponents;
 
 			foreach (Component component in childComponentsInTemplate)	
 			{
@@ -685,7 +685,8 @@ namespace CALDARIO.LifeCheck
 				// directly rather than through Move.
 				Component newComponent		= frmAddComponent.AddedComponents()[0];
 				UltraTreeNode	parentNode	= selectedNode.Parent;
-				newComponent.ParentId		= (parentNode.Tag as Component).Id;
+				if (parentNode.Tag is Component)
+					newComponent.ParentId	= (parentNode.Tag as Component).Id;
 				newComponent.Update();
 
 				if (rdUseChassisTemplate.Checked || rdUseAssemblyTemplate.Checked) 
