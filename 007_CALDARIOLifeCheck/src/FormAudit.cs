@@ -72,7 +72,7 @@ namespace CALDARIO.LifeCheck
         private void RefreshData()
         {
             // The placeholder at index 0 is sent as null, never as its User object.
-            User searchUser = comboUsers.SelectedIndex == 0 ? null : (User)comboUsers.SelectedItem.ListObject;
+            User searchUser = comboUsers.SelectedIndex <= 0 ? null : (User)comboUsers.SelectedItem.ListObject;
 
             Audits audits = Audits.GetAll(dteStartDate.DateTime, searchUser,
                 cbParts.Checked,
