@@ -178,6 +178,7 @@ namespace CALDARIO.LifeCheck
                             break;
 
                         default:
+                            _lastAction = "";
                             lblAction.Text = "Invalid Action - please try again";
                             break;
                     }
@@ -204,8 +205,10 @@ namespace CALDARIO.LifeCheck
                     ProcessBarcodeComponent(barcodeData);
                 }
             }
-            catch (Exception)
-            {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            }
             finally
             {
                 // Clearing in finally means every path, including a swallowed exception, leaves
@@ -231,7 +234,7 @@ namespace CALDARIO.LifeCheck
             string partNumber, mfrPartNumber, partClass, lifeCode, issueNumber, batchNumber;
 
             // First ensure that an Action has been selected
-            if (lblAction.Text == "<Please Scan an Action>")
+            if (_lastAction == "")
             {
                 MessageBox.Show("Please scan an Action before scanning components",
                     "Action Required", System.Windows.Forms.MessageBoxButtons.OK);
