@@ -38,6 +38,7 @@ namespace CALDARIO.LifeCheck
         private Departments _departments;
         private List<string> _locationNames;
         private int _lastLocationIndex = 0;
+        private int _lastSubLocationIndex = 0;
         private List<int> _selectedLocationIds;
 
         private bool _chassisPrinted;
@@ -268,9 +269,8 @@ namespace CALDARIO.LifeCheck
             {
                 for (int locationIndex = _lastLocationIndex; locationIndex < _locationNames.Count; locationIndex++)
                 {
-                    // The page-full check runs only before each name entry. A bare department name
-                    // expands to all of its locations inside the inner loop, so a single entry can
-                    // run past _maxY.
+                    // The page-full check runs before each name entry and again before each location
+                    // of that entry, so a bare department name can continue on the next page.
                     if (_yPos >= _maxY)
                     {
                         // Storing the index of the entry not yet printed lets the next page start
@@ -301,8 +301,16 @@ namespace CALDARIO.LifeCheck
                         extractedLocations.Add(department.Locations(-1).FindByName(locationComponents[1], 0));
                     }
 
-                    foreach (Location location in extractedLocations)
+                    for (int subIndex = _lastSubLocationIndex; subIndex < extractedLocations.Count; subIndex++)
                     {
+                        if (_yPos >= _maxY)
+                        {
+                            _lastLocationIndex = locationIndex;
+                            _lastSubLocationIndex = subIndex;
+                            return false;
+                        }
+
+                        Location location = extractedLocations[subIndex];
                         // Labels alternate between the left and right columns. The row advances by
                         // LineDepth (60) only after the right column is drawn, so each pair shares
                         // one row: the label at _yPos and the barcode TitleDepth (20) below it.
@@ -319,6 +327,7 @@ namespace CALDARIO.LifeCheck
                         }
                         leftImage = !leftImage;
                     }
+                    _lastSubLocationIndex = 0;
                 }
             }
 
