@@ -267,9 +267,8 @@ namespace CALDARIO.LifeCheck
             // For a lifed part this is limit minus life left, e.g. 500 - 120 = 380. For a part
             // that is not lifed it is the negated life left.
             float   difference = ( _component.Part.Lifed ? _component.LifeLimit1New - _component.LifeLeft : - _component.LifeLeft );
-            // Returns without saving when the computed value equals the Run box. That box is not
-            // the field the user just left.
-            if (difference == ntbRun.FloatValue)        // no change
+            // Returns without saving when the entered life left equals the stored life left.
+            if (_component.LifeLeft == ntbLimit1Left.FloatValue)        // no change
                 return;
 
             string  message = ""; ;
@@ -489,9 +488,8 @@ namespace CALDARIO.LifeCheck
                 comp.RelifeDuration2Limit(duration);
 
             _component.Duration2New    = duration;
-            // This sets the part's DefaultDuration1, the same property the time 1 limit handler
-            // sets.
-            _component.Part.DefaultDuration1   = duration;
+            // This sets the part's DefaultDuration2, the time 2 counterpart of the time 1 default.
+            _component.Part.DefaultDuration2   = duration;
 
             _component.Part.Update();
             // Reloads the component by Id so the form shows what the re-life wrote, rather than
