@@ -55,9 +55,9 @@ namespace CALDARIO.LifeCheck
             // prefix, the check name and the suffix must keep matching those lookups.
             nLimitTimeHours.Name = "nup" + checkName.Name + "_HoursLimit";
             nLimitTimeHours.Size = new System.Drawing.Size(uW, 20);
-            // The hour limit cannot go below 1 in the spinner, while the minutes box covers 0 to
+            // The hour limit can go down to 0 in the spinner, while the minutes box covers 0 to
             // 59.
-            nLimitTimeHours.Minimum = 1;
+            nLimitTimeHours.Minimum = 0;
             nLimitTimeHours.Maximum = 9999;
             // Example: a DurationRaceNew of 135 shows 2 here and 15 in the minutes box.
             nLimitTimeHours.Value = checkValues.DurationRaceNew / 60;
@@ -822,12 +822,13 @@ namespace CALDARIO.LifeCheck
                     cv.DurationRaceNew = newVal;
                 }
                 cv.Update();
-                // Only the Tags are swapped here. The local checkValue keeps the object loaded
-                // before the loop.
+                // The Tags and the local checkValue are swapped for the reloaded value of this
+                // component.
                 if (checkValue.ComponentId == c.Id)
                 {
                     hrsLimit.Tag = cv;
                     minsLimit.Tag = cv;
+                    checkValue = cv;
                 }
 
                 // One history pair is written per re-lifed component. The description shows hours
