@@ -102,8 +102,8 @@ namespace CALDARIO.LifeCheck {
             DateTime t =  DateTime.Today;
             
             // The next due date counts forward from today by CalendarDaysToNext, read from the
-            // original cv rather than the updated checkvalue.
-            t = t.AddDays(cv.CalendarDaysToNext);
+            // CheckValue now held in the Tag, which is the updated checkvalue when it was edited.
+            t = t.AddDays(((CheckValue)nupHours.Tag).CalendarDaysToNext);
             lblNext.Text = x + t.ToShortDateString() ;
              MessageBox.Show("The selected component(s) have been re-lifed");
 
@@ -322,6 +322,7 @@ namespace CALDARIO.LifeCheck {
         }
 
         private void cmsHistory_Opening(object sender, CancelEventArgs e) {
+            if (gridHistory.ActiveRow == null) { tsmiServiceSheet.Enabled = tsmiDelete.Enabled = false; return; }
             UltraDataRow row = (UltraDataRow)gridHistory.ActiveRow.ListObject;
             // Rows hold either a ComponentHistory or a WheelHistory in Tag. Any other Tag gives a
             // null chassisHistory, and the Description access below then throws.
@@ -577,7 +578,7 @@ namespace CALDARIO.LifeCheck {
                                     // A child's matching reset is found by an equal Date and the
                                     // same check name. Only the first match per child is deleted,
                                     // so each child counts at most once in cnt.
-                                    if (hist.Date != chassisHistory.Date) continue;
+                                    if (hist == null || hist.Date != chassisHistory.Date) continue;
                                     pos = hist.Description.IndexOf("Reset", 0);
                                     if (pos == -1) continue;
                                     if (hist.Description.Substring(0, pos - 1) != name) continue;
