@@ -380,7 +380,7 @@ namespace CALDARIO.LifeCheck {
       }
       // An update is written only when at least one field differs. An empty expiry picker counts
       // as equal to a stored expiry whose ticks are zero or less.
-      if (!(_component.BatchNumber == tbBatchNumber.Text && _component.IssueNumber == tbIssueNumber.Text && (_component.Count == (int) nupSundryCount.Value && (dtpExpiryDate.Value == DBNull.Value && _component.ExpiryDate.Ticks <= 0L || dtpExpiryDate.Value != DBNull.Value && _component.ExpiryDate == (DateTime) dtpExpiryDate.Value) && (_component.Weight == ntbWeight.FloatValue && _component.FreeNotes == tbAdditionalInformation.Text && _component.UiilNotes == tbUiilNotes.Text && (_component.Barcode == tbBarcode.Text &&  _component.OwnerDepartmentId == ((Department)comboOwnerDepartment.SelectedItem.ListObject).Id)))))
+      if (!(_component.BatchNumber == tbBatchNumber.Text && _component.IssueNumber == tbIssueNumber.Text && (_component.Count == (int) nupSundryCount.Value && (dtpExpiryDate.Value == DBNull.Value && _component.ExpiryDate.Ticks <= 0L || dtpExpiryDate.Value != DBNull.Value && _component.ExpiryDate == (DateTime) dtpExpiryDate.Value) && (_component.Weight == ntbWeight.FloatValue && _component.FreeNotes == tbAdditionalInformation.Text && _component.UiilNotes == tbUiilNotes.Text && (_component.Barcode == tbBarcode.Text && _component.Cost == uceUnitPrice.Value &&  _component.OwnerDepartmentId == ((Department)comboOwnerDepartment.SelectedItem.ListObject).Id)))))
       {
         // An empty barcode is not looked up, so many components may have no barcode. A match on
         // this same component is not treated as a duplicate.
