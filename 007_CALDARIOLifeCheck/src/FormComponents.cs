@@ -60,9 +60,7 @@ namespace CALDARIO.LifeCheck
                new Infragistics.Win.UltraWinListView.UltraListViewSubItem
                {
                   Value = component.ParentId == 0 ? "-" : component.ParentComponent.PartNumber
-               },
-
-               null
+               }
             };
 
             // Tag carries the component back to bnGoto_Click.
