@@ -243,7 +243,7 @@ namespace CALDARIO.LifeCheck
 				gridOrphans.DataSource = udsOrphans;
 
 				gridOrphans.Visible = true;
-				gridMileageCheck.Visible = false;
+				gridMileageCheck.Visible = gridSessionTimes.Visible = false;
 				lblErrors.Text = String.Format("Errors Found : {0}", udsOrphans.Rows.Count);
 				bnFixErrors.Enabled = true;
 			}
@@ -265,9 +265,11 @@ namespace CALDARIO.LifeCheck
 
 		private void bnExport_Click(object sender, EventArgs e)
 		{
-			// Export takes the mileage grid when it is visible and otherwise the session-times
-			// grid, whichever diagnostic produced the displayed results.
-			UltraGrid theGrid = gridMileageCheck.Visible ? gridMileageCheck : gridSessionTimes;
+			// Export takes the visible results grid: mileage, then session times, then the
+			// chassis results, otherwise the orphans grid.
+			UltraGrid theGrid = gridMileageCheck.Visible ? gridMileageCheck
+				: gridSessionTimes.Visible ? gridSessionTimes
+				: gridResults.Visible ? gridResults : gridOrphans;
 			if (theGrid.Rows.Count == 0)
 			{
 				MessageBox.Show("There is no data to Export", "Export Error");
@@ -391,10 +393,12 @@ namespace CALDARIO.LifeCheck
 					foreach (UltraDataRow row in ultraDataSource1.Rows)
 					{
 						var component = row.Tag as Component;
-						// Columns are read by position from IdentifyMileageDiscrepencies: 5 is
-						// Life C/F, 7 is Session Total and 10 is Session Factored Distance Run.
+						// Columns are read by position from IdentifyMileageDiscrepencies: 6 is
+						// Distance Run, 7 is Session Total, 8 is Discrepency and 10 is Session
+						// Factored Distance Run. Distance Run less Discrepency less Session Total
+						// is the carry forward applied by the check, 0 when the history holds it.
 						// For example, C/F 200 plus sessions 800 gives distance 1000.
-						var lifeNew = (int) row[5];
+						var lifeNew = (int) row[6] - (int) row[8] - (int) row[7];
 						var lifeLeft = (int) row[7];
 						var weightedlifeLeft = (int) row[10];
 						int distance = lifeNew + lifeLeft;
@@ -462,11 +466,18 @@ namespace CALDARIO.LifeCheck
 
 		private void backgroundWorkerUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			var error = e.Result as string;
+			if (!String.IsNullOrEmpty(error))
+			{
+				MessageBox.Show(error, "Error");
+				return;
+			}
 			MessageBox.Show("All Components validated and updated as required.", Resources.Success);
 		}
 
 		private void IdentifyMileageDiscrepencies()
 		{
+			ultraDataSource1.Rows.Clear();
 			ComponentList components = ComponentList.GetAll();
 
 			foreach (Component component in components)
@@ -524,6 +535,7 @@ namespace CALDARIO.LifeCheck
 
 		private void IdentifyTimeDiscrepencies()
 		{
+			udcTimeVerification.Rows.Clear();
 			ComponentList components = ComponentList.GetAll();
 
 			foreach (Component component in components)
@@ -563,6 +575,7 @@ namespace CALDARIO.LifeCheck
 		{
 			var dda = new DatabaseDataAccess();
 			ComponentList components = dda.Diagnostic_OrphanedComponentCheck();
+			udsOrphans.Rows.Clear();
 
 			foreach (Component component in components)
 			{
@@ -635,13 +648,26 @@ namespace CALDARIO.LifeCheck
 
 		private void FixDetachedFactory()
 		{
+			DialogResult result =
+				MessageBox.Show(
+					"Please confirm that you want to cancel the Detached Status of this department.",
+					"Confirm", MessageBoxButtons.YesNo);
+			if (result == DialogResult.No)
+			{
+				return;
+			}
+
 			Departments detachedDepartments = Departments.GetDetachedDepartments();
 			Department department = detachedDepartments[0];
+			department.Detach(false);
 
 			LocationList chassisList = LocationList.GetChassis();
 			foreach (Location chassis in chassisList)
 			{
-				chassis.Reattach();
+				if (chassis.DetachedDepartmentId == department.Id)
+				{
+					chassis.Reattach();
+				}
 			}
 			MessageBox.Show("Detached Department has been Cancelled.", "Finished");
 		}
@@ -662,8 +688,14 @@ namespace CALDARIO.LifeCheck
 
 			LifeCheckDataAccess dda = new LifeCheckDataAccess();
 			CALDARIODataConnection f = CALDARIODataConnection.Instance;
+			var previousTrusted = f.UseTrustedConnection;
+			var previousUser = f.ServerUserName;
+			var previousPassword = f.ServerPassword;
+			var previousServer = f.ServerName;
+			var previousDatabase = f.DatabaseName;
+			var previousAzure = f.AzureMode;
 			// The shared connection instance is pointed at the factory database before validation.
-			// From here on, data access uses the factory settings.
+			// From here on, data access uses the factory settings unless validation fails.
 			if (Settings.Default.FactoryDatabaseTrustedConnection)
 			{
 				f.UseTrustedConnection = true;
@@ -685,6 +717,12 @@ namespace CALDARIO.LifeCheck
 			int load = dda.ValidateDatabaseConnection();
 			if (load != 0)
 			{
+				f.UseTrustedConnection = previousTrusted;
+				f.ServerUserName = previousUser;
+				f.ServerPassword = previousPassword;
+				f.ServerName = previousServer;
+				f.DatabaseName = previousDatabase;
+				f.AzureMode = previousAzure;
 				MessageBox.Show("Unable to connect to the Factory Database - Please check your settings and try again", "Error");
 				return;
 			}
@@ -761,25 +799,31 @@ namespace CALDARIO.LifeCheck
 			var progress = e.Argument as IProgressCallback;
 			progress.Begin(0, udsOrphans.Rows.Count);
 			e.Result = "";
-			foreach (UltraDataRow row in udsOrphans.Rows)
+			try
 			{
-				var component = (Component) row.Tag;
-				// With no loadable parent, the parent link is cleared. Otherwise the component is
-				// moved back under its recorded parent.
-				if (component.ParentComponent == null)
+				foreach (UltraDataRow row in udsOrphans.Rows)
 				{
-					component.ParentId = 0;
-					component.Update();
+					var component = (Component) row.Tag;
+					// With no loadable parent, the parent link is cleared. Otherwise the component is
+					// moved back under its recorded parent.
+					if (component.ParentComponent == null)
+					{
+						component.ParentId = 0;
+						component.Update();
+					}
+					else
+					{
+						component.Move(null, component.ParentComponent, false);
+					}
+					progress.Increment(1);
 				}
-				else
-				{
-					component.Move(null, component.ParentComponent, false);
-				}
-				progress.Increment(1);
 			}
-			progress.End();
-			// Signals the WaitOne in FixOrphanedComponents; it is not reached if a row throws.
-			_mre.Set();
+			finally
+			{
+				progress.End();
+				// Signals the WaitOne in FixOrphanedComponents; it is reached even if a row throws.
+				_mre.Set();
+			}
 		}
 
 		private void backgroundWorkerOrphan_ProgressChanged(object sender, ProgressChangedEventArgs e)
