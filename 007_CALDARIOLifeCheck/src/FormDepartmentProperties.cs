@@ -57,9 +57,13 @@ namespace CALDARIO.LifeCheck
 			_department.Name = tbDepartmentName.Text;
 			_department.OwnerColor = ucpOwnerColour.Color;
 			
+			Department department = _existingDepartments.Find(_department.Name);
+			int existingId = department == null ? 0 : department.Id;
+			bool duplicateName = existingId != 0 && existingId != _department.Id;
+
 			// The user cascade is only offered for a saved department (Id above 0) whose level
 			// actually changed.
-			if(_department.Id > 0 && _department.AccessLevel != (Department.AccessLevels)comboAccessLevel.Value)
+			if(!duplicateName && _department.Id > 0 && _department.AccessLevel != (Department.AccessLevels)comboAccessLevel.Value)
 			{
 				_department.AccessLevel = (Department.AccessLevels)comboAccessLevel.Value;
 				if (MessageBox.Show("You have changed the Access Level for this department.  Would you like to update all users in the Department also?",
@@ -121,9 +125,6 @@ namespace CALDARIO.LifeCheck
 			}
 
 
-			Department department = _existingDepartments.Find(_department.Name);
-			int existingId = department == null ? 0 : department.Id;
-
 			// A match with this department's own Id means the name is unchanged, not duplicated.
 			if (existingId != 0 && existingId != _department.Id)
 			{
@@ -133,6 +134,7 @@ namespace CALDARIO.LifeCheck
 			}
 			else
 			{
+				_department.AccessLevel = (Department.AccessLevels)comboAccessLevel.Value;
 				if (_department.Id == 0)
 				{
 					_department.Add();
