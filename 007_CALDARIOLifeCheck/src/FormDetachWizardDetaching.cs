@@ -157,7 +157,7 @@ namespace CALDARIO.LifeCheck
             FormDetachWizard Form = ParentForm as FormDetachWizard;
             Cursor = Cursors.Default;
 
-            string result = (string)e.Result;
+            string result = e.Error != null ? e.Error.Message : (string)e.Result;
 
             if (result == "")
             {
