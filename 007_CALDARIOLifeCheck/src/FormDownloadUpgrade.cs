@@ -66,8 +66,8 @@ namespace CALDARIO.LifeCheck
             _downloadedFile = System.IO.Path.Combine(docFolder, "lifecheck_" + _newVersion.ToString() +".exe");
 
             System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)System.Net.HttpWebRequest.Create(new Uri(_downloadUrl)).GetResponse();
-            response.Close();
             long length = response.ContentLength;
+            response.Close();
 
             long currentBytes = 0;
 
@@ -101,6 +101,13 @@ namespace CALDARIO.LifeCheck
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("File download failed: " + e.Error.Message);
+                pbDownload.TextVisible = false;
+                bnOK.Enabled = true;
+                return;
+            }
             MessageBox.Show("File download complete");
             pbDownload.TextVisible = false;
             this.DialogResult = DialogResult.OK;
