@@ -77,12 +77,15 @@ namespace CALDARIO.LifeCheck
 			Session session = comboSessions.SelectedItem.ListObject as Session;
 			// Choosing the session type already stored needs no lookup.
 			if (session.Name == _chassishistory.SessionName)
+			{
+				lblSubsession.Text = _chassishistory.Subsession.ToString();
 				return;
+			}
 
 			LifeCheckDataAccess db = new LifeCheckDataAccess();
 			// The index is zero-based, so adding 1 gives the number to show. A result of 1 means
 			// no clash, and no warning is shown.
-			int sub_session = db.GetSubSessionIndex(session.Name, _chassishistory.ChassisId, _chassishistory.Date.Date) + 1;
+			int sub_session = db.GetSubSessionIndex(session.Name, _chassishistory.ChassisId, udte_SessionDate.DateTime.Date) + 1;
 			if (sub_session != 1)
 				MessageBox.Show(String.Format("A session for this Chassis / Date / Session Type has already been recorded.  If you keep these changes, sub-session {0} will be recorded",
 					sub_session), "Session Recorded", MessageBoxButtons.OK);
