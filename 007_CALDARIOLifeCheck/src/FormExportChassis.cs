@@ -35,6 +35,7 @@ namespace CALDARIO.LifeCheck
 		private BackgroundWorker backgroundWorker1;
 		private Infragistics.Win.Misc.UltraLabel lblProgress;
 		private int _progressValue;
+		private Location _exportChassis;
 
 		/// <summary>
 		///		Required designer variable.
@@ -111,6 +112,10 @@ namespace CALDARIO.LifeCheck
 
 		private void bnOk_Click(object sender, EventArgs e)
 		{
+			if(this.backgroundWorker1.IsBusy)
+			{
+				return;
+			}
 			// Answering No leaves the dialog open without starting the worker.
 			if(File.Exists(this.tbFileName.Text))
 			{
@@ -128,6 +133,7 @@ namespace CALDARIO.LifeCheck
 			this._xDocument = new XDocument();
 			this._xDocument.Declaration = new XDeclaration("1.0", "utf-8", "");
 
+			this._exportChassis = (Location)this.comboChassis.SelectedItem.ListObject;
 			this.backgroundWorker1.RunWorkerAsync();
 		}
 
@@ -245,12 +251,12 @@ namespace CALDARIO.LifeCheck
 
 		/// <summary>
 		/// Runs on the worker thread and reads the combo and checkbox state directly. Any failure
-		/// is reported to the label only, so RunWorkerCompleted still saves whatever was built.
+		/// is reported to the label, so RunWorkerCompleted still saves whatever was built.
 		/// </summary>
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
 			_progressValue = 0;
-			Location chassis = (Location)this.comboChassis.SelectedItem.ListObject;
+			Location chassis = this._exportChassis;
 			ChassisDetails details = chassis.ChassisDetails;
 
 			this._listParts = new List<string>();
@@ -294,6 +300,7 @@ namespace CALDARIO.LifeCheck
 				catch(Exception ex)
 				{
 					this.backgroundWorker1.ReportProgress(0, "An exception occured while exporting the " + GlobalSettings.Instance.PrimaryContainerName + " (Components) the error was " + ex.Message);
+					e.Result = ex;
 				}
 
 				// Chassis templates
@@ -344,6 +351,7 @@ namespace CALDARIO.LifeCheck
 			catch(Exception ex)
 			{
 				this.backgroundWorker1.ReportProgress(0, "An exception occured while exporting the " + GlobalSettings.Instance.PrimaryContainerName + " the error was " + ex.Message);
+				e.Result = ex;
 			}
 		}
 
@@ -376,8 +384,8 @@ namespace CALDARIO.LifeCheck
 
 		/// <summary>
 		/// Runs on the UI thread after DoWork. The file is saved even if DoWork reported errors; a
-		/// save failure returns before any delete so the chassis is only deleted once the file is
-		/// written.
+		/// save failure or an incomplete export returns before any delete so the chassis is only
+		/// deleted once the whole file is written.
 		/// </summary>
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
@@ -388,6 +396,11 @@ namespace CALDARIO.LifeCheck
 			catch(Exception ex)
 			{
 				MessageBox.Show("Failed to write the Export file to " + this.tbFileName.Text + ".  Reason: " + ex.Message, "Save Failed", MessageBoxButtons.OK);
+				return;
+			}
+			if(e.Error != null || e.Result != null)
+			{
+				MessageBox.Show("The export to " + this.tbFileName.Text + " is incomplete. The " + GlobalSettings.Instance.PrimaryContainerName + " was not deleted.", "Export Incomplete");
 				return;
 			}
 			// Deletion needs both the checkbox and a Yes on the confirmation; otherwise only the
@@ -412,7 +425,7 @@ namespace CALDARIO.LifeCheck
 
 			try
 			{
-				((Location)this.comboChassis.SelectedItem.ListObject).Delete();
+				this._exportChassis.Delete();
 			}
 			catch(Exception ex)
 			{
