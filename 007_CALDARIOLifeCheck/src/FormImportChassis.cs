@@ -74,6 +74,8 @@ namespace CALDARIO.LifeCheck
 
             // Runs on the UI thread before the worker starts, so chassis history exists before
             // component history is mapped against it.
+            _importedChassisHistory.Clear();
+            _importedComponents.Clear();
             _primaryChassis = ImportChassis(cd, xTopElement);
             backgroundWorker1.RunWorkerAsync();
         }
