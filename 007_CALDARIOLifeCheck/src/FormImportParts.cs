@@ -167,8 +167,10 @@ namespace CALDARIO.LifeCheck
                     return;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Import Error");
+                return;
             }
             finally
             {
@@ -372,8 +374,15 @@ namespace CALDARIO.LifeCheck
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                bnImport.Enabled = true;
+                MessageBox.Show(e.Error.Message, "Import Error");
+                return;
+            }
+
             // Fills the bar at the end even when fewer line events were raised than there are
-            // rows, or when DoWork ended with an exception, which is not looked at here.
+            // rows.
             upbImport.Value = upbImport.Maximum;
             bnImport.Enabled = true;
 
