@@ -461,7 +461,7 @@ namespace CALDARIO.LifeCheck
 
         private void bnOk_Click(object sender, System.EventArgs e)
         {
-            UltraTreeNode parentTreeNode = this._parentTree.SelectedNodes[0];
+            UltraTreeNode parentTreeNode = (this._parentTree.SelectedNodes.Count == 0) ? null : this._parentTree.SelectedNodes[0];
             if (parentTreeNode == null)
             {
                 MessageBox.Show("No Component was selected in the main view", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -540,8 +540,8 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// Filters instances offered in the tree: those in a locked location, or already in the
-        /// target location, are never listed. This relies on _targetLocation having been set by
-        /// Activated before the tree is filled.
+        /// target location, are never listed. Before Activated has set _targetLocation, no
+        /// instance is left out as being in the target location.
         /// </summary>
         private bool tvComponents_OnBeforeComponentAdded(Component component)
         {
@@ -554,7 +554,7 @@ namespace CALDARIO.LifeCheck
             }
 
             //Make sure you're not trying to revert to the same location
-            if (location.Id == this._targetLocation.Id)
+            if (this._targetLocation != null && location.Id == this._targetLocation.Id)
             {
                 return false;
             }
