@@ -170,7 +170,7 @@ namespace CALDARIO.LifeCheck
                 comboCostCentres.SelectedIndex = comboCostCentres.FindStringExact(_purchaseOrder.CostCentre);
                 comboStatus.Value = (int)_purchaseOrder.Status;
                 comboSupplier.SelectedIndex = comboSupplier.FindStringExact(_purchaseOrder.Supplier.Name);
-                bnAddSupplier.Visible = GlobalSettings.Instance.LoggedInUser.IsReadOnly;
+                bnAddSupplier.Visible = !GlobalSettings.Instance.LoggedInUser.IsReadOnly;
                 PopulatePurchaseOrderLines();
                 if (_purchaseOrder.EventID != 0)
                 {
@@ -753,7 +753,10 @@ namespace CALDARIO.LifeCheck
             if (_purchaseOrder.ID == 0 && _purchaseOrder.Lines.Count != 0 && MessageBox.Show("This Purchase Order has not been saved - would you like to save changes now?", "Save Changes", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.bnOK_Click(sender, e);
-                this.DialogResult = DialogResult.OK;
+                if (this.DialogResult != DialogResult.None)
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
             }
         }
         private void bnSearchSupplier_Click(object sender, EventArgs e)
@@ -896,7 +899,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                cbApplyVAT.Checked = false;
+                cbApplyVAT.Checked = true;
                 tbVatRate.Text = selectedSupplier.Country.VATRate.ToString();
             }
         }
