@@ -165,17 +165,18 @@ namespace CALDARIO.LifeCheck
         // only enabled when both pairs match.
         if (_factoryMajorVersion < factoryMajorVersion || (_factoryMajorVersion == factoryMajorVersion && _factoryMinorVersion < factoryMinorVersion))
         {
-          message = "The Detached Database is a newer version (v" + factoryMajorVersion + "." + factoryMinorVersion.ToString("00") +
-                    ") than the Factory Database (" + GlobalSettings.Instance.DatabaseVersion + ").\n\nPlease upgrade the factory database before attempting to re-attach.";
+          message = "The Factory Database is a newer version (v" + factoryMajorVersion + "." + factoryMinorVersion.ToString("00") +
+                    ") than the Detached Database (v" + _factoryMajorVersion + "." + _factoryMinorVersion.ToString("00") + ").\n\nPlease upgrade the detached database before attempting to re-attach.";
         }
         else if (_factoryMajorVersion > factoryMajorVersion || (_factoryMajorVersion == factoryMajorVersion && _factoryMinorVersion > factoryMinorVersion))
         {
-          message = "The Factory Database is a newer version (v" + _factoryMajorVersion + "." + _factoryMinorVersion.ToString("00") + ") than the Detached Database (" +
-                    GlobalSettings.Instance.DatabaseVersion+").\n\nPlease upgrade the detached database before attempting to re-attach.";
+          message = "The Detached Database is a newer version (v" + _factoryMajorVersion + "." + _factoryMinorVersion.ToString("00") + ") than the Factory Database (v" +
+                    factoryMajorVersion + "." + factoryMinorVersion.ToString("00") + ").\n\nPlease upgrade the factory database before attempting to re-attach.";
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        message = "Failed to connect to the factory database - the error text was " + ex.Message;
       }
       finally
       {
@@ -295,16 +296,18 @@ namespace CALDARIO.LifeCheck
     {
       _updatesApplied = 0;
 
-      _listDetachedUpdates = new DetachedUpdateList();
-      _listDetachedUpdates.Populate();
-      string message = string.Format("There are {0} Entries in the list of detached updates", _listDetachedUpdates.Count);
-      Logger.Info(message, "LifeCheck");
-      _logFileWriter.WriteLine(message);
-
       IProgressCallback callback = e.Argument as IProgressCallback;
+      string message;
+      bool indexesDropped = false;
 
       try
       {
+        _listDetachedUpdates = new DetachedUpdateList();
+        _listDetachedUpdates.Populate();
+        message = string.Format("There are {0} Entries in the list of detached updates", _listDetachedUpdates.Count);
+        Logger.Info(message, "LifeCheck");
+        _logFileWriter.WriteLine(message);
+
         callback.BeginAsMarquee();
 
         message = "Beginning the Re-Attach Process.\n\nPlease wait - this may take some time...";
@@ -396,6 +399,7 @@ namespace CALDARIO.LifeCheck
 
         // Drop the component table indexes to speed up the loads...
         dataAccess.DropComponentIndexes(true);
+        indexesDropped = true;
 
         message = "Processing 'Add' detached operations - Phase 1...";
         callback.SetText(message);
@@ -568,6 +572,18 @@ namespace CALDARIO.LifeCheck
         Logger.Error(message, "LifeCheck");
         _logFileWriter.WriteLine(message);
         callback.SetText(message);
+
+        // Put back the component indexes if they were dropped.
+        if (indexesDropped)
+        {
+          try
+          {
+            new DatabaseDataAccess().DropComponentIndexes(false);
+          }
+          catch (Exception)
+          {
+          }
+        }
 
         // Indicate failure result
         e.Result = -1;
