@@ -142,6 +142,7 @@ namespace CALDARIO.LifeCheck
 
                 _chassisHistorySessions = new ChassisHistoryList();
                 _selectedCircuit = null;
+                tvWheelSetsUsed.Nodes.Clear();
             }
             else
             {
@@ -222,11 +223,11 @@ namespace CALDARIO.LifeCheck
                 {
                     // Lap figures are distance divided by the circuit lap distance. For example,
                     // 10.5 recorded on a 3.5 lap gives 3 laps.
-                    double distanceRecorded =  distanceRecordedForSession / _selectedCircuit.LapDistance;
+                    double distanceRecorded = _selectedCircuit == null ? 0 : distanceRecordedForSession / _selectedCircuit.LapDistance;
 
-                    listViewSubItems[1] = new Infragistics.Win.UltraWinListView.UltraListViewSubItem { Value = Utility.FormatDouble((double)(chassisHistory.Distance / _selectedCircuit.LapDistance), _decimalPlaces) };
-                    listViewSubItems[2] = new Infragistics.Win.UltraWinListView.UltraListViewSubItem { Value = Utility.FormatDouble(distanceRecorded, _decimalPlaces) };
-                    listViewSubItems[3] = new Infragistics.Win.UltraWinListView.UltraListViewSubItem { Value = Utility.FormatDouble(chassisHistory.Distance / _selectedCircuit.LapDistance - distanceRecorded, _decimalPlaces) };
+                    listViewSubItems[1] = new Infragistics.Win.UltraWinListView.UltraListViewSubItem { Value = _selectedCircuit == null ? "0" : Utility.FormatDouble((double)(chassisHistory.Distance / _selectedCircuit.LapDistance), _decimalPlaces) };
+                    listViewSubItems[2] = new Infragistics.Win.UltraWinListView.UltraListViewSubItem { Value = _selectedCircuit == null ? "0" : Utility.FormatDouble(distanceRecorded, _decimalPlaces) };
+                    listViewSubItems[3] = new Infragistics.Win.UltraWinListView.UltraListViewSubItem { Value = _selectedCircuit == null ? "0" : Utility.FormatDouble(chassisHistory.Distance / _selectedCircuit.LapDistance - distanceRecorded, _decimalPlaces) };
                 }
 
                 // The item value is the session date plus the session Id as ticks. This keeps
@@ -324,7 +325,7 @@ namespace CALDARIO.LifeCheck
         {
             var checks = CheckNameList.GetAll();
 
-            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode treeNode in tvWheelSetsUsed.SelectedNodes)
+            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode treeNode in tvWheelSetsUsed.SelectedNodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().ToList())
             {
                 var wheelHistory = (WheelHistory)treeNode.Tag;
 
@@ -351,7 +352,7 @@ namespace CALDARIO.LifeCheck
             childNode.Cells["Part Number"].Appearance.Image = PartIcon.GetIconForComponent(component);
             // Shown to 2 places, unlike the session list, which uses the configured decimal
             // places.
-            childNode.Cells["Distance"].Value = rdDistance.Checked ? Utility.FormatDouble(distance, 2) : Utility.FormatDouble(distance / _selectedCircuit.LapDistance, 2);
+            childNode.Cells["Distance"].Value = rdDistance.Checked ? Utility.FormatDouble(distance, 2) : _selectedCircuit == null ? "0" : Utility.FormatDouble(distance / _selectedCircuit.LapDistance, 2);
             childNode.Cells["Cycles"].Value = wheelHistory.Cycles;
 
             // Only wheel sets may show an expansion indicator. Other components never expand.
