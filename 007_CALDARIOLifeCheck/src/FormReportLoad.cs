@@ -100,7 +100,7 @@ namespace CALDARIO.LifeCheck
           continue;
         }
 
-        lvReports.Items.Add(new UltraListViewItem(report.Name, new[] { new UltraListViewSubItem { Value = report.Description } }, Tag = reportFile.FullName));
+        lvReports.Items.Add(new UltraListViewItem(report.Name, new[] { new UltraListViewSubItem { Value = report.Description } }, reportFile.FullName) { Tag = reportFile.FullName });
       }
     }
 
