@@ -48,7 +48,8 @@ namespace CALDARIO.LifeCheck {
 
             // Fill in the existing assemblies list
             comboTemplateLifeCode.DataSource = _part.Components;
-            comboTemplateLifeCode.SelectedIndex = 0;
+            if(comboTemplateLifeCode.Items.Count > 0)
+                comboTemplateLifeCode.SelectedIndex = 0;
 
             // With no chassis templates, the existing-assembly source is forced and the template
             // option is locked out.
@@ -91,23 +92,19 @@ namespace CALDARIO.LifeCheck {
             // it.
             dsSubComponents.Rows.Clear();
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            Thread newThread;
             // load the sub-components either from the selected chassis template or from the selected existing assembly
             if(rdUseChassisTemplate.Checked) {
                 if(comboChassisTemplate.Items.Count == 0)
                     return;
-                newThread = new Thread(() => PopulateGridFromChassisTemplateAsync());
-                newThread.Start();
+                PopulateGridFromChassisTemplateAsync();
             } else {
                 if(comboTemplateLifeCode.Items.Count == 0)
                     return;
                 Component selectedComponent = comboTemplateLifeCode.SelectedItem as Component;
-                newThread = new Thread(new ParameterizedThreadStart(PopulateGridFromExistingAssemblyAsync));
-                newThread.Start(selectedComponent);
+                PopulateGridFromExistingAssemblyAsync(selectedComponent);
             }
-            // Join makes PopulateGrid return only after every row is in the grid, so callers and
-            // the cursor reset see the finished list.
-            newThread.Join();
+            // The grid is filled on the UI thread, so PopulateGrid returns only after every row is
+            // in the grid, and callers and the cursor reset see the finished list.
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
 
