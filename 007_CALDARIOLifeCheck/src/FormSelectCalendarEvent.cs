@@ -185,9 +185,13 @@ namespace CALDARIO.LifeCheck {
     }
 
     private void uccStartDate_ValueChanged(object sender, System.EventArgs e) {
-      // Parses the shown text with the current culture. Text that is not a date throws
-      // FormatException.
-      Properties.Settings.Default.SessionFilterStartDate = DateTime.Parse(uccStartDate.Text);
+      // Parses the shown text with the current culture. Text that is not a date is ignored
+      // until it becomes one.
+      DateTime startDate;
+      if (!DateTime.TryParse(uccStartDate.Text, out startDate)) {
+        return;
+      }
+      Properties.Settings.Default.SessionFilterStartDate = startDate;
       DisplayEvents();
     }
 
