@@ -66,7 +66,10 @@ namespace CALDARIO.LifeCheck
 
     private void BnOk_Click(object sender, System.EventArgs e)
     {
-            
+      if (this.uccStartDate.Value == null || this.uccEndDate.Value == null)
+      {
+        this.DialogResult = DialogResult.None;
+      }
     }
 
     /// <summary> 
