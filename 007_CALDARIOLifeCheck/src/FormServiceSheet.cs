@@ -73,6 +73,7 @@ namespace CALDARIO.LifeCheck
                 //Controls
                 bnOK.Visible = true;
                 bnAdd.Visible = false;
+                bnDeleteQuestion.Enabled = bnEditQuestion.Enabled = false;
 
                 //Populate Questions
                 PopulateQuestions();
@@ -213,6 +214,12 @@ namespace CALDARIO.LifeCheck
         {
             // From here on _servicesheet is non-null, so tbName_TextChanged drives bnOK instead of
             // bnAdd.
+            if (ServiceSheetList.GetAll().Find(tbName.Text) != null)
+            {
+                MessageBox.Show("Service sheet name matches an existing sheet", "Duplicate Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             _servicesheet = new ServiceSheet(tbName.Text);
             _servicesheet.Add();
 
