@@ -246,7 +246,7 @@ namespace CALDARIO.LifeCheck
 
                     if (cbOnlyShowTopLevel.Checked)
                     {
-                        if (s2Component.ParentId == 0)
+                        if (s2Component.ParentId != 0)
                             doNotShow = true;
                         else if (session2History.FindComponent(s2Component.ParentId) != null)
                             doNotShow = true;
