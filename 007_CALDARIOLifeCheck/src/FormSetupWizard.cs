@@ -126,6 +126,7 @@ namespace CALDARIO.LifeCheck
                         if (Hosted)
                         {
                             // Save connection settings - needed for later (hosted) stages
+                            CALDARIODataConnection.Instance.DatabaseName = Properties.Settings.Default.DatabaseName;
                             SaveConnectionSettings();
 
                             // Hosted installs jump from Registration straight to SampleData. This
@@ -485,6 +486,8 @@ namespace CALDARIO.LifeCheck
             var da = new LifeCheckDataAccess();
 
             var result = da.ValidateDatabaseConnection();
+
+            wizardControl1.NextButtonEnabled = false;
 
             if (result == 1)
             {
