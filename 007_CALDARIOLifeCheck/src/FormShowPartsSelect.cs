@@ -171,8 +171,8 @@ namespace CALDARIO.LifeCheck
             Settings.Default.PartsView_ShowNonCarParts = cbShowNonCarParts.Checked;
             Settings.Default.PartsView_ShowUiilOnly = cbShowUiil.Checked;
             Settings.Default.PartsView_ObsoletePartsOnly = cbObsoletePartsOnly.Checked;
-            // This needs a selected team so that SelectedValue holds an int Id.
-            Settings.Default.PartsView_Team = (int)comboTeam.SelectedValue;
+            // With no team selected, 0 ("<All>") is stored.
+            Settings.Default.PartsView_Team = comboTeam.SelectedValue as int? ?? 0;
 
             if (cbIncludeHolding.Checked)
             {
@@ -277,8 +277,8 @@ namespace CALDARIO.LifeCheck
                 cbShowNonCarParts.Checked = cbShowNonCarParts.Enabled = false;
                 cbShowUiil.Checked = cbShowUiil.Enabled = false;
                 cbIncludeHolding.Checked = false;
-                // Retired is cleared here but stays enabled, unlike in the other "ONLY" handlers.
-                cbShowRetired.Checked = false;
+                // Retired is cleared and disabled here, as in the other "ONLY" handlers.
+                cbShowRetired.Checked = cbShowRetired.Enabled = false;
             }
             else
             {
