@@ -293,7 +293,9 @@ namespace CALDARIO.LifeCheck {
                     }
                 }
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                MessageBox.Show(@"Unable to list the available components: " + ex.Message, @"Error",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally {
                 lvComponents.EndUpdate();
