@@ -205,6 +205,7 @@ namespace CALDARIO.LifeCheck
       _user.CanCircuit = cbCanEditCircuits.Checked;
       _user.CanTemplate = cbCanEditTemplates.Checked;
       _user.CanLock = cbCanLock.Checked;
+      _user.CanSeal = cbCanSeal.Checked;
       _user.CanLockLocation = cbCanLockLocations.Checked;
       _user.CanEditSession = cbCanEditSessionDetails.Checked;
       _user.CanAddFaults = cbCanAddFaults.Checked;
