@@ -58,7 +58,11 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             // Runs before _workbookFileName is replaced, so pending edits are saved to the file
             // they came from.
             if (_worksheetUpdated)
+            {
                 SaveChanges(true);
+                if (_worksheetUpdated)
+                    return;
+            }
             _workbookFileName = tbImportFile.Text;
             _worksheetUpdated = false;
             bnSaveChanges.Enabled = false;
@@ -68,7 +72,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
                 if (!File.Exists(_workbookFileName))
                 {
                     MessageBox.Show("The specified import file '" + _workbookFileName + "' could not be found.", "No such file");
-                    bnImport.Enabled = true;
+                    bnImport.Enabled = false;
                     return;
                 }
 
@@ -111,7 +115,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             {
                 // Runs on every exit from the try, including the missing-file and no-worksheets
                 // returns.
-                bnImport.Enabled = true;
+                bnImport.Enabled = false;
                 Cursor = Cursors.Default;
             }
             // Reached only on success, because both the catch and the no-worksheets branch return
@@ -168,9 +172,9 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             bnImport.Enabled = false;
             lblRefresh.Visible = false;
             // The timestamp is taken from the text box path, not from _workbookFileName. That is
-            // why editing the path disables Validate until the file is read again. A last access
+            // why editing the path disables Validate until the file is read again. A last write
             // time later than the read time stops validation.
-            if (File.GetLastAccessTime(tbImportFile.Text) > _fileReaddate)
+            if (File.GetLastWriteTime(tbImportFile.Text) > _fileReaddate)
             {
                 MessageBox.Show("The import file has been modified since it was last read.\n\nPlease re-read the file before validating the sheet.", "File Modified");
                 return;
@@ -413,6 +417,12 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             // Fills the bar on completion whatever number of lines reported progress.
             upbImport.Value = upbImport.Maximum;
             bnImport.Enabled = true;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show("The import failed.\n\nThe error was " + e.Error.Message, "Import Failed");
+                return;
+            }
 
             string message = String.Format("Import Completed - {0} Parts were Created, {1} Components were created. ", _excelDataImporter.PartsCreated, _excelDataImporter.ComponentsCreated);
             // An empty BuildTemplateName means no template was requested.
