@@ -36,6 +36,8 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 
                 ucpStatusColour.ColorHtml = Status.DisplayColor;
             }
+
+            bnOK.Enabled = tbName.Text != "";
         }
 
         private void tbName_TextChanged(object sender, EventArgs e)
