@@ -160,7 +160,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             {
                 BuildTemplateName = (cbCreateTemplate.Checked ? tbTemplateName.Text : string.Empty),
                 ChassisName = (cbCreateChassis.Checked ? tbChassisName.Text : string.Empty),
-                ImportLocation = comboLocations.SelectedItem.ListObject as CALDARIO.LifeCheck.Location,
+                ImportLocation = (comboLocations.SelectedItem == null ? null : comboLocations.SelectedItem.ListObject as CALDARIO.LifeCheck.Location),
                 CreateParts = !cbNoNewParts.Checked,
                 UpdateParts = cbUpdateExistingParts.Checked,
                 UpdateComponentLimits = cbUpdateComponentLimits.Checked,
