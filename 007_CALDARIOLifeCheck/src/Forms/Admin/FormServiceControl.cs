@@ -257,6 +257,8 @@ namespace CALDARIO.LifeCheck.Forms.Admin
 
         private void comboImportDepartment_ValueChanged(object sender, EventArgs e)
         {
+            if (comboImportDepartment.SelectedItem == null)
+                return;
             var department = (Department)comboImportDepartment.SelectedItem.ListObject;
             // A department with Id 0 gets the shared location list instead of its own locations.
             LocationList locations = department.Id == 0 ? LocationList.SharedLocations : LocationList.GetLocations(department, 0, false);
@@ -310,6 +312,8 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             // under the startup path.
             _reportsFolder = GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, defaultReportFolder);
             var di = new DirectoryInfo(_reportsFolder);
+            if (!di.Exists)
+                return;
             foreach (FileInfo fi in di.GetFiles("*.lcr"))
             {
                 var report = new LifeReport();
@@ -395,11 +399,12 @@ namespace CALDARIO.LifeCheck.Forms.Admin
                 }
             }
 
-            Location location = (Location)comboImportLocation.SelectedItem.ListObject;
+            Location location = (Location)comboImportLocation.SelectedItem?.ListObject;
             // If no location is selected, the previously saved ImportLocationId is kept.
             if (location != null)
                 _serviceConfiguration.ImportLocationId = location.Id;
             _serviceConfiguration.ImportFolder = tbImportRootFolder.Text;
+            _serviceConfiguration.ImportFrequencyMinutes = (int)nupImportInterval.Value;
             _serviceConfiguration.CreateNewParts = cbCreateNewParts.Checked;
             _serviceConfiguration.UpdateExistingParts = cbUpdateExistingParts.Checked;
             // Distance units come from the application's settings, not from this dialog.
