@@ -258,7 +258,7 @@ namespace CALDARIO.LifeCheck.Forms
             bnClose.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             appearance1.Image = Properties.Resources.Cancel;
             bnClose.Appearance = appearance1;
-            bnClose.DialogResult = System.Windows.Forms.DialogResult.OK;
+            bnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             bnClose.Location = new System.Drawing.Point(584, 379);
             bnClose.Name = "bnClose";
             bnClose.Size = new System.Drawing.Size(90, 28);
