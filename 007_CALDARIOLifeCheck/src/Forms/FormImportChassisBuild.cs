@@ -54,8 +54,8 @@ namespace CALDARIO.LifeCheck.Forms {
                 FileStream fs = new System.IO.FileStream(tbImportFile.Text, FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
                 _workbook = Infragistics.Documents.Excel.Workbook.Load(fs);
 
-                // Sheet names are appended to the existing items, so loading a second file adds
-                // its sheets after those already listed.
+                // Sheet names replace any items listed from a previously loaded file.
+                comboWorksheet.Items.Clear();
                 foreach ( Infragistics.Documents.Excel.Worksheet sheet in _workbook.Worksheets )
                     comboWorksheet.Items.Add(sheet.Name);
 
@@ -162,13 +162,13 @@ namespace CALDARIO.LifeCheck.Forms {
                         if ( substituteComponent == null ) {
                             MessageBox.Show("The substitute component with part number '" + part_number + "' and life code '" + newLifecode + "' does not exist and will be skipped", "Component Skipped");
                             errors++;
+                            idx++;
                             continue;
                         }
 
                         // Rows line up with template nodes by position: idx counts every worksheet
                         // row from the first data row, in the depth-first order PopulateNodeList
-                        // builds. A row skipped by a continue above does not advance idx, so every
-                        // later row reads the node one position earlier.
+                        // builds. A skipped row still advances idx.
                         UltraTreeNode node = allNodes[idx];
 
                         if ( node.Cells[Constants.LifecodeColumn].Tag is Component ) {
@@ -182,6 +182,7 @@ namespace CALDARIO.LifeCheck.Forms {
                             if ( partComponent.PartNumber != part_number ) {
                                 MessageBox.Show("The part number '" + part_number + "' in the import file is not in sync with the part number '" + partComponent.PartNumber + "' in the chassis template and will be skipped", "Component Skipped");
                                 errors++;
+                                idx++;
                                 continue;
                             }
 
