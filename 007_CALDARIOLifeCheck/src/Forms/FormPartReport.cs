@@ -183,7 +183,7 @@ namespace CALDARIO.LifeCheck.Forms
                 switch (tvParts.SelectedNodes.Count) {
                     case 1: {
                             //Single Part selected
-                            tsmiRetirePart.Enabled = true;
+                            tsmiRetirePart.Enabled = !GlobalSettings.Instance.DetachedMode && !GlobalSettings.Instance.DepartmentsAreDetached;
                             tsmiDeletePart.Enabled = true;
                             tsmiProperties.Enabled = true;
                         }
@@ -191,7 +191,7 @@ namespace CALDARIO.LifeCheck.Forms
 
                     default: {
                             //None or multiple Parts selected
-                            tsmiRetirePart.Enabled = true;
+                            tsmiRetirePart.Enabled = !GlobalSettings.Instance.DetachedMode && !GlobalSettings.Instance.DepartmentsAreDetached;
                             tsmiDeletePart.Enabled = false;
                             tsmiProperties.Enabled = false;
                         }
@@ -238,7 +238,7 @@ namespace CALDARIO.LifeCheck.Forms
                 }
                 // Nodes are removed in a separate pass, after every selected part has been
                 // updated.
-                foreach (Infragistics.Win.UltraWinTree.UltraTreeNode selnode in tvParts.SelectedNodes)
+                foreach (Infragistics.Win.UltraWinTree.UltraTreeNode selnode in tvParts.SelectedNodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().ToArray())
                     tvParts.Nodes.Remove(selnode);
                 MessageBox.Show("Part(s) Re-activated", Properties.Resources.Success);
             }
@@ -268,7 +268,7 @@ namespace CALDARIO.LifeCheck.Forms
                         part.Retire(true);
                     part.ResetComponentList();
                 }
-                foreach (Infragistics.Win.UltraWinTree.UltraTreeNode selnode in tvParts.SelectedNodes)
+                foreach (Infragistics.Win.UltraWinTree.UltraTreeNode selnode in tvParts.SelectedNodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().ToArray())
                     tvParts.Nodes.Remove(selnode);
                 MessageBox.Show("Part(s) retired.  They can be re-activated from the Parts View", Properties.Resources.Success);
             }
