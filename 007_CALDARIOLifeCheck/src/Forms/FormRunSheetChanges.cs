@@ -250,13 +250,13 @@ namespace CALDARIO.LifeCheck.Forms
             upbImport.Maximum = lvResults.Items.Count;
             upbImport.Value = 0;
 
-            // SelectedItem is assumed non-null, since the department handler always sets
-            // SelectedIndex to 0 after binding.
-            Location location = (Location)comboLocations.SelectedItem.ListObject;
+            // SelectedItem is null when the chosen department has no locations; the location is
+            // then passed as null, the same as the default.
+            Location location = (Location)comboLocations.SelectedItem?.ListObject;
 
             // A location with Id 0, such as the "<Default>" entry, is passed as null to
             // ApplyChanges.
-            if (location.Id == 0)
+            if (location != null && location.Id == 0)
             {
                 location = null;
             }
