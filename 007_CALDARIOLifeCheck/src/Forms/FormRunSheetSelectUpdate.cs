@@ -94,13 +94,18 @@ namespace CALDARIO.LifeCheck.Forms
             CircuitList circuits = CircuitList.GetAll();
             // Slot 0 is the "<Select>" placeholder, so the Circuit property and the file name
             // treat index 0 or below as no circuit chosen. The designer binds this combo's text to
-            // the last lifed circuit setting, and selecting index 0 here overwrites that bound
-            // text.
+            // the last lifed circuit setting, so the stored text is read first and put back after
+            // index 0 is selected.
+            string lastCircuit = Settings.Default.LastLifedCircuit;
             circuits.Insert(0, new Circuit("<Select>", 0f));
             comboCircuits.DataSource = circuits;
             if (circuits.Count > 0)
             {
                 comboCircuits.SelectedIndex = 0;
+            }
+            if (!string.IsNullOrEmpty(lastCircuit))
+            {
+                comboCircuits.Text = lastCircuit;
             }
 
             // This runs after both combos are filled, since the name reads their selected indexes.
