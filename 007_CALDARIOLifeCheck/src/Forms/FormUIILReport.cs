@@ -86,7 +86,7 @@ namespace CALDARIO.LifeCheck.Forms {
     tvWheelSetsUsed.Nodes.Clear();
     foreach (WheelHistory wheelHistory in wheelHistories) {
       // Only top-level histories (ParentId 0) become root nodes.
-      if (wheelHistory.ParentId == 0) {
+      if (wheelHistory.ParentId == 0 && wheelHistory.Component != null) {
         AddToUsedWheelSets(null, wheelHistory, wheelHistory.Component, wheelHistory.ChassisHistory, wheelHistory.DistanceRun);
       }
     }
@@ -217,6 +217,10 @@ namespace CALDARIO.LifeCheck.Forms {
   void Uiil_OnCompleted(bool status) {
 
     bnReport.Enabled = true;
+   if (!status) {
+    MessageBox.Show("Failed to generate the UIIL Report.", "Report Failed");
+    return;
+   }
    string fileName;
    if (comboReportType.SelectedIndex == 0) {
     int i = 0;
