@@ -282,7 +282,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
 
               // Text is "LifeCode : Specification", or just the life code when the specification
               // is empty.
-              display = a == null ? NoAllocationText : a.AllocatedComponent.Specification == "" ? a.AllocatedComponent.LifeCode : a.AllocatedComponent.LifeCode + " : " + a.AllocatedComponent.Specification;
+              display = a == null || a.AllocatedComponentId == 0 ? NoAllocationText : a.AllocatedComponent.Specification == "" ? a.AllocatedComponent.LifeCode : a.AllocatedComponent.LifeCode + " : " + a.AllocatedComponent.Specification;
               row[columnIndex] = display;
               columnIndex++;
 
@@ -730,6 +730,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
     /// </summary>
     private void gridResults_DoubleClickCell(object sender, DoubleClickCellEventArgs e)
     {
+      _mouseCell = e.Cell;
       tsmiViewComponent_Click(sender, e);
     }
 
@@ -753,20 +754,21 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
       
       tsmiSelectComponent.DropDownItems.Clear();
 
+      ComponentList componentList;
       if(allocationItem.TemplatePart.PartId == 0)
-        allocationItem.TemplatePart.PartClass.Components();
+        componentList = allocationItem.TemplatePart.PartClass.Components();
       else
-        _ = allocationItem.TemplatePart.Part.Components;  
+        componentList = allocationItem.TemplatePart.Part.Components;  
 
       // Components are listed directly only when there are 20 or fewer; beyond that the user goes
       // through "Select...". The first, blank entry carries a null Tag and clears the slot.
-      if(allocationItem.TemplatePart.Part.ComponentCount <= 20)
+      if(componentList.Count <= 20)
       {
         var menuItem = new ToolStripMenuItem("") {Tag = null};
         tsmiSelectComponent.DropDownItems.Add(menuItem);
         menuItem.Click += tsmiSelectComponentFromList_Click;
 
-        foreach(var component in allocationItem.TemplatePart.Part.Components)
+        foreach(var component in componentList)
         {
           menuItem = new ToolStripMenuItem(component.LifeCode + "  [" + (component.Lifed ? "Life Left " + ((double)component.LifeLeft).FormatDouble(Settings.Default.DistanceDecimalPlaces) : "Not Lifed") + "]") {Tag = component};
           tsmiSelectComponent.DropDownItems.Add(menuItem);
@@ -822,6 +824,9 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
     /// </summary>
     private void tsmiSelectComponent_Click(object sender, EventArgs e)
     {
+      if(_mouseCell == null)
+        return;
+
       var row = (UltraDataRow)_mouseCell.Row.ListObject;
       var rowTag = (AllocationRowTag)row.Tag;
       var allocationItem = rowTag.RowAllocationItem;
@@ -1242,7 +1247,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
     }
 
     /// <summary>
-    /// Steps right from the clicked cell in strides of sessions × chassis columns, confirming each
+    /// Steps right from the clicked cell in strides of one event's columns, confirming each
     /// slot that has an allocated component. The clicked slot itself is not confirmed.
     /// </summary>
     private void tsmiConfirmSession_Click(object sender, EventArgs e)
@@ -1251,7 +1256,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
       if(allocatedComponent == null)
         return;
 
-      var repeatIndex = _allocationSessions.Count * _allocationChassis.Count;
+      var repeatIndex = _allocationSessions.Count * _allocationChassis.Count * (_confirmMode ? 2 : 1);
 
       var sourceIndex = _mouseCell.Column.Index + repeatIndex;
 
@@ -1271,20 +1276,24 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
 
     /// <summary>
     /// Snaps back to the first column of the clicked session block, as in
-    /// tsmiFillAcrossChassis_Click. It then confirms each slot found in strides of sessions ×
-    /// chassis columns to the right of each session column.
+    /// tsmiFillAcrossChassis_Click. It then confirms each slot found in strides of one event's
+    /// columns to the right of each session column.
     /// </summary>
     private void tsmiConfirmChassis_Click(object sender, EventArgs e)
     {
+      if(_mouseCell == null)
+        return;
+
       var sourceIndex = _mouseCell.Column.Index;
 
-      var repeatIndex = _allocationSessions.Count * _allocationChassis.Count;
+      var chassisColumns = _allocationSessions.Count * (_confirmMode ? 2 : 1);
+      var repeatIndex = chassisColumns * _allocationChassis.Count;
 
-      var x = (sourceIndex-1) % _allocationSessions.Count;
+      var x = (sourceIndex-1) % chassisColumns;
       if(x > 0)
         sourceIndex = sourceIndex - x;
 
-      for(var i=0; i<_allocationSessions.Count; i++)
+      for(var i=0; i<chassisColumns; i++)
       {
         var fillAcrossIndex = sourceIndex + repeatIndex + i;
         while(fillAcrossIndex < _mouseCell.Column.Band.Columns.Count)
@@ -1304,7 +1313,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
 
     /// <summary>
     /// Snaps back as in tsmiFillAcrossEvent_Click. It then confirms each slot found in strides of
-    /// sessions × chassis columns to the right of every column in the block.
+    /// one event's columns to the right of every column in the block.
     /// </summary>
     private void tsmiConfirmEvent_Click(object sender, EventArgs e)
     {
@@ -1313,7 +1322,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
 
       var sourceIndex = _mouseCell.Column.Index;
 
-      var repeatIndex = _allocationSessions.Count * _allocationChassis.Count;
+      var repeatIndex = _allocationSessions.Count * _allocationChassis.Count * (_confirmMode ? 2 : 1);
 
       var x = (sourceIndex-1) % repeatIndex;
       if(x > 0)
