@@ -128,6 +128,7 @@ namespace CALDARIO.LifeCheck.Forms.MainPanels
         private void gridUiilSubmissions_InitializeRow(object sender, InitializeRowEventArgs e)
         {
             UiilSubmission sub = (UiilSubmission)((UltraDataRow)e.Row.ListObject).Tag;
+            if (sub == null) return;
 
             // Uses the same MinValue test as the Submit menu gate, so green rows are exactly those
             // that can no longer be submitted.
