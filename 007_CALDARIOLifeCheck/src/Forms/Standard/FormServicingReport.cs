@@ -184,6 +184,12 @@ namespace CALDARIO.LifeCheck.Forms.Standard
             }
 
             // get report
+            if (this.comboMajorCheck.SelectedItem == null)
+            {
+                MessageBox.Show("Please select a check from the list", "Check");
+                return;
+            }
+
             CheckName check = this.comboMajorCheck.SelectedItem.ListObject as CheckName;
             Part p = (Part)comboParts.SelectedItem;
             // Index 0 is the "<All>" entry added on load, so it and no selection both mean no team
@@ -404,8 +410,10 @@ namespace CALDARIO.LifeCheck.Forms.Standard
                     this.lvResults.Items.Add(lvi);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Servicing Report");
+                return;
             }
             finally
             {
