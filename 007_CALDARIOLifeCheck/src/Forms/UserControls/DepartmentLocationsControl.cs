@@ -182,7 +182,7 @@ namespace CALDARIO.LifeCheck.Forms.UserControls
 
             //this location does not have any children
 
-            if (tvLocations.Nodes.Count <= 1)
+            if (thisLocation.ParentId == 0 && tvLocations.Nodes.Count <= 1)
             {
                 MessageBox.Show("You cannot delete the last location for a department", "Delete Fail");
                 return;
