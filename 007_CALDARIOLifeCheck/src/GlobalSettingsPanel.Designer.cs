@@ -239,8 +239,6 @@ namespace CALDARIO.LifeCheck
             // 
             // cbPartAddService
             // 
-            this.cbPartAddService.Checked = global::CALDARIO.LifeCheck.Properties.Settings.Default.auto_updatecheck;
-            this.cbPartAddService.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::CALDARIO.LifeCheck.Properties.Settings.Default, "auto_updatecheck", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cbPartAddService.Location = new System.Drawing.Point(17, 137);
             this.cbPartAddService.Name = "cbPartAddService";
             this.cbPartAddService.Size = new System.Drawing.Size(179, 20);
