@@ -340,6 +340,10 @@ namespace CALDARIO.LifeCheck
             // This must follow the rebinding above so the saved layout is applied to the new rows.
             gridInventory.DisplayLayout.Load(_displayLayoutStream);
             Cursor = Cursors.Default;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error");
+            }
         }
 
         /// <summary>
