@@ -96,14 +96,17 @@ namespace CALDARIO.LifeCheck
 		{
             Manufacturers allManufacturers = CALDARIO.LifeCheck.Manufacturers.GetAll();
             Manufacturers = new BindingList<Manufacturer>(allManufacturers);
+            lbManufacturers.Sorted = false;
             lbManufacturers.DataSource = Manufacturers;
 
             SupplierList allSuppliers = SupplierList.GetAll(0);
             Suppliers = new BindingList<Supplier>(allSuppliers);
+            lbSuppliers.Sorted = false;
             lbSuppliers.DataSource = Suppliers;
 
             SupplierTypeList tmpList = SupplierTypeList.GetAll();
 			SupplierTypes = new BindingList<SupplierType>(tmpList);
+            lbSupplierTypes.Sorted = false;
             lbSupplierTypes.DataSource = SupplierTypes;
         }
 
