@@ -65,8 +65,12 @@ namespace CALDARIO.LifeCheck {
             // only dropped from the grid. There is no confirmation, no Note.Delete call and no
             // OnNoteDeleted event.
             if (_parentId == 0) {
+                System.Collections.Generic.List<Infragistics.Win.UltraWinDataSource.UltraDataRow> records = new System.Collections.Generic.List<Infragistics.Win.UltraWinDataSource.UltraDataRow>();
                 foreach (UltraGridRow row in gridNotes.Selected.Rows) {
                     Infragistics.Win.UltraWinDataSource.UltraDataRow record = (Infragistics.Win.UltraWinDataSource.UltraDataRow)row.ListObject;
+                    records.Add(record);
+                }
+                foreach (Infragistics.Win.UltraWinDataSource.UltraDataRow record in records) {
                     udsNotes.Rows.Remove(record);
                 }
             }
