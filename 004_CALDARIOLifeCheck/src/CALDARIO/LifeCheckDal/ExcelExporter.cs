@@ -511,7 +511,6 @@ namespace CALDARIO.LifeCheckDal
 
                             if (checkValue.LifeNew != 0)
                             {
-                                SetCellValue(worksheet, columns, rowIndex, CALDARIO.LifeCheck.GlobalSettings.Instance.Limit1NewString, null);
                                 SetCellValue(worksheet, columns, rowIndex, checkName.Name + ">" + isLimit1 + " Interval", checkValue.LifeNew);
                                 SetCellValue(worksheet, columns, rowIndex, checkName.Name + ">" + isLimit1 + " To Next", checkValue.LifeLeft);
                                 // Since Last is Interval minus To Next: 500 and 120 give 380.
