@@ -287,7 +287,7 @@ namespace CALDARIO.LifeCheckDal
                 // Remaining time is limit minus run. For example, 600 - 90 = 510 minutes gives
                 // "08:30".
                 spanTime = TimeSpan.FromMinutes(component.Duration1New - component.Duration1Run);
-                SetCellValue(worksheet, columns, rowIndex, _time1LeftColumn, string.Format("{0:00}:{1:00}", (int)spanTime.TotalHours, spanTime.Minutes));
+                SetCellValue(worksheet, columns, rowIndex, _time1LeftColumn, string.Format("{0}{1:00}:{2:00}", (spanTime < TimeSpan.Zero) ? "-" : "", Math.Abs((int)spanTime.TotalHours), Math.Abs(spanTime.Minutes)));
             }
 
             if (component.Duration2New == 0)
@@ -297,7 +297,7 @@ namespace CALDARIO.LifeCheckDal
             else
             {
                 spanTime = TimeSpan.FromMinutes(component.Duration2New - component.Duration2Run);
-                SetCellValue(worksheet, columns, rowIndex, _time2LeftColumn, string.Format("{0:00}:{1:00}", (int)spanTime.TotalHours, spanTime.Minutes));
+                SetCellValue(worksheet, columns, rowIndex, _time2LeftColumn, string.Format("{0}{1:00}:{2:00}", (spanTime < TimeSpan.Zero) ? "-" : "", Math.Abs((int)spanTime.TotalHours), Math.Abs(spanTime.Minutes)));
             }
 
             // Grouped rows show the count after the code. For example, a Count of 3 gives "<code>
