@@ -304,12 +304,13 @@ namespace CALDARIO.LifeCheck
         /// <param name="other"></param>
         public void Initialize(CalendarEvent other)
         {
-            // The chassis history id, the cached objects and AllProperties are not copied, so a
-            // copy shows as unlinked in SubjectStatus.
+            // The cached objects and AllProperties are not copied; the chassis history id is, so a
+            // copy keeps its link.
             Id = other.Id;
             StartDateTime = other.StartDateTime;
             EndDateTime = other.EndDateTime;
             Category = other.Category;
+            ChassisHistoryId = other.ChassisHistoryId;
             _circuit_id = other.CircuitId;
             _session_id = other.SessionID;
             this._department_id = other._department_id;
