@@ -158,7 +158,7 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
-        /// Parent id and the flags are not copied from the loaded record.
+        /// The flags are not copied from the loaded record.
         /// </summary>
         public ComponentHistory(int id)
             : this()
@@ -170,6 +170,7 @@ namespace CALDARIO.LifeCheck
                 ID = id;
                 ChassisHistoryID = history.ChassisHistoryID;
                 ComponentID = history.ComponentID;
+                ParentID = history.ParentID;
                 FactorID = history.FactorID;
                 FactorValue = history.FactorValue;
                 Comment = history.Comment;
