@@ -156,7 +156,7 @@ namespace CALDARIO.LifeCheck
 
             // note that columns for checks and extension can be requested when no check values or extension values are present - not an error
 
-            if (checkValues.Count != 0 || exTable.Rows.Count != 0)
+            if (checkValues.Count != 0 || cex.Count != 0 || exTable.Rows.Count != 0)
             {
                 // Only reached when check or extension values exist; otherwise components keep
                 // their default display values.
