@@ -141,5 +141,15 @@ namespace Desktop.Tests
 				Assert.Single(session.Dialogs);
 			}
 		}
+
+		[Fact]
+		public void AnItemUnderAHeadingThatDiffersOnlyInCaseIsMatchedOnce()
+		{
+			// a template cloned for allocations, its copy's heading since retyped in lower case
+			var source = new[] { new AllocationItem { Id = 1, Heading = "Engine" }, new AllocationItem { Id = 2, ParentId = 1, BuildTemplatePartId = 10, PartId = 5 } };
+			var target = new[] { new AllocationItem { Id = 11, Heading = "engine" }, new AllocationItem { Id = 12, ParentId = 11, BuildTemplatePartId = 20, PartId = 5 } };
+			var result = AllocationItemMatcher.GetMatches(source, target, x => x.PartId.ToString());
+			Assert.Equal(new[] { 12 }, result.Matches.Select(m => m.Target.Id));
+		}
 	}
 }
