@@ -452,5 +452,25 @@ namespace Desktop.Tests
 				Assert.Empty(session.Dialogs);
 			}
 		}
+
+		[Fact]
+		public void BuildContainerReadsASlotFittedAgainAfterItsComponentWasRemoved()
+		{
+			using (new DesktopSession())
+			{
+				var brakes = Brakes(out _);
+				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 7", true);
+				car.Add();
+				var template = new BuildTemplate("", "Race build", BuildTemplate.TemplateType.Chassis);
+				template.Add();
+				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = brakes[0].PartId };
+				slot.Add();
+				// Select Component keeps a row per fit, and Remove Component leaves it
+				new BuildTemplateComponent("Car 7", template, slot, brakes[0]).Add();
+				new BuildTemplateComponent("Car 7", template, slot, brakes[1]).Add();
+
+				Assert.Equal(brakes[1].Id, BuildTemplateComponents.GetAll(template, car).FindChassisTemplatePart(slot.Id).ComponentId);
+			}
+		}
 	}
 }
