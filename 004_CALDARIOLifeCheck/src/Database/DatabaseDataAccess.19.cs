@@ -557,7 +557,7 @@ namespace CALDARIO.LifeCheck.Database
                 new SqlParameter("@checkname", SqlDbType.NVarChar, 255) { Value = checkname + " Reset%" },
                 new SqlParameter("@partId", SqlDbType.Int) { Value = partId },
                 new SqlParameter("@fromDate", SqlDbType.DateTime) { Value = fromDate.Date },
-                new SqlParameter("@toDate", SqlDbType.DateTime) { Value = toDate.Date }
+                new SqlParameter("@toDate", SqlDbType.DateTime) { Value = toDate.Date.AddDays(1) }
             };
 
             string sql = @"
@@ -567,7 +567,7 @@ namespace CALDARIO.LifeCheck.Database
             LEFT JOIN icomponent C ON COH.icomponent_id = C.icomponent_id
             WHERE CH.ichassishistory_description LIKE @checkname
               AND C.ipart_id = @partId
-              AND CH.ichassishistory_date BETWEEN @fromDate AND @toDate ";
+              AND CH.ichassishistory_date >= @fromDate AND CH.ichassishistory_date < @toDate ";
 
             // A teamId of 0 means all teams.
             if (teamId != 0)
