@@ -917,7 +917,7 @@ namespace CALDARIO.LifeCheck
 
                     _sql = "SELECT " +
                         "  ilocation_id, ilocation_name, idepartment_id, " +
-                        "(SELECT TOP(1) ilocation_id FROM ilocation as [il2] WHERE[il2].ilocation_name = ilocation.ilocation_name) AS ilocationprimary " +
+                        "(SELECT TOP(1) ilocation_id FROM ilocation as [il2] WHERE[il2].ilocation_name = ilocation.ilocation_name AND [il2].ilocation_ischassis = 1 ORDER BY [il2].ilocation_id) AS ilocationprimary " +
                         "INTO #TMPChassisLoc FROM ilocation WHERE ilocation_ischassis = 1; ";
 
                     // The temporary table exists only on this connection. Every following command
