@@ -57,6 +57,7 @@ namespace CALDARIO.LifeCheck
         public int FactorValuesDelete(FactorValue item)
         {
             this.TableItemDelete("ifactorvalues", item.ID);
+            RecordDetachedAction(DetachedUpdate.TABLE.factorvalue, item.ID, DetachedUpdate.ACTION.delete);
 
             return 0;
         }

@@ -72,6 +72,7 @@ namespace CALDARIO.LifeCheck
             public int NoteDelete(Note item)
             {
                 TableItemDelete("inote", item.Id);
+                RecordDetachedAction(DetachedUpdate.TABLE.note, item.Id, DetachedUpdate.ACTION.delete);
                 return 0;
             }
 
