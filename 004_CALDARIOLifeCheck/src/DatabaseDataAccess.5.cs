@@ -430,8 +430,8 @@ namespace CALDARIO.LifeCheck
                     using (SqlCommand cmd = new SqlCommand(_sql, conn))
                     {
                         SetNullableParameter(cmd, "@fault_parent_id", item.ParentId);
-                        cmd.Parameters.AddWithValue("@fault_title", item.Title);
-                        cmd.Parameters.AddWithValue("@fault_description", item.Description);
+                        cmd.Parameters.AddWithValue("@fault_title", (object)PrepareSqlStringParameter(item.Title, 255) ?? DBNull.Value);
+                        cmd.Parameters.AddWithValue("@fault_description", (object)item.Description ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@faultstatus_id", item.FaultStatusId);
                         cmd.Parameters.AddWithValue("@faultpriority_id", item.FaultPriorityId);
                         SetNullableParameter(cmd, "@fault_owner_id", item.AssignedToId);
