@@ -188,8 +188,8 @@ namespace CALDARIO.LifeCheck
                         sqlCmd.Parameters.AddWithValue("@quantity", partRequest.Quantity); 
                         sqlCmd.Parameters.AddWithValue("@status", (int)partRequest.Status); 
                         sqlCmd.Parameters.AddWithValue("@date", partRequest.RequestDate); 
-                        sqlCmd.Parameters.AddWithValue("@notes", partRequest.Notes);
-                        sqlCmd.Parameters.AddWithValue("@description", partRequest.ServiceDescription);
+                        sqlCmd.Parameters.AddWithValue("@notes", partRequest.Notes ?? string.Empty);
+                        sqlCmd.Parameters.AddWithValue("@description", partRequest.ServiceDescription ?? string.Empty);
                        
                         sqlCmd.ExecuteNonQuery();
                     }
@@ -237,8 +237,8 @@ WHERE ipartrequest_id = @partrequest_id";
                         sqlCmd.Parameters.AddWithValue("@purchaseorder_id", partRequest.PurchaseOrderID);
                         sqlCmd.Parameters.AddWithValue("@quantity", partRequest.Quantity);
                         sqlCmd.Parameters.AddWithValue("@status", (int)partRequest.Status);
-                        sqlCmd.Parameters.AddWithValue("@notes", partRequest.Notes);
-                        sqlCmd.Parameters.AddWithValue("@description", partRequest.ServiceDescription);
+                        sqlCmd.Parameters.AddWithValue("@notes", partRequest.Notes ?? string.Empty);
+                        sqlCmd.Parameters.AddWithValue("@description", partRequest.ServiceDescription ?? string.Empty);
                         sqlCmd.Parameters.AddWithValue("@partrequest_id", partRequest.ID);
 
                         sqlCmd.ExecuteNonQuery();
