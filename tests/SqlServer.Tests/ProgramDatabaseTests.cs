@@ -108,6 +108,36 @@ namespace SqlServer.Tests
 		}
 
 		[Fact]
+		public void ADeletedPartIsNotListedForSynchronisation()
+		{
+			var part = AddPart("PIN-500");
+			part.Description = "Locking pin";
+			part.Update();
+			new LifeCheckDataProvider().PartDelete(part);
+
+			Assert.DoesNotContain(new DatabaseDataAccess().EnumeratePartsToSynchronize(), p => p.ID == part.ID);
+		}
+
+		[Fact]
+		public void MergingChassisKeepsTheOldestChassisNotALocationOfTheSameName()
+		{
+			int department = GlobalSettings.Instance.LoggedInUser.DepartmentId;
+			var store = new Location(department, "Car 7", false);
+			store.Add();
+			var first = new Location(department, "Car 7", true);
+			first.Add();
+			var second = new Location(department, "Car 7", true);
+			second.Add();
+			var part = AddPart("NUT-400");
+			var component = new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "N1", LocationId = second.Id };
+			component.Add(GlobalSettings.Instance.LoggedInUser);
+
+			new CALDARIO.LifeCheck.Database.DatabaseDataAccess().Diagnostic_Fix_MergeChassis();
+
+			Assert.Equal(first.Id, Component.Find(component.Id).LocationId);
+		}
+
+		[Fact]
 		public void ComponentIsAddedReadBackChangedAndDeleted()
 		{
 			var part = AddPart("AXLE-200");
