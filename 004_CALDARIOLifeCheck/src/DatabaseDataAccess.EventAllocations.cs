@@ -148,7 +148,7 @@ namespace CALDARIO.LifeCheck
                         SetNullableParameter(cmd, "@component_fitted_id", item.FittedComponentId);
                         SetNullableParameter(cmd, "@driver_id", item.DriverId);
                         SetNullableParameter(cmd, "@status_id", item.AllocationStatusId);
-                        cmd.Parameters.AddWithValue("@notes", PrepareSqlString(item.Notes, 512));
+                        cmd.Parameters.AddWithValue("@notes", (object)PrepareSqlStringParameter(item.Notes, 512) ?? DBNull.Value);
                         cmd.ExecuteNonQuery();
                     }
                 }
