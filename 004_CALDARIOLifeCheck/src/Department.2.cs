@@ -120,16 +120,17 @@ namespace CALDARIO.LifeCheck
         public Department(Department other)
         {
             // Does not chain to the default constructor, so fields not copied by Clone keep their
-            // type defaults (CustomerId stays 0).
+            // type defaults.
             Clone(other);
         }
 
         /// <summary>
-        /// CustomerId is not copied, so a copy always has CustomerId 0.
+        /// CustomerId is copied with the rest, so a copy keeps its customer.
         /// </summary>
         private void Clone(Department other)
         {
             Id = other.Id;
+            CustomerId = other.CustomerId;
             Name = other.Name;
             DepartmentRights = other.DepartmentRights;
             IsDetached = other.IsDetached;
