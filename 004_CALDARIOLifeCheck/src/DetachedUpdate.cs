@@ -33,8 +33,8 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// The direct casts unbox the column values, so those columns must hold boxed int values,
-        /// or an InvalidCastException follows. Any failure shows a message box and leaves the
-        /// fields that were not yet set at their defaults.
+        /// or an InvalidCastException follows. Any failure shows a message box and is passed on to
+        /// the caller, so no half-built update is used.
         /// </summary>
         public DetachedUpdate(DataRow dataRow)
         {
@@ -53,6 +53,7 @@ namespace CALDARIO.LifeCheck
             catch (System.Exception ex)
             {
                 MessageBox.Show("Exception occurred creating a DetachedUpdate Object, please check database schema.  The message was " + ex.Message);
+                throw;
             }
         }
 
