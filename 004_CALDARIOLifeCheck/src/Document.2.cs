@@ -140,7 +140,7 @@ namespace CALDARIO.LifeCheck
         {
 
             // Delete the Document.
-            if (DepartmentId != 0)
+            if (Id != 0)
             {
                 LifeCheckDataAccess dataAccess = new LifeCheckDataAccess();
                 dataAccess.DocumentDelete(this);
