@@ -141,6 +141,7 @@ namespace CALDARIO.LifeCheck
                         Changes.Add($"'Status' Changed from '{FaultStatus.Name}' to '{fstat.Name}'");
                     }
                     _statusId = value;
+                    _faultStatus = null;
                 }
             }
         }
@@ -371,6 +372,8 @@ namespace CALDARIO.LifeCheck
             _priorityId = other.FaultPriorityId;
             _statusId =other.FaultStatusId;
             CreatorId = other.CreatorId;
+            CreatorName = other.CreatorName;
+            AssignedToName = other.AssignedToName;
             _assignedToId = other.AssignedToId;
             CreatedOn = other.CreatedOn;
             Closed = other.Closed;
@@ -382,9 +385,8 @@ namespace CALDARIO.LifeCheck
             ChassisAttribute4 = other.ChassisAttribute4;
             ChassisAttribute5 = other.ChassisAttribute5;
             ChassisAttribute6 = other.ChassisAttribute6;
-            // The copy shares the same Changes list instance as the original, so edits to either
-            // one are recorded in both.
-            Changes = other.Changes;
+            // The copy gets its own copy of the Changes list, so edits to either one stay apart.
+            Changes = other.Changes == null ? null : new List<string>(other.Changes);
         }
 
         /// <summary>
