@@ -161,8 +161,8 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
-        /// On any error this shows a message box and returns null, so FromTable can put null
-        /// entries in the list. An unknown action number is cast without a check.
+        /// On any error this shows a message box and returns null, which FromTable leaves out of
+        /// the list. An unknown action number is cast without a check.
         /// </summary>
         public static FaultHistory FromData(DataRow dataRow)
         {
@@ -222,7 +222,9 @@ namespace CALDARIO.LifeCheck
             // Keeps the table's row order, which GetLast relies on.
             foreach (DataRow dataRow in table.Rows)
             {
-                FaultHistories.Add(FaultHistory.FromData(dataRow));
+                var faultHistory = FaultHistory.FromData(dataRow);
+                if (faultHistory != null)
+                    FaultHistories.Add(faultHistory);
             }
             return FaultHistories;
         }
