@@ -208,11 +208,14 @@ namespace CALDARIO.LifeCheck
             note.Text = rtbNote.GetContent();
 
             // -1 means typed text; a new category is made only for non-empty text that matches no
-            // entry.
+            // entry, and text that matches an entry uses that entry.
             if (comboNoteCategorys.SelectedIndex == -1)
             {
-                if (comboNoteCategorys.Text != string.Empty && comboNoteCategorys.FindStringExact(comboNoteCategorys.Text) == -1)
+                int index = comboNoteCategorys.FindStringExact(comboNoteCategorys.Text);
+                if (comboNoteCategorys.Text != string.Empty && index == -1)
                     category = _typedCategory ?? (_typedCategory = new NoteCategory(comboNoteCategorys.Text));
+                else if (index > 0)
+                    category = (NoteCategory) comboNoteCategorys.Items[index];
             }
             else if (comboNoteCategorys.SelectedIndex > 0)  //SelectedIndex will be 0 for blank category.
             {
