@@ -201,6 +201,10 @@ namespace CALDARIO.LifeCheck
 
                 note.CategoryId = nc.Id;
             }
+            else if (comboNoteCategorys.SelectedIndex == 0)
+            {
+                note.CategoryId = 0;
+            }
         }
 
         private void FormAddNote_FormClosing(object sender, FormClosingEventArgs e)
