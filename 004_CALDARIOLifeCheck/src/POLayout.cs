@@ -120,7 +120,9 @@ namespace CALDARIO.LifeCheck
             GetLayoutPosition(SECTION_ITEMS, KEY_COMMENTEND, ref section, ref _lastItemColumn);
 
             _pageDepth = GetInteger(SECTION_PO, KEY_PAGEDEPTH, _pageDepth);
-            GetLayoutPosition(SECTION_PO, KEY_LASTCOLUMN, ref section, ref _lastColumn);
+            int lastColumn = 0;
+            if (GetLayoutPosition(SECTION_PO, KEY_LASTCOLUMN, ref section, ref lastColumn))
+                _lastColumn = lastColumn;
         }
 
         public void DisplayPO(PurchaseOrder po, Worksheet worksheet, string currencySymbol)
