@@ -64,9 +64,11 @@ namespace CALDARIO.LifeCheck {
 
     public static LocationList GetTeamLocations(Department department, int teamId)
     {
-      // The tree holds the cached Location instances themselves, so trimming ChildLocations below
-      // changes them for every holder of the cache.
-      LocationList teamLocations = GlobalSettings.Instance.Locations.BuildTree();
+      // The tree is built from copies, so trimming ChildLocations below leaves the cached
+      // Location instances untouched.
+      LocationList copies = new LocationList();
+      copies.Clone(GlobalSettings.Instance.Locations);
+      LocationList teamLocations = copies.BuildTree();
       // The index moves on only when nothing was removed at that position.
       for (int index = 0; index < teamLocations.Count;)
       {
@@ -170,7 +172,7 @@ namespace CALDARIO.LifeCheck {
           if (department != null)
           {
             string searchLocationName = strArray[1];
-            Location location3 = GlobalSettings.Instance.Locations.FirstOrDefault<Location>((Func<Location, bool>) (loc => loc.Name == searchLocationName));
+            Location location3 = GlobalSettings.Instance.Locations.Where<Location>((Func<Location, bool>) (loc => loc.Name == searchLocationName && (loc.DepartmentId == department.Id || loc.DepartmentId == 0))).OrderByDescending<Location, bool>((Func<Location, bool>) (loc => loc.DepartmentId == department.Id)).FirstOrDefault<Location>();
             if (location3 != null)
             {
               if (strArray.Length != 3)
