@@ -110,5 +110,38 @@ namespace LifeCheck.Tests
 			Assert.Equal(new[] { "Fault Created - Leak", "Fault Updated, Change(s) - 'Title' Changed to 'Oil leak'" },
 				FaultHistoryList.GetAll(fault).Select(h => h.Description).OrderBy(d => d));
 		}
+
+		[Fact]
+		public void RemovingACalibrationFromAPartKeepsThePartsOtherCalibrations()
+		{
+			int partId = Insert("INSERT INTO ipart (ipart_number, ipart_type, ipart_deleted) VALUES (N'BR-100', 0, NULL)");
+			int torque = Insert("INSERT INTO icalibration (icalibration_name) VALUES (N'Torque')");
+			int wear = Insert("INSERT INTO icalibration (icalibration_name) VALUES (N'Wear')");
+			Insert($"INSERT INTO partcalibration (ipart_id, icalibration_id) VALUES ({partId}, {torque})");
+			Insert($"INSERT INTO partcalibration (ipart_id, icalibration_id) VALUES ({partId}, {wear})");
+
+			new DatabaseDataAccess().CalibrationDeleteForPart(new Calibration { Id = torque }, partId);
+
+			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			using (var cmd = new SqlCommand($"SELECT icalibration_id FROM partcalibration WHERE ipart_id = {partId}", conn))
+			using (var reader = cmd.ExecuteReader())
+			{
+				Assert.True(reader.Read());
+				Assert.Equal(wear, reader.GetInt32(0));
+				Assert.False(reader.Read());
+			}
+		}
+
+		[Fact]
+		public void AnEventsSessionsAreListed()
+		{
+			int eventId = Insert("INSERT INTO ieventname (ieventname_name) VALUES (N'Monza')");
+			int otherId = Insert("INSERT INTO ieventname (ieventname_name) VALUES (N'Spa')");
+			Insert($"INSERT INTO ieventsession (ieventname_id, isession_id) VALUES ({eventId}, 3)");
+			Insert($"INSERT INTO ieventsession (ieventname_id, isession_id) VALUES ({otherId}, 4)");
+			Insert($"INSERT INTO ieventsession (ieventname_id, isession_id) VALUES ({eventId}, 5)");
+
+			Assert.Equal(new[] { 3, 5 }, EventSessions.GetAll(new EventName { Id = eventId }).Select(s => s.SessionId));
+		}
 	}
 }
