@@ -527,22 +527,22 @@ namespace CALDARIO.LifeCheck
                     }
                     if ((int)lifelimit1New != 0 && part.DefaultLifeLimit1 != lifelimit1New)
                     {
-                        part.DefaultLifeLimit1 = lifelimit1New;
+                        part.DefaultLifeLimit1 = lifelimit1New == -1f ? 0 : lifelimit1New;
                         sChanges += "Life Limit 1, ";
                     }
                     if ((int)lifelimit2New != 0 && lifelimit2New != part.DefaultLifeTest)
                     {
-                        part.DefaultLifeTest = lifelimit2New;
+                        part.DefaultLifeTest = lifelimit2New == -1f ? 0 : lifelimit2New;
                         sChanges += "Life Limit 2, ";
                     }
                     if ((int)servicelimit1New != 0 && servicelimit1New != part.DefaultServiceLimit1)
                     {
-                        part.DefaultServiceLimit1 = servicelimit1New;
+                        part.DefaultServiceLimit1 = servicelimit1New == -1f ? 0 : servicelimit1New;
                         sChanges += "Service Limit 1, ";
                     }
                     if ((int)servicelimit2New != 0 && servicelimit2New != part.DefaultServiceLimit2)
                     {
-                        part.DefaultServiceLimit2 = servicelimit2New;
+                        part.DefaultServiceLimit2 = servicelimit2New == -1f ? 0 : servicelimit2New;
                         sChanges += "Service Limit 2, ";
                     }
 
@@ -559,22 +559,21 @@ namespace CALDARIO.LifeCheck
 
                     if (lowStock1 != 0 && lowStock1 != part.LowStock1)
                     {
-                        part.LowStock1 = lowStock1;
+                        part.LowStock1 = lowStock1 == -1 ? 0 : lowStock1;
                         sChanges += "Low Stock 1, ";
                     }
                     if (lowStock2 != 0 && lowStock2 != part.LowStock2)
                     {
-                        part.LowStock2 = lowStock2;
+                        part.LowStock2 = lowStock2 == -1 ? 0 : lowStock2;
                         sChanges += "Low Stock 2, ";
                     }
                     if (minStock != 0 && minStock != part.MinStock)
                     {
-                        part.MinStock = minStock;
+                        part.MinStock = minStock == -1 ? 0 : minStock;
                         sChanges += "Min Stock, ";
                     }
-                    // UIIL is a plain Y test, so a blank cell or a missing column reads as false
-                    // and is compared like any other value.
-                    if (uiil != part.Uiil)
+                    // UIIL is only compared when the column is present and the cell is not blank.
+                    if (ColumnMappings.ContainsKey("UIIL") && lvi.SubItems[ColumnMappings["UIIL"]].Text.Trim() != "" && uiil != part.Uiil)
                     {
                         part.Uiil = uiil;
                         sChanges += "UIIL Flag";
