@@ -701,9 +701,9 @@ namespace CALDARIO.LifeCheck
                 foreach (PurchaseOrderLine line in this.Lines)
                 {
                     line.Paid = pay;
-                    // Every line records the whole order's value as its amount paid, not its own
-                    // value; the amount passed in goes only on the order.
-                    line.AmountPaid = this.TotalValue("");
+                    // Each line records its own value as its amount paid (0 when unpaid); the
+                    // amount passed in goes only on the order.
+                    line.AmountPaid = pay ? line.UnitCost * line.OrderedCount : 0.00m;
                     line.Update();
                 }
 
