@@ -13,9 +13,6 @@ namespace CALDARIO.LifeCheck
         public int TotalChassis { get; set; }
         public int TotalLifedComponents { get; set; }
         public int TotalNonLifedComponents { get; set; }
-        /// <summary>
-        /// TotalTemplates and TotalPartClasses are never filled by FromTable and stay 0.
-        /// </summary>
         public int TotalTemplates { get; set; }
         public int TotalPartClasses { get; set; }
         public int ComponentsOutOfLife { get; set; }
@@ -60,6 +57,8 @@ namespace CALDARIO.LifeCheck
                 s.TotalChassis = r.GetDataColumnValueAsInt("TotalChassis");
                 s.TotalLifedComponents = r.GetDataColumnValueAsInt("TotalLifedComponents");
                 s.TotalNonLifedComponents = r.GetDataColumnValueAsInt("TotalNonLifedComponents");
+                s.TotalTemplates = r.GetDataColumnValueAsInt("TotalTemplates");
+                s.TotalPartClasses = r.GetDataColumnValueAsInt("TotalPartClasses");
                 s.ComponentsOutOfLife = r.GetDataColumnValueAsInt("ComponentsOutOfLife");
                 s.ComponentsLife10 = r.GetDataColumnValueAsInt("ComponentsLife10");
                 s.ComponentsLife50 = r.GetDataColumnValueAsInt("ComponentsLife50");
