@@ -2042,9 +2042,9 @@ namespace CALDARIO.LifeCheck.Web
         public List<int> GetUpdatedComponents(DateTime sinceDate)
         {
             string request = $"Component/GetUpdated?since={sinceDate:yyyy-MM-dd}";
-            // The reply is a pipe-separated id list, e.g. "4|9|12" gives [4, 9, 12]. Every element
-            // must parse as an int, or int.Parse throws.
-            return ExecuteRequest<string>(HttpMethod.Get, request).Split('|').Select(int.Parse).ToList();
+            // The reply is a pipe-separated id list, e.g. "4|9|12" gives [4, 9, 12]; an empty reply
+            // gives an empty list.
+            return (ExecuteRequest<string>(HttpMethod.Get, request) ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
         }
 
         public DateTime? ComponentGetFirstUseDate(int componentId, Part.PARTTYPE parttype)
@@ -3309,7 +3309,7 @@ namespace CALDARIO.LifeCheck.Web
 
         public void TemplatePartSetComment(int templatePartId, string comment)
         {
-            string request = $"BuildTemplatePart/SetComment?templatepartid={templatePartId}&comment={comment}";
+            string request = $"BuildTemplatePart/SetComment?templatepartid={templatePartId}&comment={Uri.EscapeDataString(comment ?? "")}";
             ExecuteRequest<int>(HttpMethod.Put, request);
         }
 
