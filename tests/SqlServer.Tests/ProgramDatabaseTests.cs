@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck;
 using SqlServerStandIn;
@@ -77,6 +78,27 @@ namespace SqlServer.Tests
 			Assert.Equal(0, data.GetSetting(900, out value));
 			Assert.Equal("second", value);
 			Assert.Equal(1, new LifeCheckDataAccess().EnumerateSettings().Select("isettings_key = 900").Length);
+		}
+
+		[Fact]
+		public void PayingAnOrderRecordsEachLinesOwnValueAsItsAmountPaid()
+		{
+			var order = new PurchaseOrder { Number = "PO-PAY", CostCentre = "Race", RequestedBy = "admin", RequiredBy = "admin", AuthorisedBy = "admin" };
+			order.Add();
+			foreach (var item in new[] { Tuple.Create("DISC-300", 2, 10m), Tuple.Create("NUT-400", 1, 5m) })
+			{
+				PurchaseOrderLine line = order.AddLine();
+				line.PartID = AddPart(item.Item1).ID;
+				line.OrderedCount = item.Item2;
+				line.UnitCost = item.Item3;
+				line.Add();
+			}
+
+			order.PayInvoice(true, 25m);
+
+			var paid = PurchaseOrder.GetPurchaseOrder("PO-PAY");
+			Assert.Equal(25m, paid.AmountPaid);
+			Assert.Equal(new[] { 5m, 20m }, paid.Lines.Cast<PurchaseOrderLine>().Select(l => l.AmountPaid).OrderBy(a => a));
 		}
 
 		static Part AddPart(string number)
