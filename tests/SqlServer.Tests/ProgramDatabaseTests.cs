@@ -101,6 +101,34 @@ namespace SqlServer.Tests
 			Assert.Equal(new[] { 5m, 20m }, paid.Lines.Cast<PurchaseOrderLine>().Select(l => l.AmountPaid).OrderBy(a => a));
 		}
 
+		[Fact]
+		public void AChangedServiceSheetAnswerIsSavedOnItsOwnRow()
+		{
+			var sheet = new ServiceSheet("Gearbox service");
+			sheet.Add();
+			var questions = new[] { "Oil drained?", "Seals checked?", "Torque set?" }.Select(text => new ServiceSheetQuestion(sheet, "Gearbox", "", text)).ToArray();
+			foreach (var question in questions)
+				question.Add();
+			var part = AddPart("GBX-500");
+			var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Service bay", false);
+			store.Add();
+			var component = new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "G1", LocationId = store.Id };
+			component.Add(GlobalSettings.Instance.LoggedInUser);
+			var completed = new ServiceSheetCompleted(sheet, component, 0, DateTime.Today, "Service", "");
+			completed.Add();
+			// the first question is left unanswered
+			new ServiceSheetAnswer(completed, questions[1], "yes", "").Add();
+			new ServiceSheetAnswer(completed, questions[2], "no", "").Add();
+
+			var seals = completed.Answers.Single(a => a.ServiceSheetQuestionId == questions[1].Id);
+			seals.Answer = "replaced";
+			seals.Update();
+
+			var answers = completed.Answers;
+			Assert.Equal("replaced", answers.Single(a => a.ServiceSheetQuestionId == questions[1].Id).Answer);
+			Assert.Equal("no", answers.Single(a => a.ServiceSheetQuestionId == questions[2].Id).Answer);
+		}
+
 		static Part AddPart(string number)
 		{
 			var part = new Part(true) { PartNumber = number, Description = "Wheel hub" };
