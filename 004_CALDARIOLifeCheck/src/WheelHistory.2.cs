@@ -125,7 +125,7 @@ namespace CALDARIO.LifeCheck {
 		}
 
 		/// <summary>
-		/// Id 0 gives an empty record without a database call. ParentId is not copied here.
+		/// Id 0 gives an empty record without a database call.
 		/// </summary>
 		public WheelHistory(int id)
 			: this() {
@@ -135,13 +135,14 @@ namespace CALDARIO.LifeCheck {
 				this.ChassisHistoryId = wh.ChassisHistoryId;
 				this.ParentComponentId = wh.ParentComponentId;
 				this.ComponentId = wh.ComponentId;
+				this.ParentId = wh.ParentId;
 				this.DistanceRun = wh.DistanceRun;
 				this.Cycles = wh.Cycles;
 			}
 		}
 
 		/// <summary>
-		/// Copies the stored fields but not ParentId or the cached chassis history and component.
+		/// Copies the stored fields but not the cached chassis history and component.
 		/// </summary>
 		public WheelHistory(WheelHistory other)
 			: this() {
@@ -149,6 +150,7 @@ namespace CALDARIO.LifeCheck {
 			this.ChassisHistoryId = other.ChassisHistoryId;
 			this.ParentComponentId = other.ParentComponentId;
 			this.ComponentId = other.ComponentId;
+			this.ParentId = other.ParentId;
 			this.DistanceRun = other.DistanceRun;
 			this.Cycles = other.Cycles;
 		}
