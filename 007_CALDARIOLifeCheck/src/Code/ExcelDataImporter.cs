@@ -664,21 +664,21 @@ namespace CALDARIO.LifeCheck.Code
                         }
                     }
 
-                    if (lowStock1 != 0 && lowStock1 != part.LowStock1)
+                    if (lowStock1 != 0 && (lowStock1 == -1 ? 0 : lowStock1) != part.LowStock1)
                     {
-                        part.LowStock1 = lowStock1;
+                        part.LowStock1 = lowStock1 == -1 ? 0 : lowStock1;
                         updateFields.Add("Low Stock 1");
                     }
 
-                    if (lowStock2 != 0 && lowStock2 != part.LowStock2)
+                    if (lowStock2 != 0 && (lowStock2 == -1 ? 0 : lowStock2) != part.LowStock2)
                     {
-                        part.LowStock2 = lowStock2;
+                        part.LowStock2 = lowStock2 == -1 ? 0 : lowStock2;
                         updateFields.Add("Low Stock 2");
                     }
 
-                    if (minStock != 0 && minStock != part.MinStock)
+                    if (minStock != 0 && (minStock == -1 ? 0 : minStock) != part.MinStock)
                     {
-                        part.MinStock = minStock;
+                        part.MinStock = minStock == -1 ? 0 : minStock;
                         updateFields.Add("Min Stock");
                     }
 
