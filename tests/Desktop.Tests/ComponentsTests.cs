@@ -383,6 +383,42 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void DataImportUpdatingAPartWithLifeMinusOneSetsItsLimitToZero()
+		{
+			using (var session = new DesktopSession())
+			{
+				new Part(true) { PartNumber = "IMP-1", Description = "Import one", DefaultLifeLimit1 = 500 }.Add();
+				string file = Path.Combine(Path.GetTempPath(), "data-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+				var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
+				var sheet = book.Worksheets.Add("Parts");
+				string[][] rows = { new[] { "PART NUMBER", "DESCRIPTION", "LIFE NEW RACE" }, new[] { "IMP-1", "Import one", "-1" } };
+				for (int r = 0; r < rows.Length; r++)
+					for (int c = 0; c < 3; c++)
+						sheet.Rows[r].Cells[c].Value = rows[r][c];
+				book.Save(file);
+				var panel = session.Start().DisplayPanel("Data Import");
+				Find<TextBox>(panel, "tbImportFile").Text = file;
+				session.Answer("was successfully read", DialogResult.OK);
+				Find<Button>(panel, "bnReadFile").PerformClick();
+				session.Answer("successfully validated", DialogResult.OK);
+				Find<Button>(panel, "bnValidateSheet").PerformClick();
+				session.Answer<CALDARIO.LifeCheck.Forms.Admin.FormDataImportOptions>(f => Later(() =>
+				{
+					Find<CheckBox>(f, "cbUpdateExistingParts").Checked = true;
+					Find<Button>(f, "bnOK").PerformClick();
+					if (f.Visible) f.Close();
+				}));
+				session.Answer("Import Completed", DialogResult.No);
+				Find<Button>(panel, "bnImport").PerformClick();
+				Assert.True(WaitFor(() => session.Dialogs.Count == 3));
+				File.Delete(file);
+
+				// -1 means "set to 0", as it does when the part is created
+				Assert.Equal(0f, Part.FindByName("IMP-1").DefaultLifeLimit1);
+			}
+		}
+
+		[Fact]
 		public void ContainerTemplatesAddParts()
 		{
 			using (var session = new DesktopSession())
