@@ -134,6 +134,20 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void BarcodeSettingsOfferEachPlaceholderThatIsNotChosen()
+		{
+			using (var session = new DesktopSession())
+			{
+				var settings = new LifeCheckSettings();
+				settings.SetSetting(LifeCheckSettings.LifeCheckSetting.BarcodeFields, "Part Number,Field2");
+				settings.UpdateSettings();
+				var main = session.Start();
+				var available = Find<ListBox>(main.DisplayPanel("Barcode Settings"), "lbBarcodeDataFields").Items.Cast<string>().ToArray();
+				Assert.Equal(new[] { "Field1", "Field3", "Field4", "Field5" }, available.Where(f => f.StartsWith("Field")));
+			}
+		}
+
+		[Fact]
 		public void BomImportShowsItsOwnPanel()
 		{
 			using (var session = new DesktopSession())
