@@ -227,6 +227,29 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ComponentPropertiesSaveAChangedUnitPriceAlone()
+		{
+			using (var session = new DesktopSession())
+			{
+				// a part that expires, so that the form's expiry date (none) matches the stored one
+				var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores");
+				store.Add();
+				var part = new Part(true) { PartNumber = "SEAL-300", Description = "Seal kit", PartExpires = true };
+				part.Add();
+				var seal = new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "S1", LocationId = store.Id };
+				seal.Add(GlobalSettings.Instance.LoggedInUser);
+				session.Start();
+				Properties(session, seal, (form, tabs) =>
+				{
+					Find<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(form, "uceUnitPrice").Value = 125.5m;
+					Find<Button>(form, "bnOk").PerformClick();
+				});
+
+				Assert.Equal(125.5m, Component.Find(seal.Id).Cost);
+			}
+		}
+
+		[Fact]
 		public void NewPartAndNewComponentFromPartsViewEachStayOpenAfterARefusedEntry()
 		{
 			using (var session = new DesktopSession())
