@@ -107,6 +107,24 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ANewDepartmentIsSavedWithTheAccessLevelChosen()
+		{
+			using (var session = new DesktopSession())
+			{
+				var panel = session.Start().DisplayPanel("Departments");
+				session.Answer<FormDepartmentProperties>(form => Later(() =>
+				{
+					Find<TextBox>(form, "tbDepartmentName").Text = "Viewers";
+					Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "comboAccessLevel").SelectedIndex = 2;   // READ-ONLY
+					Click(form, "bnOK");
+				}));
+				Click(panel, "bnAddDepartment");
+
+				Assert.Equal(Department.AccessLevels.ReadOnly, Departments.GetDepartments(false).Find("Viewers").AccessLevel);
+			}
+		}
+
+		[Fact]
 		public void ColourCodingSavesTheStatusColoursAndOtherPanelsStillOpen()
 		{
 			using (var session = new DesktopSession())
