@@ -285,6 +285,27 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void AUsersSealRightTickedInTheirPropertiesIsSaved()
+		{
+			using (var session = new DesktopSession())
+			{
+				new User(Department.GetDetails(Department.AdminDepartmentName), "Jo Smith", "jsmith") { AccessLevel = Department.AccessLevels.Standard }.Add();
+				var panel = session.Start().DisplayPanel("Departments");
+				var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(panel, "gvUsers");
+				grid.Rows.Single(r => (string)r.Cells["Logon"].Value == "jsmith").Activate();
+				session.Answer<FormUserProperties>(form => Later(() =>
+				{
+					Find<CheckBox>(form, "cbCanSeal").Checked = true;
+					Click(form, "bnOK");
+				}));
+				Click(panel, "bnEditUser");
+
+				Assert.Empty(session.Dialogs);
+				Assert.True(User.GetDetails("jsmith").CanSeal);
+			}
+		}
+
+		[Fact]
 		public void AServiceSheetRenamedLikeAnotherIsRefusedAndTheCorrectedNameSaved()
 		{
 			using (var session = new DesktopSession())
