@@ -388,6 +388,31 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ANewOrderFromASupplierWithACountryIsSavedWithVat()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				var country = new Country("France", 20);
+				country.Add();
+				new Supplier("Freins SA") { CountryId = country.Id }.Add();
+				var panel = main.DisplayPanel("Purchasing");
+				session.Answer<FormPurchaseOrder>(f => Shared.Later(f, () =>
+				{
+					var supplier = Find<UltraComboEditor>(f, "comboSupplier");
+					supplier.SelectedIndex = supplier.FindStringExact("Freins SA");
+					foreach (string combo in new[] { "comboAuthorizedBy", "comboRequestedBy", "comboRequiredBy" })
+						Find<UltraComboEditor>(f, combo).SelectedIndex = 0;
+					session.Answer("Purchase Order Created", DialogResult.OK);
+					Find<UltraButton>(f, "bnOK").PerformClick();
+				}));
+				Find<UltraButton>(panel, "bnNewPurchaseOrder").PerformClick();
+
+				Assert.True(PurchaseOrder.GetPurchaseOrder(PurchaseOrderList.Populate()[0].Number).VATPayable);
+			}
+		}
+
+		[Fact]
 		public void ThePurchasingListIsExportedToTheFileChosen()
 		{
 			using (var session = new DesktopSession())
