@@ -307,9 +307,8 @@ namespace CALDARIO.LifeCheck
          _progressBar.Value = _progressBar.Maximum;
          if(OnCompleted != null)
             {
-            // Always reports true. An exception in DoWork still reaches here, and it is carried in
-            // e.Error, which is not read.
-            OnCompleted(true);
+            // Reports false when DoWork threw; the exception is carried in e.Error.
+            OnCompleted(e.Error == null);
             }
          }
       #region Excel Manipulation
