@@ -51,5 +51,30 @@ namespace Desktop.Tests
 				Assert.Equal(2, session.Dialogs.Count);
 			}
 		}
+
+		[Fact]
+		public void IntegrationServiceControlSavesTheImportInterval()
+		{
+			string file = new LifeCheckServiceConfiguration().Filename;
+			string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+			try
+			{
+				using (var session = new DesktopSession())
+				{
+					var form = new FormServiceControl();
+					form.Show(session.Start());
+					Find<TextBox>(form, "tbImportRootFolder").Text = AppDomain.CurrentDomain.BaseDirectory;
+					Find<NumericUpDown>(form, "nupImportInterval").Value = 25;
+					Find<Button>(form, "bnOK").PerformClick();
+					var configuration = new LifeCheckServiceConfiguration();
+					Assert.Equal("", configuration.Load());
+					Assert.Equal(25, configuration.ImportFrequencyMinutes);
+				}
+			}
+			finally
+			{
+				if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+			}
+		}
 	}
 }
