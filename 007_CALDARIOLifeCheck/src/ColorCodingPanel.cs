@@ -261,54 +261,17 @@ namespace CALDARIO.LifeCheck
             // while checkboxes and numeric boxes are disabled.
             if (GlobalSettings.Instance.DetachedMode || !GlobalSettings.Instance.LoggedInUser.IsAdministrator)
 			{
-				foreach (var control in ugbColorStatus.Controls)
+				foreach (var groupBox in new Control[] { ugbColorStatus, ugbColorLimits, ultraGroupBox1, ugbWheelService, ugbWheelColoring })
 				{
-					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
-						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
-					else if (control is CheckBox)
-						((CheckBox)control).Enabled = false;
-					else if (control is NumericUpDown)
-						((NumericUpDown)control).Enabled = false;
-				}
-
-				foreach (var control in ugbColorLimits.Controls)
-				{
-					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
-						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
-					else if (control is CheckBox)
-						((CheckBox)control).Enabled = false;
-					else if (control is NumericUpDown)
-						((NumericUpDown)control).Enabled = false;
-				}
-
-				foreach (var control in ultraGroupBox1.Controls)
-				{
-					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
-						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
-					else if (control is CheckBox)
-						((CheckBox)control).Enabled = false;
-					else if (control is NumericUpDown)
-						((NumericUpDown)control).Enabled = false;
-				}
-
-				foreach (var control in ugbWheelService.Controls)
-				{
-					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
-						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
-					else if (control is CheckBox)
-						((CheckBox)control).Enabled = false;
-					else if (control is NumericUpDown)
-						((NumericUpDown)control).Enabled = false;
-				}
-
-				foreach (var control in ugbWheelColoring.Controls)
-				{
-					if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
-						((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
-					else if (control is CheckBox)
-						((CheckBox)control).Enabled = false;
-					else if (control is NumericUpDown)
-						((NumericUpDown)control).Enabled = false;
+					foreach (var control in groupBox.Controls)
+					{
+						if (control is Infragistics.Win.UltraWinEditors.UltraColorPicker)
+							((Infragistics.Win.UltraWinEditors.UltraColorPicker)control).ReadOnly = true;
+						else if (control is CheckBox)
+							((CheckBox)control).Enabled = false;
+						else if (control is NumericUpDown)
+							((NumericUpDown)control).Enabled = false;
+					}
 				}
 			}
 
