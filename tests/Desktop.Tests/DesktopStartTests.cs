@@ -37,7 +37,7 @@ namespace Desktop.Tests
 
 				Assert.Empty(session.Dialogs);
 				Assert.True(main.Visible);
-				Assert.Contains(All(tree.Nodes), n => n.Name == "HUB-100");
+				Assert.True(WaitFor(() => All(tree.Nodes).Any(n => n.Name == "HUB-100")));
 				Assert.Contains(All(main).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text == "Administrator [Admin] ");
 			}
 		}
