@@ -87,6 +87,7 @@ namespace CALDARIO.LifeCheck
                     // reloads the settings file from scratch.
                     Application.Restart();
                 }
+                return;
             }
             
 
