@@ -1252,6 +1252,7 @@ namespace CALDARIO.LifeCheck
       this.nupPONext.Name = "nupPONext";
       this.nupPONext.Size = new System.Drawing.Size(81, 20);
       this.nupPONext.TabIndex = 3;
+      this.nupPONext.ValueChanged += new System.EventHandler(this.SettingsChanged);
       // 
       // ultraLabel41
       // 
