@@ -185,6 +185,10 @@ namespace CALDARIO.LifeCheck
         private void comboDepartment1_SelectionChanged(object sender, System.EventArgs e)
         {
             // Setting the department makes the location control offer that department's locations.
+            if (this.comboDepartment1.SelectedItem == null)
+            {
+                return;
+            }
             Department department = (Department)this.comboDepartment1.SelectedItem.DataValue;
             this.selectLocationControl1.Department = department;
         }
