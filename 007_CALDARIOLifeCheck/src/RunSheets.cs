@@ -228,6 +228,7 @@ namespace CALDARIO.LifeCheck
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetBaseLifecodeColumn, BaseLifecodeColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetDescriptionColumn, DescriptionColumn, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetExportGroups, ExportGroups, true);
+            GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreMissingInUpdate, IgnoreMissingInUpdate, true);
             GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.RunSheetIgnoreUnRecognisedSessions, IgnoreUnrecognisedSessions, true);
             
         }
