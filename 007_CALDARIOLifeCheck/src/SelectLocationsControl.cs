@@ -168,7 +168,9 @@ namespace CALDARIO.LifeCheck
                         {
                             // A path deeper than the department marks each ancestor Indeterminate
                             // and checks only its last part.
+                            tvDepartments.AfterCheck -= tvDepartments_AfterCheck;
                             department1Node.CheckedState = CheckState.Indeterminate;
+                            tvDepartments.AfterCheck += tvDepartments_AfterCheck;
 
                             UltraTreeNode exchangeNode = FindNode(department1Node.Nodes, exchangeName);
                             if (exchangeNode != null)
@@ -176,7 +178,9 @@ namespace CALDARIO.LifeCheck
                                 // see if there's a sub-sub-sub
                                 if (parts.Length == 3)
                                 {
+                                    tvDepartments.AfterCheck -= tvDepartments_AfterCheck;
                                     exchangeNode.CheckedState = CheckState.Indeterminate;
+                                    tvDepartments.AfterCheck += tvDepartments_AfterCheck;
                                     string subSiteName = parts[2];
                                     UltraTreeNode subSiteNode = FindNode(exchangeNode.Nodes, subSiteName);
                                     if (subSiteNode != null)
