@@ -121,8 +121,9 @@ namespace CALDARIO.LifeCheck
                 // check this node
                 subNode.CheckedState = CheckState.Checked;
 
-                // also check the parent node
-                sectionNode.CheckedState = CheckState.Indeterminate;
+                // the parent node already follows its subsections through AfterCheck
+                if (sectionNode.CheckedState == CheckState.Unchecked)
+                  sectionNode.CheckedState = CheckState.Indeterminate;
                 break;
               }
             }
