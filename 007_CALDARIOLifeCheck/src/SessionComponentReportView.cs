@@ -35,6 +35,7 @@ namespace CALDARIO.LifeCheck
             set
             {
                 _selectedPart = value;
+                cbDisplayByPart.Checked = true;
                 // Index 1 is the by-life-code layout. The report is built at once, without waiting
                 // for Update.
                 optsetDisplayStyle.Value = 1;
@@ -405,9 +406,9 @@ namespace CALDARIO.LifeCheck
 
             foreach (ChassisHistory chassisHistory in chassisHistoryList)
             {
-                // In this layout the key uses the description without the event. Entries whose
+                // In this layout the key uses the description with the event. Entries whose
                 // date and description match share one row.
-                string key = chassisHistory.Date.ToShortDateString() + "   " + chassisHistory.FullSessionDescription;
+                string key = chassisHistory.Date.ToShortDateString() + "   " + chassisHistory.FullSessionDescriptionWithEvent;
                 UltraDataRow row = FindRow(key);
                 bool foundComponent = false;
                 for (int i = 1; i < _dataSource.Band.Columns.Count; i++)
