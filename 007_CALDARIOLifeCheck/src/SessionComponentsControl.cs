@@ -80,7 +80,7 @@ namespace CALDARIO.LifeCheck
 
         /// <summary>
         /// Order matters: parents are repaired, then copied onto the components, then the tree is
-        /// built. Any exception ends the load quietly and keeps whatever nodes were already added;
+        /// built. Any exception ends the load with a message and keeps whatever nodes were already added;
         /// EndUpdate still runs in the finally block.
         /// </summary>
         public virtual void DisplaySessionComponents(ChassisHistory chassisHistory, List<int> selectedComponentIds = null)
@@ -111,8 +111,9 @@ namespace CALDARIO.LifeCheck
                 PopulateTree(null);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Load Failed");
                 return;
             }
             finally
