@@ -210,6 +210,9 @@ namespace CALDARIO.LifeCheck
 
         private void bnUnlock_Click(object sender, EventArgs e)
         {
+            if (comboChassis.SelectedItem == null || comboSessions.SelectedItem == null)
+                return;
+
             Location chassis = (Location)comboChassis.SelectedItem.ListObject;
             ChassisHistory session = (ChassisHistory)comboSessions.SelectedItem.DataValue;
 
