@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 /// <summary>
 /// Client Wrapper for remaoting up the stack (Remoting/Serializable Extensions Pattern)
@@ -22,6 +23,10 @@ namespace CALDARIO.LifeCheck
         /// Keeps the underlying cause available as InnerException.
         /// </summary>
         public SessionReportException(string message, System.Exception innerException) : base(message, innerException)
+        {
+        }
+
+        protected SessionReportException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
     }
