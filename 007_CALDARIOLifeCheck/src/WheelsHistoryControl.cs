@@ -502,7 +502,7 @@ namespace CALDARIO.LifeCheck
                 this._exportGrid,
                 UltraWinTreeExporter.EXPORTTYE.xps,
                 Settings.Default.ExportFolder,
-                reportTitle + "_" + DateTime.Now.ToString("ddMMyy") + ".xps",
+                Utility.MakeValidFileName(reportTitle) + "_" + DateTime.Now.ToString("ddMMyy") + ".xps",
                 reportTitle, "",
                 0, -1, false, false, false);
             if (dataexported)
@@ -527,7 +527,7 @@ namespace CALDARIO.LifeCheck
                 this._exportGrid,
                 UltraWinTreeExporter.EXPORTTYE.pdf,
                 Settings.Default.ExportFolder,
-                reportTitle + "_" + DateTime.Now.ToString("ddMMyy") + ".pdf",
+                Utility.MakeValidFileName(reportTitle) + "_" + DateTime.Now.ToString("ddMMyy") + ".pdf",
                 reportTitle, "",
                 0, -1, false, false, false);
             if (dataexported)
@@ -555,7 +555,7 @@ namespace CALDARIO.LifeCheck
                 this._exportGrid,
                 UltraWinTreeExporter.EXPORTTYE.xls,
                 Settings.Default.ExportFolder,
-                reportTitle + "_" + DateTime.Now.ToString("ddMMyy") + ".xlsx",
+                Utility.MakeValidFileName(reportTitle) + "_" + DateTime.Now.ToString("ddMMyy") + ".xlsx",
                 reportTitle,
                 Settings.Default.exportexceltemplate,
                 Settings.Default.exportexceltemplaterow,
