@@ -100,7 +100,7 @@ namespace CALDARIO.LifeCheck
                     // Takes the smaller of the saved and current column counts, so a grid whose
                     // columns changed since saving never indexes past either list.
                     int columnCount = widthstrs.Length < grid.DisplayLayout.Bands[0].Columns.Count ? widthstrs.Length : grid.DisplayLayout.Bands[0].Columns.Count;
-                    for (int n = 0; n < columnCount - 1; n++)
+                    for (int n = 0; n < columnCount; n++)
                     {
                         grid.DisplayLayout.Bands[0].Columns[n].Width = int.Parse(widthstrs[n]);
                     }
