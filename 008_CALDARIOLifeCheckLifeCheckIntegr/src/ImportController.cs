@@ -75,7 +75,15 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
                     logFile.WriteTimestamped("Starting import of '" + curImportFile.FullName + "'...", false);
 
                     // Import the file
-                    ImportFile(curImportFile.FullName);
+                    try
+                    {
+                        ImportFile(curImportFile.FullName);
+                    }
+                    catch (Exception fileEx)
+                    {
+                        logFile.WriteTimestamped("Failed to import '" + curImportFile.FullName + "', reason: " + fileEx.Message, false);
+                        continue;
+                    }
 
                     logFile.WriteTimestamped("Finished import of '" + curImportFile.FullName + "'...", false);
                 }
@@ -147,11 +155,22 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
             partImporter.OnImportLineMessage += partImporter_OnImportLineMessage;
 
             // Begin the import
-            partImporter.DoImport(null,
-                _serviceConfiguration.CreateNewParts,
-                _serviceConfiguration.UpdateExistingParts,
-                _importLocation,
-                _serviceConfiguration.DistanceUnits);
+            try
+            {
+                partImporter.DoImport(null,
+                    _serviceConfiguration.CreateNewParts,
+                    _serviceConfiguration.UpdateExistingParts,
+                    _importLocation,
+                    _serviceConfiguration.DistanceUnits);
+            }
+            catch (Exception ex)
+            {
+                _importLogFileWriter.WriteLine("Import of '" + importFileName + "' failed, reason: " + ex.Message);
+                _importLogFileWriter.Close();
+                _importLogFileWriter = null;
+                EmailLogFile(false, importFileName, importLogFilePath);
+                throw;
+            }
 
             // Rename the processed file and move to 'processed' folder
             HandleProcessedImportFile(importFileName);
