@@ -56,10 +56,19 @@ namespace CALDARIO.LifeCheck.LifeCheckIntegrator
             _timer.Elapsed -= timer_Elapsed;
             _timer.Stop();
 
-            // An exception here, such as a missing reports folder, escapes before the timer is
-            // restarted, so no further runs happen.
-            DirectoryInfo diReports = new DirectoryInfo(_serviceConfiguration.ReportsFolder);
-            FileInfo[] reportFiles = diReports.GetFiles("*.lcr");
+            // An exception here, such as a missing reports folder, is logged and no reports run
+            // this time, but the timer is still restarted.
+            FileInfo[] reportFiles;
+            try
+            {
+                DirectoryInfo diReports = new DirectoryInfo(_serviceConfiguration.ReportsFolder);
+                reportFiles = diReports.GetFiles("*.lcr");
+            }
+            catch (Exception ex)
+            {
+                LogFile.Instance.WriteTimestamped("An exception occured reading the Reports Folder.  The error was " + ex.Message + ".\n\n" + ex.StackTrace, true);
+                reportFiles = new FileInfo[0];
+            }
 
             LogFile.Instance.WriteTimestamped(string.Format("Report Runner - checking Reports Folder, {0} possible reports to run found", reportFiles.Length), true);
 
