@@ -408,9 +408,8 @@ namespace CALDARIO.LifeCheck
          message.Append(", remaining: ");
          message.Append("[Remaining]");
          _worker.ReportProgress(-shapeCount, message.ToString());               // Allow the UI to change, set the bar maximum to this value ( in case the UI is polling ).
-         // The foreach casts every shape to WorksheetImage, so a template holding any other kind
-         // of shape throws InvalidCastException here.
-         foreach (WorksheetImage image in sourceWorksheet.Shapes)
+         // Only image shapes are copied. Any other kind of shape in the template is skipped.
+         foreach (WorksheetImage image in sourceWorksheet.Shapes.OfType<WorksheetImage>())
             {
             WorksheetImage img = new WorksheetImage(image.Image);
             img.Outline        = image.Outline;
@@ -459,12 +458,16 @@ namespace CALDARIO.LifeCheck
                {
                var id = row.Cells[_idColumn].Value;
                // The first row at or below the first item row with a blank or non-numeric id ends
-               // the history. When TryParse fails it sets lastUiilId to 0, so a non-numeric id
-               // returns 0. A blank id returns the last good id.
-               if (row.Cells[_idColumn].Value == null || !int.TryParse(row.Cells[_idColumn].Value.ToString(), out lastUiilId))
+               // the history, and the last good id is returned. A blank id row is filled first.
+               if (row.Cells[_idColumn].Value == null)
+                  {
+                  return (worksheet.Rows[row.Index - 1], lastUiilId);
+                  }
+               if (!int.TryParse(row.Cells[_idColumn].Value.ToString(), out int parsedId))
                   {
                   return (row, lastUiilId);    // This is the last row to add history from, this will be 1 after the 'last UIIL row'
                   }
+               lastUiilId = parsedId;
                }
             }
 
