@@ -85,9 +85,11 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			Items.SortBy(SortStyle);
 			_filling = true;
+			object selected = base.SelectedItem;   // an item added or sorted keeps the choice, as the control does
 			base.BeginUpdate();
 			base.Items.Clear();
 			foreach (ValueListItem item in Items) base.Items.Add(item);
+			if (selected != null && base.Items.Contains(selected)) base.SelectedItem = selected;
 			base.EndUpdate();
 			_filling = false;
 		}
