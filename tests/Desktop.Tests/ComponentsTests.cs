@@ -102,6 +102,34 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void DatabaseFindGoesToAComponentInAChassisForAUserWhoCannotBuildChassis()
+		{
+			using (var session = new DesktopSession())
+			{
+				var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true);
+				car.Add();
+				var part = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+				part.Add();
+				new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "H1", LocationId = car.Id }.Add(GlobalSettings.Instance.LoggedInUser);
+				GlobalSettings.Instance.LoggedInUser.CanBuildChassis = false;
+				GlobalSettings.Instance.LoggedInUser.Update();
+				var relocate = session.Start().DisplayPanel("Relocate");
+				session.Answer<FormFindComponents>(find =>
+				{
+					Find<TextBox>(find, "tbSearchString").Text = "HUB-100";
+					Find<RadioButton>(find, "rdFindByName").Checked = true;
+					Find<Button>(find, "bnFind").PerformClick();
+					Find<ComponentTree>(find, "tvComponents").Nodes[0].Selected = true;
+					Find<Button>(find, "bnGoto").PerformClick();
+				});
+				Find<Button>(relocate, "bnDatabaseFind").PerformClick();
+
+				Assert.Equal(-1, Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(relocate, "comboDepartment1").SelectedIndex);
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
 		public void ComponentPropertiesAddANoteAndADocument()
 		{
 			using (var session = new DesktopSession())

@@ -110,6 +110,7 @@ namespace Desktop.Tests
 				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
 				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
 
+				GlobalSettings.Instance.LoggedInUser.CanEditSession = true;
 				var panel = s.Session.Main.DisplayPanel("Session History");
 				var chassis = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboChassis");
 				var sessions = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboSessions");
@@ -122,6 +123,12 @@ namespace Desktop.Tests
 					Assert.Equal(car == "Car 1" ? "100" : "40", Find<Control>(panel, "ntbRun").Text.Split('.')[0]);
 					Assert.Equal(new[] { "HUB-100", "UPR-200" }, All(tree.Nodes).Select(n => n.Text.Split(' ')[0]).OrderBy(t => t));
 				}
+				// a chassis with no sessions: Edit has no session to open
+				new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 3", true).Add();
+				panel = s.Session.Main.DisplayPanel("Session History");
+				chassis.SelectedIndex = chassis.FindStringExact("Car 3");
+				Assert.Equal(0, sessions.Items.Count);
+				Find<Button>(panel, "bnUnlock").PerformClick();
 				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car "));
 			}
 		}

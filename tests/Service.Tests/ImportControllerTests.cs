@@ -55,5 +55,41 @@ namespace Service.Tests
 			Assert.Contains("Failed Validation", refusal);
 			Assert.Contains("PART NUMBER", refusal);
 		}
+
+		[Fact]
+		public void AFileThatFailsToImportIsLoggedAndLeftAndTheOtherFilesStillImport()
+		{
+			var database = new TestDatabase(0);
+			var dataAccess = new LifeCheckDataAccess();
+			dataAccess.DatabaseConnection.WinFormsMode = false;
+			dataAccess.ResetConnection(database.ServerName, TestDatabase.Name, false, false, TestDatabase.User, TestDatabase.Password, "", "");
+			dataAccess.DatabaseConnection.PrefixIdWithTable = true;
+			var stores = new Location(User.GetDetails("admin").DepartmentId, "Stores");
+			stores.Add();
+
+			string folder = Path.Combine(database.DataFolder, "Import"), logs = Path.Combine(folder, "Logs");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "levels.csv"), "PART NUMBER,DESCRIPTION,TYPE,LIFE CODE,BOM LEVEL\r\nSVC-6,Service test part six,A,L6,one\r\n");
+			File.WriteAllText(Path.Combine(folder, "parts.csv"), "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-7,Service test part seven,A\r\n");
+
+			var service = new LifeCheckIntegratorService();
+			typeof(LifeCheckIntegratorService).GetProperty("ServiceConfiguration").SetValue(service, new LifeCheckServiceConfiguration
+			{
+				ImportFolder = folder,
+				ImportLocationId = stores.Id,
+				ImportFrequencyMinutes = 60
+			});
+			var controller = new ImportController(service, new EventLog { Source = "Service.Tests" });
+			controller.Start();
+			string Log() => Directory.Exists(logs) ? string.Concat(Directory.GetFiles(logs, "levels_*.log").Select(File.ReadAllText)) : "";
+			var deadline = DateTime.Now.AddSeconds(60);
+			while ((File.Exists(Path.Combine(folder, "parts.csv")) || !Log().Contains("failed")) && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+
+			Assert.NotNull(Part.FindByName("SVC-7"));
+			Assert.True(File.Exists(Path.Combine(folder, "levels.csv")));
+			Assert.Contains("Import of '" + Path.Combine(folder, "levels.csv") + "' failed", Log());
+		}
 	}
 }

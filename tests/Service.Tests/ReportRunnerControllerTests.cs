@@ -82,6 +82,23 @@ namespace Service.Tests
 				Assert.Contains(workbook.Worksheet(1).RowsUsed(), row => row.Cell(1).GetString() == "SHAFT-1");
 		}
 
+		[Fact]
+		public void AMissingReportsFolderLeavesTheRunnerTimedForItsNextRun()
+		{
+			var service = new LifeCheckIntegratorService();
+			string missing = Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
+			typeof(LifeCheckIntegratorService).GetProperty("ServiceConfiguration").SetValue(service, new LifeCheckServiceConfiguration { ReportsFolder = missing, ReportFrequencyMinutes = 60 });
+			var controller = new ReportRunnerController(service, new EventLog { Source = "Service.Tests" });
+			var timer = typeof(ReportRunnerController).GetField("_timer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			controller.Start();
+			var deadline = DateTime.Now.AddSeconds(30);
+			while (!((timer.GetValue(controller) as System.Timers.Timer)?.Enabled ?? false) && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+
+			Assert.True(((System.Timers.Timer)timer.GetValue(controller)).Enabled);
+		}
+
 		static bool LastRunSaved(LifeReport report, string file)
 		{
 			try { report.Load(file); } catch (Exception) { return false; }
