@@ -23,7 +23,12 @@ namespace Desktop.Tests
 			string folder = Path.Combine(Path.GetTempPath(), "uiil-" + Guid.NewGuid().ToString("N")), site = Path.Combine(folder, "site");
 			Directory.CreateDirectory(Path.Combine(site, "in"));
 			var book = new Workbook(WorkbookFormat.Excel2007);
-			book.Worksheets.Add("UIIL");
+			var sheet = book.Worksheets.Add("UIIL");
+			// a line already in the UIIL (items from row 4), and a note under it in the id column
+			sheet.Rows[3].Cells[0].Value = 1;
+			sheet.Rows[3].Cells[1].Value = "OLD-1";
+			sheet.Rows[3].Cells[2].Value = "O1";
+			sheet.Rows[4].Cells[0].Value = "End of list";
 			book.Save(Path.Combine(folder, "UIIL.xlsx"));
 			File.WriteAllText(Path.Combine(folder, "UIIL.ini"), "[General]\nDate=A1\nUIIL_Revision=A2\n[Items]\nLastColumn=D\nFirstRow=4\nId=A\nPartNumber=B\nLifecode=C\nStatus=D\n");
 			// the UIIL site: Debian's pyftpdlib on 127.0.0.1, passive data ports beside it
@@ -37,6 +42,11 @@ namespace Desktop.Tests
 					GlobalSettings.Instance.LoggedInUser.Update();
 					new EventName("Grand Prix").Add();
 					new Session("Race", 300, 1).Add();
+					var car = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Car 1", true) { IncludeInUiil = true };
+					car.Add();
+					var part = new Part(true) { PartNumber = "UIIL-1", Uiil = true };
+					part.Add();
+					new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "U1", LocationId = car.Id }.Add(GlobalSettings.Instance.LoggedInUser);
 					var main = session.Start();
 
 					// UIIL settings: a site given with its scheme is refused and the form stays open, then saved without it
@@ -80,6 +90,9 @@ namespace Desktop.Tests
 					var grid = Find<UltraGrid>(panel, "gridUiilSubmissions");
 					Assert.True(WaitFor(() => grid.Rows.Count == 1));
 					Assert.Equal("Revision", grid.Rows[0].Cells["Type"].Text);
+					// the part's line is numbered on from the last id, under the note
+					var added = Workbook.Load(Path.Combine(folder, "UIIL.xlsx")).Worksheets["Rev 1"].Rows[5];
+					Assert.Equal(new[] { "2", "UIIL-1", "U1" }, new[] { 0, 1, 2 }.Select(c => added.Cells[c].Value?.ToString()));
 
 					// submitted from the row's menu: the file arrives on the site and the row shows who submitted it
 					grid.Rows[0].Selected = true;
