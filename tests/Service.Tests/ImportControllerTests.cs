@@ -12,8 +12,11 @@ namespace Service.Tests
 {
 	public class ImportControllerTests
 	{
-		[Fact]
-		public void ImportsEachCsvOfTheFolderWithoutAskingAboutUnrecognisedColumnsAndRefusesOneWithAWrongHeading()
+		/// <summary>
+		/// A new database with the location Stores, an import folder holding files (name, text), and the service's
+		/// ImportController started on that folder, bringing the files into Stores.
+		/// </summary>
+		static ImportController StartImport(out string folder, params (string Name, string Text)[] files)
 		{
 			var database = new TestDatabase(0);
 			var dataAccess = new LifeCheckDataAccess();
@@ -24,11 +27,10 @@ namespace Service.Tests
 			var stores = new Location(User.GetDetails("admin").DepartmentId, "Stores");
 			stores.Add();
 
-			string folder = Path.Combine(database.DataFolder, "Import");
+			folder = Path.Combine(database.DataFolder, "Import");
 			Directory.CreateDirectory(folder);
-			File.WriteAllText(Path.Combine(folder, "parts.csv"), "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-1,Service test part one,A\r\nSVC-2,Service test part two,A\r\n");
-			File.WriteAllText(Path.Combine(folder, "extra.csv"), "PART NUMBER,DESCRIPTION,TYPE,SECTION\r\nSVC-4,Service test part four,A,Engine\r\n");
-			File.WriteAllText(Path.Combine(folder, "wrong.csv"), "NUMBER,DESCRIPTION\r\nSVC-3,Not imported\r\n");
+			foreach (var file in files)
+				File.WriteAllText(Path.Combine(folder, file.Name), file.Text);
 
 			var service = new LifeCheckIntegratorService();
 			typeof(LifeCheckIntegratorService).GetProperty("ServiceConfiguration").SetValue(service, new LifeCheckServiceConfiguration
@@ -39,6 +41,16 @@ namespace Service.Tests
 			});
 			var controller = new ImportController(service, new EventLog { Source = "Service.Tests" });
 			controller.Start();
+			return controller;
+		}
+
+		[Fact]
+		public void ImportsEachCsvOfTheFolderWithoutAskingAboutUnrecognisedColumnsAndRefusesOneWithAWrongHeading()
+		{
+			var controller = StartImport(out string folder,
+				("parts.csv", "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-1,Service test part one,A\r\nSVC-2,Service test part two,A\r\n"),
+				("extra.csv", "PART NUMBER,DESCRIPTION,TYPE,SECTION\r\nSVC-4,Service test part four,A,Engine\r\n"),
+				("wrong.csv", "NUMBER,DESCRIPTION\r\nSVC-3,Not imported\r\n"));
 			// Both files leave the folder once handled: to Processed, or to Errors when refused.
 			var deadline = DateTime.Now.AddSeconds(60);
 			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
@@ -59,28 +71,10 @@ namespace Service.Tests
 		[Fact]
 		public void AFileThatFailsToImportIsLoggedAndLeftAndTheOtherFilesStillImport()
 		{
-			var database = new TestDatabase(0);
-			var dataAccess = new LifeCheckDataAccess();
-			dataAccess.DatabaseConnection.WinFormsMode = false;
-			dataAccess.ResetConnection(database.ServerName, TestDatabase.Name, false, false, TestDatabase.User, TestDatabase.Password, "", "");
-			dataAccess.DatabaseConnection.PrefixIdWithTable = true;
-			var stores = new Location(User.GetDetails("admin").DepartmentId, "Stores");
-			stores.Add();
-
-			string folder = Path.Combine(database.DataFolder, "Import"), logs = Path.Combine(folder, "Logs");
-			Directory.CreateDirectory(folder);
-			File.WriteAllText(Path.Combine(folder, "levels.csv"), "PART NUMBER,DESCRIPTION,TYPE,LIFE CODE,BOM LEVEL\r\nSVC-6,Service test part six,A,L6,one\r\n");
-			File.WriteAllText(Path.Combine(folder, "parts.csv"), "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-7,Service test part seven,A\r\n");
-
-			var service = new LifeCheckIntegratorService();
-			typeof(LifeCheckIntegratorService).GetProperty("ServiceConfiguration").SetValue(service, new LifeCheckServiceConfiguration
-			{
-				ImportFolder = folder,
-				ImportLocationId = stores.Id,
-				ImportFrequencyMinutes = 60
-			});
-			var controller = new ImportController(service, new EventLog { Source = "Service.Tests" });
-			controller.Start();
+			var controller = StartImport(out string folder,
+				("levels.csv", "PART NUMBER,DESCRIPTION,TYPE,LIFE CODE,BOM LEVEL\r\nSVC-6,Service test part six,A,L6,one\r\n"),
+				("parts.csv", "PART NUMBER,DESCRIPTION,TYPE\r\nSVC-7,Service test part seven,A\r\n"));
+			string logs = Path.Combine(folder, "Logs");
 			string Log() => Directory.Exists(logs) ? string.Concat(Directory.GetFiles(logs, "levels_*.log").Select(File.ReadAllText)) : "";
 			var deadline = DateTime.Now.AddSeconds(60);
 			while ((File.Exists(Path.Combine(folder, "parts.csv")) || !Log().Contains("failed")) && DateTime.Now < deadline)
