@@ -385,26 +385,35 @@ namespace Desktop.Tests
 			}
 		}
 
+		/// <summary>
+		/// Writes rows to the sheet Parts of a new workbook (its path in file), starts the program and reads and validates
+		/// the workbook in the Data Import panel, which is returned.
+		/// </summary>
+		static Control ReadAndValidateSheet(DesktopSession session, string[][] rows, out string file)
+		{
+			file = Path.Combine(Path.GetTempPath(), "data-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+			var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
+			var sheet = book.Worksheets.Add("Parts");
+			for (int r = 0; r < rows.Length; r++)
+				for (int c = 0; c < rows[r].Length; c++)
+					sheet.Rows[r].Cells[c].Value = rows[r][c];
+			book.Save(file);
+			var panel = session.Start().DisplayPanel("Data Import");
+			Find<TextBox>(panel, "tbImportFile").Text = file;
+			session.Answer("was successfully read", DialogResult.OK);
+			Find<Button>(panel, "bnReadFile").PerformClick();
+			session.Answer("successfully validated", DialogResult.OK);
+			Find<Button>(panel, "bnValidateSheet").PerformClick();
+			return panel;
+		}
+
 		[Fact]
 		public void DataImportImportsASheetAfterATemplateNameThatExistsIsRefused()
 		{
 			using (var session = new DesktopSession())
 			{
 				new BuildTemplate("", "Race car").Add();
-				string file = Path.Combine(Path.GetTempPath(), "data-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
-				var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
-				var sheet = book.Worksheets.Add("Parts");
-				string[][] rows = { new[] { "PART NUMBER", "DESCRIPTION", "LIFE CODE" }, new[] { "IMP-1", "Import one", "I1" }, new[] { "IMP-2", "Import two", "I2" } };
-				for (int r = 0; r < rows.Length; r++)
-					for (int c = 0; c < 3; c++)
-						sheet.Rows[r].Cells[c].Value = rows[r][c];
-				book.Save(file);
-				var panel = session.Start().DisplayPanel("Data Import");
-				Find<TextBox>(panel, "tbImportFile").Text = file;
-				session.Answer("was successfully read", DialogResult.OK);
-				Find<Button>(panel, "bnReadFile").PerformClick();
-				session.Answer("successfully validated", DialogResult.OK);
-				Find<Button>(panel, "bnValidateSheet").PerformClick();
+				var panel = ReadAndValidateSheet(session, new[] { new[] { "PART NUMBER", "DESCRIPTION", "LIFE CODE" }, new[] { "IMP-1", "Import one", "I1" }, new[] { "IMP-2", "Import two", "I2" } }, out string file);
 
 				// the import's options: a build template name that exists is refused and they stay open; then a new one
 				bool open = false;
@@ -439,20 +448,7 @@ namespace Desktop.Tests
 			using (var session = new DesktopSession())
 			{
 				new Part(true) { PartNumber = "IMP-1", Description = "Import one", DefaultLifeLimit1 = 500 }.Add();
-				string file = Path.Combine(Path.GetTempPath(), "data-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
-				var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
-				var sheet = book.Worksheets.Add("Parts");
-				string[][] rows = { new[] { "PART NUMBER", "DESCRIPTION", "LIFE NEW RACE" }, new[] { "IMP-1", "Import one", "-1" } };
-				for (int r = 0; r < rows.Length; r++)
-					for (int c = 0; c < 3; c++)
-						sheet.Rows[r].Cells[c].Value = rows[r][c];
-				book.Save(file);
-				var panel = session.Start().DisplayPanel("Data Import");
-				Find<TextBox>(panel, "tbImportFile").Text = file;
-				session.Answer("was successfully read", DialogResult.OK);
-				Find<Button>(panel, "bnReadFile").PerformClick();
-				session.Answer("successfully validated", DialogResult.OK);
-				Find<Button>(panel, "bnValidateSheet").PerformClick();
+				var panel = ReadAndValidateSheet(session, new[] { new[] { "PART NUMBER", "DESCRIPTION", "LIFE NEW RACE" }, new[] { "IMP-1", "Import one", "-1" } }, out string file);
 				session.Answer<CALDARIO.LifeCheck.Forms.Admin.FormDataImportOptions>(f => Later(() =>
 				{
 					Find<CheckBox>(f, "cbUpdateExistingParts").Checked = true;
