@@ -20,7 +20,7 @@ namespace WebApi.Tests
 			listener.Start();
 			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
-			string site = Path.Combine(TestDatabase.RepositoryFolder, "001_LifeCheckMobileWebApi");
+			string site = Path.Combine(TestDatabase.RepositoryFolder, "LifeCheckMobileWebApi");
 			string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xsp4StandIn.exe");
 
 			using (var server = Process.Start(new ProcessStartInfo("mono", $"\"{host}\" --port {port} --root \"{site}\"") { UseShellExecute = false }))

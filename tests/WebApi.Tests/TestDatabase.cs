@@ -24,7 +24,7 @@ namespace LifeCheck.TestSupport
 			Port = server.Port;
 			// The stand-in makes the database on the first connection to it.
 
-			string scripts = Path.Combine(RepositoryFolder, "007_CALDARIOLifeCheck", "Database Scripts");
+			string scripts = Path.Combine(RepositoryFolder, "LifeCheck", "Database Scripts");
 			using (var connection = SeldaTro.CreateOpenConnectionFromString(ConnectionString(Name)))
 			{
 				foreach (var script in new[] { "CreateStoredProcedures.sql", "CreateTables.sql", "CreateIndexes.sql", "AddInitialData.sql" })
