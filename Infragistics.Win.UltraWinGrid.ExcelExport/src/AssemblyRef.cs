@@ -10,14 +10,14 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 	{			
 		public const string BaseResourceName	= "Infragistics.Win.UltraWinGrid.ExcelExport.strings";
 
-		internal const string AssemblyPrefix			= "Fensarix" ;
-		internal const string DesignAssemblyPrefix		= "Fensarix" ;
+		internal const string AssemblyPrefix			= "Infragistics" ;
+		internal const string DesignAssemblyPrefix		= "Infragistics" ;
 		/// <summary>
 		/// Full strong-name reference used to locate the design-time assembly.
 		/// </summary>
-		public const string Design						= "Fensarix.Win.v20.1.Design, Version=20.1.20201.42, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb" ;
+		public const string Design						= "Infragistics.Win.v20.1.Design, Version=20.1.20201.42, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb" ;
 		/// <summary>
-		/// Evaluates to "Fensarix.Win.UltraWinGrid.ExcelExport.v20.1", so changing the prefix also
+		/// Evaluates to "Infragistics.Win.UltraWinGrid.ExcelExport.v20.1", so changing the prefix also
 		/// changes this name.
 		/// </summary>
 		internal const string AssemblyName				=	AssemblyPrefix + ".Win.UltraWinGrid.ExcelExport" + ".v20.1" ;
