@@ -20,7 +20,7 @@ namespace CALDARIO.LifeCheck
     /// WebApiDataAccess or DatabaseDataAccess, so no back-end state carries over from one call to
     /// the next.
     /// </summary>
-    public class LifeCheckDataAccess : SeldaTro
+    public class LifeCheckDataAccess : DataAccessBase
     {
         public static readonly int MajorVersion = 5;
         public static readonly int MinorVersion = 74;

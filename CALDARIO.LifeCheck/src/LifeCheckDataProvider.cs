@@ -21,7 +21,7 @@ namespace CALDARIO.LifeCheck
     /// Many methods read ids or fields from the model objects they are given before any provider is
     /// reached, so a null in such a place throws NullReferenceException here.
     /// </summary>
-    public class LifeCheckDataProvider : SeldaTro
+    public class LifeCheckDataProvider : DataAccessBase
     {
         /// <summary>
         /// MajorVersion and MinorVersion together give the schema version that DatabaseUpgrade aims

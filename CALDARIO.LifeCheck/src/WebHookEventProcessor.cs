@@ -371,7 +371,7 @@ namespace CALDARIO.LifeCheck
 
         // Skipped while this thread has a transaction open. The state and read time are left
         // unchanged, so the read happens at the next call made without one.
-        if (refresh && (CALDARIO.DataAccess.SeldaTro.HasActiveTransaction == false))
+        if (refresh && (CALDARIO.DataAccess.DataAccessBase.HasActiveTransaction == false))
         {
           try
           {
@@ -452,7 +452,7 @@ namespace CALDARIO.LifeCheck
       {
         // Checked before every batch because consuming code may call this on its own thread while
         // it holds a transaction.
-        if (CALDARIO.DataAccess.SeldaTro.HasActiveTransaction)
+        if (CALDARIO.DataAccess.DataAccessBase.HasActiveTransaction)
         {
           this.ReportStatus("waiting - LifeCheck has a database transaction open");
           break;
@@ -477,7 +477,7 @@ namespace CALDARIO.LifeCheck
 
         for (int i = 0; i < events.Count; i++)
         {
-          if ((cancellationToken.IsCancellationRequested == false) && (CALDARIO.DataAccess.SeldaTro.HasActiveTransaction == false))
+          if ((cancellationToken.IsCancellationRequested == false) && (CALDARIO.DataAccess.DataAccessBase.HasActiveTransaction == false))
           {
             // The pause falls only between sends, never before the first send of the poll. The
             // wait ends early if the processor is stopped.
@@ -541,7 +541,7 @@ namespace CALDARIO.LifeCheck
     /// <returns>The number of events deleted.</returns>
     public int PurgeFinishedEvents()
     {
-      if (CALDARIO.DataAccess.SeldaTro.HasActiveTransaction)
+      if (CALDARIO.DataAccess.DataAccessBase.HasActiveTransaction)
         return 0;
 
       int deleted = WebHookEvents.Purge(this.RetentionDays);

@@ -199,9 +199,9 @@ namespace CALDARIO.LifeCheck
         private void DropTargetDatabase()
         {
             detachBackgroundWorker.ReportProgress(10, "Dropping existing database on the Detached Database Server");
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             { 
-                SeldaTro.DropDatabase(conn, ((FormDetachWizard)ParentForm).DatabaseName);
+                DataAccessBase.DropDatabase(conn, ((FormDetachWizard)ParentForm).DatabaseName);
             }
         }
 
@@ -221,7 +221,7 @@ namespace CALDARIO.LifeCheck
             DatabaseDataAccess dbDA = new DatabaseDataAccess();
             dbDA.DetachedUpdatesClear();
             
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 // The name is bracket-quoted with ']' doubled, so a name like a]b becomes [a]]b].
                 // A null name is treated as empty.
@@ -257,7 +257,7 @@ namespace CALDARIO.LifeCheck
             detachBackgroundWorker.ReportProgress(100, "Detached Database Created");
             Department LoggedInDepartment = new Department(GlobalSettings.Instance.LoggedInDepartment);
 
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 // ISETTINGS key 20 is set to the logged-in department's id. The row is updated if
                 // the copy brought one over, otherwise it is inserted.
@@ -269,7 +269,7 @@ namespace CALDARIO.LifeCheck
                 }
             }
 
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 // Clears the logged-in flag for this department in the detached copy only.
                 using (SqlCommand command = new SqlCommand("UPDATE IDEPARTMENT SET IDEPARTMENT_ISLOGGEDIN = 0 WHERE iDEPARTMENT_ID = " + LoggedInDepartment.Id.ToString(), conn))
@@ -287,27 +287,27 @@ namespace CALDARIO.LifeCheck
         private bool CreateDatabaseObjects()
         {
             //create the tables
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 detachBackgroundWorker.ReportProgress(60, "Creating tables in the Detached Database...");
                 
-                SeldaTro.ExecuteScript(Application.StartupPath + @"\Database Scripts\CreateTables.sql", conn);
+                DataAccessBase.ExecuteScript(Application.StartupPath + @"\Database Scripts\CreateTables.sql", conn);
             }
 
             //create the indicies
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 detachBackgroundWorker.ReportProgress(65, "Creating Foreign Keys in the Detached Database...");
 
-                SeldaTro.ExecuteScript(Application.StartupPath + @"\Database Scripts\CreateIndexes.sql", conn);
+                DataAccessBase.ExecuteScript(Application.StartupPath + @"\Database Scripts\CreateIndexes.sql", conn);
             }
 
             //create the stored procedures
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 detachBackgroundWorker.ReportProgress(70, "Creating Stored Procedures in the Detached Database...");
                 
-                SeldaTro.ExecuteScript(Application.StartupPath + @"\Database Scripts\CreateStoredProcedures.sql", conn);
+                DataAccessBase.ExecuteScript(Application.StartupPath + @"\Database Scripts\CreateStoredProcedures.sql", conn);
             }
 
             return true;
@@ -317,7 +317,7 @@ namespace CALDARIO.LifeCheck
         {
             LifeCheckDataAccess da = new LifeCheckDataAccess();
             //copy the data
-            using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(_detachedConnectionString))
+            using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(_detachedConnectionString))
             {
                 // The table list comes from the source database. Every listed table must have been
                 // created by CreateTables.sql, or the bulk copy for it fails.

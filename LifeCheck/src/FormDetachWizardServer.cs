@@ -63,7 +63,7 @@ namespace CALDARIO.LifeCheck
             try
             {
                 using (new WaitCursor())
-                using (SqlConnection conn = SeldaTro.CreateOpenConnectionFromString(builder.ConnectionString))
+                using (SqlConnection conn = DataAccessBase.CreateOpenConnectionFromString(builder.ConnectionString))
                 using (SqlCommand command = new SqlCommand("SELECT DB_ID(@name)", conn))
                 {
                     command.Parameters.AddWithValue("@name", tbDatabase.Text.Trim());

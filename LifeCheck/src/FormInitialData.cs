@@ -79,7 +79,7 @@ namespace CALDARIO.LifeCheck
                 {
                     // If the script throws, the connection is still disposed, but the exception
                     // leaves this method and the reordering below never runs.
-                    SeldaTro.ExecuteScript(file, cn);
+                    DataAccessBase.ExecuteScript(file, cn);
                 }
 
                 // Reorder events so they don't auto increment

@@ -603,7 +603,7 @@ namespace CALDARIO.LifeCheck
             if (fd.ShowDialog(this) == DialogResult.OK)
             {
                 var da = new LifeCheckDataAccess();
-                var dc = ((SeldaTro) da).DatabaseConnection;
+                var dc = ((DataAccessBase) da).DatabaseConnection;
 
                 var keyFile = new KeyFile(dc);
 

@@ -26,10 +26,10 @@ namespace LifeCheck.Tests
 			CALDARIODataConnection.Instance.WinFormsMode = false;
 			CALDARIODataConnection.Instance.ResetConnection("tcp:127.0.0.1," + _server.Port, "LifeCheckTest", false, false, "sa", "x");
 			CALDARIODataConnection.Instance.ConnectionString = CALDARIODataConnection.Instance.ConnectionString + ";Pooling=false";
-			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			using (var conn = DataAccessBase.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
 			{
-				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
-				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateStoredProcedures.sql"), conn);
+				DataAccessBase.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
+				DataAccessBase.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateStoredProcedures.sql"), conn);
 			}
 		}
 
@@ -41,7 +41,7 @@ namespace LifeCheck.Tests
 
 		int Insert(string sql)
 		{
-			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			using (var conn = DataAccessBase.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
 			using (var cmd = new SqlCommand(sql + "; SELECT CAST(SCOPE_IDENTITY() AS int)", conn))
 				return (int)cmd.ExecuteScalar();
 		}
@@ -122,7 +122,7 @@ namespace LifeCheck.Tests
 
 			new DatabaseDataAccess().CalibrationDeleteForPart(new Calibration { Id = torque }, partId);
 
-			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			using (var conn = DataAccessBase.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
 			using (var cmd = new SqlCommand($"SELECT icalibration_id FROM partcalibration WHERE ipart_id = {partId}", conn))
 			using (var reader = cmd.ExecuteReader())
 			{

@@ -25,10 +25,10 @@ namespace LifeCheck.Tests
 			_sql.Start(0);
 			CALDARIODataConnection.Instance.WinFormsMode = false;
 			CALDARIODataConnection.Instance.ResetConnection("tcp:127.0.0.1," + _sql.Port, "LifeCheckTest", false, false, "sa", "x");
-			using (var conn = SeldaTro.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+			using (var conn = DataAccessBase.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
 			{
-				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
-				SeldaTro.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateStoredProcedures.sql"), conn);
+				DataAccessBase.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateTables.sql"), conn);
+				DataAccessBase.ExecuteScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database Scripts", "CreateStoredProcedures.sql"), conn);
 			}
 			_hosted.Start(0);
 			CALDARIODataConnection.Instance.ResetConnection("tcp:127.0.0.1," + _sql.Port, "LifeCheckTest", false, false, "sa", "x",

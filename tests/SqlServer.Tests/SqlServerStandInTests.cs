@@ -200,7 +200,7 @@ namespace SqlServer.Tests
 				Exec(master, "CREATE DATABASE [Scripted]");
 				using (var conn = Open("Scripted"))
 				{
-					SeldaTro.ExecuteScript(script, conn);
+					DataAccessBase.ExecuteScript(script, conn);
 					using (var cmd = new SqlCommand("usp_version_get", conn) { CommandType = CommandType.StoredProcedure })
 					using (var r = cmd.ExecuteReader())
 					{
@@ -213,7 +213,7 @@ namespace SqlServer.Tests
 				{
 					cmd.Parameters.AddWithValue("@n", "Scripted");
 					Assert.Equal("Scripted", cmd.ExecuteScalar());
-					SeldaTro.DropDatabase(master, "Scripted");
+					DataAccessBase.DropDatabase(master, "Scripted");
 					Assert.Null(cmd.ExecuteScalar());
 				}
 			}

@@ -25,10 +25,10 @@ namespace LifeCheck.TestSupport
 			// The stand-in makes the database on the first connection to it.
 
 			string scripts = Path.Combine(RepositoryFolder, "LifeCheck", "Database Scripts");
-			using (var connection = SeldaTro.CreateOpenConnectionFromString(ConnectionString(Name)))
+			using (var connection = DataAccessBase.CreateOpenConnectionFromString(ConnectionString(Name)))
 			{
 				foreach (var script in new[] { "CreateStoredProcedures.sql", "CreateTables.sql", "CreateIndexes.sql", "AddInitialData.sql" })
-					SeldaTro.ExecuteScript(Path.Combine(scripts, script), connection);
+					DataAccessBase.ExecuteScript(Path.Combine(scripts, script), connection);
 			}
 		}
 

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : CALDARIO.DataAccess.SeldaTro
+    public partial class DatabaseDataAccess : CALDARIO.DataAccess.DataAccessBase
     {
         // Component Setters
 
@@ -409,7 +409,7 @@ namespace CALDARIO.LifeCheck.Database
             }
             SqlParameter[] parameters =
             {
-                CALDARIO.DataAccess.SeldaTro.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
+                CALDARIO.DataAccess.DataAccessBase.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
                 new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId },
             };
 
@@ -429,7 +429,7 @@ namespace CALDARIO.LifeCheck.Database
                             " WHERE ilocation_id		= @locationid;";
             SqlParameter[] parameters =
             {
-                CALDARIO.DataAccess.SeldaTro.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
+                CALDARIO.DataAccess.DataAccessBase.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
                 new SqlParameter("@locationid", SqlDbType.Int) { Value = (object)locationId },
             };
 

@@ -9,7 +9,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : DataAccessBase
     {
         /// <summary>
         /// Finds the live (not deleted) component of a part with the given lifecode, or returns

@@ -8,7 +8,7 @@ using CALDARIO.LifeCheck.Interfaces;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : DataAccessBase
     {
         // ChassisTypes
         public ChassisTypes EnumerateChassisTypes()

@@ -10,7 +10,7 @@ using CALDARIO.LifeCheck.Interfaces;
 
 namespace CALDARIO.LifeCheck.Database
 {
-	public partial class DatabaseDataAccess : SeldaTro, IPartDataProvider, IComponentDataProvider, IWebHookDataProvider, IWebHookProcessorDataProvider, IWebHookEventDataProvider, ILifeCheckDataProvider
+	public partial class DatabaseDataAccess : DataAccessBase, IPartDataProvider, IComponentDataProvider, IWebHookDataProvider, IWebHookProcessorDataProvider, IWebHookEventDataProvider, ILifeCheckDataProvider
 		, IAllocationsDataProvider
 		, IAuditDataProvider
 		, IBuildTemplateDataProvider

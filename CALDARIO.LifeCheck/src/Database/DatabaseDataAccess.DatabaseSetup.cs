@@ -17,7 +17,7 @@ namespace CALDARIO.LifeCheck.Database
     /// <summary>
     /// Database Access for LifeCheck application
     /// </summary>
-    public partial class DatabaseDataAccess : SeldaTro,
+    public partial class DatabaseDataAccess : DataAccessBase,
                                       IAllocationsDataProvider,
                                       IAuditDataProvider,
                                       IBuildTemplateDataProvider,
@@ -488,7 +488,7 @@ namespace CALDARIO.LifeCheck.Database
                 + "END CATCH;";
 
             // Both branches select an int literal, so the scalar unboxes directly to int.
-            int ticket = (int)ExecuteScalar(temp, SeldaTro.NoParams);
+            int ticket = (int)ExecuteScalar(temp, DataAccessBase.NoParams);
             return ticket == 0;
         }
 
@@ -600,7 +600,7 @@ namespace CALDARIO.LifeCheck.Database
             // Sorting by id and then by action keeps the order in which the entries were stored.
             string sqlCommandText = "SELECT * from idetachedupdate ORDER BY idetachedupdate_id, idetachedupdate_action";
 
-            return PopulateTable(sqlCommandText, SeldaTro.NoParams);
+            return PopulateTable(sqlCommandText, DataAccessBase.NoParams);
         }
 
         public int DetachedUpdateAdd(DetachedUpdate detachedUpdate)
@@ -647,7 +647,7 @@ namespace CALDARIO.LifeCheck.Database
         public void DetachedUpdatesClear()
         {
             string sql = "DELETE FROM idetachedupdate";
-            ExecuteNonQuery(sql, SeldaTro.NoParams);
+            ExecuteNonQuery(sql, DataAccessBase.NoParams);
         }
 
         public void RecordDetachedAction(DetachedUpdate.TABLE table, int rowId, DetachedUpdate.ACTION action)
@@ -739,7 +739,7 @@ namespace CALDARIO.LifeCheck.Database
 
             query += " ORDER BY l.ilocation_name, l.ilocation_parent_id";
 
-            return LocationList.FromTable(PopulateTable(query, SeldaTro.NoParams));
+            return LocationList.FromTable(PopulateTable(query, DataAccessBase.NoParams));
         }
 
         public int LocationAdd(Location item)
@@ -847,7 +847,7 @@ namespace CALDARIO.LifeCheck.Database
                 sql = $"DELETE FROM ilocation WHERE ilocation_id = {location.Id};";
             }
 
-            ExecuteNonQuery(sql, SeldaTro.NoParams);
+            ExecuteNonQuery(sql, DataAccessBase.NoParams);
 
             return 0;
         }
@@ -867,7 +867,7 @@ namespace CALDARIO.LifeCheck.Database
                 sql = $"UPDATE icomponent SET team_id = {teamId} WHERE ilocation_id = {locationId};";
             }
 
-            ExecuteNonQuery(sql, SeldaTro.NoParams);
+            ExecuteNonQuery(sql, DataAccessBase.NoParams);
         }
 
         public void LocationRetire(int locationId, bool set)
@@ -875,13 +875,13 @@ namespace CALDARIO.LifeCheck.Database
             // Only the retired flag changes here. ChassisRetire also moves the location between
             // departments.
             string sql = $"UPDATE ilocation SET ilocation_retired = {(set == true ? "1" : "0")} WHERE ilocation_id = {locationId};";
-            ExecuteNonQuery(sql, SeldaTro.NoParams);
+            ExecuteNonQuery(sql, DataAccessBase.NoParams);
         }
 
         public void LocationLock(int locationId, bool set)
         {
             string sql = $"UPDATE ilocation SET ilocation_locked = {(set == true ? "1" : "0")} WHERE ilocation_id = {locationId};";
-            ExecuteNonQuery(sql, SeldaTro.NoParams);
+            ExecuteNonQuery(sql, DataAccessBase.NoParams);
         }
 
         public void ChassisDetach(Location location, int detachDepartmentID)
@@ -899,18 +899,18 @@ namespace CALDARIO.LifeCheck.Database
             if (detachDepartmentID == 0)
             {
                 sql = $"UPDATE ilocation SET ilocation_detached_department_id = NULL WHERE ilocation_ischassis = 1 AND ilocation_id = {location.Id};";
-                ExecuteNonQuery(sql, SeldaTro.NoParams);
+                ExecuteNonQuery(sql, DataAccessBase.NoParams);
 
                 sql = $"UPDATE icomponent SET icomponent_detached_department_id = 0 WHERE icomponent.ilocation_id = {location.Id};";
-                ExecuteNonQuery(sql, SeldaTro.NoParams);
+                ExecuteNonQuery(sql, DataAccessBase.NoParams);
             }
             else
             {
                 sql = $"UPDATE ilocation SET ilocation_detached_department_id = {detachDepartmentID} WHERE ilocation_ischassis = 1 AND ilocation_id = {location.Id};";
-                ExecuteNonQuery(sql, SeldaTro.NoParams);
+                ExecuteNonQuery(sql, DataAccessBase.NoParams);
 
                 sql = $"UPDATE icomponent SET icomponent_detached_department_id = {detachDepartmentID} WHERE icomponent.ilocation_id = {location.Id};";
-                ExecuteNonQuery(sql, SeldaTro.NoParams);
+                ExecuteNonQuery(sql, DataAccessBase.NoParams);
             }
         }
 
@@ -959,7 +959,7 @@ namespace CALDARIO.LifeCheck.Database
                     $" WHERE ilocation_id = {locationId};";
             }
 
-            ExecuteNonQuery(sql, SeldaTro.NoParams);
+            ExecuteNonQuery(sql, DataAccessBase.NoParams);
         }
 
         public int LocationComponentCount(int locationId)
@@ -967,7 +967,7 @@ namespace CALDARIO.LifeCheck.Database
             // COUNT always returns one row, giving 0 when the location holds no components.
             string sql = $"SELECT COUNT(icomponent_id) FROM icomponent WHERE icomponent.ilocation_id = {locationId};";
 
-            return (int)ExecuteScalar(sql, SeldaTro.NoParams);
+            return (int)ExecuteScalar(sql, DataAccessBase.NoParams);
         }
 
         #endregion

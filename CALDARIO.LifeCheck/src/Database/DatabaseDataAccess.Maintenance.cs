@@ -12,7 +12,7 @@ using CALDARIO.LifeCheck.Interfaces;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : SeldaTro, IPartDataProvider, IComponentDataProvider, IWebHookDataProvider,
+    public partial class DatabaseDataAccess : DataAccessBase, IPartDataProvider, IComponentDataProvider, IWebHookDataProvider,
         IWebHookProcessorDataProvider, IWebHookEventDataProvider, ILifeCheckDataProvider, IAllocationsDataProvider, 
         IAuditDataProvider, IBuildTemplateDataProvider, ICalibrationDataProvider, ICheckDataProvider, ICircuitDataProvider,
         IHistoryDataProvider, IChassisDetailsDataProvider, IDepartmentDataProvider, IDriverDataProvider,
@@ -361,7 +361,7 @@ namespace CALDARIO.LifeCheck.Database
         #endregion
         #region Statistics/Reports
         /// <summary>
-        /// Extends SeldaTro method to specifically populate lifecheck database version
+        /// Extends DataAccessBase method to specifically populate lifecheck database version
         /// </summary>
         /// <param name="majorVersion"></param>
         /// <param name="minorVersion"></param>

@@ -8,7 +8,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : SeldaTro,
+    public partial class DatabaseDataAccess : DataAccessBase,
         CALDARIO.LifeCheck.Interfaces.IPartDataProvider,
         CALDARIO.LifeCheck.Interfaces.IComponentDataProvider,
         CALDARIO.LifeCheck.Interfaces.IWebHookDataProvider,

@@ -11,7 +11,7 @@ namespace CALDARIO.LifeCheck.Database
     /// <summary>
     /// Implementation of all the Interfaces for managing data in a LifeCheck Database.
     /// </summary>
-    public partial class DatabaseDataAccess : SeldaTro, IPartDataProvider, IComponentDataProvider,
+    public partial class DatabaseDataAccess : DataAccessBase, IPartDataProvider, IComponentDataProvider,
             IWebHookDataProvider, IWebHookProcessorDataProvider, IWebHookEventDataProvider, ILifeCheckDataProvider,
             IAllocationsDataProvider, IAuditDataProvider, IBuildTemplateDataProvider, ICalibrationDataProvider,
             ICheckDataProvider, ICircuitDataProvider, IHistoryDataProvider, IChassisDetailsDataProvider,

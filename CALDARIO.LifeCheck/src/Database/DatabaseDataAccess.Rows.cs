@@ -24,7 +24,7 @@ namespace CALDARIO.LifeCheck.Database
         //
         // Base Access for database
         //
-        SeldaTro,
+        DataAccessBase,
         
         // Per Entity Provider Access
         IPartDataProvider,

@@ -9,7 +9,7 @@ using CALDARIO.Common;
 
 namespace CALDARIO.LifeCheck.Database
 {
-	public partial class DatabaseDataAccess : SeldaTro
+	public partial class DatabaseDataAccess : DataAccessBase
 	{
 		#region SECURITY ANSWER FUNCTIONS
 

@@ -291,7 +291,7 @@ namespace CALDARIO.LifeCheck.Database
         {
             // There is no WHERE clause, so every user's password is treated as just changed.
             string sql = "UPDATE [user] SET user_password_lastupdated = GETDATE();";
-            base.ExecuteNonQuery(sql, SeldaTro.NoParams);
+            base.ExecuteNonQuery(sql, DataAccessBase.NoParams);
         }
 
 
@@ -453,7 +453,7 @@ namespace CALDARIO.LifeCheck.Database
             try
             {
                 string sql = "SELECT * FROM [iuserpermission];";
-                return UserPermissions.FromTable(PopulateTable(sql, SeldaTro.NoParams, true, 30));
+                return UserPermissions.FromTable(PopulateTable(sql, DataAccessBase.NoParams, true, 30));
             }
             catch (SqlException e) when (e.Number == 208)// Invalid object name
             {

@@ -5,7 +5,7 @@ using CALDARIO.DataAccess;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : SeldaTro
+    public partial class DatabaseDataAccess : DataAccessBase
     {
         // WheelHistory functions
         public WheelHistories WheelHistoryGetWheelsInSet(int chassisHistoryId, int wheelSetId)

@@ -12,7 +12,7 @@ using WebHookEventStatusType = CALDARIO.LifeCheck.WebHookEventStatus;
 
 namespace CALDARIO.LifeCheck.Database
 {
-    public partial class DatabaseDataAccess : SeldaTro,
+    public partial class DatabaseDataAccess : DataAccessBase,
                                       IPartDataProvider,
                                       IComponentDataProvider,
                                       IWebHookDataProvider,

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LifeCheck.Tests
 {
-	public class SeldaTroTests
+	public class DataAccessBaseTests
 	{
 		/// <summary>
 		/// IsSafeQuery tells the user why it refuses a query in a message box. The box is closed by
@@ -26,7 +26,7 @@ namespace LifeCheck.Tests
 					}
 				};
 				timer.Start();
-				bool result = SeldaTro.IsSafeQuery(sql);
+				bool result = DataAccessBase.IsSafeQuery(sql);
 				timer.Stop();
 				caption = shown;
 				return result;
@@ -36,7 +36,7 @@ namespace LifeCheck.Tests
 		[Fact]
 		public void IsSafeQuery_AllowsPlainSelect()
 		{
-			Assert.True(SeldaTro.IsSafeQuery("SELECT part_number FROM Part WHERE part_id = 1"));
+			Assert.True(DataAccessBase.IsSafeQuery("SELECT part_number FROM Part WHERE part_id = 1"));
 		}
 
 		[Theory]

@@ -14,7 +14,7 @@ namespace CALDARIO.DataAccess
 	/// <summary>
 	/// Abstract class that provides core functionality for data access.
 	/// </summary>
-	public abstract partial class SeldaTro
+	public abstract partial class DataAccessBase
 	{
 		protected CALDARIODataConnection _dbConnection = CALDARIODataConnection.Instance;
 		protected string _lastError = "";

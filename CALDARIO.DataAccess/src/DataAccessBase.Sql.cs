@@ -9,7 +9,7 @@ namespace CALDARIO.DataAccess
 	/// The statement-text form of the data access: a subclass builds its SQL in _sql and runs it
 	/// with the parameterless calls below.
 	/// </summary>
-	public abstract partial class SeldaTro
+	public abstract partial class DataAccessBase
 	{
 		protected string _sql;
 
