@@ -610,14 +610,9 @@ namespace CALDARIO.LifeCheck
                 return;
             }
 
-            CalendarEventList chassis = new CalendarEventList();
-
             int raceFormulaId = cloneThisTemplate is not null ? cloneThisTemplate.RaceFormulaId : 0;
 
-            (EventAllocationComponents llAllocationComponents, EventAllocationChassisList lAllocationChassisList) =  EventAllocationComponents.GetAllToClone(cloneThisTemplate.Id, raceFormulaId);
-
-            EventAllocationComponents lfNew = llAllocationComponents;
-            EventAllocationChassisList lChassisAllocationList = lAllocationChassisList;
+            (EventAllocationComponents allocationComponents, EventAllocationChassisList allocationChassisList) =  EventAllocationComponents.GetAllToClone(cloneThisTemplate.Id, raceFormulaId);
 
             // get allocation items from cloned template
             AllocationItems sourceItems = AllocationItems.GetAll(cloneThisTemplate);
@@ -634,12 +629,12 @@ namespace CALDARIO.LifeCheck
             foreach (AllocationItemMatch matchedItem in matchResult.Matches)
             {
                 // look for a like part
-                EventAllocationComponent sourceAllocationComponent = lfNew.FirstOrDefault(a => a.AllocationItemId == matchedItem.Source.Id);
+                EventAllocationComponent sourceAllocationComponent = allocationComponents.FirstOrDefault(a => a.AllocationItemId == matchedItem.Source.Id);
 
                 if (sourceAllocationComponent != null)
                 {
                     // find the cloned chassis
-                    EventAllocationChassis sourceAllocationChassis = lChassisAllocationList.FirstOrDefault(eac => eac.Id == sourceAllocationComponent.EventAllocationChassisId);
+                    EventAllocationChassis sourceAllocationChassis = allocationChassisList.FirstOrDefault(eac => eac.Id == sourceAllocationComponent.EventAllocationChassisId);
 
                     int sourceAllocationChassisId = sourceAllocationChassis.Id;
 
@@ -669,7 +664,7 @@ namespace CALDARIO.LifeCheck
                     }
 
                     // find the component for the item
-                    EventAllocationComponent oldAllocationComponent = lfNew.FirstOrDefault(a => a.AllocationItemId == matchedItem.Source.Id);
+                    EventAllocationComponent oldAllocationComponent = allocationComponents.FirstOrDefault(a => a.AllocationItemId == matchedItem.Source.Id);
                     if (oldAllocationComponent is not null)
                     {
                         EventAllocationComponent newAllocationComponent = new EventAllocationComponent(oldAllocationComponent);
