@@ -30,7 +30,7 @@ namespace CALDARIO.Common
         public const string NoPageChange = "*NoPageChange*";
 
         protected Button _backButton;
-        protected Button _extButton;
+        protected Button _nextButton;
         protected Button _cancelButton;
         protected Button _finishButton;
         protected Label _separator;
@@ -43,18 +43,18 @@ namespace CALDARIO.Common
         {
             ClientSize = new Size(544, 418);
             _backButton = new Button { Text = "< &Back", Location = new Point(295, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            _extButton = new Button { Text = "&Next >", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            _nextButton = new Button { Text = "&Next >", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             _cancelButton = new Button { Text = "Cancel", Location = new Point(457, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
             _finishButton = new Button { Text = "&Finish", Location = new Point(376, 383), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Visible = false };
             _separator = new Label { Location = new Point(-8, 367), Size = new Size(557, 10), Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
             _separator.Paint += (sender, e) => ControlPaint.DrawBorder3D(e.Graphics, 0, _separator.Height / 2 - 1, _separator.Width, 2, Border3DStyle.Etched, Border3DSide.Top);
 
             _backButton.Click += (sender, e) => Back();
-            _extButton.Click += (sender, e) => Next();
+            _nextButton.Click += (sender, e) => Next();
             _finishButton.Click += (sender, e) => Finish();
             _cancelButton.Click += (sender, e) => Close();
 
-            Controls.AddRange(new Control[] { _backButton, _extButton, _cancelButton, _finishButton, _separator });
+            Controls.AddRange(new Control[] { _backButton, _nextButton, _cancelButton, _finishButton, _separator });
             CancelButton = _cancelButton;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -91,8 +91,8 @@ namespace CALDARIO.Common
             bool finish = (buttons & WizardButton.Finish) != 0;
             _finishButton.Visible = finish;
             _finishButton.Enabled = finish;
-            _extButton.Visible = !finish;
-            _extButton.Enabled = (buttons & WizardButton.Next) != 0;
+            _nextButton.Visible = !finish;
+            _nextButton.Enabled = (buttons & WizardButton.Next) != 0;
         }
 
         /// <summary>

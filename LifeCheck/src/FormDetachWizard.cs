@@ -61,9 +61,9 @@ namespace CALDARIO.LifeCheck
             _backButton.Location = new Point(295, 383);
 
             //
-            // _extButton
+            // _nextButton
             //
-            _extButton.Location = new Point(376, 383);
+            _nextButton.Location = new Point(376, 383);
 
             //
             // _cancelButton
