@@ -80,11 +80,11 @@ namespace CALDARIO.LifeCheck
 		public void RemoveChildren(int parentId)
 		{
 			// Removes the descendants but keeps the part whose id is parentId.
-			BuildTemplateParts royalWeddingGuests = GetAllDescendents(parentId);
-			for (int i = royalWeddingGuests.Count - 1; i >= 0; i--)
+			BuildTemplateParts descendants = GetAllDescendents(parentId);
+			for (int i = descendants.Count - 1; i >= 0; i--)
 			{
-				BuildTemplatePart royalWeddingguest = royalWeddingGuests[i];
-				this.Remove(royalWeddingguest);
+				BuildTemplatePart descendant = descendants[i];
+				this.Remove(descendant);
 			}
 		} 
 		public void Populate(int templateChassisId)

@@ -99,19 +99,19 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public ComponentHistory Reset(Component forComponent, DocumentList documents, NoteList notes, DateTime dtReset)
         {
-            var lifecheckFact = new LifeCheckDataProvider();
+            var dataProvider = new LifeCheckDataProvider();
             if (forComponent == null)
             {
                 return null;
             }
 
-            var val = lifecheckFact.ComponentCheckValue(forComponent, Name);
+            var val = dataProvider.ComponentCheckValue(forComponent, Name);
             if (val == null || !val.CheckEnabled)
             {
                 return null;
             }
 
-            lifecheckFact.CheckReset(val, dtReset);
+            dataProvider.CheckReset(val, dtReset);
 
             // A reset dated today uses the current distance. Any other date uses the distance run
             // at that date.

@@ -248,15 +248,15 @@ namespace CALDARIO.LifeCheck
 
         public static CostCentreList FromTable(System.Data.DataTable table)
         {
-            CostCentreList jctlist = new CostCentreList();
+            CostCentreList costCentres = new CostCentreList();
 
             foreach (DataRow row in table.Rows)
             {
                 // Uses the duplicate-checking Add, so rows sharing an id collapse to the first.
-                jctlist.Add(new CostCentre(row));
+                costCentres.Add(new CostCentre(row));
             }
 
-            return jctlist;
+            return costCentres;
         }
     }
 }

@@ -212,7 +212,7 @@ namespace CALDARIO.LifeCheck
 
 		public Department GetHoldingDepartment()
 		{
-			Department hld = null;
+			Department holdingDepartment = null;
 
 			// The holding department is the row whose level is -1. TOP(1) returns just one if
 			// several exist, and null comes back if there is none.
@@ -220,9 +220,9 @@ namespace CALDARIO.LifeCheck
 
 			DataRow dr = GetRow();
 			if (dr != null)
-				hld = Department.FromData(dr);
+				holdingDepartment = Department.FromData(dr);
 
-			return hld;
+			return holdingDepartment;
 		}
 
 		#endregion

@@ -1230,10 +1230,10 @@ namespace CALDARIO.LifeCheck
             foreach (DataRow row in table.Rows)
             {
                 Component component = Component.FromData(row);
-                ComponentHistory htry = ComponentHistory.FromData(row);
+                ComponentHistory history = ComponentHistory.FromData(row);
 
                 ((List<Component>)components).Add(component);
-                componentHistories.Add(htry);
+                componentHistories.Add(history);
             }
 
             return new SessionHistory(components, componentHistories);

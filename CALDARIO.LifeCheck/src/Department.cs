@@ -456,13 +456,13 @@ namespace CALDARIO.LifeCheck
         /// </summary>
         public static Departments FromTable(DataTable table)
         {
-            Departments thes = new Departments();
+            Departments departments = new Departments();
             foreach (DataRow row in table.Rows)
             {
-                thes.Add(Department.FromData(row));
+                departments.Add(Department.FromData(row));
             }
 
-            return thes;
+            return departments;
         }
 
         #endregion Static Methods

@@ -4700,7 +4700,7 @@ namespace CALDARIO.LifeCheck
             }
         }
 
-        public int SecurityQuestionAdd(SecurityQuestion session)
+        public int SecurityQuestionAdd(SecurityQuestion question)
         {
             if (UseWebAPI)
             {
@@ -4708,7 +4708,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                return new DatabaseDataAccess().SecurityQuestionAdd(session);
+                return new DatabaseDataAccess().SecurityQuestionAdd(question);
             }
         }
 

@@ -414,11 +414,11 @@ namespace CALDARIO.LifeCheck.Database
         {
             // A failed drop, for example of a procedure that does not exist, does not stop the
             // remaining drops.
-            foreach (string saProName in listProcedures)
+            foreach (string procedureName in listProcedures)
             {
                 try
                 {
-                    string strSqlExecute = @"use " + strFromDatabase + @"" + Environment.NewLine + "drop procedure " + saProName;
+                    string strSqlExecute = @"use " + strFromDatabase + @"" + Environment.NewLine + "drop procedure " + procedureName;
                     using (SqlConnection conn = new SqlConnection(_dbConnection.ConnectionString))
                     {
                         conn.Open();
@@ -442,9 +442,9 @@ namespace CALDARIO.LifeCheck.Database
                 TryShowProgress(new ProgressDetails(ProgressDetails.eState.eInProgress, "InstallStoredProcedures"));
 
                 //	Now install the new procs.
-                foreach (string saProName in listProcedures)
+                foreach (string procedureName in listProcedures)
                 {
-                    strSQLFile = Path.Combine(strDir, saProName + ".sql");
+                    strSQLFile = Path.Combine(strDir, procedureName + ".sql");
                     ExecuteScript(strSQLFile, conn);
                 }
             }

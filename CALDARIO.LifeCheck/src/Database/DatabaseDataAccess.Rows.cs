@@ -410,8 +410,8 @@ namespace CALDARIO.LifeCheck.Database
                 // The query runs before the table name is checked against the switch below. An
                 // unhandled name therefore throws only when a row is found; with no row the method
                 // returns null.
-                SqlCommand commandedd = new SqlCommand( $"SELECT * FROM {QuoteIdentifier(table)} WHERE {QuoteIdentifier(idField)} = {id}", connection, _transaction);
-                var dataAdapter = new SqlDataAdapter(commandedd);
+                SqlCommand selectCommand = new SqlCommand( $"SELECT * FROM {QuoteIdentifier(table)} WHERE {QuoteIdentifier(idField)} = {id}", connection, _transaction);
+                var dataAdapter = new SqlDataAdapter(selectCommand);
                 dataAdapter.Fill(results);
                 if (results.Rows.Count > 0)
                 {
