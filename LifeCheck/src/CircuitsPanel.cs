@@ -10,8 +10,8 @@ namespace CALDARIO.LifeCheck {
     public class CircuitsPanel : LifeCheckMainPanel {
         private int _itemSelected;
         private IContainer components;
-        private Infragistics.Win.Misc.UltraButton bnSessionDown;
-        private Infragistics.Win.Misc.UltraButton bnSessionUp;
+        private Infragistics.Win.Misc.UltraButton bnCircuitDown;
+        private Infragistics.Win.Misc.UltraButton bnCircuitUp;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraButton bnEditCircuit;
         private Infragistics.Win.Misc.UltraButton bnSave;
@@ -125,37 +125,37 @@ namespace CALDARIO.LifeCheck {
 
         private void bnCircuitUp_Click(object sender, EventArgs e) {
             if (lbCircuits.SelectedIndex <= 0) return;
-            var pan1 = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex - 1];
-            var pan2 = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex];
+            var upperCircuit = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex - 1];
+            var lowerCircuit = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex];
             // The two Order values are swapped and both saved, then the list entries are swapped
             // to match.
-            int order = pan1.Order;
-            pan1.Order = pan2.Order;
-            pan2.Order = order;
-            pan1.Update();
-            pan2.Update();
+            int order = upperCircuit.Order;
+            upperCircuit.Order = lowerCircuit.Order;
+            lowerCircuit.Order = order;
+            upperCircuit.Update();
+            lowerCircuit.Update();
 
-            _circuitList.Remove(pan2);
-            // pan2 goes back in at pan1's index, so it now comes before pan1.
-            _circuitList.Insert(_circuitList.IndexOf(pan1), pan2);
-            lbCircuits.SelectedIndex = _circuitList.IndexOf(pan2);
+            _circuitList.Remove(lowerCircuit);
+            // lowerCircuit goes back in at upperCircuit's index, so it now comes before upperCircuit.
+            _circuitList.Insert(_circuitList.IndexOf(upperCircuit), lowerCircuit);
+            lbCircuits.SelectedIndex = _circuitList.IndexOf(lowerCircuit);
         }
 
         private void bnCircuitDown_Click(object sender, EventArgs e) {
             if (lbCircuits.SelectedIndex == -1) return;
             if (lbCircuits.SelectedIndex == lbCircuits.Items.Count - 1) return;
-            var pan1 = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex];
-            var pan2 = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex + 1];
-            int order = pan1.Order;
-            pan1.Order = pan2.Order;
-            pan2.Order = order;
-            pan1.Update();
-            pan2.Update();
+            var upperCircuit = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex];
+            var lowerCircuit = (Circuit)lbCircuits.Items[lbCircuits.SelectedIndex + 1];
+            int order = upperCircuit.Order;
+            upperCircuit.Order = lowerCircuit.Order;
+            lowerCircuit.Order = order;
+            upperCircuit.Update();
+            lowerCircuit.Update();
 
-            _circuitList.Remove(pan2);
-            // pan2 goes in at the selected item's index, which moves the selected circuit one
+            _circuitList.Remove(lowerCircuit);
+            // lowerCircuit goes in at the selected item's index, which moves the selected circuit one
             // place down.
-            _circuitList.Insert(_circuitList.IndexOf(pan1), pan2);
+            _circuitList.Insert(_circuitList.IndexOf(upperCircuit), lowerCircuit);
         }
 
         /// <summary>
@@ -245,8 +245,8 @@ namespace CALDARIO.LifeCheck {
             var appearance5 = new Infragistics.Win.Appearance();
             var appearance6 = new Infragistics.Win.Appearance();
             var appearance7 = new Infragistics.Win.Appearance();
-            bnSessionDown = new Infragistics.Win.Misc.UltraButton();
-            bnSessionUp = new Infragistics.Win.Misc.UltraButton();
+            bnCircuitDown = new Infragistics.Win.Misc.UltraButton();
+            bnCircuitUp = new Infragistics.Win.Misc.UltraButton();
             ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             bnEditCircuit = new Infragistics.Win.Misc.UltraButton();
             bnSave = new Infragistics.Win.Misc.UltraButton();
@@ -263,27 +263,27 @@ namespace CALDARIO.LifeCheck {
             panelTitles.SuspendLayout();
             SuspendLayout();
             // 
-            // bnSessionDown
+            // bnCircuitDown
             // 
             appearance1.Image = Resources.Navigation_Blue_Down;
             appearance1.ImageHAlign = Infragistics.Win.HAlign.Center;
-            bnSessionDown.Appearance = appearance1;
-            bnSessionDown.Location = new System.Drawing.Point(224, 274);
-            bnSessionDown.Name = "bnSessionDown";
-            bnSessionDown.Size = new System.Drawing.Size(32, 32);
-            bnSessionDown.TabIndex = 49;
-            bnSessionDown.Click += bnCircuitDown_Click;
+            bnCircuitDown.Appearance = appearance1;
+            bnCircuitDown.Location = new System.Drawing.Point(224, 274);
+            bnCircuitDown.Name = "bnCircuitDown";
+            bnCircuitDown.Size = new System.Drawing.Size(32, 32);
+            bnCircuitDown.TabIndex = 49;
+            bnCircuitDown.Click += bnCircuitDown_Click;
             // 
-            // bnSessionUp
+            // bnCircuitUp
             // 
             appearance2.Image = Resources.Navigation_Blue_Up;
             appearance2.ImageHAlign = Infragistics.Win.HAlign.Center;
-            bnSessionUp.Appearance = appearance2;
-            bnSessionUp.Location = new System.Drawing.Point(224, 236);
-            bnSessionUp.Name = "bnSessionUp";
-            bnSessionUp.Size = new System.Drawing.Size(32, 32);
-            bnSessionUp.TabIndex = 48;
-            bnSessionUp.Click += bnCircuitUp_Click;
+            bnCircuitUp.Appearance = appearance2;
+            bnCircuitUp.Location = new System.Drawing.Point(224, 236);
+            bnCircuitUp.Name = "bnCircuitUp";
+            bnCircuitUp.Size = new System.Drawing.Size(32, 32);
+            bnCircuitUp.TabIndex = 48;
+            bnCircuitUp.Click += bnCircuitUp_Click;
             // 
             // ultraLabel1
             // 
@@ -434,8 +434,8 @@ namespace CALDARIO.LifeCheck {
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(ultraLabel1);
-            Controls.Add(bnSessionDown);
-            Controls.Add(bnSessionUp);
+            Controls.Add(bnCircuitDown);
+            Controls.Add(bnCircuitUp);
             Controls.Add(bnEditCircuit);
             Controls.Add(bnSave);
             Controls.Add(panelFactors);

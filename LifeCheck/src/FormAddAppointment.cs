@@ -806,7 +806,7 @@ namespace CALDARIO.LifeCheck
                 
                 case "AppMenu_Delete":
                     {
-                        DialogResult delestartTimeZone = DialogResult.None;
+                        DialogResult deleteAnswer = DialogResult.None;
                         Appointment currentAppointment = this._initialAppointment;
 
                         // A new, untouched event has nothing to delete, so the dialog just closes.
@@ -817,7 +817,7 @@ namespace CALDARIO.LifeCheck
                         }
                         else
                         {
-                            delestartTimeZone = DialogResult.Yes;
+                            deleteAnswer = DialogResult.Yes;
                         }
 
                         // If there are any changes to the appointment then we're going to prompt users for
@@ -828,10 +828,10 @@ namespace CALDARIO.LifeCheck
                         {
                             // Only edited items prompt for confirmation; an unchanged existing
                             // item is deleted at once.
-                            delestartTimeZone = MessageBox.Show( this, MSG_CONFIRM_DELETE, APP_TITLE, MessageBoxButtons.YesNo );
+                            deleteAnswer = MessageBox.Show( this, MSG_CONFIRM_DELETE, APP_TITLE, MessageBoxButtons.YesNo );
                         }
 
-                        if( delestartTimeZone == DialogResult.Yes )
+                        if( deleteAnswer == DialogResult.Yes )
                         {
                             // A new event was never added to the calendar, so there is nothing to
                             // remove.
@@ -873,14 +873,14 @@ namespace CALDARIO.LifeCheck
             if( this._modified )
             {
                 // Cancel keeps the dialog open, Yes saves, and No closes without saving.
-                DialogResult savestartTimeZone = MessageBox.Show( this, MSG_SAVE_CHANGES, APP_TITLE, MessageBoxButtons.YesNoCancel );
+                DialogResult saveAnswer = MessageBox.Show( this, MSG_SAVE_CHANGES, APP_TITLE, MessageBoxButtons.YesNoCancel );
 
-                if( savestartTimeZone == DialogResult.Cancel )
+                if( saveAnswer == DialogResult.Cancel )
                 {
                     e.Cancel = true;
                     return;
                 }
-                else if( savestartTimeZone == DialogResult.Yes )
+                else if( saveAnswer == DialogResult.Yes )
                 {
                     Save();
                 }

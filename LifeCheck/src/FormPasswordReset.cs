@@ -112,18 +112,18 @@ namespace CALDARIO.LifeCheck
 
         private void tbPassword_TextChanged(object sender, EventArgs e)
         {
-            IsSetPasswordValid();
+            UpdateSetPasswordButton();
         }
 
         private void tbConfirm_TextChanged(object sender, EventArgs e)
         {
-            IsSetPasswordValid();
+            UpdateSetPasswordButton();
         }
 
         /// <summary>
         /// Enabled the 'Set' button when the password and confirmed password boxes are non-empty.
         /// </summary>
-        private void IsSetPasswordValid()
+        private void UpdateSetPasswordButton()
         {
             // Only non-emptiness is checked here. Matching and the password policy are checked
             // when the button is clicked.

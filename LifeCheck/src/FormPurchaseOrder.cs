@@ -735,12 +735,12 @@ namespace CALDARIO.LifeCheck
         }
         private void bnAddSupplier_Click(object sender, EventArgs e)
         {
-            Supplier frmSupplier = new Supplier();
-            frmSupplier.Name = "<New Supplier>";
-            FormSupplierProperties frm = new FormSupplierProperties(frmSupplier);
+            Supplier newSupplier = new Supplier();
+            newSupplier.Name = "<New Supplier>";
+            FormSupplierProperties frm = new FormSupplierProperties(newSupplier);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                _suppliers.Add(frmSupplier);
+                _suppliers.Add(newSupplier);
                 comboSupplier.DataBind();
             }
         }

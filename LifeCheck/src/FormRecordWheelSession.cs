@@ -271,10 +271,10 @@ namespace CALDARIO.LifeCheck
 
         private void tvWheelSetsAvailable_AfterSelect(object sender, Infragistics.Win.UltraWinTree.SelectEventArgs e)
         {
-            IsAddAvailable();
+            UpdateAddButton();
         }
 
-        private void IsAddAvailable()
+        private void UpdateAddButton()
         {
             var distanceRecorded = DistanceRecordedForSession(0);
 
@@ -286,7 +286,7 @@ namespace CALDARIO.LifeCheck
 
         private void lvSessions_ItemSelectionChanged(object sender, Infragistics.Win.UltraWinListView.ItemSelectionChangedEventArgs e)
         {
-            IsAddAvailable();
+            UpdateAddButton();
         }
 
         private void tvWheelSetsUsed_AfterSelect(object sender, Infragistics.Win.UltraWinTree.SelectEventArgs e)

@@ -85,7 +85,7 @@ namespace CALDARIO.LifeCheck
             Departments departments = Departments.GetDepartments(false);
             Department holdingDepartment = Department.HoldingDepartment;
             Department sharedDepartment = Department.SharedDepartment;
-            Department chassis = Department.ChassisDepartment;
+            Department chassisDepartment = Department.ChassisDepartment;
 
             // Any stored value other than "Horizontal", including an empty one, gives a vertical
             // split.
@@ -127,8 +127,8 @@ namespace CALDARIO.LifeCheck
                 // is listed unless the setting is something else.
                 if (CALDARIO.LifeCheck.GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.AllowChassisBuildNav, "N") == "N")
                 {
-                    this.comboDepartment1.Items.Add(chassis);
-                    this.comboDepartment2.Items.Add(chassis);
+                    this.comboDepartment1.Items.Add(chassisDepartment);
+                    this.comboDepartment2.Items.Add(chassisDepartment);
                 }
             }
             this.comboDepartment1.EndUpdate();

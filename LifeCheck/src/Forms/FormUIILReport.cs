@@ -38,7 +38,7 @@ namespace CALDARIO.LifeCheck.Forms {
    // Wheels are loaded for whatever event text is current; leaving the event combo reloads them.
    UpdateWheelsUsed();
    SessionList sessions = SessionList.GetAll();
-   // The "<Select>" placeholder sits at index 0, and IsGenerateValid treats index 0 as no session
+   // The "<Select>" placeholder sits at index 0, and UpdateReportButton treats index 0 as no session
    // chosen.
    sessions.Insert(0, new Session("<Select>", 0.0f, 0));
    comboSessions.DataSource = sessions;
@@ -68,7 +68,7 @@ namespace CALDARIO.LifeCheck.Forms {
   }
 
   private void formentry_TextChanged(object sender, EventArgs e) {
-   IsGenerateValid();
+   UpdateReportButton();
   }
 
   private void cbIncludeWheels_CheckedChanged(object sender, EventArgs e) {
@@ -126,7 +126,7 @@ namespace CALDARIO.LifeCheck.Forms {
   /// Generation needs a revision, a sheet name, an event name and a real session; any one missing
   /// keeps the button disabled.
   /// </summary>
-  private void IsGenerateValid() {
+  private void UpdateReportButton() {
    bnReport.Enabled = (
     tbRevision.Text !="" &&
     tbSheetName.Text !="" &&
