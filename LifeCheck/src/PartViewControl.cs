@@ -535,7 +535,7 @@ namespace CALDARIO.LifeCheck
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
-      if (msg.Msg == 0x100 || msg.Msg == 0x104) // WM_KEYDOWN or WM_SYSKEYDOWN
+      if (msg.Msg == Constants.WM_KEYDOWN || msg.Msg == Constants.WM_SYSKEYDOWN)
       {
         if (keyData == (Keys.Control | Keys.F))
         {

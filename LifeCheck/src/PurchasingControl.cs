@@ -887,7 +887,7 @@ namespace CALDARIO.LifeCheck
         /// <returns></returns>
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
         {
-            if (msg.Msg == 0x100 || msg.Msg == 0x0104)
+            if (msg.Msg == Constants.WM_KEYDOWN || msg.Msg == Constants.WM_SYSKEYDOWN)
             {
                 if (keyData == (System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F))
                 {
