@@ -348,7 +348,7 @@ namespace CALDARIO.LifeCheck
             if (ord == null) ord = ComponentHistoryColumnIndexes.FromTable(row.Table);
 
             ComponentHistory component = new ComponentHistory();
-            component.ID = (int)Utility.GetDataColumnValueAsIntFast(row, ord.ID, 0);
+            component.ID = Utility.GetDataColumnValueAsIntFast(row, ord.ID, 0);
             component.ChassisHistoryID = Utility.GetDataColumnValueAsIntFast(row, ord.ChassisHistoryID, 0);
             component.ParentID = Utility.GetDataColumnValueAsIntFast(row, ord.ParentID, 0);
             component.ComponentID = Utility.GetDataColumnValueAsIntFast(row, ord.ComponentID, 0);

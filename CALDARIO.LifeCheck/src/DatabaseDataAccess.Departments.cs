@@ -114,8 +114,8 @@ namespace CALDARIO.LifeCheck
 			foreach (DataRow dr in dt.Rows)
 			{
 				// A row with no id maps to 0, and the update below would then target department 0.
-				int nDep = ( int )Utility.GetDataColumnValueAsInt( dr, "idepartment_id", 0 );
-				string passWord = (string)Utility.GetDataColumnValueAsString( dr, "idepartment_password" );
+				int nDep = Utility.GetDataColumnValueAsInt( dr, "idepartment_id", 0 );
+				string passWord = Utility.GetDataColumnValueAsString( dr, "idepartment_password" );
 				string encrypted = aes.EncryptToString( passWord );
 
 				// Update the record in the idepartment table with the encrypted password...

@@ -21,14 +21,14 @@ namespace CALDARIO.LifeCheck
                 {
                     SqlParameter[] paramArray = new SqlParameter[4];
                     paramArray[0] = new SqlParameter("@id", SqlDbType.Int);
-                    paramArray[0].Value = (object)factorValue.ID;
+                    paramArray[0].Value = factorValue.ID;
                     paramArray[1] = new SqlParameter("@circuit_Id", SqlDbType.Int);
-                    paramArray[1].Value = (object)factorValue.CircuitID;
+                    paramArray[1].Value = factorValue.CircuitID;
                     paramArray[2] = new SqlParameter("@factor_Id", SqlDbType.Int);
-                    paramArray[2].Value = (object)factorValue.FactorID;
+                    paramArray[2].Value = factorValue.FactorID;
                     // Real maps to a single-precision float in SQL Server.
                     paramArray[3] = new SqlParameter("@value", SqlDbType.Real);
-                    paramArray[3].Value = (object)factorValue.Value;
+                    paramArray[3].Value = factorValue.Value;
 
                     SqlCommand cmd = new SqlCommand("usp_factorvalues_update", objConn);
                     cmd.CommandType = CommandType.StoredProcedure;

@@ -352,7 +352,7 @@ namespace CALDARIO.LifeCheck
             if (GlobalSettings.Instance.DetachedMode)
             {
                 int detachedDepartmentId = Convert.ToInt32(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, 0));
-                Department department = (Department)new LifeCheckDataProvider().DepartmentGetDetails(detachedDepartmentId);
+                Department department = new LifeCheckDataProvider().DepartmentGetDetails(detachedDepartmentId);
                 result.Add(department);
             }
             else
@@ -433,7 +433,7 @@ namespace CALDARIO.LifeCheck
             if (GlobalSettings.Instance.DetachedMode)
             {
                 int detachedDepartmentId = Convert.ToInt32(GlobalSettings.Instance.LifeCheckSettings.GetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, 0));
-                Department department = (Department)new LifeCheckDataProvider().DepartmentGetDetails(detachedDepartmentId);
+                Department department = new LifeCheckDataProvider().DepartmentGetDetails(detachedDepartmentId);
                 result.Add(department);
             }
             else

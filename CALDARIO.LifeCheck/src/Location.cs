@@ -98,7 +98,7 @@ namespace CALDARIO.LifeCheck {
     public Location ParentLocation => this.ParentId != 0 && this._parentLocation == null ? this._parentLocation = Location.FindById(this.ParentId) : this._parentLocation;
 
     [JsonIgnore]
-    public Team Team => this.TeamId != 0 ? CALDARIO.LifeCheck.Team.GetDetails(this.TeamId) : (Team) null;
+    public Team Team => this.TeamId != 0 ? CALDARIO.LifeCheck.Team.GetDetails(this.TeamId) : null;
 
     private ChassisDetails _chassisDetails;
     
@@ -266,7 +266,7 @@ namespace CALDARIO.LifeCheck {
       ChassisDetailsColumnIndexes cdord = null)
     {
       if (row == null)
-        return (Location) null;
+        return null;
       if (ord == null)
         ord = LocationColumnIndexes.FromTable(row.Table);
       Location dataRow = new Location()
@@ -325,7 +325,7 @@ namespace CALDARIO.LifeCheck {
       this.AlertEmailTemplateId = other.AlertEmailTemplateId;
       if (other.ChildLocations == null)
       {
-        this.ChildLocations = (LocationList) null;
+        this.ChildLocations = null;
       }
       else
       {
@@ -415,7 +415,7 @@ namespace CALDARIO.LifeCheck {
     {
       ChassisHistoryList lastSessionRun = new LifeCheckDataProvider().GetLastSessionRun(this);
       // This returns null when the location has no session history.
-      return lastSessionRun.Count == 0 ? (ChassisHistory) null : lastSessionRun[0];
+      return lastSessionRun.Count == 0 ? null : lastSessionRun[0];
     }
 
     public void MakeShared()
@@ -436,14 +436,14 @@ namespace CALDARIO.LifeCheck {
       GlobalSettings.Instance.RefreshLocations();
     }
 
-    public static Location FindChassis(string name) => GlobalSettings.Instance.Locations.FirstOrDefault<Location>((Func<Location, bool>) (location => location.Name == name && location.IsChassis));
+    public static Location FindChassis(string name) => GlobalSettings.Instance.Locations.FirstOrDefault<Location>(location => location.Name == name && location.IsChassis);
 
-    public static Location FindById(int locationid) => GlobalSettings.Instance.Locations.FirstOrDefault<Location>((Func<Location, bool>) (l => l.Id == locationid));
+    public static Location FindById(int locationid) => GlobalSettings.Instance.Locations.FirstOrDefault<Location>(l => l.Id == locationid);
 
     /// <summary>
     /// Shared locations (DepartmentId 0) are skipped before Department is read.
     /// </summary>
-    public static Location FindByName(string dName, string lName) => GlobalSettings.Instance.Locations.FirstOrDefault<Location>((Func<Location, bool>) (l => l.DepartmentId != 0 && l.Department.Name == dName && l.Name == lName));
+    public static Location FindByName(string dName, string lName) => GlobalSettings.Instance.Locations.FirstOrDefault<Location>(l => l.DepartmentId != 0 && l.Department.Name == dName && l.Name == lName);
 
     /// <summary>
     /// Retired locations display with " (RETIRED)" added.

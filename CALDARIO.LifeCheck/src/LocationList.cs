@@ -21,13 +21,13 @@ namespace CALDARIO.LifeCheck {
     {
       get
       {
-        return string.Join<int>(",", this.Select<Location, int>((Func<Location, int>) (o => o.Id)));
+        return string.Join<int>(",", this.Select<Location, int>(o => o.Id));
       }
     }
 
     public LocationList() => this.Clear();
 
-    public LocationList(List<Location> locations) => this.AddRange((IEnumerable<Location>) locations);
+    public LocationList(List<Location> locations) => this.AddRange(locations);
 
     public void Clone(LocationList other)
     {
@@ -120,7 +120,7 @@ namespace CALDARIO.LifeCheck {
           {
               if ((GlobalSettings.Instance.DetachedMode ? location.DetachedDepartmentId == GlobalSettings.Instance.LoggedInDepartment?.Id : location.DetachedDepartmentId == 0) && location.IsChassis && (includeRetired || !location.IsRetired) && (!(includeNoSession == 1 && !location.SparesOnly) && !(includeNoSession == -1 && location.SparesOnly)) && (forTeam == null || location.TeamId == forTeam.Id) && (!uiilOnly || location.IncludeInUiil))
               {
-                  ChassisDetails dummy = source.FirstOrDefault<ChassisDetails>((Func<ChassisDetails, bool>)(cd => cd.Id == location.ChassisDetails.Id));
+                  ChassisDetails dummy = source.FirstOrDefault<ChassisDetails>(cd => cd.Id == location.ChassisDetails.Id);
                   // A chassis with no matching details record passes both date filters.
                   if (!sinceDate.HasValue || dummy == null || !(dummy.SupplyDate < sinceDate))
                   {
@@ -153,7 +153,7 @@ namespace CALDARIO.LifeCheck {
       {
         if (strArray.Length == 1)
         {
-          Location location2 = GlobalSettings.Instance.Locations.FirstOrDefault<Location>((Func<Location, bool>) (loc => loc.IsChassis && loc.Name == locationToFind));
+          Location location2 = GlobalSettings.Instance.Locations.FirstOrDefault<Location>(loc => loc.IsChassis && loc.Name == locationToFind);
           if (location2 != null)
           {
             path.Add(location2);
@@ -162,7 +162,7 @@ namespace CALDARIO.LifeCheck {
           Department department = GlobalSettings.Instance.Departments.Find(name1);
           if (department != null)
           {
-            foreach (Location location4 in GlobalSettings.Instance.Locations.Where<Location>((Func<Location, bool>) (loc => loc.DepartmentId == department.Id)))
+            foreach (Location location4 in GlobalSettings.Instance.Locations.Where<Location>(loc => loc.DepartmentId == department.Id))
               path.Add(location4);
           }
         }
@@ -172,7 +172,7 @@ namespace CALDARIO.LifeCheck {
           if (department != null)
           {
             string searchLocationName = strArray[1];
-            Location location3 = GlobalSettings.Instance.Locations.Where<Location>((Func<Location, bool>) (loc => loc.Name == searchLocationName && (loc.DepartmentId == department.Id || loc.DepartmentId == 0))).OrderByDescending<Location, bool>((Func<Location, bool>) (loc => loc.DepartmentId == department.Id)).FirstOrDefault<Location>();
+            Location location3 = GlobalSettings.Instance.Locations.Where<Location>(loc => loc.Name == searchLocationName && (loc.DepartmentId == department.Id || loc.DepartmentId == 0)).OrderByDescending<Location, bool>(loc => loc.DepartmentId == department.Id).FirstOrDefault<Location>();
             if (location3 != null)
             {
               if (strArray.Length != 3)
@@ -217,7 +217,7 @@ namespace CALDARIO.LifeCheck {
             return byId;
         }
       }
-      return (Location) null;
+      return null;
     }
 
     public Location FindByName(string name, int departmentId = 0, bool chassisOnly = false)
@@ -227,7 +227,7 @@ namespace CALDARIO.LifeCheck {
         if (location.Name == name && (departmentId == 0 || departmentId == location.DepartmentId) && (!chassisOnly || location.IsChassis))
           return location;
       }
-      return (Location) null;
+      return null;
     }
 
     /// <summary>
@@ -279,12 +279,12 @@ namespace CALDARIO.LifeCheck {
     public LocationList BuildTree(UltraTree tvLocations = null, Location selectedLocation = null)
     {
       LocationList locationList = new LocationList();
-      List<Location> list1 = this.Where<Location>((Func<Location, bool>) (l => l.ParentId == 0)).ToList<Location>();
-      List<Location> list2 = this.Where<Location>((Func<Location, bool>) (l => l.ParentId != 0)).ToList<Location>();
-      locationList.AddRange((IEnumerable<Location>) list1);
+      List<Location> list1 = this.Where<Location>(l => l.ParentId == 0).ToList<Location>();
+      List<Location> list2 = this.Where<Location>(l => l.ParentId != 0).ToList<Location>();
+      locationList.AddRange(list1);
       foreach (Location childLocation in list2)
       {
-        Location location = locationList.FirstOrDefault<Location>((Func<Location, bool>) (l => l.Id == childLocation.ParentId));
+        Location location = locationList.FirstOrDefault<Location>(l => l.Id == childLocation.ParentId);
         if (location != null)
           location.ChildLocations.Add(childLocation);
       }
@@ -295,14 +295,14 @@ namespace CALDARIO.LifeCheck {
         {
           UltraTreeNode ultraTreeNode = tvLocations.Nodes.Add();
           ultraTreeNode.Text = location1.Name;
-          ultraTreeNode.Tag = (object) location1;
+          ultraTreeNode.Tag = location1;
           if (selectedLocation != null && selectedLocation.Id == location1.Id)
             ultraTreeNode.Selected = true;
           foreach (Location childLocation in location1.ChildLocations)
           {
             UltraTreeNode node = ultraTreeNode.Nodes.Add();
             node.Text = childLocation.Name;
-            node.Tag = (object) childLocation;
+            node.Tag = childLocation;
             if (selectedLocation != null && selectedLocation.Id == childLocation.Id)
               node.Selected = true;
           }

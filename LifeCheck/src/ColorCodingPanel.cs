@@ -287,8 +287,8 @@ namespace CALDARIO.LifeCheck
             // nupFullLifeValue keeps the default NumericUpDown range of 0 to 100, so a stored
             // value outside that range makes this assignment throw. The out-of-life box allows 0
             // to 9999.
-            nupFullLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.FullLifeValue, (Int32)25);
-            nupOutOfLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, (Int32)800);
+            nupFullLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.FullLifeValue, 25);
+            nupOutOfLifeValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.LowLifeValue, 800);
 
 		    // A status that is not found shows as white with no strike-out. The closing code does
 		    // not repeat this null check.
@@ -335,13 +335,13 @@ namespace CALDARIO.LifeCheck
 
             // Since-last limits default to 20 and to-next limits default to 100. Both since-last
             // boxes keep the 0 to 100 range, so a larger stored value throws here.
-            nupServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueSinceLast, (Int32)20);
-            nupWheelServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueSinceLast, (Int32)20);
+            nupServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueSinceLast, 20);
+            nupWheelServiceSinceLastValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueSinceLast, 20);
             ucpServiceSinceLast.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorSinceLast, "#FFFFFF"));
             ucpWheelServiceSinceLast.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorSinceLast, "#FFFFFF"));
 
-            nupServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueToNext, (Int32)100);
-            nupWheelServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueToNext, (Int32)100);
+            nupServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceValueToNext, 100);
+            nupWheelServiceToNextValue.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceValueToNext, 100);
             ucpServiceToNext.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.ServiceColorToNext, "#FFFFFF"));
             ucpWheelServiceToNext.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelServiceColorToNext, "#FFFFFF"));
 
@@ -358,8 +358,8 @@ namespace CALDARIO.LifeCheck
                 ucpWheelRunLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorFullLife, "#FFFFFF"));
                 ucpWheelLifeLessThan.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorLowLife, "#FFFFFF"));
                 ucpWheelOutOfLife.Color = ColorTranslator.FromHtml(settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelColorOutOfLife, "#FFFFFF"));
-                nupWheelFullLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelFullLifeValue, (Int32)25);
-                nupWheelOutOfLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelLowLifeValue, (Int32)800);
+                nupWheelFullLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelFullLifeValue, 25);
+                nupWheelOutOfLife.Value = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.WheelLowLifeValue, 800);
 
             }
 		}

@@ -17,7 +17,7 @@ namespace CALDARIO.LifeCheck {
     {
         private void CheckSinceLastTime_Leave(object sender, System.EventArgs e) {
             CheckValue cv = (CheckValue)((NumericUpDown)sender).Tag;
-            CheckName cn = (CheckName)cv.CheckName;
+            CheckName cn = cv.CheckName;
             string name = "nup" + cn.Name + "_SinceLastHours";
             // Controls are found by the name pattern "nup" + check name + suffix. Find throws
             // IndexOutOfRange if the check's controls were not created under that exact name.
@@ -58,7 +58,7 @@ namespace CALDARIO.LifeCheck {
 
         private void CheckInterval_Leave(object sender, System.EventArgs e) {
             CheckValue cv = (CheckValue)((NumericUpDown)sender).Tag;
-            CheckName cn = (CheckName)cv.CheckName;
+            CheckName cn = cv.CheckName;
             string name = "nup" + cn.Name + "_Interval";
             NumericUpDown nupHours = (NumericUpDown)utpcChecks.Controls.Find(name, true)[0];
             

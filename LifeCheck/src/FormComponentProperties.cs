@@ -604,7 +604,7 @@ namespace CALDARIO.LifeCheck {
             nupCycles.Value = (decimal)_component.Cycles;
 
             // Starts
-            nupStarts.Value = (decimal)_component.StartCount;
+            nupStarts.Value = _component.StartCount;
 
             // Factored Run
             ntbFactored.Text = CALDARIO.Common.Utility.FormatDouble(_component.WeightedDistanceRun, CALDARIO.LifeCheck.Properties.Settings.Default.DistanceDecimalPlaces);

@@ -599,7 +599,7 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                Manufacturer mfr = (Manufacturer)manufacturers.Find(_part.ManufacturerID);
+                Manufacturer mfr = manufacturers.Find(_part.ManufacturerID);
                 comboManufacturers.SelectedIndex = comboManufacturers.FindStringExact(mfr.Name);
             }
 
@@ -616,18 +616,18 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                Supplier s = (Supplier)suppliers.FindByID(_part.SupplierID);
+                Supplier s = suppliers.FindByID(_part.SupplierID);
                 comboSuppliers.SelectedIndex = comboSuppliers.FindStringExact(s.Name);
             }
 
 
 
             //stock levels
-            nupLowStock1.Value = (decimal)_part.LowStock1;
-            nupLowStock2.Value = (decimal)_part.LowStock2;
-            nupMinimumStock.Value = (decimal)_part.MinStock;
-            nupLeadDays.Value = (decimal)_part.LeadDays;
-            nupQuantityOnChassis.Value = (decimal)_part.CountOnCar;
+            nupLowStock1.Value = _part.LowStock1;
+            nupLowStock2.Value = _part.LowStock2;
+            nupMinimumStock.Value = _part.MinStock;
+            nupLeadDays.Value = _part.LeadDays;
+            nupQuantityOnChassis.Value = _part.CountOnCar;
         }
 
         private void bnViewManufacturer_Click(object sender, EventArgs e)

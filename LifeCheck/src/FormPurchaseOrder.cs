@@ -314,7 +314,7 @@ namespace CALDARIO.LifeCheck
         {
             // Every row carries the symbol as part of its formatted cost text, so the whole list
             // is rebuilt when the currency changes.
-            _currencySymbol = (string)ddCurrency.Text;
+            _currencySymbol = ddCurrency.Text;
             PopulatePurchaseOrderLines();
         }
         private void lvPOLines_ItemSelectionChanged(object sender, ItemSelectionChangedEventArgs e)

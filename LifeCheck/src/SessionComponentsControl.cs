@@ -133,7 +133,7 @@ namespace CALDARIO.LifeCheck
                     bool found = false;
                     foreach (ComponentHistory historyParent in componentHistory)
                     {
-                        if ((int)historyParent.ComponentID == parent)
+                        if (historyParent.ComponentID == parent)
                         {
                             found = true;
                             break;

@@ -148,7 +148,7 @@ namespace CALDARIO.LifeCheck.Database
         {
             var param = new List<SqlParameter>()
             {
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId },
             };
 
             string query = "SELECT MAX(CH.ichassishistory_date) FROM ichassishistory CH " +
@@ -159,7 +159,7 @@ namespace CALDARIO.LifeCheck.Database
             // command's collection at a time, so the objects given to the select are not reused.
             param = new List<SqlParameter>()
             {
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId },
             };
 
 
@@ -170,7 +170,7 @@ namespace CALDARIO.LifeCheck.Database
                 DateTime updatedDate = (DateTime)lastUsedDate;
 
                 query = "UPDATE icomponent SET icomponent_lastused = @lastused ";
-                param.Add(new SqlParameter("@lastused", SqlDbType.DateTime) { Value = (object)updatedDate });
+                param.Add(new SqlParameter("@lastused", SqlDbType.DateTime) { Value = updatedDate });
             }
             else
             {
@@ -286,8 +286,8 @@ namespace CALDARIO.LifeCheck.Database
             // updated.
             string query = "UPDATE icomponent SET icomponent_lifecode = @lifecode, icomponent_lifecode_temporary = 0, icomponent_updated = 1, icomponent_lastupdated = GETDATE() WHERE icomponent_id = @componentid";
             SqlParameter[] parameters = {
-                new SqlParameter("@lifecode", SqlDbType.NVarChar, 64) { Value = (object)lifeCode.Trim() },
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId }
+                new SqlParameter("@lifecode", SqlDbType.NVarChar, 64) { Value = lifeCode.Trim() },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId }
             };
 
             // Execute query
@@ -300,8 +300,8 @@ namespace CALDARIO.LifeCheck.Database
 
             string query = "UPDATE icomponent SET icomponent_accident = @accident, icomponent_updated = 1, icomponent_lastupdated = GETDATE() WHERE icomponent_id = @componentid";
             SqlParameter[] parameters = {
-                new SqlParameter("@accident", SqlDbType.Int) { Value = (object)(accident ? 1 : 0) },
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId }
+                new SqlParameter("@accident", SqlDbType.Int) { Value = accident ? 1 : 0 },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId }
             };
 
             // Execute query
@@ -313,8 +313,8 @@ namespace CALDARIO.LifeCheck.Database
 
             string query = "UPDATE icomponent SET icomponent_startcount = @startcount, icomponent_updated = 1, icomponent_lastupdated = GETDATE() WHERE icomponent_id = @componentid";
             SqlParameter[] parameters = {
-                new SqlParameter("@startcount", SqlDbType.Int) { Value = (object)starts },
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId }
+                new SqlParameter("@startcount", SqlDbType.Int) { Value = starts },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId }
             };
 
             // Execute query
@@ -410,7 +410,7 @@ namespace CALDARIO.LifeCheck.Database
             SqlParameter[] parameters =
             {
                 CALDARIO.DataAccess.DataAccessBase.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId },
             };
 
             // Execute query
@@ -430,7 +430,7 @@ namespace CALDARIO.LifeCheck.Database
             SqlParameter[] parameters =
             {
                 CALDARIO.DataAccess.DataAccessBase.CreateNullableParameter("@teamid", SqlDbType.Int, teamId),
-                new SqlParameter("@locationid", SqlDbType.Int) { Value = (object)locationId },
+                new SqlParameter("@locationid", SqlDbType.Int) { Value = locationId },
             };
 
             // Execute query
@@ -459,8 +459,8 @@ namespace CALDARIO.LifeCheck.Database
             query += "WHERE icomponent_id = @componentid;";
             SqlParameter[] parameters =
             {
-                new SqlParameter("@direction", SqlDbType.Int) { Value = (object)currentDirection },
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId },
+                new SqlParameter("@direction", SqlDbType.Int) { Value = currentDirection },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId },
             };
 
             // Execute query
@@ -489,7 +489,7 @@ namespace CALDARIO.LifeCheck.Database
             }
 
             SqlParameter[] parameters = {
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)componentId }
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = componentId }
             };
 
             // Execute query
@@ -528,18 +528,18 @@ namespace CALDARIO.LifeCheck.Database
                            "WHERE icomponent_id	= @componentid"; ;
 
             SqlParameter[] parameters = {
-                new SqlParameter("@distancerun", SqlDbType.Real) { Value = (object)component.DistanceRun },
-                new SqlParameter("@lifenew", SqlDbType.Real) { Value = (object)component.LifeLimit1New },
-                new SqlParameter("@lifeweightedrun", SqlDbType.Real) { Value = (object)component.WeightedDistanceRun },
-                new SqlParameter("@lifetestnew", SqlDbType.Real) { Value = (object)component.LifeLimit2New },
-                new SqlParameter("@duration1new", SqlDbType.Int) { Value = (object)component.Duration1New },
-                new SqlParameter("@duration1run", SqlDbType.Int) { Value = (object)component.Duration1Run },
-                new SqlParameter("@duration2new", SqlDbType.Int) { Value = (object)component.Duration2New },
-                new SqlParameter("@duration2run", SqlDbType.Int) { Value = (object)component.Duration2Run },
-                new SqlParameter("@lifeweightedlimit", SqlDbType.Real) { Value = (object)component.LifeWeightedLimit },
-                new SqlParameter("@componentid", SqlDbType.Int) { Value = (object)component.Id },
+                new SqlParameter("@distancerun", SqlDbType.Real) { Value = component.DistanceRun },
+                new SqlParameter("@lifenew", SqlDbType.Real) { Value = component.LifeLimit1New },
+                new SqlParameter("@lifeweightedrun", SqlDbType.Real) { Value = component.WeightedDistanceRun },
+                new SqlParameter("@lifetestnew", SqlDbType.Real) { Value = component.LifeLimit2New },
+                new SqlParameter("@duration1new", SqlDbType.Int) { Value = component.Duration1New },
+                new SqlParameter("@duration1run", SqlDbType.Int) { Value = component.Duration1Run },
+                new SqlParameter("@duration2new", SqlDbType.Int) { Value = component.Duration2New },
+                new SqlParameter("@duration2run", SqlDbType.Int) { Value = component.Duration2Run },
+                new SqlParameter("@lifeweightedlimit", SqlDbType.Real) { Value = component.LifeWeightedLimit },
+                new SqlParameter("@componentid", SqlDbType.Int) { Value = component.Id },
                 new SqlParameter("@expirydate", SqlDbType.DateTime) {
-                    Value = (component.ExpiryDate == DateTime.MinValue) ? DBNull.Value : (object)component.ExpiryDate,
+                    Value = (component.ExpiryDate == DateTime.MinValue) ? DBNull.Value : component.ExpiryDate,
                     IsNullable = true
                 }
             };
@@ -669,8 +669,8 @@ namespace CALDARIO.LifeCheck.Database
                             " AND icomponent.icomponent_lifecode = @lifecode;";
 
             SqlParameter[] parameters = {
-                new SqlParameter("@partnumber", SqlDbType.VarChar, 255) { Value = (object)partnumber },
-                new SqlParameter("@lifecode", SqlDbType.VarChar, 128) { Value = (object)lifeCode }
+                new SqlParameter("@partnumber", SqlDbType.VarChar, 255) { Value = partnumber },
+                new SqlParameter("@lifecode", SqlDbType.VarChar, 128) { Value = lifeCode }
             };
 
             var row = GetRow(query, parameters);
@@ -699,8 +699,8 @@ namespace CALDARIO.LifeCheck.Database
                             " AND ipart.ipart_type = 2 AND ipart.ipart_id = @partId AND ilocation.ilocation_id = @locationId;";
 
             SqlParameter[] parameters = {
-                new SqlParameter("@partId", SqlDbType.Int) { Value = (object)partId },
-                new SqlParameter("@locationId", SqlDbType.Int) { Value = (object)locationId }
+                new SqlParameter("@partId", SqlDbType.Int) { Value = partId },
+                new SqlParameter("@locationId", SqlDbType.Int) { Value = locationId }
             };
 
             var row = GetRow(query, parameters);
@@ -731,8 +731,8 @@ namespace CALDARIO.LifeCheck.Database
                              " AND icomponent_lifecode = @lifecode;";
 
             SqlParameter[] parameters = {
-                new SqlParameter("@partnumber", SqlDbType.VarChar, 255) { Value = (object)partnumber },
-                new SqlParameter("@lifecode", SqlDbType.VarChar, 128) { Value = (object)lifeCode }
+                new SqlParameter("@partnumber", SqlDbType.VarChar, 255) { Value = partnumber },
+                new SqlParameter("@lifecode", SqlDbType.VarChar, 128) { Value = lifeCode }
             };
 
             var row = GetRow(query, parameters);
@@ -762,7 +762,7 @@ namespace CALDARIO.LifeCheck.Database
 
             SqlParameter[] parameters =
             {
-                new SqlParameter("@barcode", SqlDbType.VarChar, 255) { Value = (object)barcode.Trim() },
+                new SqlParameter("@barcode", SqlDbType.VarChar, 255) { Value = barcode.Trim() },
             };
 
             var row = GetRow(query, parameters);

@@ -64,7 +64,7 @@ namespace LifeCheckMobileWebApi.Controllers
             PartDtos partDtos = new PartDtos();
 
             var databaseAccess = new DatabaseDataAccess();
-            PartList parts = (PartList)databaseAccess.EnumerateParts(false, 0, 0, false, FindEventArgs.FINDBY.partnumber, partNumber, null, 0, 0, false);
+            PartList parts = databaseAccess.EnumerateParts(false, 0, 0, false, FindEventArgs.FINDBY.partnumber, partNumber, null, 0, 0, false);
 
             foreach (var part in parts)
             {

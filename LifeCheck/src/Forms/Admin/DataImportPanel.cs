@@ -161,7 +161,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
             {
                 int modulo = columnIndex % 26;
                 columnName = (Convert.ToChar(65 + modulo)).ToString() + columnName;
-                columnIndex = (int)((columnIndex - modulo) / 26);
+                columnIndex = (columnIndex - modulo) / 26;
             }
             return columnName;
         }

@@ -353,42 +353,42 @@ namespace CALDARIO.LifeCheck.Forms.Standard
                     // subs
                     if (subcheck1 != null)
                     {
-                        DataRow s = (DataRow)this.FindComponentRow(subcheck1, component.LifeCode);
+                        DataRow s = this.FindComponentRow(subcheck1, component.LifeCode);
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? 0 : Utility.GetDataColumnValueAsInt(s, "count", 0) };
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? null : s["lastserviced"] };
                     }
 
                     if (subcheck2 != null)
                     {
-                        DataRow s = (DataRow)this.FindComponentRow(subcheck2, component.LifeCode);
+                        DataRow s = this.FindComponentRow(subcheck2, component.LifeCode);
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? 0 : Utility.GetDataColumnValueAsInt(s, "count", 0) };
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? null : s["lastserviced"] };
                     }
 
                     if (subcheck3 != null)
                     {
-                        DataRow s = (DataRow)this.FindComponentRow(subcheck3, component.LifeCode);
+                        DataRow s = this.FindComponentRow(subcheck3, component.LifeCode);
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? 0 : Utility.GetDataColumnValueAsInt(s, "count", 0) };
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? null : s["lastserviced"] };
                     }
 
                     if (subcheck4 != null)
                     {
-                        DataRow s = (DataRow)this.FindComponentRow(subcheck4, component.LifeCode);
+                        DataRow s = this.FindComponentRow(subcheck4, component.LifeCode);
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? 0 : Utility.GetDataColumnValueAsInt(s, "count", 0) };
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? null : s["lastserviced"] };
                     }
 
                     if (subcheck5 != null)
                     {
-                        DataRow s = (DataRow)this.FindComponentRow(subcheck5, component.LifeCode);
+                        DataRow s = this.FindComponentRow(subcheck5, component.LifeCode);
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? 0 : Utility.GetDataColumnValueAsInt(s, "count", 0) };
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? null : s["lastserviced"] };
                     }
 
                     if (subcheck6 != null)
                     {
-                        DataRow s = (DataRow)this.FindComponentRow(subcheck6, component.LifeCode);
+                        DataRow s = this.FindComponentRow(subcheck6, component.LifeCode);
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? 0 : Utility.GetDataColumnValueAsInt(s, "count", 0) };
                         cells[i++] = new UltraListViewSubItem { Value = s == null ? null : s["lastserviced"] };
                     }
