@@ -57,18 +57,10 @@ namespace CALDARIO.DataAccess
       }
       public int	ExecSProc(string procName,params object[] vals)
       {
-      	int	retval = -1;
-        try
-        {
-              FillParams(procName,vals).ExecuteNonQuery();
-              // DeriveParameters lists the return value first, so index 0 holds the procedure's
-              // return code; any failure leaves -1.
-              retval = (int) _lastParams[0].Value;
-        }
-        catch (System.Exception)
-        {
-        }
-        return	retval;
+        FillParams(procName,vals).ExecuteNonQuery();
+        // DeriveParameters lists the return value first, so index 0 holds the procedure's
+        // return code. A failure is thrown on to the caller.
+        return	(int) _lastParams[0].Value;
       }
       public DataSet ExecSProcDS(string procName, params object[] vals)
       {

@@ -900,15 +900,15 @@ namespace CALDARIO.LifeCheck
                             cv.TestNew = priorcv.TestNew;
                         }
                     }
-                    else
-                    {
-                        cv.LifeNew = check.Name == CheckName.ServiceCheck
-                            ? this.Part.DefaultServiceLimit1
-                            : 5000F;
-                        cv.TestNew = check.Name == CheckName.ServiceCheck
-                            ? this.Part.DefaultServiceLimit2
-                            : 5000F;
-                    }
+                }
+                else
+                {
+                    cv.LifeNew = check.Name == CheckName.ServiceCheck
+                        ? this.Part.DefaultServiceLimit1
+                        : 5000F;
+                    cv.TestNew = check.Name == CheckName.ServiceCheck
+                        ? this.Part.DefaultServiceLimit2
+                        : 5000F;
                 }
 
                 // Only add the check if the component is tracked for the check

@@ -70,13 +70,13 @@ namespace CALDARIO.LifeCheck
         [JsonIgnore]
         public DateTime Date
         {
-            get { return this.ChassisHistory.Date; }
+            get { return this.ChassisHistory != null ? this.ChassisHistory.Date : DateTime.MinValue; }
         }
 
         [JsonIgnore]
         public string Description
         {
-            get { return ChassisHistory.Description; }
+            get { return ChassisHistory != null ? ChassisHistory.Description : ""; }
         }
 
         [JsonIgnore]

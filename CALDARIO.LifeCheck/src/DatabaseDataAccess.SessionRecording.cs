@@ -1107,19 +1107,15 @@ namespace CALDARIO.LifeCheck
 
         public bool TeamIsReferenced(int teamId)
         {
-            // UNION merges the three probes; any returned row means the team id is still used. The
-            // third probe looks in the team table itself for the id.
+            // UNION merges the two probes; any returned row means the team id is still used.
             _sql = string.Format(
                       "SELECT TOP(1) ichassisdetails_id FROM ichassisdetails WHERE team_id = {0} ", teamId) +
 
                    string.Format(
-                      "UNION SELECT TOP(1) icomponent_id FROM icomponent WHERE team_id = {0} ", teamId) +
-
-                   string.Format(
-                      "UNION SELECT TOP(1) team_id FROM [team] WHERE team_id = {0};", teamId);
+                      "UNION SELECT TOP(1) icomponent_id FROM icomponent WHERE team_id = {0};", teamId);
 
             DataTable dt = PopulateTable();
-            // Each probe is limited to one row, so the result has at most three rows and only
+            // Each probe is limited to one row, so the result has at most two rows and only
             // whether it is empty matters.
             return (dt.Rows.Count != 0);
         }

@@ -161,6 +161,7 @@ namespace CALDARIO.LifeCheck
                         Changes.Add($"'Area' Changed from '{FaultArea.Name}' to '{fArea.Name}'");
                     }
                     _areaId = value;
+                    _faultArea = null;
                 }
             }
         }

@@ -320,21 +320,12 @@ namespace CALDARIO.LifeCheck
 
         private Part ImportCreatePart(UltraListViewItem lvi, int lineNo)
         {
-            // Set up default values first, override by columns after
-            LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
-            float defaultLifeLimit1 = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit1Life,
-                5000);
-            float defaultLifeTest = settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultLimit2Life,
-                10000);
-            float defaultServiceLimit1 =
-                settings.GetSetting(LifeCheckSettings.LifeCheckSetting.DefaultRaceService, 5000);
-            var lifelimit1New = defaultLifeLimit1;
-            var lifelimit2New = defaultLifeTest;
-            var servicelimit1New = defaultServiceLimit1;
-            // This is the default race service value, not the row's SERVICE NEW RACE. An absent
-            // SERVICE NEW TEST column therefore leaves the setting's default. A present but blank
-            // one leaves 0.
-            var servicelimit2New = servicelimit1New;
+            // A limit left at 0 is not given: a new part keeps the default that its constructor
+            // reads from the settings, and an existing part keeps its own.
+            var lifelimit1New = 0f;
+            var lifelimit2New = 0f;
+            var servicelimit1New = 0f;
+            var servicelimit2New = 0f;
             var description = "";
             var supplier = "";
             var manufacturerNumber = "";
@@ -354,29 +345,22 @@ namespace CALDARIO.LifeCheck
 
             if (ColumnMappings.ContainsKey("LIFE NEW RACE"))
             {
-                // TryParse writes 0 on a blank or bad cell, and 0 means "not given". The setting's
-                // default then applies on the next lines.
+                // TryParse writes 0 on a blank or bad cell, and 0 means "not given".
                 float.TryParse(lvi.SubItems[ColumnMappings["LIFE NEW RACE"]].Text, out lifelimit1New);
                 // A positive race life implies lifed. An explicit LIFED column is read later and
                 // overrides this.
                 if (lifelimit1New > 0)
                     lifed = true;
             }
-            if (lifelimit1New == 0)
-                lifelimit1New = defaultLifeLimit1;
 
             if (ColumnMappings.ContainsKey("LIFE NEW TEST"))
                 float.TryParse(lvi.SubItems[ColumnMappings["LIFE NEW TEST"]].Text,
                     out lifelimit2New);
-            if (lifelimit2New == 0)
-                lifelimit2New = defaultLifeTest;
 
             if (ColumnMappings.ContainsKey("SERVICE NEW RACE"))
             {
                 float.TryParse(lvi.SubItems[ColumnMappings["SERVICE NEW RACE"]].Text,
                     out servicelimit1New);
-                if (servicelimit1New == 0)
-                    servicelimit1New = defaultServiceLimit1;
             }
 
             if (ColumnMappings.ContainsKey("SERVICE NEW TEST"))

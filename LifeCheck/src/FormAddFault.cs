@@ -289,6 +289,8 @@ namespace CALDARIO.LifeCheck
 				bnCreate.Enabled = bnCreateAndClose.Enabled = false;
 				lblReadOnly.Visible = true;
 				bnAddComponent.Enabled = bnDeleteComponent.Enabled = false;
+				// A closed fault is read-only too, but a user who may add faults can still re-open it.
+				bnCloseFault.Enabled &= GlobalSettings.Instance.LoggedInUser.CanAddFaults;
 			}
 
 			// Must stay last so that the handlers fired during load skip the clearing and
@@ -327,8 +329,14 @@ namespace CALDARIO.LifeCheck
 			documentsControl1.LoadDocuments( Document.OWNER.Faults, _editingFault ? theFault.Id : 0, _allowEditing );
 			notesControl1.LoadNotes( Note.OWNER.Faults, _editingFault ? theFault.Id : 0, _allowEditing );
 
-			// Handlers are added on each call. bnCreate_Click calls this method again after the
-			// first save.
+			// bnCreate_Click calls this method again after each save, so the handlers are taken off
+			// before they are added, leaving each subscribed once.
+			notesControl1.OnNoteAdded		-= NotesControl1_OnNoteAdded;
+			notesControl1.OnNoteDeleted		-= NotesControl1_OnNoteDeleted;
+			notesControl1.OnNoteModified	-= NotesControl1_OnNoteModified;
+			documentsControl1.OnDocumentAdded	-= DocumentsControl1_OnDocumentAdded;
+			documentsControl1.OnDocumentDeleted -= DocumentsControl1_OnDocumentDeleted;
+
 			notesControl1.OnNoteAdded		+= NotesControl1_OnNoteAdded;
 			notesControl1.OnNoteDeleted		+= NotesControl1_OnNoteDeleted;
 			notesControl1.OnNoteModified	+= NotesControl1_OnNoteModified;

@@ -303,7 +303,8 @@ namespace CALDARIO.LifeCheck
         {
             lvMatches.Items.Clear();
 
-            // Part Number is the default search when neither of the other two options is checked.
+            // rdFindByName is the Part Number option, checked at start; the third option is Part
+            // Description.
             FindEventArgs.FINDBY findBy = rdFindByName.Checked ? FindEventArgs.FINDBY.FindByPartNumber
                                        : rdFindByManufacturer.Checked ? FindEventArgs.FINDBY.FindByManufacturerPartNumber
                                        : FindEventArgs.FINDBY.FindByDescription;

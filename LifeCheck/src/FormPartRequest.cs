@@ -225,6 +225,7 @@ namespace CALDARIO.LifeCheck
                 part.PartNumber = partNumber;
                 part.ManufacturerNumber = tbManufacturerPartNumber.Text;
                 part.Description = tbDescription.Text;
+                part.Add();
             }
             // nupQuantity has a minimum of 1 and is read-only, so the value changes only via its
             // arrows. The decimal is cast to int; for example, 3 becomes 3.

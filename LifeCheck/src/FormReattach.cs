@@ -653,9 +653,10 @@ namespace CALDARIO.LifeCheck
       if (component.ParentId == 0)
         return;
 
-      // See if this parent exists in the factory database
+      // See if this parent exists in the factory database. GetFactoryDatabaseId hands back the
+      // detached id when the parent has not been mapped, so only a recorded mapping counts here.
       int factoryId = GetFactoryDatabaseId(DetachedUpdate.TABLE.COMPONENT, component.ParentId);
-      if (factoryId != 0)
+      if (_listDetachedRecords.Exists(record => record._table == DetachedUpdate.TABLE.COMPONENT && record._detachedID == component.ParentId))
       {
         // Update the parent of this component to be correct
         component.ParentId = factoryId;

@@ -128,10 +128,10 @@ namespace CALDARIO.LifeCheck
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableUsageLogging, cbDisableUsageLogging.Checked ? "Y" : "N", false);
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.DisableNonAdministratorLifeCodeChange, cbDisableLifeCodeChange.Checked ? "Y" : "N", false);
 
-                // Needs a selected item whose ListObject is a BuildTemplate. Initialise binds a
-                // list that starts with an inserted none-template. The combo sits in a hidden
-                // group box but is still saved.
-                var templateId = ((BuildTemplate)comboTemplates.SelectedItem.ListObject).Id;
+                // Initialise binds a list that starts with an inserted none-template; a stored id
+                // that matches no template leaves nothing selected, which is saved as none (0). The
+                // combo sits in a hidden group box but is still saved.
+                var templateId = comboTemplates.SelectedItem == null ? 0 : ((BuildTemplate)comboTemplates.SelectedItem.ListObject).Id;
                 settings.SetSetting(LifeCheckSettings.LifeCheckSetting.AllocationChassisTemplateId, templateId, false);
 
                 settings.UpdateSettings();

@@ -637,8 +637,13 @@ namespace CALDARIO.LifeCheck
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Index 0 is "Screen" and 1 is "Microsoft Excel".
-            if (comboOutputType.SelectedIndex == 0)
+            // Index 0 is "Screen" and 1 is "Microsoft Excel". A failed search shows its error and
+            // no results.
+            if (e.Error != null)
+            {
+                MessageBox.Show("The search failed, the error was " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (comboOutputType.SelectedIndex == 0)
             {
                 DisplayResults();
             }
@@ -655,7 +660,7 @@ namespace CALDARIO.LifeCheck
             tvComponents.AllowComponentRetireOption = cbHistoryCheck.Checked;
 
             // if showing changed after history reset the date so we don't keep showing the same set of data
-            if (cbChangedAfter.Checked)
+            if (cbChangedAfter.Checked && e.Error == null)
             {
                 // The editor is bound to the ReportChangedSinceLast setting. Moving it to now
                 // makes the next run show only changes after this one.

@@ -195,11 +195,17 @@ namespace CALDARIO.LifeCheck.Forms.Admin
     #region Event Handlers
     /// <summary>
     /// The security question count, site URL and system name are stored only here; the password
-    /// policy controls write their settings as they change.
+    /// policy controls write their settings as they change. With the Web API in use the panel
+    /// loaded no settings, so none are written.
     /// </summary>
     public override void OnPanelClosing()
     {
       base.OnPanelClosing();
+
+      if (new LifeCheckDataAccess().UseWebAPI)
+      {
+        return;
+      }
 
       LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
       settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalRequiredSecurityQuestions, nupSecurityQuestions.Value);
