@@ -112,6 +112,71 @@ namespace LifeCheck.Tests
 		}
 
 		[Fact]
+		public void AFaultsAreaChangedAfterItWasReadShowsAndRecordsTheNewArea()
+		{
+			var areas = new[] { "Engine", "Gearbox", "Brakes" }.Select(name => new FaultArea(name)).ToArray();
+			foreach (var area in areas)
+				area.Add();
+			var fault = new Fault("F-1", new Person(), DateTime.Now, null) { FaultAreaId = areas[0].Id };
+			Assert.Equal("Engine", fault.FaultArea.Name);
+
+			fault.FaultAreaId = areas[1].Id;
+			fault.FaultAreaId = areas[2].Id;
+
+			Assert.Equal("Brakes", fault.FaultArea.Name);
+			Assert.Equal(new[] { "'Area' Changed from 'Engine' to 'Gearbox'", "'Area' Changed from 'Gearbox' to 'Brakes'" }, fault.Changes);
+		}
+
+		[Fact]
+		public void AComponentHistoryWhoseSessionIsGoneHasNoDateOrDescription()
+		{
+			int componentId = AddComponent(0);
+			Component.Find(componentId).AddComponentHistory(999);
+
+			ComponentHistory history = ComponentHistoryList.GetForComponent(componentId).Single();
+			Assert.Equal(DateTime.MinValue, history.Date);
+			Assert.Equal("", history.Description);
+		}
+
+		[Fact]
+		public void ANewComponentOfAPartWhoseComponentsWereDeletedGetsThePartsServiceCheck()
+		{
+			int serviceId = Insert("INSERT INTO ichecknames (ichecknames_name) VALUES (N'Service')");
+			int deletedId = AddComponent(0);
+			Insert($"INSERT INTO icheckvalues (ichecktype_id, icomponent_id, icheckvalues_life_new, icheckvalues_test_new) VALUES ({serviceId}, {deletedId}, 300, 600)");
+			Component.Find(deletedId).Delete();
+			Part part = Part.FindByName("GB-100");
+			part.DefaultServiceLimit1 = 400;
+			part.DefaultServiceLimit2 = 800;
+			part.Update();
+
+			var component = new Component(true) { PartId = part.ID, PartNumber = part.PartNumber, LifeCode = "002" };
+			component.Add();
+
+			CheckValue service = Component.Find(component.Id).GetCheckValue("Service");
+			Assert.Equal(400f, service.LifeNew);
+			Assert.Equal(800f, service.TestNew);
+		}
+
+		[Fact]
+		public void ATeamIsReferencedOnceAChassisNamesIt()
+		{
+			var team = new Team("Blue");
+			team.Add();
+			Assert.False(new LifeCheckDataAccess().TeamIsReferenced(team));
+
+			Insert($"INSERT INTO ichassisdetails (ichassisdetails_name, team_id) VALUES (N'Car 1', {team.Id})");
+			Assert.True(new LifeCheckDataAccess().TeamIsReferenced(team));
+		}
+
+		[Fact]
+		public void AStoredProcedureThatFailsHandsItsErrorToTheCaller()
+		{
+			using (var conn = DataAccessBase.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))
+				Assert.ThrowsAny<Exception>(() => new DbStoredProcedure(conn).ExecSProc("usp_lifecheck_missing"));
+		}
+
+		[Fact]
 		public void RemovingACalibrationFromAPartKeepsThePartsOtherCalibrations()
 		{
 			int partId = Insert("INSERT INTO ipart (ipart_number, ipart_type, ipart_deleted) VALUES (N'BR-100', 0, NULL)");

@@ -69,6 +69,22 @@ namespace Service.Tests
 		}
 
 		[Fact]
+		public void APartUpdatedByALineWithBlankLimitsKeepsTheLimitsItHad()
+		{
+			var controller = StartImport(out string folder,
+				("parts.csv", "PART NUMBER,DESCRIPTION,TYPE,LIFE NEW RACE,SERVICE NEW RACE\r\nSVC-8,Service test part eight,P,1200,300\r\nSVC-8,Part eight renamed,P,,\r\n"));
+			var deadline = DateTime.Now.AddSeconds(60);
+			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+
+			Part part = Part.FindByName("SVC-8");
+			Assert.Equal("Part eight renamed", part.Description);
+			Assert.Equal(1200f, part.DefaultLifeLimit1);
+			Assert.Equal(300f, part.DefaultServiceLimit1);
+		}
+
+		[Fact]
 		public void AFileThatFailsToImportIsLoggedAndLeftAndTheOtherFilesStillImport()
 		{
 			var controller = StartImport(out string folder,
