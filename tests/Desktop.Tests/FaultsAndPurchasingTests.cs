@@ -14,6 +14,7 @@ using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 using static Desktop.Tests.DesktopSession;
@@ -253,6 +254,71 @@ namespace Desktop.Tests
 				mail.Kill();
 				if (Directory.Exists(mailbox))
 					Directory.Delete(mailbox, true);
+			}
+		}
+
+		[Fact]
+		public void ANoteAddedAfterTwoUpdatesIsWrittenOnceToTheFaultHistory()
+		{
+			using (var session = new DesktopSession())
+			{
+				Shared.Setup();
+				Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
+				var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
+				fault.SetCreatedBy(alice);
+				fault.SetAssignedTo(alice);
+				fault.Add();
+				var grid = All(session.Start().DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
+				var rows = All(grid).OfType<UltraGrid>().Single();
+				rows.ActiveRow = rows.Rows[0];
+				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				{
+					Find<UltraButton>(f, "bnCreate").PerformClick();
+					Find<UltraButton>(f, "bnCreate").PerformClick();
+					var tabs = Find<UltraTabControl>(f, "ultraTabControl1");
+					tabs.SelectedTab = tabs.Tabs.Single(t => t.Text == "Notes");
+					session.Answer<FormAddNote>(note =>
+					{
+						Find<RichTextBox>(note, "rtbNote").Text = "Nut re-torqued";
+						Find<Button>(note, "bnOK").PerformClick();
+					});
+					Find<UltraButton>(f, "bnAddNote").PerformClick();
+				}));
+				grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+
+				Assert.Equal("Nut re-torqued", NoteList.GetNotes(Note.OWNER.Faults, fault.Id).Single().Text);
+				Assert.Single(FaultHistoryList.GetAll(fault), h => h.Description == "Fault Updated, a new note was added");
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void AUserWhoMayNotAddFaultsCannotCloseAFaultHeOpens()
+		{
+			using (var session = new DesktopSession())
+			{
+				User user = Shared.Setup();
+				user.CanAddFaults = false;
+				user.Update();
+				Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
+				var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
+				fault.SetCreatedBy(alice);
+				fault.SetAssignedTo(alice);
+				fault.Add();
+				var grid = All(session.Start().DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
+				var rows = All(grid).OfType<UltraGrid>().Single();
+				rows.ActiveRow = rows.Rows[0];
+				bool readOnly = false, closeEnabled = true;
+				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				{
+					readOnly = Find<Label>(f, "lblReadOnly").Visible;
+					closeEnabled = Find<UltraButton>(f, "bnCloseFault").Enabled;
+				}));
+				grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+
+				Assert.True(readOnly);
+				Assert.False(closeEnabled);
+				Assert.False(Fault.GetDetails(fault.Id).IsClosed);
 			}
 		}
 	}
