@@ -143,5 +143,37 @@ namespace Desktop.Tests
 				Assert.Equal(new[] { "Brake disc", "Gearbox" }, rows.Select(c => c.Part.Description).OrderBy(d => d));
 			}
 		}
+
+		[Fact]
+		public void ShowLifeTellsOfASearchThatFailsAndShowsNoResults()
+		{
+			using (var session = new DesktopSession())
+			{
+				AddComponents();
+				var panel = session.Start().DisplayPanel("Show Life");
+				var tree = Find<ComponentTree>(panel, "tvComponents");
+
+				// the Service check's "To Next" column chosen and the search narrowed to the Component part class: the
+				// check values query then names the part class, which it does not join, so the database refuses it
+				session.Answer<ComponentColumnChooser>(f =>
+				{
+					Find<UltraCheckEditor>(f, "cbCheck1RaceToNext").Checked = true;
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				tree.ContextMenuStrip.Items[0].PerformClick();
+				session.Answer<FormSelectPartClasses>(f =>
+				{
+					var classes = All(f).OfType<CheckedListBox>().Single();
+					classes.SetItemChecked(classes.Items.IndexOf("Component"), true);
+					f.AcceptButton.PerformClick();
+				});
+				All(panel).OfType<Button>().Single(b => b.Text == "Part Classes").PerformClick();
+				Find<Button>(panel, "bnSelectPartClasses").PerformClick();
+				Assert.Equal("Component", Find<TextBox>(panel, "tbSelectedPartClasses").Text);
+				Find<Button>(panel, "bnSearch").PerformClick();
+				Assert.True(WaitFor(() => session.Dialogs.Any(d => d.Contains("The search failed"))));
+				Assert.Equal(0, tree.Nodes.Count);
+			}
+		}
 	}
 }

@@ -76,5 +76,61 @@ namespace Desktop.Tests
 				Assert.Equal(2L, Convert.ToInt64(AllocationsTests.Scalar("SELECT COUNT(*) FROM icomponenthistory h JOIN ichassishistory s ON s.ichassishistory_id = h.ichassishistory_id WHERE s.ichassishistory_description = 'FP1'", "LifeCheck")));
 			}
 		}
+
+		[Fact]
+		public void AChildFittedIntoAnAssemblyAddedAfterItWhileDetachedGetsTheAssemblysFactoryId()
+		{
+			using (var session = new DesktopSession())
+			{
+				var user = GlobalSettings.Instance.LoggedInUser;
+				var car = new Location(user.DepartmentId, "Car 1", true);
+				car.Add();
+				var store = new Location(user.DepartmentId, "Store A");
+				store.Add();
+				var hub = new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" };
+				hub.Add();
+				var upright = new Part(true) { PartNumber = "UPR-200", Description = "Upright" };
+				upright.Add();
+				var main = session.Start();
+
+				// detached as in the test above
+				var department = GlobalSettings.Instance.LoggedInDepartment;
+				department.Detach(true);
+				car.Detach(department);
+				new DatabaseDataAccess().DetachedUpdatesClear();
+				foreach (var suffix in new[] { "", "-wal" })
+					if (File.Exists(session.Server.PathFor("LifeCheck") + suffix))
+						File.Copy(session.Server.PathFor("LifeCheck") + suffix, session.Server.PathFor("Detached") + suffix);
+				// the factory goes on adding a component meanwhile, so the two databases hand out different new ids
+				new Component(true) { PartId = hub.ID, PartNumber = hub.PartNumber, LifeCode = "F1", LocationId = store.Id }.Add(user);
+				session.Settings["FactoryDatabaseServer"] = session.Settings["DatabaseServer"];
+				session.Settings["FactoryDatabaseName"] = "LifeCheck";
+				session.Settings["FactoryDatabaseUser"] = "sa";
+				session.Settings["DatabaseName"] = "Detached";
+				new LifeCheckDataAccess().ResetConnection("" + session.Settings["DatabaseServer"], "" + session.Settings["DatabaseName"], false, false, "sa", "", "", "");
+				new DatabaseDataAccess().SetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, "" + department.Id);
+				GlobalSettings.Instance.ResetSettings();
+				Assert.True(GlobalSettings.Instance.LifeCheckSettings != null && GlobalSettings.Instance.DetachedMode);
+				GlobalSettings.Instance.RefreshCachedTables();
+
+				// while detached a hub is added, then an upright, and the hub is fitted into the upright
+				var child = new Component(true) { PartId = hub.ID, PartNumber = hub.PartNumber, LifeCode = "H1", LocationId = store.Id };
+				child.Add(user);
+				var assembly = new Component(true) { PartId = upright.ID, PartNumber = upright.PartNumber, LifeCode = "U1", LocationId = store.Id };
+				assembly.Add(user);
+				Assert.True(child.Move(null, assembly));
+
+				var reattach = new FormReattach();
+				reattach.Show(main);
+				session.Answer("Successfully connected", DialogResult.OK);
+				Click(reattach, "&Connect to Database");
+				session.Answer<ProgressWindow>(p => { });
+				session.Answer("successfully re-attached", DialogResult.OK);
+				Click(reattach, "&Re-Attach");
+				Assert.True(WaitFor(() => session.Dialogs.Any(d => d.Contains("re-attach"))));
+				Assert.Contains(session.Dialogs, d => d.Contains("successfully re-attached"));
+				Assert.Equal("U1", AllocationsTests.Scalar("SELECT p.icomponent_lifecode FROM icomponent c JOIN icomponent p ON p.icomponent_id = c.icomponent_parent_id WHERE c.icomponent_lifecode = 'H1'", "LifeCheck"));
+			}
+		}
 	}
 }
