@@ -392,5 +392,54 @@ namespace Desktop.Tests
 				Assert.Equal("Check|ServiceNext", new LifeCheckSettings().GetSetting(LifeCheckSettings.LifeCheckSetting.WebapiChecksAttributes, ""));
 			}
 		}
+
+		[Fact]
+		public void TheTeamsScreenShownOnTheHostedDatabaseKeepsTheWebPortalSettings()
+		{
+			var hosted = new LifeCheckHostedStandIn.Server();
+			try
+			{
+				using (var session = new DesktopSession())
+				{
+					var settings = GlobalSettings.Instance.LifeCheckSettings;
+					settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSiteUrl, "https://portal.example.com", true);
+					settings.SetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSystemName, "Race Portal", true);
+					// the program started on the hosted database (the stand-in over this database), on Teams, the screen last shown
+					hosted.Start(0);
+					session.Settings["WebApiUrl"] = "http://127.0.0.1:" + hosted.Port + "/";
+					session.Settings["WebApiHostingKey"] = "local-hosting-key";
+					session.Settings["InitialScreen"] = "Teams";
+					var main = session.Start();
+					Assert.IsType<CALDARIO.LifeCheck.Forms.Admin.TeamsPanel>(main.GetPanelBeingDisplayed());
+					Assert.Contains("[HOSTED]", main.Text);
+					main.DisplayPanel("Parts View");
+
+					var stored = new LifeCheckSettings();
+					Assert.Equal("https://portal.example.com", stored.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSiteUrl, ""));
+					Assert.Equal("Race Portal", stored.GetSetting(LifeCheckSettings.LifeCheckSetting.WebPortalSystemName, ""));
+				}
+			}
+			finally
+			{
+				hosted.Stop();
+			}
+		}
+
+		[Fact]
+		public void GlobalSettingsAreSavedOnLeavingWhenTheStoredTemplateIsGone()
+		{
+			using (var session = new DesktopSession())
+			{
+				// the allocation template stored names no template (one since deleted)
+				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.AllocationChassisTemplateId, 999, true);
+				var main = session.Start();
+				Find<TextBox>(main.DisplayPanel("Global Settings"), "tbGlobalHeading").Text = "Team LifeCheck";
+				main.DisplayPanel("Parts View");
+
+				var stored = new LifeCheckSettings();
+				Assert.Equal("Team LifeCheck", stored.GetSetting(LifeCheckSettings.LifeCheckSetting.Heading, ""));
+				Assert.Equal(0, stored.GetSetting(LifeCheckSettings.LifeCheckSetting.AllocationChassisTemplateId, -1));
+			}
+		}
 	}
 }

@@ -586,5 +586,30 @@ namespace Desktop.Tests
 				Assert.DoesNotContain(session.Dialogs, d => d.Contains("No print-outs found"));
 			}
 		}
+
+		[Fact]
+		public void ARequestForAnUnknownPartDefinesThePartAndRequestsIt()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				// an unknown number and its description; Add and New, the definition confirmed
+				session.Answer("does not exist.  Would you like to create the part definition now?", DialogResult.Yes);
+				session.Answer("The Part Request has been created", DialogResult.OK);
+				session.Answer<FormPartRequest>(f => Shared.Later(f, () =>
+				{
+					Find<TextBox>(f, "tbPartNumber").Text = "CAL-300";
+					Find<TextBox>(f, "tbDescription").Text = "Brake caliper";
+					Find<UltraButton>(f, "btnAddAndNew").PerformClick();
+				}));
+				new FormPartRequest(null, 0).ShowDialog(main);
+
+				Part part = Part.FindByName("CAL-300");
+				Assert.NotNull(part);
+				Assert.Equal("Brake caliper", part.Description);
+				Assert.Equal(part.ID, Assert.Single(PartRequestList.Populate(0, false)).PartID);
+				Assert.Equal(2, session.Dialogs.Count);
+			}
+		}
 	}
 }
