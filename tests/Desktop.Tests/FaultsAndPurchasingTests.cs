@@ -257,21 +257,32 @@ namespace Desktop.Tests
 			}
 		}
 
+		/// <summary>
+		/// Alice's open fault "Loose nut", added, then opened from the Fault Tracking panel's Properties with the program
+		/// started; action has the fault form, which is closed after it if it is still open.
+		/// </summary>
+		static Fault OpenLooseNut(DesktopSession session, Action<FormAddFault> action)
+		{
+			Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
+			var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
+			fault.SetCreatedBy(alice);
+			fault.SetAssignedTo(alice);
+			fault.Add();
+			var grid = All(session.Start().DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
+			var rows = All(grid).OfType<UltraGrid>().Single();
+			rows.ActiveRow = rows.Rows[0];
+			session.Answer<FormAddFault>(f => Shared.Later(f, () => action(f)));
+			grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+			return fault;
+		}
+
 		[Fact]
 		public void ANoteAddedAfterTwoUpdatesIsWrittenOnceToTheFaultHistory()
 		{
 			using (var session = new DesktopSession())
 			{
 				Shared.Setup();
-				Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
-				var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
-				fault.SetCreatedBy(alice);
-				fault.SetAssignedTo(alice);
-				fault.Add();
-				var grid = All(session.Start().DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
-				var rows = All(grid).OfType<UltraGrid>().Single();
-				rows.ActiveRow = rows.Rows[0];
-				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				Fault fault = OpenLooseNut(session, f =>
 				{
 					Find<UltraButton>(f, "bnCreate").PerformClick();
 					Find<UltraButton>(f, "bnCreate").PerformClick();
@@ -283,8 +294,7 @@ namespace Desktop.Tests
 						Find<Button>(note, "bnOK").PerformClick();
 					});
 					Find<UltraButton>(f, "bnAddNote").PerformClick();
-				}));
-				grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+				});
 
 				Assert.Equal("Nut re-torqued", NoteList.GetNotes(Note.OWNER.Faults, fault.Id).Single().Text);
 				Assert.Single(FaultHistoryList.GetAll(fault), h => h.Description == "Fault Updated, a new note was added");
@@ -300,21 +310,12 @@ namespace Desktop.Tests
 				User user = Shared.Setup();
 				user.CanAddFaults = false;
 				user.Update();
-				Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
-				var fault = new Fault("F1", alice, DateTime.Today, null) { Title = "Loose nut", FaultPriorityId = FaultPriorityList.GetAll()[1].Id, FaultStatusId = FaultStatusList.GetAll()[1].Id };
-				fault.SetCreatedBy(alice);
-				fault.SetAssignedTo(alice);
-				fault.Add();
-				var grid = All(session.Start().DisplayPanel("Fault Tracking")).OfType<FaultsGridUserControl>().Single();
-				var rows = All(grid).OfType<UltraGrid>().Single();
-				rows.ActiveRow = rows.Rows[0];
 				bool readOnly = false, closeEnabled = true;
-				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				Fault fault = OpenLooseNut(session, f =>
 				{
 					readOnly = Find<Label>(f, "lblReadOnly").Visible;
 					closeEnabled = Find<UltraButton>(f, "bnCloseFault").Enabled;
-				}));
-				grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Properties").PerformClick();
+				});
 
 				Assert.True(readOnly);
 				Assert.False(closeEnabled);

@@ -18,6 +18,48 @@ namespace Desktop.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Detached as the Detach wizard leaves it: the department and its car flagged in the factory database, which is
+		/// copied whole to the detached one (the wizard's own copy reads its scripts beside the test host, not the program).
+		/// inTheFactory runs on the factory database after the copy; then the program goes on, as restarted, on the
+		/// detached database.
+		/// </summary>
+		static void Detach(DesktopSession session, Location car, Action inTheFactory)
+		{
+			var department = GlobalSettings.Instance.LoggedInDepartment;
+			department.Detach(true);
+			car.Detach(department);
+			new DatabaseDataAccess().DetachedUpdatesClear();
+			foreach (var suffix in new[] { "", "-wal" })
+				if (File.Exists(session.Server.PathFor("LifeCheck") + suffix))
+					File.Copy(session.Server.PathFor("LifeCheck") + suffix, session.Server.PathFor("Detached") + suffix);
+			inTheFactory();
+			session.Settings["FactoryDatabaseServer"] = session.Settings["DatabaseServer"];
+			session.Settings["FactoryDatabaseName"] = "LifeCheck";
+			session.Settings["FactoryDatabaseUser"] = "sa";
+			session.Settings["DatabaseName"] = "Detached";
+
+			new LifeCheckDataAccess().ResetConnection("" + session.Settings["DatabaseServer"], "" + session.Settings["DatabaseName"], false, false, "sa", "", "", "");
+			new DatabaseDataAccess().SetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, "" + department.Id);
+			GlobalSettings.Instance.ResetSettings();
+			Assert.True(GlobalSettings.Instance.LifeCheckSettings != null && GlobalSettings.Instance.DetachedMode);
+			GlobalSettings.Instance.RefreshCachedTables();
+		}
+
+		/// <summary>Re-attached to the factory database through FormReattach, which reports success.</summary>
+		static void Reattach(DesktopSession session, FormMain main)
+		{
+			var reattach = new FormReattach();
+			reattach.Show(main);
+			session.Answer("Successfully connected", DialogResult.OK);
+			Click(reattach, "&Connect to Database");
+			session.Answer<ProgressWindow>(p => { });
+			session.Answer("successfully re-attached", DialogResult.OK);
+			Click(reattach, "&Re-Attach");
+			Assert.True(WaitFor(() => session.Dialogs.Any(d => d.Contains("re-attach"))));
+			Assert.Contains(session.Dialogs, d => d.Contains("successfully re-attached"));
+		}
+
 		[Fact]
 		public void ASessionRecordedInADetachedDepartmentReachesTheFactoryDatabase()
 		{
@@ -40,39 +82,12 @@ namespace Desktop.Tests
 					component.Add(user);
 				}
 				var main = session.Start();
+				Detach(session, car, () => { });
 
-				// detached as the Detach wizard leaves it: the department and its car flagged in the factory database, which is
-				// copied whole to the detached one (the wizard's own copy reads its scripts beside the test host, not the program)
-				var department = GlobalSettings.Instance.LoggedInDepartment;
-				department.Detach(true);
-				car.Detach(department);
-				new DatabaseDataAccess().DetachedUpdatesClear();
-				foreach (var suffix in new[] { "", "-wal" })
-					if (File.Exists(session.Server.PathFor("LifeCheck") + suffix))
-						File.Copy(session.Server.PathFor("LifeCheck") + suffix, session.Server.PathFor("Detached") + suffix);
-				session.Settings["FactoryDatabaseServer"] = session.Settings["DatabaseServer"];
-				session.Settings["FactoryDatabaseName"] = "LifeCheck";
-				session.Settings["FactoryDatabaseUser"] = "sa";
-				session.Settings["DatabaseName"] = "Detached";
-
-				// the program restarted on the detached database, where a session is recorded
-				new LifeCheckDataAccess().ResetConnection("" + session.Settings["DatabaseServer"], "" + session.Settings["DatabaseName"], false, false, "sa", "", "", "");
-				new DatabaseDataAccess().SetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, "" + department.Id);
-				GlobalSettings.Instance.ResetSettings();
-				Assert.True(GlobalSettings.Instance.LifeCheckSettings != null && GlobalSettings.Instance.DetachedMode);
-				GlobalSettings.Instance.RefreshCachedTables();
+				// on the detached database a session is recorded
 				ChassisHistory.AddForComponents(components, "FP1", 120);
 
-				// re-attached to the factory database
-				var reattach = new FormReattach();
-				reattach.Show(main);
-				session.Answer("Successfully connected", DialogResult.OK);
-				Click(reattach, "&Connect to Database");
-				session.Answer<ProgressWindow>(p => { });
-				session.Answer("successfully re-attached", DialogResult.OK);
-				Click(reattach, "&Re-Attach");
-				Assert.True(WaitFor(() => session.Dialogs.Any(d => d.Contains("re-attach"))));
-				Assert.Contains(session.Dialogs, d => d.Contains("successfully re-attached"));
+				Reattach(session, main);
 				Assert.Equal(2L, Convert.ToInt64(AllocationsTests.Scalar("SELECT COUNT(*) FROM icomponenthistory h JOIN ichassishistory s ON s.ichassishistory_id = h.ichassishistory_id WHERE s.ichassishistory_description = 'FP1'", "LifeCheck")));
 			}
 		}
@@ -92,26 +107,8 @@ namespace Desktop.Tests
 				var upright = new Part(true) { PartNumber = "UPR-200", Description = "Upright" };
 				upright.Add();
 				var main = session.Start();
-
-				// detached as in the test above
-				var department = GlobalSettings.Instance.LoggedInDepartment;
-				department.Detach(true);
-				car.Detach(department);
-				new DatabaseDataAccess().DetachedUpdatesClear();
-				foreach (var suffix in new[] { "", "-wal" })
-					if (File.Exists(session.Server.PathFor("LifeCheck") + suffix))
-						File.Copy(session.Server.PathFor("LifeCheck") + suffix, session.Server.PathFor("Detached") + suffix);
 				// the factory goes on adding a component meanwhile, so the two databases hand out different new ids
-				new Component(true) { PartId = hub.ID, PartNumber = hub.PartNumber, LifeCode = "F1", LocationId = store.Id }.Add(user);
-				session.Settings["FactoryDatabaseServer"] = session.Settings["DatabaseServer"];
-				session.Settings["FactoryDatabaseName"] = "LifeCheck";
-				session.Settings["FactoryDatabaseUser"] = "sa";
-				session.Settings["DatabaseName"] = "Detached";
-				new LifeCheckDataAccess().ResetConnection("" + session.Settings["DatabaseServer"], "" + session.Settings["DatabaseName"], false, false, "sa", "", "", "");
-				new DatabaseDataAccess().SetSetting(LifeCheckSettings.LifeCheckSetting.DetachedDepartment, "" + department.Id);
-				GlobalSettings.Instance.ResetSettings();
-				Assert.True(GlobalSettings.Instance.LifeCheckSettings != null && GlobalSettings.Instance.DetachedMode);
-				GlobalSettings.Instance.RefreshCachedTables();
+				Detach(session, car, () => new Component(true) { PartId = hub.ID, PartNumber = hub.PartNumber, LifeCode = "F1", LocationId = store.Id }.Add(user));
 
 				// while detached a hub is added, then an upright, and the hub is fitted into the upright
 				var child = new Component(true) { PartId = hub.ID, PartNumber = hub.PartNumber, LifeCode = "H1", LocationId = store.Id };
@@ -120,15 +117,7 @@ namespace Desktop.Tests
 				assembly.Add(user);
 				Assert.True(child.Move(null, assembly));
 
-				var reattach = new FormReattach();
-				reattach.Show(main);
-				session.Answer("Successfully connected", DialogResult.OK);
-				Click(reattach, "&Connect to Database");
-				session.Answer<ProgressWindow>(p => { });
-				session.Answer("successfully re-attached", DialogResult.OK);
-				Click(reattach, "&Re-Attach");
-				Assert.True(WaitFor(() => session.Dialogs.Any(d => d.Contains("re-attach"))));
-				Assert.Contains(session.Dialogs, d => d.Contains("successfully re-attached"));
+				Reattach(session, main);
 				Assert.Equal("U1", AllocationsTests.Scalar("SELECT p.icomponent_lifecode FROM icomponent c JOIN icomponent p ON p.icomponent_id = c.icomponent_parent_id WHERE c.icomponent_lifecode = 'H1'", "LifeCheck"));
 			}
 		}
