@@ -1688,6 +1688,25 @@ namespace CALDARIO.LifeCheck
                     return false;
                 }
 
+                // All the checks pass and there is a service sheet so if one wants to show it then show it
+                // and do not let the person move the component unless it is completed. It comes
+                // before any status is written, so a cancelled sheet leaves the component as it was.
+                ServiceSheetCompleted serviceSheet = null;
+                // The service sheet belongs to the location being left. It is shown only in
+                // interactive, non-API moves, so API moves skip it.
+                if ((this.Location.ServiceSheetOutId != 0) && !api && Component.CanPrompt)
+                {
+                    var ss = ServiceSheet.Find(this.Location.ServiceSheetOutId);
+                    if (ss != null)
+                    {
+                        serviceSheet = this.ProcessMoveServiceSheet(this, ss);
+                        if (serviceSheet == null)
+                        {
+                            return false;
+                        }
+                    }
+                }
+
                 // The target's inbound status takes precedence, and the source's outbound status
                 // is applied only when the target has none. Passing allChildren as true means
                 // UpdateStatus asks no assembly question and always includes the children.
@@ -1705,24 +1724,6 @@ namespace CALDARIO.LifeCheck
                     if (cs != null)
                     {
                         Component.UpdateStatus(new ComponentList { this }, cs, true, userId);
-                    }
-                }
-
-                // All the checks pass and there is a service sheet so if one wants to show it then show it
-                // and do not let the person move the component unless it is completed.
-                ServiceSheetCompleted serviceSheet = null;
-                // The service sheet belongs to the location being left. It is shown only in
-                // interactive, non-API moves, so API moves skip it.
-                if ((this.Location.ServiceSheetOutId != 0) && !api && Component.CanPrompt)
-                {
-                    var ss = ServiceSheet.Find(this.Location.ServiceSheetOutId);
-                    if (ss != null)
-                    {
-                        serviceSheet = this.ProcessMoveServiceSheet(this, ss);
-                        if (serviceSheet == null)
-                        {
-                            return false;
-                        }
                     }
                 }
 

@@ -969,12 +969,13 @@ namespace CALDARIO.LifeCheck
         }
 
         /// <summary>
-        /// Returns the lowest subsection id. The result is unboxed straight to int.
+        /// Returns the lowest subsection id, or 0 when there is no subsection.
         /// </summary>
         public int GetFirstSubSection()
         {
             _sql = "SELECT MIN(isubsection_id) FROM isubsection;";
-            return (int)ExecuteScalar(_sql);
+            object obj = ExecuteScalar(_sql);
+            return obj == DBNull.Value ? 0 : (int)obj;
         }
 
         /// <summary>

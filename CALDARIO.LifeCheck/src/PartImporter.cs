@@ -569,6 +569,7 @@ namespace CALDARIO.LifeCheck
                         if (m != null && part.ManufacturerID != m.Id)
                         {
                             part.ManufacturerID = m.Id;
+                            sChanges += "Manufacturer, ";
                         }
                     }
 
@@ -579,6 +580,7 @@ namespace CALDARIO.LifeCheck
                         if (s != null && part.SupplierID != s.Id)
                         {
                             part.SupplierID = s.Id;
+                            sChanges += "Supplier, ";
                         }
                     }
 
@@ -1137,9 +1139,10 @@ namespace CALDARIO.LifeCheck
             // only kept data rows, not file lines.
             if (uid != "")
             {
-                // The cells array is indexed the same way as ColumnMappings, so field i lands in
-                // sub-item i - 1.
-                var cells = new UltraListViewSubItem[ColumnMappings.Count];
+                // One cell for each field after the part number, so field i lands in sub-item
+                // i - 1, the index ColumnMappings gives its heading. A blank heading has no mapping
+                // but keeps its place.
+                var cells = new UltraListViewSubItem[fields.Length - 1];
                 
                 for (var i = 1; i < fields.Length; i++)
                     cells[i - 1] = new UltraListViewSubItem {Value = fields[i]};

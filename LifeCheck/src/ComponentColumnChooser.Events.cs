@@ -55,7 +55,7 @@ namespace CALDARIO.LifeCheck
         /// <param name="e">Parameter is not used in code behind.</param>
         private void bnReset_Click(object sender, EventArgs e)
         {
-            _listDisplayColumns = _listDefaultColumns;
+            _listDisplayColumns = _listDefaultColumns.Clone();
             SetColumnsToDisplay();
         }
 

@@ -749,9 +749,10 @@ namespace CALDARIO.LifeCheck
 
 		private void RefreshAssociatedComponents()
 		{
-			// An empty list returns before the tree is cleared, so the nodes already shown remain.
+			// An empty list only clears the tree, so no node of a dropped component remains.
 			if( _associatedComponents == null || _associatedComponents.Count == 0 )
 			{
+				tvAssociatedComponents.Nodes.Clear();
 				return;
 			}
 
@@ -810,8 +811,8 @@ namespace CALDARIO.LifeCheck
 				UltraTreeNode node = tvAssociatedComponents.SelectedNodes[0];
 				Component component = (Component)node.Tag;
 
-				//	Remove component from associated list
-				FaultComponent faultComponent = theFault.FaultComponents.FindComponent(component.Id);
+				//	Remove component from associated list; a new fault has none saved yet
+				FaultComponent faultComponent = theFault?.FaultComponents.FindComponent(component.Id);
 				if( faultComponent != null ) theFault.RemoveComponent( faultComponent );
 				node.Remove();
 			}

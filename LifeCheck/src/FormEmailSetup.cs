@@ -157,6 +157,7 @@ namespace CALDARIO.LifeCheck
             if (authCheckBox.Checked && tbSmtpPassword.Text != tbSmtpPasswordConfirm.Text)
             {
                 MessageBox.Show("Passwords entered do not match", "Invalid Password");
+                DialogResult = DialogResult.None;
                 return;
             }
 
@@ -166,6 +167,7 @@ namespace CALDARIO.LifeCheck
             if (!int.TryParse(tbSmtpPort.Text, out port))
             {
                 MessageBox.Show("Invalid SMTP Port", "Invalid Port");
+                DialogResult = DialogResult.None;
                 return;
             }
             SaveSettings();
@@ -190,9 +192,9 @@ namespace CALDARIO.LifeCheck
             if (authCheckBox.Checked)
             {
                 GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpUsername, tbSmtpUsername.Text.TrimEnd());
-                // The confirm box is stored; after the check in bnOk_Click it equals the password
-                // box, but the test-email path saves without that check.
-                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPassword, tbSmtpPasswordConfirm.Text.TrimEnd());
+                // The password box is stored. The test-email path saves without bnOk_Click's
+                // check that the confirm box matches it.
+                GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPassword, tbSmtpPassword.Text.TrimEnd());
             }
 
             //User

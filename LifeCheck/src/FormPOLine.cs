@@ -157,7 +157,7 @@ namespace CALDARIO.LifeCheck
                         0,
                         part.ID,
                         new DateTime(2010, 1, 1),
-                        new DateTime(2015, 12, 31),
+                        DateTime.Now,
                         PurchaseOrder.STATUS.All
                     );
                 // Every time a part is shown, the unit price is replaced by the last price paid
@@ -185,7 +185,7 @@ namespace CALDARIO.LifeCheck
                     {
                         if (MessageBox.Show("Part Number [" + tbPartNumber.Text + "] does not exist.  Would you like to create a new part definition?", "Confirm Define Part", MessageBoxButtons.YesNo) == DialogResult.No)
                         {
-                            DialogResult = DialogResult.OK;
+                            DialogResult = DialogResult.None;
                             return;
                         }
                         // The new part is only added to the cache after FormDefinePart returns OK
@@ -196,7 +196,7 @@ namespace CALDARIO.LifeCheck
                         FormDefinePart frm = new FormDefinePart(part);
                         if (frm.ShowDialog() != DialogResult.OK)
                         {
-                            DialogResult = DialogResult.OK;
+                            DialogResult = DialogResult.None;
                             return;
                         }
                         part.Add();

@@ -1099,13 +1099,13 @@ namespace CALDARIO.LifeCheck
 				tbDescription.ReadOnly = true;
 				// The order of precedence is the last price paid on matching orders, then the cost
 				// of the last BOM component, then the part's own cost. The order search covers
-				// only the fixed range from 1 Jan 2010 to 31 Dec 2015.
+				// orders from 1 Jan 2010 to now.
 				comboIssueNumbers.DataSource = part.IssueNumbers();
 
 				//Use the price last paid for the most recent purchase - if none exists, use the unit price from the BOM
 				//(if it exists) - otherwise take the prices from the Part.
 
-				PurchaseOrderList pols = PurchaseOrderList.Populate(0,part.ID,new DateTime(2010,1,1), new DateTime(2015,12,31), PurchaseOrder.STATUS.ALL);
+				PurchaseOrderList pols = PurchaseOrderList.Populate(0,part.ID,new DateTime(2010,1,1), DateTime.Now, PurchaseOrder.STATUS.ALL);
 
 				if (pols.Count > 0)
 				{

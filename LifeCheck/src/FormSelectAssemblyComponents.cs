@@ -193,9 +193,11 @@ namespace CALDARIO.LifeCheck {
                 // add-row, which never set Create, are included.
                 if(row["Create"] == DBNull.Value || (bool)row["Create"]) {
                     // Tag holds the Part put there when the row was built, so Parts gets Part
-                    // objects, not grid values.
-                    var assy = row.Tag as Part;
-                    this.Parts.Add(assy);
+                    // objects, not grid values. An add-row row has no Tag, so its part is found by
+                    // the number typed, and a number that names no part adds nothing.
+                    var assy = row.Tag as Part ?? Part.FindByName(Convert.ToString(row["PartNumber"]));
+                    if (assy != null)
+                        this.Parts.Add(assy);
                 }
             }
         }

@@ -762,7 +762,7 @@ namespace CALDARIO.LifeCheck
 
     private void ShowProperties()
     {
-      if (tvParts.SelectedNodes.Count == 0)
+      if (tvParts.SelectedNodes.Count == 0 || !(tvParts.SelectedNodes[0].Tag is Part))
         return;
       Part p = (Part)tvParts.SelectedNodes[0].Tag;
       if (new FormPartProperties(p).ShowDialog() == DialogResult.OK)
@@ -961,7 +961,7 @@ namespace CALDARIO.LifeCheck
           p.Retire(false);
           p.ResetComponentList();
         }
-        foreach (UltraTreeNode node in tvParts.SelectedNodes)
+        foreach (UltraTreeNode node in tvParts.SelectedNodes.Cast<UltraTreeNode>().ToList())
           tvParts.Nodes.Remove(node);
         MessageBox.Show("Part(s) Re-activated", Properties.Resources.Success);
       }

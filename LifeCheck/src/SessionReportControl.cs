@@ -80,6 +80,13 @@ namespace CALDARIO.LifeCheck
 
         private void bnSearch_Click(object sender, EventArgs e)
         {
+            // RunWorkerAsync throws InvalidOperationException while the worker is still running,
+            // so a click during a search is ignored.
+            if (backgroundWorker1.IsBusy)
+            {
+                return;
+            }
+
             // This literal must equal ALL. The text box holds ALL exactly when no specific parts
             // are chosen, and this report refuses to run without parts.
             if (tbSelectedParts.Text == "[ALL]") {
@@ -272,31 +279,34 @@ namespace CALDARIO.LifeCheck
             SessionHistory sessionHistory = dataAccess.SessionHistoryReport(_selectedParts, chassisID, circuit, session, driver, (DateTime)uccStartDate.Value, (DateTime)uccEndDate.Value);
 
             // Grid painting stays suspended while the data source is emptied and refilled.
-            // EndUpdate must be reached to resume it.
+            // EndUpdate is reached also when filling a row fails.
             gridResults.BeginUpdate();
-            udsResults.Rows.Clear();
-            // Components and History are parallel lists paired by index, so History must hold at
-            // least as many entries as Components.
-            for (int i = 0; i < sessionHistory.Components.Count; ++i) {
-                Component component = sessionHistory.Components[i];
-                ComponentHistory componentHistory = sessionHistory.History[i];
+            try {
+                udsResults.Rows.Clear();
+                // Components and History are parallel lists paired by index, so History must hold at
+                // least as many entries as Components.
+                for (int i = 0; i < sessionHistory.Components.Count; ++i) {
+                    Component component = sessionHistory.Components[i];
+                    ComponentHistory componentHistory = sessionHistory.History[i];
 
-                Infragistics.Win.UltraWinDataSource.UltraDataRow row = udsResults.Rows.Add();
-                // The Tag keeps the Component behind each grid row.
-                row.Tag = component;
+                    Infragistics.Win.UltraWinDataSource.UltraDataRow row = udsResults.Rows.Add();
+                    // The Tag keeps the Component behind each grid row.
+                    row.Tag = component;
 
-                row["Chassis Name"] = componentHistory.ChassisHistory.Chassis.Name;
-                row["Date"] = componentHistory.ChassisHistory.Date;
-                row["Part Number"] = component.Part.PartNumber;
-                row["Description"] = component.Part.Description;
-                row["Life Code"] = component.LifeCode;
-                row["Circuit"] = componentHistory.ChassisHistory.Description;
-                row["Session"] = componentHistory.ChassisHistory.SessionName;
-                row["Driver"] = componentHistory.ChassisHistory.DriverName;
-                row["Distance Run"] = componentHistory.ChassisHistory.Distance;
+                    row["Chassis Name"] = componentHistory.ChassisHistory.Chassis.Name;
+                    row["Date"] = componentHistory.ChassisHistory.Date;
+                    row["Part Number"] = component.Part.PartNumber;
+                    row["Description"] = component.Part.Description;
+                    row["Life Code"] = component.LifeCode;
+                    row["Circuit"] = componentHistory.ChassisHistory.Description;
+                    row["Session"] = componentHistory.ChassisHistory.SessionName;
+                    row["Driver"] = componentHistory.ChassisHistory.DriverName;
+                    row["Distance Run"] = componentHistory.ChassisHistory.Distance;
 
+                }
+            } finally {
+                gridResults.EndUpdate();
             }
-            gridResults.EndUpdate();
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -312,6 +322,9 @@ namespace CALDARIO.LifeCheck
             gridResults.Visible = true;
             Cursor = Cursors.Default;
             progressBar.MarqueeAnimationSpeed = 0;
+            if (e.Error != null) {
+                MessageBox.Show("The report failed, the error was " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void excelToolStripMenuItem_Click(object sender, EventArgs e)

@@ -849,6 +849,11 @@ namespace CALDARIO.LifeCheck
             {
                 report.HistoryMonths = (int)nupHistoryMonths.Value;
             }
+            else
+            {
+                // 0 months is read back as no history filter.
+                report.HistoryMonths = 0;
+            }
             // MinValue has Ticks 0, which ShowReport reads as no date.
             report.ChangedSinceDate = cbChangedAfter.Checked ? dteChangedDate.DateTime : DateTime.MinValue;
 
@@ -865,8 +870,8 @@ namespace CALDARIO.LifeCheck
             tbSelectedLocations.Text = _loadedReport.Locations.Count == 0 ? LifeReport.ALL :
                                             CALDARIO.Common.Utility.ListToString(_loadedReport.Locations, LifeReport.delimiter);
 
-            // Team 0 leaves the combo as it is. A team whose name is no longer listed also leaves
-            // it unchanged.
+            // Team 0 selects "<Any>" at index 0. A team whose name is no longer listed leaves the
+            // combo unchanged.
             if (report.TeamId != 0)
             {
                 Team team = Team.GetDetails(report.TeamId);
@@ -875,6 +880,10 @@ namespace CALDARIO.LifeCheck
                 {
                     comboTeam.SelectedIndex = index;
                 }
+            }
+            else
+            {
+                comboTeam.SelectedIndex = 0;
             }
             cbIncludeNotOwned.Checked = report.NonOwnedComponents;
             cbIncludeHolding.Checked = report.IncludeHolding;

@@ -725,13 +725,15 @@ namespace CALDARIO.LifeCheck.Database
         }
 
         /// <summary>
-        /// Returns the lowest sub-section id, not the first sub-section by name.
+        /// Returns the lowest sub-section id, not the first sub-section by name, or 0 when there
+        /// is no sub-section.
         /// </summary>
         public int GetFirstSubSection()
         {
             const string query = @"SELECT MIN(isubsection_id) FROM isubsection;";
 
-            return (int)ExecuteScalar(query);
+            object result = ExecuteScalar(query);
+            return result == DBNull.Value ? 0 : (int)result;
         }
 
         /// <summary>

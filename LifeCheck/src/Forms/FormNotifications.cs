@@ -162,9 +162,9 @@ namespace CALDARIO.LifeCheck.Forms
             }
             _selectedNotification.Delete();
             // Removing the item from the bound list takes it out of the list box, which can change
-            // the selection.
+            // the selection, so the details are shown again for what the list now selects.
             _notifications.Remove(_selectedNotification);
-            _selectedNotification = null;
+            lbNotifications_SelectedIndexChanged(lbNotifications, EventArgs.Empty);
 
         }
 

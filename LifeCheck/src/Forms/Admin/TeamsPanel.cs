@@ -160,13 +160,14 @@ namespace CALDARIO.LifeCheck.Forms.Admin
       gridTeams.DataSource = _teamsDataSet;
       gridTeams.Rows.ExpandAll(true);
 
-      // With no rows nothing can be selected, so edit and delete stay off.
+      // With no rows nothing can be selected, so edit, delete and add team admin stay off.
       if (gridTeams.Rows.Count > 0)
         gridTeams.Rows[0].Selected = true;
       else
       {
         bnEdit.Enabled = false;
         bnDelete.Enabled = false;
+        bnAddTeamAdmin.Enabled = false;
       }
 
       LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
@@ -278,6 +279,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
       {
         bnEdit.Enabled = false;
         bnDelete.Enabled = false;
+        bnAddTeamAdmin.Enabled = false;
       }
     }
 
