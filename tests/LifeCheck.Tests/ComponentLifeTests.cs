@@ -170,6 +170,14 @@ namespace LifeCheck.Tests
 		}
 
 		[Fact]
+		public void TheFirstSubSectionIsZeroWhenThereAreNoSubSections()
+		{
+			// This database has no subsections.
+			Assert.Equal(0, new LifeCheckDataProvider().GetFirstSubSection());
+			Assert.Equal(0, new LifeCheckDataAccess().GetFirstSubSection());
+		}
+
+		[Fact]
 		public void AStoredProcedureThatFailsHandsItsErrorToTheCaller()
 		{
 			using (var conn = DataAccessBase.CreateOpenConnectionFromString(CALDARIODataConnection.Instance.ConnectionString))

@@ -18,6 +18,14 @@ namespace Service.Tests
 		/// </summary>
 		static ImportController StartImport(out string folder, params (string Name, string Text)[] files)
 		{
+			return StartImport(out folder, null, files);
+		}
+
+		/// <summary>
+		/// As above, running prepare on the new database before the files are written and the import starts.
+		/// </summary>
+		static ImportController StartImport(out string folder, Action prepare, params (string Name, string Text)[] files)
+		{
 			var database = new TestDatabase(0);
 			var dataAccess = new LifeCheckDataAccess();
 			dataAccess.DatabaseConnection.WinFormsMode = false;
@@ -26,6 +34,7 @@ namespace Service.Tests
 
 			var stores = new Location(User.GetDetails("admin").DepartmentId, "Stores");
 			stores.Add();
+			prepare?.Invoke();
 
 			folder = Path.Combine(database.DataFolder, "Import");
 			Directory.CreateDirectory(folder);
@@ -82,6 +91,47 @@ namespace Service.Tests
 			Assert.Equal("Part eight renamed", part.Description);
 			Assert.Equal(1200f, part.DefaultLifeLimit1);
 			Assert.Equal(300f, part.DefaultServiceLimit1);
+		}
+
+		[Fact]
+		public void AFileWhoseHeadingRowEndsInABlankHeadingImportsItsParts()
+		{
+			var controller = StartImport(out string folder,
+				("parts.csv", "PART NUMBER,DESCRIPTION,TYPE,\r\nSVC-10,Service test part ten,A,\r\n"));
+			var deadline = DateTime.Now.AddSeconds(60);
+			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+
+			Assert.DoesNotContain("Failed Validation", string.Concat(Directory.GetFiles(Path.Combine(folder, "Logs"), "parts_*.log").Select(File.ReadAllText)));
+			Assert.Equal("Service test part ten", Part.FindByName("SVC-10")?.Description);
+		}
+
+		[Fact]
+		public void APartUpdatedByALineNamingAnotherManufacturerOrSupplierIsSavedWithIt()
+		{
+			Manufacturer bolt = null;
+			Supplier spares = null;
+			// Line 2 changes only the manufacturer, line 3 only the supplier; a blank cell keeps the stored value.
+			var controller = StartImport(out string folder, () =>
+				{
+					new Manufacturer("Acme").Add();
+					bolt = new Manufacturer("Bolt");
+					bolt.Add();
+					new Supplier("Parts Co").Add();
+					spares = new Supplier("Spares Ltd");
+					spares.Add();
+				},
+				("parts.csv", "PART NUMBER,DESCRIPTION,MANUFACTURER,SUPPLIER\r\n" +
+					"SVC-11,Service test part eleven,Acme,Parts Co\r\nSVC-11,Service test part eleven,Bolt,\r\nSVC-11,Service test part eleven,,Spares Ltd\r\n"));
+			var deadline = DateTime.Now.AddSeconds(60);
+			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+
+			Part part = Part.FindByName("SVC-11");
+			Assert.Equal(bolt.Id, part.ManufacturerID);
+			Assert.Equal(spares.Id, part.SupplierID);
 		}
 
 		[Fact]
