@@ -394,6 +394,52 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ATestEmailSentBeforeThePasswordIsConfirmedStoresThePasswordTyped()
+		{
+			using (var session = new DesktopSession())
+			{
+				var main = session.Start();
+				// the password typed, the confirm box left blank; no server listens on the port, so the send fails
+				session.Answer<FormEmailSetup>(form => Later(() =>
+				{
+					Find<TextBox>(form, "tbSenderName").Text = "LifeCheck";
+					Find<TextBox>(form, "tbSenderAddress").Text = "lifecheck@example.com";
+					Find<TextBox>(form, "tbSmtpHost").Text = "127.0.0.1";
+					Find<TextBox>(form, "tbSmtpPort").Text = FreePort().ToString();
+					Find<CheckBox>(form, "cbEnableSSL").Checked = false;
+					Find<CheckBox>(form, "authCheckBox").Checked = true;
+					Find<TextBox>(form, "tbSmtpUsername").Text = "lifecheck";
+					Find<TextBox>(form, "tbSmtpPassword").Text = "Secret99";
+					session.Answer<FormSingleInput>(input => { All(input).OfType<TextBox>().Single().Text = "alice@example.com"; input.AcceptButton.PerformClick(); });
+					session.Answer("The test email send failed", DialogResult.OK);
+					Click(form, "bnTestEmail");
+					Click(form, "bnCancel");
+				}));
+				All(main).OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+					.Single(i => i.Text == "Email Configuration").PerformClick();
+
+				Assert.Contains("The test email send failed", Assert.Single(session.Dialogs));
+				Assert.Equal("Secret99", new LifeCheckSettings().GetSetting(LifeCheckSettings.LifeCheckSetting.EmailSmtpPassword, ""));
+			}
+		}
+
+		[Fact]
+		public void WithNoTeamsAddTeamAdminIsOffAndPressingItDoesNothing()
+		{
+			using (var session = new DesktopSession())
+			{
+				var panel = session.Start().DisplayPanel("Teams");
+				var addTeamAdmin = Find<Button>(panel, "bnAddTeamAdmin");
+				bool enabled = addTeamAdmin.Enabled;
+				addTeamAdmin.PerformClick();
+
+				Assert.Equal(0, Find<Infragistics.Win.UltraWinGrid.UltraGrid>(panel, "gridTeams").Rows.Count);
+				Assert.False(enabled);
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
 		public void TheTeamsScreenShownOnTheHostedDatabaseKeepsTheWebPortalSettings()
 		{
 			var hosted = new LifeCheckHostedStandIn.Server();

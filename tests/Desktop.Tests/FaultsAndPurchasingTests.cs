@@ -151,6 +151,39 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void AfterADeleteTheNotificationStillShownIsTheOneUpdated()
+		{
+			using (var session = new DesktopSession())
+			{
+				new Notification { Type = Notification.NotificationType.NewFault, SubjectLine = "Fault {FAULT_NO} raised", Template = "{FAULT_TITLE}" }.Add();
+				new Notification { Type = Notification.NotificationType.Reassigned, SubjectLine = "Fault {FAULT_NO} assigned", Template = "{FAULT_TITLE}" }.Add();
+				var setup = session.Start().DisplayPanel("Fault Tracking Setup");
+				string shown = null;
+				session.Answer<FormNotifications>(f => Shared.Later(f, () =>
+				{
+					// Fault Created deleted; Fault Assigned, then shown, is given a new subject
+					var list = Find<ListBox>(f, "lbNotifications");
+					list.SelectedIndex = list.FindStringExact("Fault Created");
+					session.Answer("Please confirm you want to delete this notification definition", DialogResult.Yes);
+					Find<UltraButton>(f, "bnDelete").PerformClick();
+					shown = Find<TextBox>(f, "tbNotificationType").Text;
+					Find<TextBox>(f, "tbSubjectLine").Text = "Fault {FAULT_NO} is yours";
+					session.Answer("Notification Updated", DialogResult.OK);
+					Find<UltraButton>(f, "bnUpdate").PerformClick();
+					Find<UltraButton>(f, "bnOK").PerformClick();
+				}));
+				Find<UltraButton>(setup, "bnNotificationSetup").PerformClick();
+
+				Assert.Equal("Fault Assigned", shown);
+				Notification left = Notifications.GetAll().Cast<Notification>().Single();
+				Assert.Equal(Notification.NotificationType.Reassigned, left.Type);
+				Assert.Equal("Fault {FAULT_NO} is yours", left.SubjectLine);
+				Assert.Equal(2, session.Dialogs.Count);
+				Assert.Contains("Notification Updated", session.Dialogs[1]);
+			}
+		}
+
+		[Fact]
 		public void AReassignedFaultIsMailedToItsAssigneeThroughAServerWithoutSsl()
 		{
 			int port = FreePort();
