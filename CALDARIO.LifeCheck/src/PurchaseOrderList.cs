@@ -53,7 +53,10 @@ namespace CALDARIO.LifeCheck
     public static PurchaseOrderList Populate(int supplierID, int partID, DateTime fromDate, DateTime toDate, PurchaseOrder.STATUS status)
     {
       LifeCheckDataProvider dp = new LifeCheckDataProvider();
-      return dp.PurchaseOrderEnumerate(supplierID, partID, fromDate, toDate, status);
+      PurchaseOrderList list = dp.PurchaseOrderEnumerate(supplierID, partID, fromDate, toDate, status);
+      // GetLastPricePaid reads the price of this part.
+      list._forPartID = partID;
+      return list;
     }
     public decimal GetLastPricePaid()
     {

@@ -871,7 +871,7 @@ namespace CALDARIO.LifeCheck
 			if (currentPart == null)
 			{
 				// Answering No, or cancelling FormDefinePart, returns with no part line recorded,
-				// and bnOK_Click still closes the dialog with OK.
+				// and the dialog stays open.
 				if (MessageBox.Show("Part Number [" + tbPartNumber.Text + "] does not exist.  Would you like to create a new part definition?","Confirm Define Part",MessageBoxButtons.YesNo)==DialogResult.No)
 				{
 					return;
@@ -933,6 +933,7 @@ namespace CALDARIO.LifeCheck
 			// The fresh line made for a next part is dropped from the order's list once no part
 			// is left, so a save of the order does not add it.
 			_purchaseOrder.Lines.Remove(_purchaseOrderLine);
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void bnFind_Click(object sender, EventArgs e)
@@ -1031,7 +1032,6 @@ namespace CALDARIO.LifeCheck
 			}
 
 			AddPartLine();
-			this.DialogResult = DialogResult.OK;
 
 			
 		}
