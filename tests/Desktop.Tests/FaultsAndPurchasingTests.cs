@@ -488,6 +488,84 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void AnUnknownPartNumberNotDefinedLeavesTheLineOpenToCorrect()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				Order();
+				// Add Line: XYZ-999 answered No, then answered Yes and its definition cancelled; then HUB-100
+				const string unknown = "Part Number [XYZ-999] does not exist.  Would you like to create a new part definition?";
+				bool open = false, openAfterDefine = false;
+				OpenOrder(session, main, f =>
+				{
+					session.Answer<FormPurchaseOrderLine>(l => Later(() =>
+					{
+						var number = Find<TextBox>(l, "tbPartNumber");
+						number.Text = "XYZ-999";
+						session.Answer(unknown, DialogResult.No);
+						Find<UltraButton>(l, "bnOK").PerformClick();
+						Later(() =>
+						{
+							open = l.Visible;
+							session.Answer(unknown, DialogResult.Yes);
+							session.Answer<FormDefinePart>(d => d.Close());
+							Find<UltraButton>(l, "bnOK").PerformClick();
+							Later(() =>
+							{
+								openAfterDefine = l.Visible;
+								number.Text = "HUB-100";
+								Find<UltraButton>(l, "bnOK").PerformClick();
+								if (l.Visible) l.Close();
+							});
+						});
+					}));
+					Find<UltraButton>(f, "bnAddLine").PerformClick();
+				});
+
+				Assert.True(open);
+				Assert.True(openAfterDefine);
+				Assert.Equal(new[] { "BRK-200", "HUB-100", "HUB-100" }, PurchaseOrder.GetPurchaseOrder("PO-1").Lines.Select(l => l.Part.PartNumber));
+				Assert.Null(Part.FindByName("XYZ-999"));
+			}
+		}
+
+		[Fact]
+		public void ANewLineForAPartBoughtTodayShowsThePriceLastPaid()
+		{
+			using (var session = new DesktopSession())
+			{
+				FormMain main = Setup(session);
+				Part disc = Part.FindByName("BRK-200");
+				disc.Cost = 30m;
+				disc.Update();
+				// PO-1, made today, paid 42.50 for the discs
+				PurchaseOrderLine bought = Order().Lines[0];
+				bought.UnitCost = 42.50m;
+				bought.Update();
+				decimal shown = 0m;
+				OpenOrder(session, main, f =>
+				{
+					session.Answer<FormPurchaseOrderLine>(l => Later(() =>
+					{
+						// BRK-200 typed and the box left
+						var number = Find<TextBox>(l, "tbPartNumber");
+						number.Focus();
+						number.Text = "BRK-200";
+						Find<NumericUpDown>(l, "nupQuantity").Focus();
+						shown = Find<UltraCurrencyEditor>(l, "uceUnitPrice").Value;
+						Find<UltraButton>(l, "bnOK").PerformClick();
+						if (l.Visible) l.Close();
+					}));
+					Find<UltraButton>(f, "bnAddLine").PerformClick();
+				});
+
+				Assert.Equal(42.50m, shown);
+				Assert.Equal(42.50m, PurchaseOrder.GetPurchaseOrder("PO-1").Lines.Last().UnitCost);
+			}
+		}
+
+		[Fact]
 		public void ANewOrderFromASupplierWithACountryIsSavedWithVat()
 		{
 			using (var session = new DesktopSession())
