@@ -278,6 +278,25 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ShiftPOnAPartClassInPartsViewOpensNoProperties()
+		{
+			using (var session = new DesktopSession())
+			{
+				Brakes(out _);
+				var panel = Assert.IsType<PartViewControl>(session.Start().GetPanelBeingDisplayed());   // the initial screen
+				var tree = Find<UltraTree>(panel, "tvParts");
+				Assert.True(WaitFor(() => tree.Visible));   // its first fill done
+				Find<RadioButton>(panel, "rdDisplayPartClasses").Checked = true;
+				Assert.True(WaitFor(() => tree.Visible && Nodes(tree).Any(n => n.Tag is PartClass)));
+				tree.SelectedNodes.Clear();
+				Nodes(tree).First(n => n.Tag is PartClass).Selected = true;
+
+				Raise(tree, "OnKeyUp", new KeyEventArgs(Keys.Shift | Keys.P));
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
 		public void NewPartAndNewComponentFromPartsViewEachStayOpenAfterARefusedEntry()
 		{
 			using (var session = new DesktopSession())
@@ -532,6 +551,41 @@ namespace Desktop.Tests
 				var view = Find<TreeView>(main.DisplayPanel("Container View"), "tvComponents");
 				Assert.True(WaitFor(() => All(view.Nodes).Any(n => n.Tag is Component)));
 				Assert.Equal(new[] { "B1" }, All(view.Nodes).Select(n => (n.Tag as Component)?.LifeCode).Where(c => c != null));
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void BuildContainerColumnsResetDoesNotTickAColumnChosenAfterAnEarlierReset()
+		{
+			using (var session = new DesktopSession())
+			{
+				var panel = session.Start().DisplayPanel("Build Container");
+				string[] Saved() => ColumnLayoutList.FromString((string)session.Settings["ChassisBuildColumns"]).Names.ToArray();
+				Infragistics.Win.UltraWinEditors.UltraCheckEditor Batch(Form f) => Find<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(f, "cbBatchNumber");
+
+				// reset, then Batch Number ticked
+				session.Answer<ComponentColumnChooser>(f =>
+				{
+					Find<Button>(f, "bnReset").PerformClick();
+					Batch(f).Checked = true;
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				Field<Button>(panel, "bnColumns").PerformClick();
+				Assert.Contains("Batch Number", Saved());
+
+				// Batch Number unticked and the columns reset: it is no default, so it stays unticked
+				bool batchAfterReset = true;
+				session.Answer<ComponentColumnChooser>(f =>
+				{
+					Batch(f).Checked = false;
+					Find<Button>(f, "bnReset").PerformClick();
+					batchAfterReset = Batch(f).Checked;
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				Field<Button>(panel, "bnColumns").PerformClick();
+				Assert.False(batchAfterReset);
+				Assert.DoesNotContain("Batch Number", Saved());
 				Assert.Empty(session.Dialogs);
 			}
 		}

@@ -97,6 +97,55 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ALoadedReportOfAnyTeamSelectsAnyAndAnUntickedHistoryIsSavedAsNone()
+		{
+			using (var session = new DesktopSession())
+			{
+				string reports = Path.Combine(Path.GetTempPath(), "lifereports-" + Guid.NewGuid().ToString("N"));
+				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, reports, true);
+				new Team("Blue").Add();
+				var panel = session.Start().DisplayPanel("Show Life");
+				var team = Find<UltraComboEditor>(panel, "comboTeam");
+				var history = Find<CheckBox>(panel, "cbHistoryCheck");
+
+				// saved for any team with the components not used in the last 6 months
+				history.Checked = true;
+				Find<NumericUpDown>(panel, "nupHistoryMonths").Value = 6;
+				session.Answer<FormReportSave>(f =>
+				{
+					f.Controls.OfType<TextBox>().First().Text = "Idle";
+					f.AcceptButton.PerformClick();
+				});
+				session.Answer("Report Saved", DialogResult.OK);
+				Find<Button>(panel, "bnSaveReport").PerformClick();
+
+				// loaded while team Blue is chosen
+				team.SelectedIndex = team.FindStringExact("Blue");
+				session.Answer<FormReportLoad>(f =>
+				{
+					var list = Find<UltraListView>(f, "lvReports");
+					list.SelectedItems.Add(list.Items[0]);
+					Find<Button>(f, "bnOK").PerformClick();
+				});
+				session.Answer<FormSelectLocations>(f => f.DialogResult = DialogResult.OK);
+				Find<Button>(panel, "bnLoadReport").PerformClick();
+				Assert.Equal("<Any>", team.Text);
+				Assert.True(history.Checked);
+
+				// saved again with the history unticked
+				history.Checked = false;
+				session.Answer<FormReportSave>(f => f.AcceptButton.PerformClick());
+				session.Answer("already exists", DialogResult.Yes);
+				session.Answer("Report Saved", DialogResult.OK);
+				Find<Button>(panel, "bnSaveReport").PerformClick();
+				var saved = new LifeReport();
+				saved.Load(Path.Combine(reports, "Idle.lcr"));
+				Assert.Equal(0, saved.HistoryMonths);
+				Assert.Equal(3, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
 		public void ShowLifeListsTheComponentsOfTwoLocationsChosenOfADepartment()
 		{
 			using (var session = new DesktopSession())

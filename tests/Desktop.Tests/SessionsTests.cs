@@ -210,6 +210,72 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void SessionReportTellsOfAReportThatFailsAndShowsTheNextSearch()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+				// Car 1 deleted with its components; its session stays in the hub's history
+				var chassisPanel = s.Session.Main.DisplayPanel("Container Numbers");
+				var chassisList = Find<ListBox>(chassisPanel, "lbChassis");
+				chassisList.SelectedIndex = chassisList.FindStringExact("Car 1");
+				s.Session.Answer("still has 2 components", DialogResult.Yes);
+				Find<Button>(chassisPanel, "bnDeleteChassis").PerformClick();
+
+				var panel = s.Session.Main.DisplayPanel("Session Report");
+				var grid = Find<DataGridView>(panel, "gridResults");
+				s.Session.Answer<FormSelectParts>(f =>
+				{
+					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
+					Find<Button>(f, "bnAddPart").PerformClick();
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				Find<Button>(panel, "bnSelectParts").PerformClick();
+				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
+				s.Session.Answer("The report failed", DialogResult.OK);
+				Find<Button>(panel, "bnSearch").PerformClick();
+				Assert.True(WaitFor(() => grid.Visible));
+				Assert.Contains(s.Session.Dialogs, d => d.Contains("The report failed"));
+
+				// then narrowed to Car 2, whose session is shown
+				var chassis = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(panel, "comboChassis");
+				chassis.SelectedIndex = chassis.FindStringExact("Car 2");
+				Find<Button>(panel, "bnSearch").PerformClick();
+				Assert.True(WaitFor(() => grid.Visible));
+				Assert.Equal(new[] { "Car 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue));
+			}
+		}
+
+		[Fact]
+		public void SessionReportSearchPressedTwiceRunsOneSearch()
+		{
+			using (var s = new Sessions())
+			{
+				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
+				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
+				var panel = s.Session.Main.DisplayPanel("Session Report");
+				var grid = Find<DataGridView>(panel, "gridResults");
+				s.Session.Answer<FormSelectParts>(f =>
+				{
+					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
+					Find<Button>(f, "bnAddPart").PerformClick();
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				Find<Button>(panel, "bnSelectParts").PerformClick();
+				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
+
+				// the second press comes while the first search still runs
+				var search = Find<Button>(panel, "bnSearch");
+				search.PerformClick();
+				search.PerformClick();
+				Assert.True(WaitFor(() => grid.Visible));
+				Assert.Equal(new[] { "Car 1", "Car 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue).OrderBy(c => c));
+				Assert.DoesNotContain(s.Session.Dialogs, d => !d.Contains("Car "));
+			}
+		}
+
+		[Fact]
 		public void RecordWheelSessionsAddsTheDistanceToTwoWheelSetsAndWheelsHistoryListsThem()
 		{
 			using (var s = new Sessions())
