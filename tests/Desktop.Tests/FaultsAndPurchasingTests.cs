@@ -123,6 +123,40 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void ChangingTheEventOfANewFaultDropsTheComponentsItWasOpenedWith()
+		{
+			using (var session = new DesktopSession())
+			{
+				Session(Shared.Setup());
+				new ChassisHistory("Shakedown") { ChassisId = CALDARIO.LifeCheck.Location.FindByName("Admin", "Car 1").Id, EventName = "Round 2", SessionName = "FP1", Subsession = 1, Date = DateTime.Today }.Add();
+				new EventName("Round 2").Add();
+				// Add Fault... on hub H1 of Round 1 in Session History
+				var panel = session.Start().DisplayPanel("Session History");
+				var tree = Find<UltraTree>(panel, "tvComponents");
+				tree.SelectedNode = tree.Nodes.Single(n => ((Component)n.Tag).LifeCode == "H1");
+				int shown = -1;
+				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				{
+					Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
+					foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
+						Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
+					// the event changed to Round 2
+					var eventName = Find<UltraComboEditor>(f, "comboEventName");
+					eventName.SelectedIndex = eventName.FindStringExact("Round 2");
+					shown = Find<ComponentTree>(f, "tvAssociatedComponents").Nodes.Count;
+					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
+				}));
+				tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Fault...").PerformClick();
+
+				Assert.Equal(0, shown);
+				Fault fault = Faults.FindAll("").Single();
+				Assert.Equal("Round 2", fault.GetEventName);
+				Assert.Empty(fault.FaultComponents);
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
 		public void TheFirstNotificationIsMadeInTheNotificationsForm()
 		{
 			using (var session = new DesktopSession())
