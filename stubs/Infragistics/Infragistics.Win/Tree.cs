@@ -210,6 +210,8 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
+		// a node taken out of its tree is no longer selected, as when its collection removes it
+		public new void Remove() { UltraTree tree = Tree(); if (tree == null) base.Remove(); else tree.Remove(() => base.Remove()); }
 
 		public bool Selected
 		{
