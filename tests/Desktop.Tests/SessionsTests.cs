@@ -67,6 +67,21 @@ namespace Desktop.Tests
 				Field<Button>(form, "bnAdd").PerformClick();
 			}
 
+			/// <summary>The Session Report screen with HUB-100 chosen and the dates up to tomorrow.</summary>
+			public Control SessionReportOfHubs()
+			{
+				var panel = Session.Main.DisplayPanel("Session Report");
+				Session.Answer<FormSelectParts>(f =>
+				{
+					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
+					Find<Button>(f, "bnAddPart").PerformClick();
+					Find<Button>(f, "bnOk").PerformClick();
+				});
+				Find<Button>(panel, "bnSelectParts").PerformClick();
+				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
+				return panel;
+			}
+
 			public void Dispose() { Session.Dispose(); }
 		}
 
@@ -223,16 +238,8 @@ namespace Desktop.Tests
 				s.Session.Answer("still has 2 components", DialogResult.Yes);
 				Find<Button>(chassisPanel, "bnDeleteChassis").PerformClick();
 
-				var panel = s.Session.Main.DisplayPanel("Session Report");
+				var panel = s.SessionReportOfHubs();
 				var grid = Find<DataGridView>(panel, "gridResults");
-				s.Session.Answer<FormSelectParts>(f =>
-				{
-					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
-					Find<Button>(f, "bnAddPart").PerformClick();
-					Find<Button>(f, "bnOk").PerformClick();
-				});
-				Find<Button>(panel, "bnSelectParts").PerformClick();
-				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
 				s.Session.Answer("The report failed", DialogResult.OK);
 				Find<Button>(panel, "bnSearch").PerformClick();
 				Assert.True(WaitFor(() => grid.Visible));
@@ -254,16 +261,8 @@ namespace Desktop.Tests
 			{
 				s.AddMiles("Car 1", "Silverstone", "FP1", "Ann Driver", "100");
 				s.AddMiles("Car 2", "Monza", "FP2", "Bob Driver", "40");
-				var panel = s.Session.Main.DisplayPanel("Session Report");
+				var panel = s.SessionReportOfHubs();
 				var grid = Find<DataGridView>(panel, "gridResults");
-				s.Session.Answer<FormSelectParts>(f =>
-				{
-					Find<Control>(f, "tbPartNumber").Text = "HUB-100";
-					Find<Button>(f, "bnAddPart").PerformClick();
-					Find<Button>(f, "bnOk").PerformClick();
-				});
-				Find<Button>(panel, "bnSelectParts").PerformClick();
-				Find<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(panel, "uccEndDate").Value = DateTime.Today.AddDays(1);
 
 				// the second press comes while the first search still runs
 				var search = Find<Button>(panel, "bnSearch");
