@@ -283,8 +283,8 @@ namespace CALDARIO.LifeCheck
             gridResults.BeginUpdate();
             try {
                 udsResults.Rows.Clear();
-                // Components and History are parallel lists paired by index, so History must hold at
-                // least as many entries as Components.
+                // Components and History are parallel lists paired by index, so History must hold
+                // at least as many entries as Components.
                 for (int i = 0; i < sessionHistory.Components.Count; ++i) {
                     Component component = sessionHistory.Components[i];
                     ComponentHistory componentHistory = sessionHistory.History[i];
