@@ -157,6 +157,39 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void AComponentDeletedFromANewFaultBeforeItIsCreatedIsNotSavedWithIt()
+		{
+			using (var session = new DesktopSession())
+			{
+				Session(Shared.Setup());
+				// Add Fault... on hub H1 of Round 1 in Session History
+				var panel = session.Start().DisplayPanel("Session History");
+				var tree = Find<UltraTree>(panel, "tvComponents");
+				tree.SelectedNode = tree.Nodes.Single(n => ((Component)n.Tag).LifeCode == "H1");
+				int left = -1;
+				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				{
+					Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
+					foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
+						Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
+					// the hub selected in Associated Components and deleted
+					var associated = Find<ComponentTree>(f, "tvAssociatedComponents");
+					associated.SelectedNode = associated.Nodes.Single();
+					Find<UltraButton>(f, "bnDeleteComponent").PerformClick();
+					left = associated.Nodes.Count;
+					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
+				}));
+				tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Fault...").PerformClick();
+
+				Assert.Empty(session.Dialogs);
+				Assert.Equal(0, left);
+				Fault fault = Faults.FindAll("").Single();
+				Assert.Equal("Cracked hub", fault.Title);
+				Assert.Empty(fault.FaultComponents);
+			}
+		}
+
+		[Fact]
 		public void TheFirstNotificationIsMadeInTheNotificationsForm()
 		{
 			using (var session = new DesktopSession())
