@@ -130,23 +130,14 @@ namespace Desktop.Tests
 				Session(Shared.Setup());
 				new ChassisHistory("Shakedown") { ChassisId = CALDARIO.LifeCheck.Location.FindByName("Admin", "Car 1").Id, EventName = "Round 2", SessionName = "FP1", Subsession = 1, Date = DateTime.Today }.Add();
 				new EventName("Round 2").Add();
-				// Add Fault... on hub H1 of Round 1 in Session History
-				var panel = session.Start().DisplayPanel("Session History");
-				var tree = Find<UltraTree>(panel, "tvComponents");
-				tree.SelectedNode = tree.Nodes.Single(n => ((Component)n.Tag).LifeCode == "H1");
 				int shown = -1;
-				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				CrackedHub(session, f =>
 				{
-					Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
-					foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
-						Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
 					// the event changed to Round 2
 					var eventName = Find<UltraComboEditor>(f, "comboEventName");
 					eventName.SelectedIndex = eventName.FindStringExact("Round 2");
 					shown = Find<ComponentTree>(f, "tvAssociatedComponents").Nodes.Count;
-					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
-				}));
-				tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Fault...").PerformClick();
+				});
 
 				Assert.Equal(0, shown);
 				Fault fault = Faults.FindAll("").Single();
@@ -162,24 +153,15 @@ namespace Desktop.Tests
 			using (var session = new DesktopSession())
 			{
 				Session(Shared.Setup());
-				// Add Fault... on hub H1 of Round 1 in Session History
-				var panel = session.Start().DisplayPanel("Session History");
-				var tree = Find<UltraTree>(panel, "tvComponents");
-				tree.SelectedNode = tree.Nodes.Single(n => ((Component)n.Tag).LifeCode == "H1");
 				int left = -1;
-				session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+				CrackedHub(session, f =>
 				{
-					Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
-					foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
-						Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
 					// the hub selected in Associated Components and deleted
 					var associated = Find<ComponentTree>(f, "tvAssociatedComponents");
 					associated.SelectedNode = associated.Nodes.Single();
 					Find<UltraButton>(f, "bnDeleteComponent").PerformClick();
 					left = associated.Nodes.Count;
-					Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
-				}));
-				tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Fault...").PerformClick();
+				});
 
 				Assert.Empty(session.Dialogs);
 				Assert.Equal(0, left);
@@ -361,6 +343,23 @@ namespace Desktop.Tests
 		/// Alice's open fault "Loose nut", added, then opened from the Fault Tracking panel's Properties with the program
 		/// started; action has the fault form, which is closed after it if it is still open.
 		/// </summary>
+		/// <summary>Add Fault... on hub H1 of Round 1 in Session History: "Cracked hub" filled in, the action run, Create Fault &amp; Exit pressed.</summary>
+		static void CrackedHub(DesktopSession session, Action<FormAddFault> action)
+		{
+			var panel = session.Start().DisplayPanel("Session History");
+			var tree = Find<UltraTree>(panel, "tvComponents");
+			tree.SelectedNode = tree.Nodes.Single(n => ((Component)n.Tag).LifeCode == "H1");
+			session.Answer<FormAddFault>(f => Shared.Later(f, () =>
+			{
+				Find<TextBox>(f, "tbTitle").Text = "Cracked hub";
+				foreach (string combo in new[] { "comboCreatedBy", "comboFaultPriority", "comboFaultStatus" })
+					Find<UltraComboEditor>(f, combo).SelectedIndex = 1;
+				action(f);
+				Find<UltraButton>(f, "bnCreateAndClose").PerformClick();
+			}));
+			tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Fault...").PerformClick();
+		}
+
 		static Fault OpenLooseNut(DesktopSession session, Action<FormAddFault> action)
 		{
 			Person alice = Personnel.GetAll().Cast<Person>().Single(p => p.Name == "Alice");
