@@ -30,6 +30,19 @@ namespace Desktop.Tests
 			new Component(true) { PartId = disc.ID, PartNumber = "DISC-2", LifeCode = "L02", LocationId = store.Id, LifeLimit1New = 5000, LifeCarriedForward = 1000 }.Add(user);
 		}
 
+		/// <summary>Load Report on the Show Life screen: the first saved report chosen, its locations accepted as they are.</summary>
+		static void LoadFirstReport(DesktopSession session, Control panel)
+		{
+			session.Answer<FormReportLoad>(f =>
+			{
+				var list = Find<UltraListView>(f, "lvReports");
+				list.SelectedItems.Add(list.Items[0]);
+				Find<Button>(f, "bnOK").PerformClick();
+			});
+			session.Answer<FormSelectLocations>(f => f.DialogResult = DialogResult.OK);
+			Find<Button>(panel, "bnLoadReport").PerformClick();
+		}
+
 		[Fact]
 		public void ShowLifeShowsLifeLeftInColourAndSavesAndLoadsAReport()
 		{
@@ -82,14 +95,7 @@ namespace Desktop.Tests
 
 				// loaded back through the list of reports
 				Find<CheckBox>(panel, "cbSimulate").Checked = false;
-				session.Answer<FormReportLoad>(f =>
-				{
-					var list = Find<UltraListView>(f, "lvReports");
-					list.SelectedItems.Add(list.Items[0]);
-					Find<Button>(f, "bnOK").PerformClick();
-				});
-				session.Answer<FormSelectLocations>(f => f.DialogResult = DialogResult.OK);
-				Find<Button>(panel, "bnLoadReport").PerformClick();
+				LoadFirstReport(session, panel);
 				Assert.True(Find<CheckBox>(panel, "cbSimulate").Checked);
 				Assert.Equal(10, Find<NumericUpDown>(panel, "nupSimulateDistance").Value);
 				Assert.Equal(2, session.Dialogs.Count);
@@ -121,14 +127,7 @@ namespace Desktop.Tests
 
 				// loaded while team Blue is chosen
 				team.SelectedIndex = team.FindStringExact("Blue");
-				session.Answer<FormReportLoad>(f =>
-				{
-					var list = Find<UltraListView>(f, "lvReports");
-					list.SelectedItems.Add(list.Items[0]);
-					Find<Button>(f, "bnOK").PerformClick();
-				});
-				session.Answer<FormSelectLocations>(f => f.DialogResult = DialogResult.OK);
-				Find<Button>(panel, "bnLoadReport").PerformClick();
+				LoadFirstReport(session, panel);
 				Assert.Equal("<Any>", team.Text);
 				Assert.True(history.Checked);
 

@@ -16,6 +16,17 @@ namespace Service.Tests
 		/// A new database with the location Stores, an import folder holding files (name, text), and the service's
 		/// ImportController started on that folder, bringing the files into Stores.
 		/// </summary>
+		/// <summary>
+		/// Waits (up to a minute) until no file is left in the import folder, then stops the controller.
+		/// </summary>
+		static void StopWhenHandled(ImportController controller, string folder)
+		{
+			var deadline = DateTime.Now.AddSeconds(60);
+			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
+				Thread.Sleep(200);
+			controller.Stop();
+		}
+
 		static ImportController StartImport(out string folder, params (string Name, string Text)[] files)
 		{
 			return StartImport(out folder, null, files);
@@ -61,10 +72,7 @@ namespace Service.Tests
 				("extra.csv", "PART NUMBER,DESCRIPTION,TYPE,SECTION\r\nSVC-4,Service test part four,A,Engine\r\n"),
 				("wrong.csv", "NUMBER,DESCRIPTION\r\nSVC-3,Not imported\r\n"));
 			// Both files leave the folder once handled: to Processed, or to Errors when refused.
-			var deadline = DateTime.Now.AddSeconds(60);
-			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
-				Thread.Sleep(200);
-			controller.Stop();
+			StopWhenHandled(controller, folder);
 
 			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Processed"), "parts_*.csv"));
 			Assert.Single(Directory.GetFiles(Path.Combine(folder, "Processed"), "extra_*.csv"));
@@ -82,10 +90,7 @@ namespace Service.Tests
 		{
 			var controller = StartImport(out string folder,
 				("parts.csv", "PART NUMBER,DESCRIPTION,TYPE,LIFE NEW RACE,SERVICE NEW RACE\r\nSVC-8,Service test part eight,P,1200,300\r\nSVC-8,Part eight renamed,P,,\r\n"));
-			var deadline = DateTime.Now.AddSeconds(60);
-			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
-				Thread.Sleep(200);
-			controller.Stop();
+			StopWhenHandled(controller, folder);
 
 			Part part = Part.FindByName("SVC-8");
 			Assert.Equal("Part eight renamed", part.Description);
@@ -98,10 +103,7 @@ namespace Service.Tests
 		{
 			var controller = StartImport(out string folder,
 				("parts.csv", "PART NUMBER,DESCRIPTION,TYPE,\r\nSVC-10,Service test part ten,A,\r\n"));
-			var deadline = DateTime.Now.AddSeconds(60);
-			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
-				Thread.Sleep(200);
-			controller.Stop();
+			StopWhenHandled(controller, folder);
 
 			Assert.DoesNotContain("Failed Validation", string.Concat(Directory.GetFiles(Path.Combine(folder, "Logs"), "parts_*.log").Select(File.ReadAllText)));
 			Assert.Equal("Service test part ten", Part.FindByName("SVC-10")?.Description);
@@ -124,10 +126,7 @@ namespace Service.Tests
 				},
 				("parts.csv", "PART NUMBER,DESCRIPTION,MANUFACTURER,SUPPLIER\r\n" +
 					"SVC-11,Service test part eleven,Acme,Parts Co\r\nSVC-11,Service test part eleven,Bolt,\r\nSVC-11,Service test part eleven,,Spares Ltd\r\n"));
-			var deadline = DateTime.Now.AddSeconds(60);
-			while (Directory.GetFiles(folder, "*.csv").Length > 0 && DateTime.Now < deadline)
-				Thread.Sleep(200);
-			controller.Stop();
+			StopWhenHandled(controller, folder);
 
 			Part part = Part.FindByName("SVC-11");
 			Assert.Equal(bolt.Id, part.ManufacturerID);
