@@ -2595,8 +2595,9 @@ namespace CALDARIO.LifeCheck
         {
             // Deleting a department with access level A is refused when the administrator count is
             // 1 or lower. The method returns false and nothing is deleted. Otherwise it returns
-            // true after the delete call.
-            if ((department.AccessLevel == Department.AccessLevels.Administrator) && (new DatabaseDataAccess().DepartmentAdministratorCount() <= 1))
+            // true after the delete call. The count is read through the same data source as the
+            // delete.
+            if ((department.AccessLevel == Department.AccessLevels.Administrator) && (EnumerateDepartments().Cast<Department>().Count(d => d.AccessLevel == Department.AccessLevels.Administrator) <= 1))
             {
                 return false;
             }

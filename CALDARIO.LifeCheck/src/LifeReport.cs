@@ -101,7 +101,7 @@ namespace CALDARIO.LifeCheck {
 
     public class LifeReport : LifeCheckReport {
 
-        public enum Lifefilter { None, BetterThan, WorseThan, All = None, More = BetterThan, LessThan = WorseThan }
+        public enum Lifefilter { None, BetterThan, WorseThan, All = None, More = BetterThan, LessThan = WorseThan, NewOnly = 3, UsedOnly = 4 }
         /// <summary>
         /// Any is 99 so it stays apart from the sequential scopes; Service and values not handled
         /// by name go to the named-check branch in FilterResultsByLife.
@@ -541,6 +541,11 @@ namespace CALDARIO.LifeCheck {
 
             if (FilterOnLife == Lifefilter.None) {
                 return false;
+            }
+
+            // New Only removes anything that has run, and Used Only anything that has not.
+            if (FilterOnLife == Lifefilter.NewOnly || FilterOnLife == Lifefilter.UsedOnly) {
+                return FilterOnLife == Lifefilter.NewOnly ? component.DistanceRun > 0f : component.DistanceRun == 0f;
             }
 
             // Unlifed components survive only the Service scope, which can still match on a named

@@ -908,6 +908,8 @@ namespace CALDARIO.LifeCheck
                         }
                     }
                 }
+                // The end of the sheet ends the last branch as well.
+                parentParts.AddRange(potentialStandardParts);
             }
 
             // Runs only after every ticked row has been stored, so both checks see the parts and

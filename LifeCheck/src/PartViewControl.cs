@@ -321,7 +321,7 @@ namespace CALDARIO.LifeCheck
       }
     }
 
-    private async void RefreshTree()
+    private async Task RefreshTree()
     {
       // Stops a second refresh while one is awaiting the background fill. The same flag stops
       // tvParts_AfterSortChange from saving sort codes while this method sets the sort itself.
@@ -354,7 +354,9 @@ namespace CALDARIO.LifeCheck
           tvParts.BeginUpdate();
           tvParts.Nodes.Clear();
 
-          await Task.Run(() =>
+          // The tree's nodes are added on the control's own thread: the background task hands the
+          // fill to it through Invoke and waits until it is done.
+          await Task.Run(() => Invoke((MethodInvoker)(() =>
           {
             Console.WriteLine($"Refreshing Tree, part count {_parts.Count}, Part Filer: {_partFilter}");
             if (rdDisplayPartClasses.Checked)
@@ -406,7 +408,7 @@ namespace CALDARIO.LifeCheck
               case -1:
               default: break;
             }
-          });
+          })));
         }
         catch (Exception ex)
         {
@@ -583,6 +585,7 @@ namespace CALDARIO.LifeCheck
       }
 
       TreeNode node;
+      bool fromTop = false;
       // start from the last selected node, or from the top of the list
       if (tvParts.SelectedNodes.Count != 0 && e.Direction != FindEventArgs.DIRECTION.START)
       {
@@ -591,18 +594,23 @@ namespace CALDARIO.LifeCheck
         node = tvParts.SelectedNodes[tvParts.SelectedNodes.Count - 1];
       }
       else
+      {
         node = tvParts.Nodes[0];
+        fromTop = true;
+      }
       bool searching;
       do
       {
         searching = false;
         TreeNode nextNode = node;
         // Checking begins at the next sibling, so the node the search starts from is not tested
-        // again. Only top-level nodes are walked here; class nodes hand their children to
-        // FindInPartClass.
-        while (nextNode.GetSibling(NodePosition.Next) != null)
+        // again, unless the search starts from the top, where the first node is tested too. Only
+        // top-level nodes are walked here; class nodes hand their children to FindInPartClass.
+        while (fromTop || nextNode.GetSibling(NodePosition.Next) != null)
         {
-          nextNode = nextNode.GetSibling(NodePosition.Next);
+          if (!fromTop)
+            nextNode = nextNode.GetSibling(NodePosition.Next);
+          fromTop = false;
           if (nextNode.Tag is PartClass && nextNode.HasNodes)
           {
             TreeNode subNode = FindInPartClass(nextNode.Nodes[0], upcFindText, e);
@@ -640,6 +648,7 @@ namespace CALDARIO.LifeCheck
             tvParts.SelectedNodes.Clear();
             tvParts.Nodes[0].Selected = true;
             node = tvParts.Nodes[0];
+            fromTop = true;
             searching = true;
           }
           else
@@ -1085,6 +1094,8 @@ namespace CALDARIO.LifeCheck
           Part p = node.Tag as Part;
           p.Icon = f.CustomIconSelected();
         }
+        // Refreshes so that the parts show their new icon.
+        RefreshTree();
       }
     }
 
@@ -1244,14 +1255,15 @@ namespace CALDARIO.LifeCheck
       _barcode = "";
     }
 
-    private void tsmiNewPart_Click(object sender, EventArgs e)
+    private async void tsmiNewPart_Click(object sender, EventArgs e)
     {
       FormAddPart form = new FormAddPart();
       if (form.ShowDialog() == DialogResult.OK)
       {
         string selectedPartNumber = form.PartNumber;
         RefreshDataToDisplay(false);
-        RefreshTree();
+        // The new part is looked for once the tree has been filled again.
+        await RefreshTree();
         foreach (UltraTreeNode node in tvParts.Nodes)
         {
           if (node.Text == selectedPartNumber)

@@ -818,11 +818,13 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                // "More than" (rbLifeBetterThan) is stored as LessThan and "Less than" as More.
-                // ShowReport reads them back the same way, so both mappings must change together.
-                LifeReport.Lifefilter filter = rbLifeBetterThan.Checked
-                                                    ? LifeReport.Lifefilter.LessThan
-                                                    : LifeReport.Lifefilter.More;
+                // New Only and Used Only are stored as such, "More than" (rbLifeBetterThan) as More
+                // and "Less than" as LessThan, the filters the report runs with. ShowReport reads
+                // them back the same way.
+                LifeReport.Lifefilter filter = rbNewComponentsOnly.Checked ? LifeReport.Lifefilter.NewOnly
+                                                    : rbUsedComponentsOnly.Checked ? LifeReport.Lifefilter.UsedOnly
+                                                    : rbLifeBetterThan.Checked ? LifeReport.Lifefilter.More
+                                                    : LifeReport.Lifefilter.LessThan;
                 report.SetFilterOnLife(filter, distMinutes, timeMinutes,
                                         (LifeReport.Lifetype)ddlLifeScope.SelectedItem.DataValue,
                                         ddlLifeScope.SelectedItem.DisplayText);
@@ -923,10 +925,14 @@ namespace CALDARIO.LifeCheck
             }
             else
             {
-                rbLifeBetterThan.Checked = _loadedReport.FilterOnLife == LifeReport.Lifefilter.LessThan;
-                rbLifeWorseThan.Checked = _loadedReport.FilterOnLife == LifeReport.Lifefilter.More;
+                rbLifeBetterThan.Checked = _loadedReport.FilterOnLife == LifeReport.Lifefilter.More;
+                rbLifeWorseThan.Checked = _loadedReport.FilterOnLife == LifeReport.Lifefilter.LessThan;
+                rbNewComponentsOnly.Checked = _loadedReport.FilterOnLife == LifeReport.Lifefilter.NewOnly;
+                rbUsedComponentsOnly.Checked = _loadedReport.FilterOnLife == LifeReport.Lifefilter.UsedOnly;
                 // NumericUpDown throws ArgumentOutOfRangeException for values outside 0 to 99999.
                 nupDistance.Value = _loadedReport.LifeDistance;
+                ntbTimeHours.Text = (_loadedReport.LifeMinutes / 60).ToString();
+                ntbTimeMinutes.Text = (_loadedReport.LifeMinutes % 60).ToString();
                 // LifeType is the scope item's stored value, selected again by position.
                 ddlLifeScope.SelectedIndex = (int)_loadedReport.LifeType;
             }

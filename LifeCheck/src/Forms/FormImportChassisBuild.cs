@@ -213,7 +213,8 @@ namespace CALDARIO.LifeCheck.Forms {
                 }
                 lvResults.EndUpdate();
 
-                MessageBox.Show(string.Format("{0} changes to the Build were identified, do you want to continue and update the build?", _substitutions.Count), "Confirm Update", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                if (MessageBox.Show(string.Format("{0} changes to the Build were identified, do you want to continue and update the build?", _substitutions.Count), "Confirm Update", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    bnApplyChanges_Click(bnApplyChanges, EventArgs.Empty);
  
             } catch ( Exception ) {
             }
@@ -253,6 +254,11 @@ namespace CALDARIO.LifeCheck.Forms {
             // The progress bar is scaled to the number of listed substitutions.
             upbImport.Maximum = lvResults.Items.Count;
             upbImport.Value = 0;
+            // Each substitute takes the place of the component it replaces in the build.
+            foreach (BuildSubstitution substitution in _substitutions) {
+                Component.SwapComponents(substitution.OriginalComponent, substitution.ChangeComponent, Settings.Default.SwapToTeam);
+                upbImport.Value++;
+            }
 
             MessageBox.Show(string.Format("Build has been updated, {0} were updated", this.lvResults.Items.Count), "Build Updated");
             this.DialogResult = DialogResult.OK;

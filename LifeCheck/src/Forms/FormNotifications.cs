@@ -51,7 +51,7 @@ namespace CALDARIO.LifeCheck.Forms
             foreach (var notificationtype in notificationtypes)
             {
                 // Types that already have a definition are left out so each type is defined at
-                // most once. This list is built only on load.
+                // most once. Add builds the list again from the definitions then listed.
                 if (existingnotifications.FirstOrDefault(n => n.TypeAsString == notificationtype) == null)
                     availabletypes.Add(notificationtype);
             }
@@ -146,6 +146,7 @@ namespace CALDARIO.LifeCheck.Forms
             // type in a read-only box, because the type cannot change after creation.
             tbNotificationType.Visible = false;
             comboNotificationType.Visible = true;
+            comboNotificationType.DataSource = new List<string> { "<Select>" }.Concat(Notification.NotificationTypeStrings.Where(t => _notifications.All(n => n.TypeAsString != t))).ToList();
             tbSubjectLine.Text = "";
             ufteTemplate.Value = "";
             cbIsHtml.Checked = false;

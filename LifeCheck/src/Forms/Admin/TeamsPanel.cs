@@ -160,7 +160,8 @@ namespace CALDARIO.LifeCheck.Forms.Admin
       gridTeams.DataSource = _teamsDataSet;
       gridTeams.Rows.ExpandAll(true);
 
-      // With no rows nothing can be selected, so edit, delete and add team admin stay off.
+      // With no rows nothing can be selected, so edit, delete, add team admin, invite and promote
+      // stay off.
       if (gridTeams.Rows.Count > 0)
         gridTeams.Rows[0].Selected = true;
       else
@@ -168,6 +169,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         bnEdit.Enabled = false;
         bnDelete.Enabled = false;
         bnAddTeamAdmin.Enabled = false;
+        bnSendInvite.Enabled = bnPromote.Enabled = false;
       }
 
       LifeCheckSettings settings = GlobalSettings.Instance.LifeCheckSettings;
@@ -280,6 +282,7 @@ namespace CALDARIO.LifeCheck.Forms.Admin
         bnEdit.Enabled = false;
         bnDelete.Enabled = false;
         bnAddTeamAdmin.Enabled = false;
+        bnSendInvite.Enabled = bnPromote.Enabled = false;
       }
     }
 
