@@ -74,9 +74,15 @@ namespace Desktop.Tests
 				Assert.Equal(ColorTranslator.FromHtml("#FFC0C0"), gear.Cells[lifeLeft].Appearance.BackColor);
 				Assert.Equal(ColorTranslator.FromHtml("#C6FEC6"), disc.Cells[lifeLeft].Appearance.BackColor);
 
-				// saved with a simulated distance: an empty name is refused first (clicked from the
-				// dialog's own loop, where the harness answers the message box it shows)
+				// saved with a simulated distance, more than 100 left and a time of 2 h 30: an empty name is refused
+				// first (clicked from the dialog's own loop, where the harness answers the message box it shows)
 				Find<CheckBox>(panel, "cbSimulate").Checked = true;
+				var moreThan = Find<RadioButton>(panel, "rbLifeBetterThan");
+				moreThan.Checked = true;
+				Find<NumericUpDown>(panel, "nupDistance").Value = 100;
+				TextBox hours = Find<TextBox>(panel, "ntbTimeHours"), minutes = Find<TextBox>(panel, "ntbTimeMinutes");
+				hours.Text = "2";
+				minutes.Text = "30";
 				Find<NumericUpDown>(panel, "nupSimulateDistance").Value = 10;
 				session.Answer<FormReportSave>(f => f.BeginInvoke((Action)(() =>
 				{
@@ -92,12 +98,19 @@ namespace Desktop.Tests
 				saved.Load(Path.Combine(reports, "Low life.lcr"));
 				Assert.True(saved.OfflineMode);
 				Assert.Contains(lifeLeft, saved.DisplayColumns.Names);
+				// run as the service runs it, the report keeps the disc with 4000 left and not the gearbox with 20
+				Assert.Equal(new[] { "L02" }, saved.RunReport().Select(c => c.LifeCode));
 
 				// loaded back through the list of reports
 				Find<CheckBox>(panel, "cbSimulate").Checked = false;
+				Find<RadioButton>(panel, "rbLifeAll").Checked = true;
+				hours.Text = "0";
+				minutes.Text = "5";
 				LoadFirstReport(session, panel);
 				Assert.True(Find<CheckBox>(panel, "cbSimulate").Checked);
 				Assert.Equal(10, Find<NumericUpDown>(panel, "nupSimulateDistance").Value);
+				Assert.True(moreThan.Checked);
+				Assert.Equal(new[] { "2", "30" }, new[] { hours.Text, minutes.Text });
 				Assert.Equal(2, session.Dialogs.Count);
 			}
 		}
@@ -141,6 +154,43 @@ namespace Desktop.Tests
 				saved.Load(Path.Combine(reports, "Idle.lcr"));
 				Assert.Equal(0, saved.HistoryMonths);
 				Assert.Equal(3, session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
+		public void AShowLifeReportOfUsedComponentsOnlyIsReloadedAsSuchAndRunsWithoutTheNewOnes()
+		{
+			using (var session = new DesktopSession())
+			{
+				string reports = Path.Combine(Path.GetTempPath(), "lifereports-" + Guid.NewGuid().ToString("N"));
+				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, reports, true);
+				AddComponents();
+				var user = GlobalSettings.Instance.LoggedInUser;
+				var store = new Location(user.DepartmentId, "Store 2");
+				store.Add();
+				var pad = new Part(true) { PartNumber = "PAD-3", Description = "Brake pad" };
+				pad.Add();
+				new Component(true) { PartId = pad.ID, PartNumber = "PAD-3", LifeCode = "L03", LocationId = store.Id, LifeLimit1New = 100 }.Add(user);
+				var panel = session.Start().DisplayPanel("Show Life");
+				var usedOnly = Find<RadioButton>(panel, "rbUsedComponentsOnly");
+
+				// saved with Used Only, then loaded back while All is chosen
+				usedOnly.Checked = true;
+				session.Answer<FormReportSave>(f =>
+				{
+					f.Controls.OfType<TextBox>().First().Text = "Used";
+					f.AcceptButton.PerformClick();
+				});
+				session.Answer("Report Saved", DialogResult.OK);
+				Find<Button>(panel, "bnSaveReport").PerformClick();
+				Find<RadioButton>(panel, "rbLifeAll").Checked = true;
+				LoadFirstReport(session, panel);
+				Assert.True(usedOnly.Checked);
+
+				// run as the service runs it, the report lists the gearbox and the disc that have run, not the new pad
+				var saved = new LifeReport();
+				saved.Load(Path.Combine(reports, "Used.lcr"));
+				Assert.Equal(new[] { "L01", "L02" }, saved.RunReport().Select(c => c.LifeCode).OrderBy(c => c));
 			}
 		}
 
