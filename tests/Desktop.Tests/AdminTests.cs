@@ -424,7 +424,7 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
-		public void WithNoTeamsAddTeamAdminIsOffAndPressingItDoesNothing()
+		public void WithNoTeamsAddTeamAdminAndSendInvitationAreOffAndPressingThemDoesNothing()
 		{
 			using (var session = new DesktopSession())
 			{
@@ -432,9 +432,56 @@ namespace Desktop.Tests
 				var addTeamAdmin = Find<Button>(panel, "bnAddTeamAdmin");
 				bool enabled = addTeamAdmin.Enabled;
 				addTeamAdmin.PerformClick();
+				var sendInvite = Find<Button>(panel, "bnSendInvite");
+				bool inviteEnabled = sendInvite.Enabled;
+				sendInvite.PerformClick();
 
 				Assert.Equal(0, Find<Infragistics.Win.UltraWinGrid.UltraGrid>(panel, "gridTeams").Rows.Count);
 				Assert.False(enabled);
+				Assert.False(inviteEnabled);
+				Assert.Empty(session.Dialogs);
+			}
+		}
+
+		[Fact]
+		public void SendInvitationAndPromoteGoOffWhenTheAdministratorRowIsUnselectedOrItsTeamIsGone()
+		{
+			using (var session = new DesktopSession())
+			{
+				var blue = new Team("Blue");
+				blue.Add();
+				new TeamUser(blue.Id, true, "Ann Lee", "ann", "ann@example.com", "", TeamUser.TFA_Email).Add();
+				var main = session.Start();
+				var panel = main.DisplayPanel("Teams");
+				DataGridView grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(panel, "gridTeams");
+				var sendInvite = Find<Button>(panel, "bnSendInvite");
+				var promote = Find<Button>(panel, "bnPromote");
+				Func<bool> pressBoth = () =>
+				{
+					bool on = sendInvite.Enabled || promote.Enabled;
+					sendInvite.PerformClick();
+					promote.PerformClick();
+					return on;
+				};
+
+				// Ann's row (under team Blue) chosen, then unselected, as a Ctrl+click does
+				grid.ClearSelection();
+				grid.Rows[1].Selected = true;
+				bool onForAnn = sendInvite.Enabled && promote.Enabled;
+				grid.Rows[1].Selected = false;
+				bool onUnselected = pressBoth();
+
+				// Ann's row chosen again, and team Blue deleted on another workstation while Parts View is shown
+				grid.Rows[1].Selected = true;
+				main.DisplayPanel("Parts View");
+				blue.Delete();
+				main.DisplayPanel("Teams");
+				bool onWithNoTeams = pressBoth();
+
+				Assert.True(onForAnn);
+				Assert.False(onUnselected);
+				Assert.Equal(0, grid.Rows.Count);
+				Assert.False(onWithNoTeams);
 				Assert.Empty(session.Dialogs);
 			}
 		}
