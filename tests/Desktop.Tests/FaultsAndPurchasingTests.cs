@@ -177,6 +177,7 @@ namespace Desktop.Tests
 			using (var session = new DesktopSession())
 			{
 				var setup = session.Start().DisplayPanel("Fault Tracking Setup");
+				string[] offeredNext = null;
 				session.Answer<FormNotifications>(f => Shared.Later(f, () =>
 				{
 					Find<UltraButton>(f, "bnAdd").PerformClick();
@@ -188,6 +189,9 @@ namespace Desktop.Tests
 					All(f).OfType<UltraFormattedTextEditor>().Single().Value = "{FAULT_TITLE} is now with {FAULT_ASSIGNEE}";
 					session.Answer("Notification Updated", DialogResult.OK);
 					Find<UltraButton>(f, "bnUpdate").PerformClick();
+					// Add pressed again for the next definition
+					Find<UltraButton>(f, "bnAdd").PerformClick();
+					offeredNext = type.Items.Cast<string>().ToArray();
 					Find<UltraButton>(f, "bnOK").PerformClick();
 				}));
 				Find<UltraButton>(setup, "bnNotificationSetup").PerformClick();
@@ -196,6 +200,7 @@ namespace Desktop.Tests
 				Assert.Equal(Notification.NotificationType.Reassigned, notification.Type);
 				Assert.Equal("Fault {FAULT_NO} assigned to you", notification.SubjectLine);
 				Assert.Equal(2, session.Dialogs.Count);
+				Assert.Equal(new[] { "<Select>", "Fault Created", "Fault Updated", "Fault Closed" }, offeredNext);
 			}
 		}
 
@@ -208,6 +213,7 @@ namespace Desktop.Tests
 				new Notification { Type = Notification.NotificationType.Reassigned, SubjectLine = "Fault {FAULT_NO} assigned", Template = "{FAULT_TITLE}" }.Add();
 				var setup = session.Start().DisplayPanel("Fault Tracking Setup");
 				string shown = null;
+				string[] offeredNext = null;
 				session.Answer<FormNotifications>(f => Shared.Later(f, () =>
 				{
 					// Fault Created deleted; Fault Assigned, then shown, is given a new subject
@@ -219,11 +225,15 @@ namespace Desktop.Tests
 					Find<TextBox>(f, "tbSubjectLine").Text = "Fault {FAULT_NO} is yours";
 					session.Answer("Notification Updated", DialogResult.OK);
 					Find<UltraButton>(f, "bnUpdate").PerformClick();
+					// Add pressed for a new definition
+					Find<UltraButton>(f, "bnAdd").PerformClick();
+					offeredNext = Find<ComboBox>(f, "comboNotificationType").Items.Cast<string>().ToArray();
 					Find<UltraButton>(f, "bnOK").PerformClick();
 				}));
 				Find<UltraButton>(setup, "bnNotificationSetup").PerformClick();
 
 				Assert.Equal("Fault Assigned", shown);
+				Assert.Equal(new[] { "<Select>", "Fault Created", "Fault Updated", "Fault Closed" }, offeredNext);
 				Notification left = Notifications.GetAll().Cast<Notification>().Single();
 				Assert.Equal(Notification.NotificationType.Reassigned, left.Type);
 				Assert.Equal("Fault {FAULT_NO} is yours", left.SubjectLine);
