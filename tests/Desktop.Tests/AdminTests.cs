@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck;
+using Infragistics.Documents.Excel;
 using Xunit;
 using static Desktop.Tests.DesktopSession;
 
@@ -173,6 +175,36 @@ namespace Desktop.Tests
 				var main = session.Start();
 				Assert.IsType<BomImportControlV4>(main.DisplayPanel("BoM Import"));
 				Assert.EndsWith(" - BoM Import", main.Text);
+			}
+		}
+
+		[Fact]
+		public void BomImportTakesTheLeafPartsOfTheLastBranchAsStandardPartsLikeThoseOfTheFirst()
+		{
+			using (var session = new DesktopSession())
+			{
+				// a BoM of two branches: A over A1, then B over B1 (the sheet ends in B's branch)
+				string file = Path.Combine(Path.GetTempPath(), "bom-" + Guid.NewGuid().ToString("N") + ".xlsx");
+				var book = new Workbook(WorkbookFormat.Excel2007);
+				var sheet = book.Worksheets.Add("BoM");
+				string[][] rows = { new[] { "Level 1", "Level 2", "Part Number" }, new[] { "A", "", "A" }, new[] { "", "A1", "A1" }, new[] { "B", "", "B" }, new[] { "", "B1", "B1" } };
+				for (int r = 0; r < rows.Length; r++)
+					for (int c = 0; c < 3; c++)
+						sheet.Rows[r].Cells[c].Value = rows[r][c];
+				book.Save(file);
+
+				var panel = session.Start().DisplayPanel("BoM Import");
+				Find<TextBox>(panel, "tbBomFilename").Text = file;
+				Click(panel, "bnReadBom");
+				Find<Infragistics.Win.UltraWinEditors.UltraOptionSet>(panel, "optTemplate").CheckedIndex = 0;   // Just Define Parts
+				Click(panel, "bnImport");
+				File.Delete(file);
+
+				var log = Find<ListBox>(panel, "lbImported").Items.Cast<string>().ToArray();
+				Assert.Contains("2 Potential Standard Parts Identified and will now be processed...", log);
+				Assert.Equal(new[] { "Part A1 Identified as a Standard Part and has been Updated", "Part B1 Identified as a Standard Part and has been Updated" },
+					log.Where(l => l.Contains("Standard Part and")));
+				Assert.Empty(session.Dialogs);
 			}
 		}
 
