@@ -387,6 +387,53 @@ namespace Desktop.Tests
 		}
 
 		[Fact]
+		public void AnImportedBuildAnsweredYesSwapsTheNewLifeCodeIntoTheChassis()
+		{
+			using (var s = new Sessions())
+			{
+				// Car 1 built from a template whose hub slot holds H0; the hub H9 is in the stores
+				var template = new BuildTemplate("Cars", "Chassis T1");
+				template.Add();
+				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = s.Hubs[0].PartId };
+				slot.Add();
+				new BuildTemplateComponent("Car 1", template, slot, s.Hubs[0]).Add();
+				var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores");
+				store.Add();
+				new Component(true) { PartId = s.Hubs[0].PartId, PartNumber = "HUB-100", LifeCode = "H9", LocationId = store.Id }.Add(GlobalSettings.Instance.LoggedInUser);
+				// the build as a sheet: a row for the chassis, then the hub's life code and the one to take its place
+				string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "build-" + Guid.NewGuid().ToString("N") + ".xlsx");
+				var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
+				var sheet = book.Worksheets.Add("Build");
+				string[][] rows = { new[] { "Part Number", "Life Code", "New Life Code" }, new[] { "Car 1", "", "" }, new[] { "HUB-100", "H0", "H9" } };
+				for (int r = 0; r < rows.Length; r++)
+					for (int c = 0; c < 3; c++)
+						sheet.Rows[r].Cells[c].Value = rows[r][c];
+				book.Save(file);
+
+				var panel = s.Session.Main.DisplayPanel("Build Container");
+				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
+				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 1");
+				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormImportChassisBuild>(f =>
+				{
+					Find<TextBox>(f, "tbImportFile").Text = file;
+					Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "comboNewLifecodeColumn").SelectedIndex = 1;   // New Life Code
+					s.Session.Answer("1 changes to the Build were identified", DialogResult.Yes);
+					s.Session.Answer("Build has been updated, 1 were updated", DialogResult.OK);
+					Find<Button>(f, "bnImport").PerformClick();
+					Later(() => { if (f.Visible) f.Close(); });
+				});
+				Field<Button>(panel, "bnImport").PerformClick();
+				System.IO.File.Delete(file);
+
+				Assert.Equal(s.Cars[0].Id, Component.Find("HUB-100", "H9").LocationId);
+				Assert.Equal(store.Id, Component.Find("HUB-100", "H0").LocationId);
+				var hubNode = All(((TreeView)Field<Control>(panel, "tvBuild")).Nodes).Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => n.Tag is BuildTemplatePart);
+				Assert.Equal("H9", ((Component)hubNode.Cells["Life Code"].Tag).LifeCode);
+				Assert.Equal(2, s.Session.Dialogs.Count);
+			}
+		}
+
+		[Fact]
 		public void ADriverRenamedLikeAnotherIsRefusedAndTheCorrectedNameSaved()
 		{
 			using (var s = new Sessions())
