@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using System.IO;
 using CALDARIO.DataAccess;
 using CALDARIO.LifeCheck;
@@ -112,6 +115,36 @@ namespace LifeCheck.Tests
 			faults[0].Title = "Loose bolt";
 			faults[0].Update();
 			Assert.Equal("Fault Updated, Change(s) - 'Title' Changed to 'Loose bolt'", Assert.Single(FaultHistoryList.GetAll(faults[0])).Description);
+		}
+
+		[Fact]
+		public void AnAdministratorDepartmentIsDeletedInWebApiModeWhileAnotherRemains()
+		{
+			new Department("Race") { AccessLevel = Department.AccessLevels.Administrator }.Add();
+			var test = new Department("Test") { AccessLevel = Department.AccessLevels.Administrator };
+			test.Add();
+			// the hosted service as deployed: a process of its own over the database, which this program reaches only through it
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LifeCheckHostedStandIn.exe");
+			using (var hosted = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --server 127.0.0.1,{_sql.Port} --database LifeCheckTest --user sa --password x") { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				try
+				{
+					Assert.StartsWith("LifeCheckHostedStandIn listening", hosted.StandardOutput.ReadLine());
+					CALDARIODataConnection.Instance.ResetConnection("", "", false, false, "", "", "http://127.0.0.1:" + port + "/", "local-hosting-key");
+					var data = new LifeCheckDataAccess();
+
+					Assert.True(data.DepartmentDelete(test));
+					Assert.Equal(new[] { "Race" }, data.EnumerateDepartments().Cast<Department>().Select(d => d.Name));
+				}
+				finally
+				{
+					hosted.Kill();
+				}
+			}
 		}
 
 		[Fact]
