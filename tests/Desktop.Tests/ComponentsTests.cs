@@ -314,10 +314,9 @@ namespace Desktop.Tests
 					Later(() => { open.Add(form.Visible); Find<TextBox>(form, "tbPartNumber").Text = "HUB-200"; Find<Button>(form, "bnOK").PerformClick(); });
 				}));
 				tree.ContextMenuStrip.Items.Find("tsmiNewPart", true).Single().PerformClick();
+				// the tree refills in the background and selects the new part when done
+				Assert.True(WaitFor(() => tree.Visible && tree.SelectedNodes.Select(n => n.Name).SequenceEqual(new[] { "HUB-200" })));
 				// New Component on it: a race limit of 0 is refused, then 6000 is taken
-				WaitFor(() => tree.Visible && Nodes(tree).Any(n => n.Name == "HUB-200"));   // the tree refills in the background and shows when done
-				tree.SelectedNodes.Clear();
-				Nodes(tree).Single(n => n.Name == "HUB-200").Selected = true;
 				session.Answer("'Race Limit' must be greater than 0", DialogResult.OK);
 				session.Answer("Would you like to update the default life values", DialogResult.No);
 				session.Answer<FormAddComponent>(form => Later(() =>
@@ -333,6 +332,83 @@ namespace Desktop.Tests
 				var hub = Part.FindByName("HUB-200");
 				Assert.Equal("Rear hub", hub.Description);
 				Assert.Equal(6000, Assert.Single(hub.Components).LifeLimit1New);
+			}
+		}
+
+		[Fact]
+		public void FindInPartsViewFromTheTopTestsTheFirstNodeToo()
+		{
+			using (var session = new DesktopSession())
+			{
+				// a part in each part class, so that the class shown first holds one
+				foreach (var partClass in PartClassList.GetAll().ToList())
+					new Part(true) { PartNumber = "P-" + partClass.Name, Description = partClass.Name + " part", PartClassID = partClass.Id }.Add();
+				var panel = session.Start().DisplayPanel("Parts View");
+				var tree = Find<UltraTree>(panel, "tvParts");
+				Assert.True(WaitFor(() => tree.Visible));   // its first fill done
+				string Selected() => string.Join(",", tree.SelectedNodes.Select(n => n.Name));
+				void Show(string view, Func<UltraTreeNode, bool> filled)
+				{
+					Find<RadioButton>(panel, view).Checked = true;
+					Assert.True(WaitFor(() => tree.Visible && tree.Nodes.Count > 0 && filled(tree.Nodes[0])));
+					tree.SelectedNodes.Clear();
+				}
+
+				// Part Classes, nothing selected: the parts of the first class are searched
+				Show("rdDisplayPartClasses", n => n.Tag is PartClass);
+				string first = tree.Nodes[0].Nodes[0].Name;
+				Raise(tree, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.F));
+				var find = Application.OpenForms.OfType<FormFindPart>().Single();
+				Find<TextBox>(find, "tbSearchString").Text = first;
+				Find<Button>(find, "bnFind").PerformClick();
+				Assert.Equal(first, Selected());
+				// Parts, nothing selected: the search starts with the first part
+				Show("rdDisplayParts", n => n.Tag is Part);
+				first = tree.Nodes[0].Name;
+				Find<TextBox>(find, "tbSearchString").Text = first;
+				Find<Button>(find, "bnFind").PerformClick();
+				Assert.Equal(first, Selected());
+				// from the last part, Yes to searching from the top finds the first part with no further message
+				tree.SelectedNodes.Clear();
+				tree.Nodes[tree.Nodes.Count - 1].Selected = true;
+				session.Answer("would you like to search from the top of the list?", DialogResult.Yes);
+				Find<Button>(find, "bnFind").PerformClick();
+				Assert.Equal(first, Selected());
+				Assert.Contains("search from the top", Assert.Single(session.Dialogs));
+				find.Close();
+			}
+		}
+
+		[Fact]
+		public void SetPartIconShowsTheChosenCustomIconOnThePartsNode()
+		{
+			using (var session = new DesktopSession())
+			{
+				// a custom icon in the folder the program loads them from
+				string folder = Path.Combine(Path.GetTempPath(), "icons-" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(folder);
+				using (var wheel = new Bitmap(16, 16))
+					wheel.Save(Path.Combine(folder, "wheel.png"), System.Drawing.Imaging.ImageFormat.Png);
+				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.CustomIconsFolder, folder, true);
+				new Part(true) { PartNumber = "HUB-100", Description = "Wheel hub" }.Add();
+				var tree = Find<UltraTree>(session.Start().DisplayPanel("Parts View"), "tvParts");
+				Assert.True(WaitFor(() => tree.Visible && Nodes(tree).Any(n => n.Name == "HUB-100")));
+				session.Answer<FormSelectPartIcon>(form =>
+				{
+					var icons = All(form).OfType<ListView>().Single();
+					icons.Items[0].Selected = false;
+					icons.Items.Cast<ListViewItem>().Single(i => i.Text == "wheel.png").Selected = true;
+					((Button)form.AcceptButton).PerformClick();
+				});
+				tree.SelectedNodes.Clear();
+				Nodes(tree).Single(n => n.Name == "HUB-100").Selected = true;
+				tree.ContextMenuStrip.Items.Find("tsmiSetPartIcon", true).Single().PerformClick();
+
+				Assert.Equal("wheel.png", Part.FindByName("HUB-100").Icon);
+				var icon = GlobalSettings.Instance.CustomPartIcons["wheel.png"];
+				Assert.True(WaitFor(() => tree.Visible && Nodes(tree).Single(n => n.Name == "HUB-100").Cells[0].Appearance.Image == icon));
+				Assert.Empty(session.Dialogs);
+				Directory.Delete(folder, true);
 			}
 		}
 
