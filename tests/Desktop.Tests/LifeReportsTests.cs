@@ -43,6 +43,18 @@ namespace Desktop.Tests
 			Find<Button>(panel, "bnLoadReport").PerformClick();
 		}
 
+		/// <summary>Save Report on the Show Life screen under a new name, and the message that it was saved.</summary>
+		static void SaveNewReport(DesktopSession session, Control panel, string name)
+		{
+			session.Answer<FormReportSave>(f =>
+			{
+				f.Controls.OfType<TextBox>().First().Text = name;
+				f.AcceptButton.PerformClick();
+			});
+			session.Answer("Report Saved", DialogResult.OK);
+			Find<Button>(panel, "bnSaveReport").PerformClick();
+		}
+
 		[Fact]
 		public void ShowLifeShowsLifeLeftInColourAndSavesAndLoadsAReport()
 		{
@@ -130,13 +142,7 @@ namespace Desktop.Tests
 				// saved for any team with the components not used in the last 6 months
 				history.Checked = true;
 				Find<NumericUpDown>(panel, "nupHistoryMonths").Value = 6;
-				session.Answer<FormReportSave>(f =>
-				{
-					f.Controls.OfType<TextBox>().First().Text = "Idle";
-					f.AcceptButton.PerformClick();
-				});
-				session.Answer("Report Saved", DialogResult.OK);
-				Find<Button>(panel, "bnSaveReport").PerformClick();
+				SaveNewReport(session, panel, "Idle");
 
 				// loaded while team Blue is chosen
 				team.SelectedIndex = team.FindStringExact("Blue");
@@ -176,13 +182,7 @@ namespace Desktop.Tests
 
 				// saved with Used Only, then loaded back while All is chosen
 				usedOnly.Checked = true;
-				session.Answer<FormReportSave>(f =>
-				{
-					f.Controls.OfType<TextBox>().First().Text = "Used";
-					f.AcceptButton.PerformClick();
-				});
-				session.Answer("Report Saved", DialogResult.OK);
-				Find<Button>(panel, "bnSaveReport").PerformClick();
+				SaveNewReport(session, panel, "Used");
 				Find<RadioButton>(panel, "rbLifeAll").Checked = true;
 				LoadFirstReport(session, panel);
 				Assert.True(usedOnly.Checked);

@@ -82,6 +82,23 @@ namespace Desktop.Tests
 				return panel;
 			}
 
+			/// <summary>Car 1 built from the template Chassis T1, whose one slot holds its hub H0.</summary>
+			public void BuildCar1FromATemplate()
+			{
+				var template = new BuildTemplate("Cars", "Chassis T1");
+				template.Add();
+				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = Hubs[0].PartId };
+				slot.Add();
+				new BuildTemplateComponent("Car 1", template, slot, Hubs[0]).Add();
+			}
+
+			/// <summary>The Build Container screen showing Car 1's build from the template.</summary>
+			public static void ChooseCar1Build(Control panel)
+			{
+				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
+				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 1");
+			}
+
 			public void Dispose() { Session.Dispose(); }
 		}
 
@@ -331,11 +348,7 @@ namespace Desktop.Tests
 		{
 			using (var s = new Sessions())
 			{
-				var template = new BuildTemplate("Cars", "Chassis T1");
-				template.Add();
-				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = s.Hubs[0].PartId };
-				slot.Add();
-				new BuildTemplateComponent("Car 1", template, slot, s.Hubs[0]).Add();
+				s.BuildCar1FromATemplate();
 				string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "runsheets-" + Guid.NewGuid().ToString("N"));
 				System.IO.Directory.CreateDirectory(folder);
 				// Global Settings > Run Sheet Settings: no session ticked is refused and the form stays open; then FP1 and FP2, into folder
@@ -362,8 +375,7 @@ namespace Desktop.Tests
 				s.Session.Settings["ChassisBuildColumns"] = "Part Number,Comment,Description,Life Code";   // as Columns... keeps them
 				var panel = s.Session.Main.DisplayPanel("Build Container");
 				s.Session.Settings["ChassisBuildColumns"] = columns;
-				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
-				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 1");
+				Sessions.ChooseCar1Build(panel);
 				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormRunSheetCreate>(f =>
 				{
 					var circuits = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "comboCircuits");
@@ -392,11 +404,7 @@ namespace Desktop.Tests
 			using (var s = new Sessions())
 			{
 				// Car 1 built from a template whose hub slot holds H0; the hub H9 is in the stores
-				var template = new BuildTemplate("Cars", "Chassis T1");
-				template.Add();
-				var slot = new BuildTemplatePart { BuildTemplateId = template.Id, PartId = s.Hubs[0].PartId };
-				slot.Add();
-				new BuildTemplateComponent("Car 1", template, slot, s.Hubs[0]).Add();
+				s.BuildCar1FromATemplate();
 				var store = new Location(GlobalSettings.Instance.LoggedInUser.DepartmentId, "Stores");
 				store.Add();
 				new Component(true) { PartId = s.Hubs[0].PartId, PartNumber = "HUB-100", LifeCode = "H9", LocationId = store.Id }.Add(GlobalSettings.Instance.LoggedInUser);
@@ -411,8 +419,7 @@ namespace Desktop.Tests
 				book.Save(file);
 
 				var panel = s.Session.Main.DisplayPanel("Build Container");
-				Field<ComboBox>(panel, "comboTemplate").SelectedIndex = 0;
-				Field<ComboBox>(panel, "comboChassis").SelectedIndex = Field<ComboBox>(panel, "comboChassis").FindStringExact("Car 1");
+				Sessions.ChooseCar1Build(panel);
 				s.Session.Answer<CALDARIO.LifeCheck.Forms.FormImportChassisBuild>(f =>
 				{
 					Find<TextBox>(f, "tbImportFile").Text = file;
