@@ -189,6 +189,10 @@ namespace Desktop.Tests
 			Main?.Dispose();
 			Server.Stop();
 			try { Directory.Delete(folder, true); } catch (IOException) { }
+			// The fonts and images the session dropped are finalized now, while this thread waits, and not beside the
+			// next test's drawing (under Mono the test host has now and then aborted in libgdiplus freeing a font).
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 	}
 }
