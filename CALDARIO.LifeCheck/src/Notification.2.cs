@@ -267,7 +267,7 @@ namespace CALDARIO.LifeCheck
 
 			if (Template.Contains("{FAULT_LASTNOTE}") || SubjectLine.Contains("{FAULT_LASTNOTE}"))
 			{
-				NoteList notes = NoteList.GetNotes(Note.OWNER.fault, forFault.Id);
+				NoteList notes = NoteList.GetNotes(Note.OWNER.fault, forFault.Id, 0);
 				// The last entry in the note list is used; "-" when the fault has no notes.
 				subs.Add("{FAULT_LASTNOTE}", notes.Count == 0 ? "-" : notes[notes.Count - 1].Text);
 			}
