@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CALDARIO.Common;
 using CALDARIO.LifeCheck;
-using Infragistics.Documents.Excel;
 using Xunit;
 using static Desktop.Tests.DesktopSession;
 
@@ -184,14 +183,8 @@ namespace Desktop.Tests
 			using (var session = new DesktopSession())
 			{
 				// a BoM of two branches: A over A1, then B over B1 (the sheet ends in B's branch)
-				string file = Path.Combine(Path.GetTempPath(), "bom-" + Guid.NewGuid().ToString("N") + ".xlsx");
-				var book = new Workbook(WorkbookFormat.Excel2007);
-				var sheet = book.Worksheets.Add("BoM");
 				string[][] rows = { new[] { "Level 1", "Level 2", "Part Number" }, new[] { "A", "", "A" }, new[] { "", "A1", "A1" }, new[] { "B", "", "B" }, new[] { "", "B1", "B1" } };
-				for (int r = 0; r < rows.Length; r++)
-					for (int c = 0; c < 3; c++)
-						sheet.Rows[r].Cells[c].Value = rows[r][c];
-				book.Save(file);
+				string file = WriteWorkbook("BoM", rows);
 
 				var panel = session.Start().DisplayPanel("BoM Import");
 				Find<TextBox>(panel, "tbBomFilename").Text = file;

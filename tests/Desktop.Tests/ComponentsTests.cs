@@ -486,13 +486,7 @@ namespace Desktop.Tests
 		/// </summary>
 		static Control ReadAndValidateSheet(DesktopSession session, string[][] rows, out string file)
 		{
-			file = Path.Combine(Path.GetTempPath(), "data-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
-			var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
-			var sheet = book.Worksheets.Add("Parts");
-			for (int r = 0; r < rows.Length; r++)
-				for (int c = 0; c < rows[r].Length; c++)
-					sheet.Rows[r].Cells[c].Value = rows[r][c];
-			book.Save(file);
+			file = WriteWorkbook("Parts", rows);
 			var panel = session.Start().DisplayPanel("Data Import");
 			Find<TextBox>(panel, "tbImportFile").Text = file;
 			session.Answer("was successfully read", DialogResult.OK);

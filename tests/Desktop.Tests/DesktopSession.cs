@@ -143,6 +143,19 @@ namespace Desktop.Tests
 			return true;
 		}
 
+		/// <summary>Rows written to the named sheet of a new workbook in the temp folder; its path is returned.</summary>
+		public static string WriteWorkbook(string sheetName, string[][] rows)
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), sheetName + "-" + Guid.NewGuid().ToString("N") + ".xlsx");
+			var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
+			var sheet = book.Worksheets.Add(sheetName);
+			for (int r = 0; r < rows.Length; r++)
+				for (int c = 0; c < rows[r].Length; c++)
+					sheet.Rows[r].Cells[c].Value = rows[r][c];
+			book.Save(file);
+			return file;
+		}
+
 		/// <summary>A loopback port free now, for a server a test starts.</summary>
 		public static int FreePort()
 		{

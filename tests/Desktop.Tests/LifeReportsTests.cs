@@ -30,6 +30,18 @@ namespace Desktop.Tests
 			new Component(true) { PartId = disc.ID, PartNumber = "DISC-2", LifeCode = "L02", LocationId = store.Id, LifeLimit1New = 5000, LifeCarriedForward = 1000 }.Add(user);
 		}
 
+		/// <summary>The components of AddComponents and a new brake pad, never run, in a second store.</summary>
+		static void AddComponentsAndANewPadInStore2()
+		{
+			AddComponents();
+			var user = GlobalSettings.Instance.LoggedInUser;
+			var store = new Location(user.DepartmentId, "Store 2");
+			store.Add();
+			var pad = new Part(true) { PartNumber = "PAD-3", Description = "Brake pad" };
+			pad.Add();
+			new Component(true) { PartId = pad.ID, PartNumber = "PAD-3", LifeCode = "L03", LocationId = store.Id, LifeLimit1New = 100 }.Add(user);
+		}
+
 		/// <summary>Load Report on the Show Life screen: the first saved report chosen, its locations accepted as they are.</summary>
 		static void LoadFirstReport(DesktopSession session, Control panel)
 		{
@@ -170,13 +182,7 @@ namespace Desktop.Tests
 			{
 				string reports = Path.Combine(Path.GetTempPath(), "lifereports-" + Guid.NewGuid().ToString("N"));
 				GlobalSettings.Instance.LifeCheckSettings.SetSetting(LifeCheckSettings.LifeCheckSetting.ReportsFolder, reports, true);
-				AddComponents();
-				var user = GlobalSettings.Instance.LoggedInUser;
-				var store = new Location(user.DepartmentId, "Store 2");
-				store.Add();
-				var pad = new Part(true) { PartNumber = "PAD-3", Description = "Brake pad" };
-				pad.Add();
-				new Component(true) { PartId = pad.ID, PartNumber = "PAD-3", LifeCode = "L03", LocationId = store.Id, LifeLimit1New = 100 }.Add(user);
+				AddComponentsAndANewPadInStore2();
 				var panel = session.Start().DisplayPanel("Show Life");
 				var usedOnly = Find<RadioButton>(panel, "rbUsedComponentsOnly");
 
@@ -199,13 +205,7 @@ namespace Desktop.Tests
 		{
 			using (var session = new DesktopSession())
 			{
-				AddComponents();
-				var user = GlobalSettings.Instance.LoggedInUser;
-				var store = new Location(user.DepartmentId, "Store 2");
-				store.Add();
-				var pad = new Part(true) { PartNumber = "PAD-3", Description = "Brake pad" };
-				pad.Add();
-				new Component(true) { PartId = pad.ID, PartNumber = "PAD-3", LifeCode = "L03", LocationId = store.Id, LifeLimit1New = 100 }.Add(user);
+				AddComponentsAndANewPadInStore2();
 				var panel = session.Start().DisplayPanel("Show Life");
 				var tree = Find<ComponentTree>(panel, "tvComponents");
 

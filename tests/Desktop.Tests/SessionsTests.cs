@@ -409,14 +409,8 @@ namespace Desktop.Tests
 				store.Add();
 				new Component(true) { PartId = s.Hubs[0].PartId, PartNumber = "HUB-100", LifeCode = "H9", LocationId = store.Id }.Add(GlobalSettings.Instance.LoggedInUser);
 				// the build as a sheet: a row for the chassis, then the hub's life code and the one to take its place
-				string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "build-" + Guid.NewGuid().ToString("N") + ".xlsx");
-				var book = new Infragistics.Documents.Excel.Workbook(Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
-				var sheet = book.Worksheets.Add("Build");
 				string[][] rows = { new[] { "Part Number", "Life Code", "New Life Code" }, new[] { "Car 1", "", "" }, new[] { "HUB-100", "H0", "H9" } };
-				for (int r = 0; r < rows.Length; r++)
-					for (int c = 0; c < 3; c++)
-						sheet.Rows[r].Cells[c].Value = rows[r][c];
-				book.Save(file);
+				string file = WriteWorkbook("Build", rows);
 
 				var panel = s.Session.Main.DisplayPanel("Build Container");
 				Sessions.ChooseCar1Build(panel);
